@@ -1,0 +1,1158 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+using Microsoft;
+using ZendeDor;
+using ZendeDor.PLDataLoader.Native;
+
+#pragma warning disable 436
+
+internal partial class Module1
+{
+	internal static unsafe int fbz(CRequestInfoWrapper* a, int* Value)
+	{
+		*Value = *(int*)((long)a + 136L);
+		int result = 0;
+		
+		return result;
+	}
+	
+	internal static unsafe int fce(CRequestInfoWrapper* a, int* Value)
+	{
+		*Value = *(int*)((long)a + 132L);
+		int result = 0;
+		
+		return result;
+	}
+	
+	internal static unsafe int fcf(CRequestInfoWrapper* a, int Value)
+	{
+		*(int*)((long)a + 132L) = Value;
+		int result = 0;
+		
+		return result;
+	}
+	
+	internal static unsafe int fcg(CRequestInfoWrapper* a, int* Value)
+	{
+		*Value = *(int*)((long)a + 156L);
+		int result = 0;
+		
+		return result;
+	}
+	
+	internal static unsafe int fch(CRequestInfoWrapper* a, int Value)
+	{
+		*(int*)((long)a + 156L) = Value;
+		int result = 0;
+		
+		return result;
+	}
+	
+	internal static unsafe int fci(CRequestInfoWrapper* a, char* Value)
+	{
+		// The string field sits at offset 164, and fcj reads it back from there.
+		cys((_bstr_t*)((long)a + 164L), Value);
+		int result = 0;
+		
+		return result;
+	}
+	
+	internal static unsafe int fcj(CRequestInfoWrapper* a, char** pValue)
+	{
+		char* result = null;
+		// Pointers are read as 32-bit values, so these offsets hold only in a 32-bit process.
+		uint data = (uint)*(int*)((long)a + 164L);
+		if (data != 0U)
+		{
+			_bstr_t.Data_t* ptr = (_bstr_t.Data_t*)data;
+			uint wide = (uint)*(int*)ptr;
+			// A missing holder or an empty inner string both give the caller null, not an empty
+			// string.
+			if (wide != 0U)
+			{
+				// The caller receives a new string from SysAllocStringByteLen and owns it.
+				result = SysAllocStringByteLen(*(int*)ptr, SysStringByteLen(wide));
+				if (result == null)
+				{
+					// Raises a COM error when the copy cannot be allocated.
+					_com_issue_error(-2147024882);
+				}
+			}
+		}
+		*pValue = result;
+		return 0;
+	}
+	
+	internal static unsafe int fck(CRequestInfoWrapper* a, int* Value)
+	{
+		*Value = *(byte*)((long)a + 160L);
+		return 0;
+	}
+	
+	internal static unsafe int fcl(CRequestInfoWrapper* a, int Value)
+	{
+		*(byte*)((long)a + 160L) = (byte)((Value == 0) ? 0 : 1);
+		return 0;
+	}
+	
+	internal static unsafe int fcm(CRequestInfoWrapper* a, char* Value)
+	{
+		cys((_bstr_t*)((long)a + 168L), Value);
+		return 0;
+	}
+	
+	internal static unsafe int fcn(CRequestInfoWrapper* a, char** pValue)
+	{
+		char* result = null;
+		uint data = (uint)*(int*)((long)a + 168L);
+		if (data != 0U)
+		{
+			_bstr_t.Data_t* ptr = (_bstr_t.Data_t*)data;
+			uint wide = (uint)*(int*)ptr;
+			if (wide != 0U)
+			{
+				result = SysAllocStringByteLen(*(int*)ptr, SysStringByteLen(wide));
+				if (result == null)
+				{
+					_com_issue_error(-2147024882);
+				}
+			}
+		}
+		*pValue = result;
+		return 0;
+	}
+	
+	/// <summary>
+	/// Returns false only for the three feeds listed below and true for any other feed, including a
+	/// null DataFeed. The match is exact and case-sensitive.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool fco(InstrumentDataRequest Request)
+	{
+		return !(Request.DataFeed == "Free Quotes" || Request.DataFeed == "ASCII Mapping" ||
+			Request.DataFeed == "Quik");
+	}
+	
+	internal static unsafe std.xo* fcq(std.oe* a, std.xo* b)
+	{
+		char* ptr;
+		// A capacity word at +20 of 8 or more means the text is on the heap at the pointer in +0.
+		// Below 8 the characters are stored inline from +0.
+		if (8U <= *(uint*)((long)a + 20L))
+		{
+			ptr = (char*)*(int*)a;
+		}
+		else
+		{
+			ptr = (char*)a;
+		}
+		*(int*)b = (int)ptr;
+		return b;
+	}
+	
+	internal static unsafe std.xo* fcr(std.oe* a, std.xo* b)
+	{
+		char* ptr;
+		if (8U <= *(uint*)((long)a + 20L))
+		{
+			ptr = (char*)*(int*)a;
+		}
+		else
+		{
+			ptr = (char*)a;
+		}
+		*(int*)b = *(int*)((long)a + 16L) * 2 + (int)ptr;
+		return b;
+	}
+	
+	internal static unsafe uint fcs(std.oe* a, std.oe* _Right, uint _Off)
+	{
+		char* ptr;
+		uint count = *(uint*)((long)_Right + 16L);
+		if (8U <= *(uint*)((long)_Right + 20L))
+		{
+			ptr = (char*)*(int*)_Right;
+		}
+		else
+		{
+			ptr = (char*)_Right;
+		}
+		return fcs(a, ptr, _Off, count);
+	}
+	
+	internal static unsafe std.xx* fcx(std.xw* a, std.xx* b)
+	{
+		*(int*)b = *(int*)((long)a + 4L);
+		return b;
+	}
+	
+	internal static unsafe uint fcy(std.xw* a)
+	{
+		return *(uint*)((long)a + 8L);
+	}
+	
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool fcz(std.xw* a)
+	{
+		return *(uint*)((long)a + 8L) == 0U;
+	}
+	
+	internal static unsafe std.yr* fdc(std.yr* a)
+	{
+		*(int*)a = 0;
+		*(int*)((long)a + 4L) = 0;
+		*(int*)((long)a + 8L) = 0;
+		return a;
+	}
+	
+	internal static unsafe void fdd(std.yr* a)
+	{
+		ffd(a);
+	}
+	
+	internal static unsafe uint fde(std.yr* a)
+	{
+		// Elements are 28 bytes. Offset +0 is the first element, +4 is one past the last, and +8
+		// is the end of the reserved space.
+		return (uint)((*(int*)((long)a + 4L) - *(int*)a) / 28);
+	}
+	
+	internal static unsafe std.oe* fdf(std.yr* a, uint _Pos)
+	{
+		return (std.oe*)((int)(_Pos * 28U) + *(int*)a);
+	}
+	
+	internal static unsafe void fdg(std.yr* a, std.oe* _Val)
+	{
+		// When _Val points into this list, its index is saved first. After ffc the source is taken
+		// again from that index, so it follows the storage if the buffer moves.
+		uint last = *(uint*)((long)a + 4L);
+		std.oe* source = _Val;
+		if ((uint)_Val < last && *(uint*)a <= (uint)_Val)
+		{
+			int index = ((int)_Val - *(int*)a) / 28;
+			// ffc runs only when the list is full, before the new slot is used.
+			if (last == *(uint*)((long)a + 8L))
+			{
+				ffc(a, 1U);
+			}
+			source = (std.oe*)(index * 28 + *(int*)a);
+		}
+		else
+		{
+			if (last == *(uint*)((long)a + 8L))
+			{
+				ffc(a, 1U);
+			}
+		}
+		std.oe* target = (std.oe*)*(int*)((long)a + 4L);
+		bool constructed = false;
+		try
+		{
+			if (target != null)
+			{
+				*(int*)((long)target + 20L) = 7;
+				*(int*)((long)target + 16L) = 0;
+				*(short*)target = 0;
+				ewd(target, source, 0U, uint.MaxValue);
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete((void*)target, (void*)target);
+			}
+		}
+		*(int*)((long)a + 4L) = *(int*)((long)a + 4L) + 28;
+	}
+	
+	/// <summary>
+	/// Steps the read position back one character. If _Meta is 65535, it only steps back and
+	/// returns 0. Otherwise it writes _Meta there and returns it. It returns 65535 when there is
+	/// nothing to step back over.
+	/// </summary>
+	internal static unsafe ushort fdm(std.ys* a, ushort _Meta)
+	{
+		std.zc* buffer = (std.zc*)a;
+		if (hkx(buffer) != null && (uint)hkx(buffer) > (uint)hjw(buffer))
+		{
+			if (_Meta != 65535)
+			{
+				ushort* ptr = (ushort*)((long)hkx(buffer) - 2L);
+				// With flag bit 2 set in +64, a character that differs from the one already before
+				// the position is refused.
+				if (_Meta != *ptr && (*(uint*)((long)a + 64L) & 2U) != 0U)
+				{
+					return 65535;
+				}
+			}
+			hkr(buffer, -1);
+			if (_Meta != 65535)
+			{
+				*(ushort*)hkx(buffer) = _Meta;
+			}
+			int num;
+			if (_Meta != 65535)
+			{
+				num = _Meta;
+			}
+			else
+			{
+				num = 0;
+			}
+			return (ushort)num;
+		}
+		return 65535;
+	}
+	
+	/// <summary>
+	/// Returns the current character without advancing. It returns 65535 when nothing can be read.
+	/// </summary>
+	internal static unsafe ushort fdn(std.ys* a)
+	{
+		std.zc* buffer = (std.zc*)a;
+		if (hkx(buffer) == null)
+		{
+			return 65535;
+		}
+		if ((uint)hkx(buffer) < (uint)hjy(buffer))
+		{
+			return *(ushort*)hkx(buffer);
+		}
+		// When flag bit 4 is clear, the readable end is extended up to +60. +60 is first raised to
+		// hks so it never lags behind it.
+		if ((*(uint*)((long)a + 64L) & 4U) == 0U && hks(buffer) != null &&
+			((uint)hks(buffer) > (uint)hkx(buffer) || *(uint*)((long)a + 60L) > (uint)hkx(buffer)))
+		{
+			if (*(uint*)((long)a + 60L) < (uint)hks(buffer))
+			{
+				*(int*)((long)a + 60L) = (int)hks(buffer);
+			}
+			hjz(buffer, hjw(buffer), hkx(buffer), (char*)*(int*)((long)a + 60L));
+			return *(ushort*)hkx(buffer);
+		}
+		return 65535;
+	}
+	
+	internal static unsafe std.xc* fdq(std.xc* a)
+	{
+		ffo((std.yv*)a);
+		return a;
+	}
+	
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool fdr(std.xc* a, std.xc* _Right)
+	{
+		return *(uint*)a == *(uint*)_Right;
+	}
+	
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool fds(std.xc* a, std.xc* _Right)
+	{
+		return *(uint*)a != *(uint*)_Right;
+	}
+	
+	internal static unsafe std.yw* fdt(std.yv* a)
+	{
+		return (std.yw*)(*(int*)a + 16);
+	}
+	
+	internal static unsafe std.xx* fdu(std.xx* a)
+	{
+		*(uint*)a = 0U;
+		return a;
+	}
+	
+	internal static unsafe std.yw* fdv(std.xx* a)
+	{
+		return (std.yw*)(*(int*)a + 16);
+	}
+	
+	internal static unsafe std.xx* fdw(std.xx* a)
+	{
+		ffo((std.yv*)a);
+		return a;
+	}
+	
+	internal static unsafe rn* ebp(rn* a)
+	{
+		*(uint*)a = 0U;
+		return a;
+	}
+	
+	internal static unsafe ITS_mcdam.IRequestInfo* fdy(rn* a)
+	{
+		// Raises a COM error when no interface is held, rather than returning null.
+		uint num;
+		if ((num = *(uint*)a) == 0U)
+		{
+			_com_issue_error(-2147467261);
+		}
+		return (ITS_mcdam.IRequestInfo*)num;
+	}
+	
+	internal static unsafe uint fea(ATL.yx* a)
+	{
+		// Atomically increments the count at +8 and returns the new value.
+		return (uint)InterlockedIncrement((int*)((long)a + 8L));
+	}
+	
+	internal static unsafe yy* fed(yy* a)
+	{
+		*(uint*)a = 0U;
+		return a;
+	}
+	
+	internal static unsafe ITS_mcdam.IRequestRTInfo* feg(yy* a)
+	{
+		uint num;
+		if ((num = *(uint*)a) == 0U)
+		{
+			_com_issue_error(-2147467261);
+		}
+		return (ITS_mcdam.IRequestRTInfo*)num;
+	}
+	
+	internal static unsafe void feh(std.yw* a)
+	{
+		VariantClear((tagVARIANT*)((long)a + 8L));
+	}
+	
+	internal static unsafe void fel(std.zb* a)
+	{
+		VariantClear((tagVARIANT*)((long)a + 8L));
+	}
+	
+	internal static unsafe std.ny* exs(std.ny* a, std.ny* _Right)
+	{
+		*(int*)((long)a + 20L) = 15;
+		*(int*)((long)a + 16L) = 0;
+		*(sbyte*)a = 0;
+		exd(a, _Right, 0U, uint.MaxValue);
+		return a;
+	}
+	
+	internal static unsafe std.oe* ewm(std.oe* a, char* _Ptr, uint _Count)
+	{
+		*(uint*)((long)a + 20L) = 7U;
+		*(uint*)((long)a + 16L) = 0U;
+		*(short*)a = 0;
+		ewd(a, _Ptr, _Count);
+		return a;
+	}
+	
+	/// <summary>
+	/// Finds the first character at or after _Off that equals any of the _Count characters in _Ptr.
+	/// For example, "a,b;c" searched for ",;" from 0 gives 1. It returns uint.MaxValue when _Count
+	/// is 0, when _Off is at or past the length, or when nothing matches.
+	/// </summary>
+	internal static unsafe uint fcs(std.oe* a, char* _Ptr, uint _Off, uint _Count)
+	{
+		if (0U < _Count)
+		{
+			uint size = *(uint*)((long)a + 16L);
+			if (_Off < size)
+			{
+				char* data = (8U <= *(uint*)((long)a + 20L)) ? (char*)*(int*)a : (char*)a;
+				char* end = data + size;
+				for (char* current = data + _Off; current < end; current++)
+				{
+					for (uint i = 0U; i < _Count; i++)
+					{
+						if (_Ptr[i] == *current)
+						{
+							return (uint)(current - data);
+						}
+					}
+				}
+			}
+		}
+		return uint.MaxValue;
+	}
+	
+	internal static unsafe std.xx* feo(std.xw* a, std.xx* b, int* _Keyval)
+	{
+		*(int*)b = ffy(a, _Keyval);
+		return b;
+	}
+	
+	/// <summary>
+	/// Frees a whole subtree. It recurses into the link at +8 and loops down the link at +0. A
+	/// nonzero byte at +41 marks a node with no data, which stops the walk. Each value is cleared
+	/// with VariantClear before its node is deleted. The recursion depth follows the tree height.
+	/// </summary>
+	internal static unsafe void fep(std.xw* a, std.zj._Node* _Rootnode)
+	{
+		std.zj._Node* node = _Rootnode;
+		if (*(sbyte*)((long)_Rootnode + 41L) == 0)
+		{
+			do
+			{
+				fep(a, (std.zj._Node*)*(int*)((long)node + 8L));
+				node = (std.zj._Node*)*(int*)node;
+				std.yw* value = (std.yw*)((long)_Rootnode + 16L);
+				VariantClear((tagVARIANT*)((long)value + 8L));
+				delete((void*)_Rootnode);
+				_Rootnode = node;
+			}
+			while (*(sbyte*)((long)node + 41L) == 0);
+		}
+	}
+
+	internal static unsafe std.zj._Node** feq(std.xw* a)
+	{
+		return (std.zj._Node**)*(int*)((long)a + 4L);
+	}
+
+	internal static unsafe std.zj._Node** fer(std.xw* a)
+	{
+		return (std.zj._Node**)(*(int*)((long)a + 4L) + 8);
+	}
+
+	internal static unsafe std.zj._Node** fes(std.xw* a)
+	{
+		return (std.zj._Node**)(*(int*)((long)a + 4L) + 4);
+	}
+
+	internal static unsafe void feu(std.zk* a)
+	{
+		delete((void*)*(int*)((long)a + 4L));
+	}
+
+	internal static unsafe int* fev(std.zj._Node* _Pnode)
+	{
+		return (int*)((long)_Pnode + 16L);
+	}
+
+	internal static unsafe std.zg* few(std.zg* a)
+	{
+		return a;
+	}
+	
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool fex(std.xg* a, int* _Left, int* _Right)
+	{
+		return *_Left < *_Right;
+	}
+	
+	internal static unsafe std.xo* fey(std.xo* a, char* _Parg, std._Container_base0* _Pstring)
+	{
+		*(int*)a = (int)_Parg;
+		return a;
+	}
+
+	internal static unsafe char* fez(std.xo* a)
+	{
+		return (char*)*(int*)a;
+	}
+	
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool ffb(std.yr* a, std.oe* _Ptr)
+	{
+		return (uint)_Ptr < *(uint*)((long)a + 4L) && *(uint*)a <= (uint)_Ptr;
+	}
+
+	internal static unsafe void ffd(std.yr* a)
+	{
+		// An unallocated list only has its three pointers zeroed.
+		if (*(int*)a != 0)
+		{
+			hkp((std._Container_base0*)a);
+			std.oe* last = (std.oe*)*(int*)((long)a + 4L);
+			std.oe* current = (std.oe*)*(int*)a;
+			while (current != last)
+			{
+				// Only strings with a capacity of 8 or more own a heap buffer to free.
+				if (8U <= *(uint*)((long)current + 20L))
+				{
+					delete((void*)*(int*)current);
+				}
+				*(int*)((long)current + 20L) = 7;
+				*(int*)((long)current + 16L) = 0;
+				*(short*)current = 0;
+				current = (std.oe*)((long)current + 28L);
+			}
+			delete((void*)*(int*)a);
+		}
+		*(uint*)a = 0U;
+		*(uint*)((long)a + 4L) = 0U;
+		*(uint*)((long)a + 8L) = 0U;
+	}
+	
+	internal static unsafe void ffe(std.yr* a, std.oe* b, std.oe* c)
+	{
+	}
+	
+	internal static unsafe std.zn* fff(std.zn* a, std.yz* _Al)
+	{
+		*(int*)a = 0;
+		*(int*)((long)a + 4L) = 0;
+		*(int*)((long)a + 8L) = 0;
+		return a;
+	}
+
+	internal static unsafe void ffg(std.zn* a)
+	{
+	}
+
+	internal static unsafe std.yz* ffh(std.yz* a)
+	{
+		return a;
+	}
+	
+	internal static unsafe std.yz* ffh(std.yz* a, std.yz* b)
+	{
+		return a;
+	}
+	
+	internal static unsafe void ffk(std.ys* a)
+	{
+		std.zc* buffer = (std.zc*)a;
+		// The buffer is deleted only when flag bit 1 is set. The pointers, +60 and bit 1 are then
+		// reset in every case.
+		if ((*(uint*)((long)a + 64L) & 1U) != 0U)
+		{
+			if (hks(buffer) != null)
+			{
+				hka(buffer);
+			}
+			else
+			{
+				hjy(buffer);
+			}
+			hjw(buffer);
+			delete((void*)hjw(buffer));
+		}
+		hjz(buffer, null, null, null);
+		hkb(buffer, null, null);
+		*(uint*)((long)a + 60L) = 0U;
+		*(uint*)((long)a + 64L) = *(uint*)((long)a + 64L) & 4294967294U;
+	}
+
+	internal static unsafe std.xc* ffl(std.xc* a)
+	{
+		*(int*)a = 0;
+		return a;
+	}
+
+	internal static unsafe std.yw* ffm(std.xc* a)
+	{
+		return (std.yw*)(*(int*)a + 16);
+	}
+
+	internal static unsafe std.yw* ffn(std.yv* a)
+	{
+		return (std.yw*)(*(int*)a + 16);
+	}
+	
+	internal static unsafe std.zj._Node* ffp(std.yv* a)
+	{
+		return (std.zj._Node*)*(int*)a;
+	}
+	
+	internal static unsafe std.xx* fdu(std.xx* a, std.zj._Node* _Pnode, std.zk* _Plist)
+	{
+		*(int*)a = (int)_Pnode;
+		return a;
+	}
+	
+	/// <summary>
+	/// The key is copied first. The variant is initialised before VariantCopy, so a failed copy
+	/// leaves it empty when the COM error is raised.
+	/// </summary>
+	internal static unsafe std.yw* ffq(std.yw* a, int* _Val1, _variant_t* _Val2)
+	{
+		(*(int*)a = *(int*)_Val1);
+		int ptr;
+		_variant_t* ptr2 = (_variant_t*)((long)a + 8L);
+		VariantInit((tagVARIANT*)ptr2);
+		if ((ptr = VariantCopy((tagVARIANT*)ptr2, (tagVARIANT*)_Val2)) < 0)
+		{
+			_com_issue_error(ptr);
+		}
+		return a;
+	}
+
+	internal static unsafe std.wv* ffs(std.wv* a, char* _Parg, std._Container_base0* _Pstring)
+	{
+		*(int*)a = (int)_Parg;
+		return a;
+	}
+	
+	internal static unsafe char* fft(std.wv* a)
+	{
+		return (char*)*(int*)a;
+	}
+	
+	internal static unsafe std.wv* ffu(std.wv* a)
+	{
+		*(int*)a = *(int*)a + 2;
+		return a;
+	}
+	
+	internal static unsafe int ffv(std.wv* a, std.wv* _Right)
+	{
+		// Gives the distance in characters: the byte difference divided by 2. For example, 10
+		// bytes gives 5.
+		return *(int*)a - *(int*)_Right >> 1;
+	}
+	
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool ffw(std.wv* a, std.wv* _Right)
+	{
+		return *(int*)a != *(int*)_Right;
+	}
+	
+	internal static unsafe sbyte* fga(std.zj._Node* _Pnode)
+	{
+		return (sbyte*)((long)_Pnode + 41L);
+	}
+
+	internal static unsafe std.zj._Node** fgb(std.zj._Node* _Pnode)
+	{
+		return (std.zj._Node**)_Pnode;
+	}
+
+	internal static unsafe std.zj._Node** fgc(std.zj._Node* _Pnode)
+	{
+		return (std.zj._Node**)((long)_Pnode + 4L);
+	}
+
+	internal static unsafe std.zj._Node** fgd(std.zj._Node* _Pnode)
+	{
+		return (std.zj._Node**)((long)_Pnode + 8L);
+	}
+
+	internal static unsafe std.yw* fge(std.zj._Node* _Pnode)
+	{
+		return (std.yw*)((long)_Pnode + 16L);
+	}
+	
+	internal static unsafe std.zg* few(std.zg* a, std.zg* b)
+	{
+		return a;
+	}
+
+	internal static unsafe void fgg(std.zo* a, std.zj._Node* _Ptr, uint count)
+	{
+		delete((void*)_Ptr);
+	}
+	
+	/// <summary>
+	/// Moves the position by _Off characters, which is 2 bytes each.
+	/// </summary>
+	internal static unsafe std.xo* fgh(std.xo* a, int _Off)
+	{
+		*(int*)a = *(int*)a + (_Off << 1);
+		return a;
+	}
+	
+	internal static unsafe uint fgj(std.yr* a)
+	{
+		return (uint)((*(int*)((long)a + 8L) - *(int*)a) / 28);
+	}
+	
+	internal static unsafe uint fgk(std.yr* a)
+	{
+		return 153391689U;
+	}
+	
+	internal static unsafe void fgl(std.yr* a, std.oe* _First, std.oe* _Last)
+	{
+		if (_Last != _First)
+		{
+			do
+			{
+				if (8U <= *(uint*)((long)_First + 20L))
+				{
+					delete((void*)*(int*)_First);
+				}
+				*(uint*)((long)_First + 20L) = 7U;
+				*(uint*)((long)_First + 20L - 4L) = 0U;
+				*(short*)_First = 0;
+				_First = (std.oe*)((long)_First + 28L);
+			}
+			while (_Last != _First);
+		}
+	}
+	
+	/// <summary>
+	/// Grows the capacity by half. For example, a capacity of 10 gives 15, but a request for 20
+	/// gives 20. When adding the half would pass the element limit, grown becomes 0 and _Count is
+	/// returned.
+	/// </summary>
+	internal static unsafe uint fgm(std.yr* a, uint _Count)
+	{
+		uint capacity = (uint)((*(int*)((long)a + 8L) - *(int*)a) / 28);
+		uint half = capacity >> 1;
+		uint grown = (153391689U - half < capacity) ? 0U : half + capacity;
+		return (grown < _Count) ? _Count : grown;
+	}
+	
+	internal static unsafe void fgo(std.yz* a, std.oe* _Ptr, uint count)
+	{
+		delete((void*)_Ptr);
+	}
+	
+	/// <summary>
+	/// Maps mode bits to flags. Bit 1 clear sets 4, bit 2 clear sets 2, bit 8 sets 8, and bit 4
+	/// sets 16. For example, a _Mode of 1 gives 2, 0 gives 6, and 3 gives 0.
+	/// </summary>
+	internal static unsafe int fgq(std.ys* a, int _Mode)
+	{
+		int num;
+		num = (((_Mode & 1) != 0) ? 0 : 4);
+		if ((_Mode & 2) == 0)
+		{
+			num |= 2;
+		}
+		if ((_Mode & 8) != 0)
+		{
+			num |= 8;
+		}
+		if ((_Mode & 4) != 0)
+		{
+			num |= 16;
+		}
+		return num;
+	}
+	
+	internal static unsafe std.xc* ffl(std.xc* a, std.zj._Node* _Pnode, std.zk* _Plist)
+	{
+		*(int*)a = (int)_Pnode;
+		return a;
+	}
+
+	internal static unsafe std.yv* fgr(std.yv* a)
+	{
+		*(uint*)a = 0U;
+		return a;
+	}
+	
+	internal static unsafe std.zb* fgs(std.zb* a, int* _Val1, _variant_t* _Val2)
+	{
+		*(int*)a = *(int*)_Val1;
+		int hr;
+		_variant_t* ptr = (_variant_t*)((long)a + 8L);
+		VariantInit((tagVARIANT*)ptr);
+		if ((hr = VariantCopy((tagVARIANT*)ptr, (tagVARIANT*)_Val2)) < 0)
+		{
+			_com_issue_error(hr);
+		}
+		return a;
+	}
+	
+	internal static unsafe std.wv* fgt(std.wv* a, int _Off)
+	{
+		*(int*)a = *(int*)a + (_Off << 1);
+		return a;
+	}
+	
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool fgu(std.wv* a, std.wv* _Right)
+	{
+		return *(int*)a == *(int*)_Right;
+	}
+	
+	internal static unsafe void fgv(std.wv* a, std.wv* b)
+	{
+	}
+	
+	internal static unsafe sbyte* fgw(std.zj._Node* _Pnode)
+	{
+		return (sbyte*)((long)_Pnode + 40L);
+	}
+	
+	internal static unsafe std.zj* fgx(std.zj* a, std.xg* _Parg, std.zg* _Al)
+	{
+		return a;
+	}
+
+	internal static unsafe std.zj._Node* fgy(std.zo* a, uint _Count)
+	{
+		return fhw(_Count, null);
+	}
+
+	internal static unsafe std.oe* fgz(std.yz* a, uint _Count)
+	{
+		return fhx(_Count, null);
+	}
+
+	internal static unsafe uint fha(std.yz* a)
+	{
+		return 153391689U;
+	}
+	
+	internal static unsafe std.yv* fgr(std.yv* a, std.zj._Node* _Pnode, std.zk* _Plist)
+	{
+		*(int*)a = (int)_Pnode;
+		return a;
+	}
+	
+	internal static unsafe std.zr* fhe(std.zr* a, std.xg _Parg)
+	{
+		return a;
+	}
+	
+	internal static unsafe std.xx* fhm(std.xw* a, std.xx* b, std.xc _Where, std.yw* _Val)
+	{
+		fia(a, b, _Where, fir((std.zk*)a, _Val));
+		return b;
+	}
+
+	internal static unsafe std.oe* fhn(std.oe* _Val)
+	{
+		return _Val;
+	}
+	
+	internal static unsafe void fho(std.yz* _Alval, std.oe* _Pdest, std.oe* _Src)
+	{
+		std.oe* target = _Pdest;
+		bool constructed = false;
+		// If ewd throws, the finally block passes the slot to delete before the exception
+		// continues.
+		try
+		{
+			if (_Pdest != null)
+			{
+				*(int*)((long)_Pdest + 20L) = 7;
+				*(int*)((long)_Pdest + 16L) = 0;
+				*(short*)_Pdest = 0;
+				ewd(_Pdest, _Src, 0U, uint.MaxValue);
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete((void*)target, (void*)_Pdest);
+			}
+		}
+	}
+
+	internal static unsafe void fhp(std.yz* _Alval, std.oe* _Pdest, std.oe* _Src)
+	{
+		std.oe* target = _Pdest;
+		void* place = (void*)_Pdest;
+		bool constructed = false;
+		try
+		{
+			if (_Pdest != null)
+			{
+				*(int*)((long)_Pdest + 20L) = 7;
+				*(int*)((long)_Pdest + 16L) = 0;
+				*(short*)_Pdest = 0;
+				ewd(_Pdest, _Src, 0U, uint.MaxValue);
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete((void*)target, place);
+			}
+		}
+	}
+
+	internal static unsafe std.yw* fhq(std.yw* _Val)
+	{
+		return _Val;
+	}
+
+	internal static unsafe void fhr(std.zg* _Alval, std.yw* _Pdest)
+	{
+		VariantClear((tagVARIANT*)((long)_Pdest + 8L));
+	}
+
+	internal static unsafe int* fhs(std.yw* _Val)
+	{
+		return (int*)_Val;
+	}
+
+	internal static unsafe std.oe* fht(std.yr* a, std.oe* _First, std.oe* _Last, std.oe* _Ptr)
+	{
+		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
+		return fjq(_First, _Last, _Ptr, (std.yz*)((long)a + 12L), null, tag);
+	}
+	
+	internal static unsafe void fhu(std.oe* _First, std.oe* _Last, std.yz* _Al)
+	{
+		if (_Last != _First)
+		{
+			do
+			{
+				if (8U <= *(uint*)((long)_First + 20L))
+				{
+					delete((void*)*(int*)_First);
+				}
+				*(uint*)((long)_First + 20L) = 7U;
+				*(uint*)((long)_First + 20L - 4L) = 0U;
+				*(short*)_First = 0;
+				_First = (std.oe*)((long)_First + 28L);
+			}
+			while (_Last != _First);
+		}
+	}
+	
+	internal static unsafe std.zo* fhv(std.zo* a, std.zg* b)
+	{
+		return a;
+	}
+
+	internal static unsafe void fib(std.zg* a, std.yw* _Ptr)
+	{
+		VariantClear((tagVARIANT*)((long)_Ptr + 8L));
+	}
+	
+	internal static unsafe std.zp* fic(std.zp* a, std.zp* b)
+	{
+		return a;
+	}
+	
+	internal static unsafe void fid(std.yz* a, std.oe* _Ptr, std.oe* _Val)
+	{
+		std.oe* target = _Ptr;
+		void* place = (void*)_Ptr;
+		bool constructed = false;
+		try
+		{
+			if (_Ptr != null)
+			{
+				*(int*)((long)_Ptr + 20L) = 7;
+				*(int*)((long)_Ptr + 16L) = 0;
+				*(short*)_Ptr = 0;
+				ewd(_Ptr, _Val, 0U, uint.MaxValue);
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete((void*)target, place);
+			}
+		}
+	}
+	
+	internal static unsafe std.xc* fig(std.xc* a)
+	{
+		fii((std.yv*)a);
+		return a;
+	}
+	
+	internal static unsafe uint fih(std.xw* a)
+	{
+		return 178956970U;
+	}
+	
+	internal static unsafe std.xx* fij(std.xx* a)
+	{
+		fii((std.yv*)a);
+		return a;
+	}
+
+	internal static unsafe uint fil(std.zg* a)
+	{
+		return 178956970U;
+	}
+	
+	/// <summary>
+	/// Finds the terminating zero of a 16-bit string and stores its start and end. For example,
+	/// "ab" gives an end 4 bytes past the start. An empty string gives an end equal to the start.
+	/// </summary>
+	internal static unsafe boost.algorithm.detail.xk* fio(boost.algorithm.detail.xk* a, d.aw* Format)
+	{
+		d.aw* b = Format;
+		if (*(short*)Format != 0)
+		{
+			do
+			{
+				b = (d.aw*)((long)b + 2L);
+			}
+			while (*(short*)b != 0);
+		}
+		uint num = (uint)((int)b - (int)Format >> 1);
+		*(int*)a = (int)Format;
+		*(int*)((long)a + 4L) = (int)num * 2 + (int)Format;
+		return a;
+	}
+
+	internal static unsafe std.yw* fiq(std.yw* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal static unsafe std.oe* fis(std.oe* _Arg)
+	{
+		return _Arg;
+	}
+	
+	internal static unsafe void fit(std.yz* a, std.oe* _Ptr, std.oe* _Val)
+	{
+		std.oe* target = _Ptr;
+		bool constructed = false;
+		try
+		{
+			if (_Ptr != null)
+			{
+				*(int*)((long)_Ptr + 20L) = 7;
+				*(int*)((long)_Ptr + 16L) = 0;
+				*(short*)_Ptr = 0;
+				ewd(_Ptr, _Val, 0U, uint.MaxValue);
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete((void*)target, (void*)_Ptr);
+			}
+		}
+	}
+
+	internal static unsafe std.oe* fiu(std.oe* _Arg)
+	{
+		return _Arg;
+	}
+	
+	internal static unsafe std._Nonscalar_ptr_iterator_tag fiv(std.oe* a, std.oe* b)
+	{
+		return default(std._Nonscalar_ptr_iterator_tag);
+	}
+
+	internal static unsafe std.oe* fiw(std.oe* _First, std.oe* _Last, std.oe* _Dest, std.yz* _Al)
+	{
+		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
+		return fjq(_First, _Last, _Dest, _Al, null, tag);
+	}
+	
+	internal static unsafe void fhu(std.oe* _First, std.oe* _Last, std.yz* _Al, std._Nonscalar_ptr_iterator_tag tag)
+	{
+		if (_First != _Last)
+		{
+			do
+			{
+				if (8U <= *(uint*)((long)_First + 20L))
+				{
+					delete((void*)*(int*)_First);
+				}
+				*(uint*)((long)_First + 20L) = 7U;
+				*(uint*)((long)_First + 20L - 4L) = 0U;
+				*(short*)_First = 0;
+				_First = (std.oe*)((long)_First + 28L);
+			}
+			while (_Last != _First);
+		}
+	}
+
+	internal static unsafe void fix(std.yw* _Ptr)
+	{
+		VariantClear((tagVARIANT*)((long)_Ptr + 8L));
+	}
+}

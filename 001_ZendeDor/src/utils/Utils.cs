@@ -1,0 +1,6 @@
+namespace utils
+{
+    class Utils
+    {
+    }
+}

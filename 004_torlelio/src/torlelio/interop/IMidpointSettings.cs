@@ -1,0 +1,32 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace torlelio.interop
+{
+    /// <summary>
+    /// Extension lets the midpoint line extend past the profile as a separate line element.
+    /// </summary>
+    [ComImport]
+    [Guid("F7FB28B5-D4A1-48B5-9A61-83AC3C445D97")]
+    [TypeIdentifier]
+    public interface IMidpointSettings : IPriceTool, IColoredElement, IElement
+    {
+        bool Active { get; [In] set; }
+
+        int color { get; [In] set; }
+
+        IMarkerElement Marker
+        {
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
+        bool Highlighted { get; [In] set; }
+
+        IColoredLineElement Extension
+        {
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace torlelio.interop
+{
+    /// <summary>
+    /// Same layout as the midpoint settings, yet declared under its own GUID; do not merge the two.
+    /// </summary>
+    [ComImport]
+    [Guid("EBB15C6F-986C-4989-AA92-48327BD476B4")]
+    [TypeIdentifier]
+    public interface IPOCSettings : IPriceTool, IColoredElement, IElement
+    {
+        bool Active { get; [In] set; }
+
+        int color { get; [In] set; }
+
+        IMarkerElement Marker
+        {
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
+        bool Highlighted { get; [In] set; }
+
+        IColoredLineElement Extension
+        {
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+    }
+}

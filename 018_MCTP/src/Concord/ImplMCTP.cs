@@ -1,0 +1,70 @@
+using System;
+using Cubic.CSTC.Broker.Concords;
+using Kway;
+using System.Runtime.InteropServices;
+using SvcGuide;
+using System.IO;
+using Microsoft.Win32;
+using Cubic.CSTC.Broker;
+
+namespace MCTP.Concord
+{
+    /// <summary>
+    /// The Guid and ProgId are what COM clients use to create this class, so changing either breaks
+    /// existing registrations.
+    /// </summary>
+    [
+    ClassInterface(ClassInterfaceType.AutoDual),
+    ComVisible(true),
+    Guid("B6306B18-7294-4935-90D0-63DD2223FEBD"),
+    ProgId("MCTP.Concord.12")
+    ]
+    public class ImplMCTP : BaseImplMCTP
+    {
+        public const string CommonRegKey = @"Software\TS Support\Concord MultiCharts\TraderServer\Concord";
+        public const string AppCaption = "康和期貨下單";
+
+        public static string InstallLocation
+        {
+            get
+            {
+                try
+                {
+                    // Any missing key or value along this chain throws, and the catch below turns
+                    // that into the fallback path.
+                    return Registry.CurrentUser.OpenSubKey("SOFTWARE").OpenSubKey("TS Support").OpenSubKey("Concord MultiCharts").GetValue("RootDirectory").ToString();
+                }
+                catch
+                {
+                    // This fallback is returned as the root, so the log folder becomes this path
+                    // with a further "Log" appended.
+                    return @"C:\Concord\Concord MultiCharts\Log";
+                }
+            }
+        }
+
+        public ImplMCTP()
+            : base(CommonRegKey, Path.Combine(InstallLocation, "Log"), "Concord", Properties.Resources.ConcordsLogo, AppCaption, true, EnBrokerage.KWay)
+        {
+            this.setOEMInfo("<OEM_KEY>", @"TS Support\Concord MultiCharts\DataFeeds\KWAY\");
+            base.BrokerID = "CH";
+            base.ArkLogonID_ = "ORDER_CH";
+            base.SetLayout(LayoutType.Concords);
+            BrokerCreater.InitializeConcords(this);
+        }
+
+        ~ImplMCTP()
+        {
+        }
+
+        public override string PropertyWindowCLSID
+        {
+            get
+            {
+                // Must equal ConcordsPropertyDlg's Guid, which is the class the host creates for
+                // the settings window.
+                return "{8950F593-5562-45bb-8D2F-7D4098CE1830}";
+            }
+        }
+    }
+}
