@@ -1,6 +1,6 @@
 namespace IxteTo.GuidsDefinitions
 {
-    public static class GUIDS
+    public static partial class GUIDS
     {
 
         /// <summary>

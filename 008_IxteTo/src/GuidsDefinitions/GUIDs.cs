@@ -6,7 +6,7 @@ namespace IxteTo.GuidsDefinitions
     /// These strings are registration identifiers; changing one breaks lookup by already registered
     /// components. Some carry braces and some do not, so keep each form as written.
     /// </summary>
-    public static class GUIDS
+    public static partial class GUIDS
     {
         //BitfinexDFProxy in DF area
         public const String CBitfinexDFProxyModule = "{7537251a-b299-4a62-b2c3-9aee024fc36c}";

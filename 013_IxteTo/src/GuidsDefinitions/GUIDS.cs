@@ -1,6 +1,6 @@
 namespace IxteTo.GuidsDefinitions
 {
-    public static class GUIDS
+    public static partial class GUIDS
     {
         /// <summary>
         /// Some identifiers carry braces and others do not, so each keeps the form its consumer

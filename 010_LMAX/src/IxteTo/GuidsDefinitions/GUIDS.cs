@@ -6,7 +6,7 @@ namespace IxteTo.GuidsDefinitions
     /// const, so the compiler copies the values into referencing assemblies, and those must be
     /// rebuilt after any change here.
     /// </summary>
-    public static class GUIDS
+    public static partial class GUIDS
     {
         //ITradingCenter
         public const string _DEFINE_ITradingCenter_UUID_ = "b876de70-1009-4607-96a2-435264b5c31c";

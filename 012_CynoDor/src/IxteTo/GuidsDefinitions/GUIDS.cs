@@ -6,7 +6,7 @@ namespace IxteTo.GuidsDefinitions
     /// Changing a value breaks binding to already registered components. The attribute argument
     /// must be a compile-time constant, so these are const and not readonly.
     /// </summary>
-    public static class GUIDS
+    public static partial class GUIDS
     {
             // {74fe5701-c12f-4e27-ab88-ea6514689041}
         public const string LIBID_DEFINE_tsBridaRoDatafeed =

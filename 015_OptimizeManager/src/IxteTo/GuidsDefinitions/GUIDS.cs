@@ -1,6 +1,10 @@
 namespace IxteTo.GuidsDefinitions
 {
-public static class GUIDS
+/// <summary>
+/// These strings must match the COM registration; some carry braces and others do not, so use
+/// each one as it stands.
+/// </summary>
+public static partial class GUIDS
 {
     #region COM Classes' CLSIDs
     /// <summary>
@@ -71,6 +75,9 @@ public static class GUIDS
     public const string NAME_DEFINE_COptReportModule = "MCOptReport";
     public const string CLSID_DEFINE_CComOptReport                                  = "b9b4d740-b7f1-4283-8f6a-6d95d3a4d046";
     public const string CLSID_DEFINE_CComWFOReport                                  = "c1529c2a-cbad-4cf6-90c1-1d911a2fbd45";
+    /// <summary>
+    /// Same GUID as the Guid attribute on IOptimizationResultsHelper, so keep the two in sync.
+    /// </summary>
     public const string UUID_DEFINE_IOptimizationResultsHelper  = "7f1a1cc8-bbe4-45d5-89d9-2c3e7730dede";
     public const string UUID_DEFINE_IOptimizationReport         = "d8465b59-4e52-4254-979f-184f0daf9582";
     public const string UUID_DEFINE_IWFOResultsHelper           = "65a31232-724d-4aee-809d-ac4523b41821";

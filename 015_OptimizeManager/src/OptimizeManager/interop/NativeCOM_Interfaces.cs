@@ -50,7 +50,7 @@ namespace OptimizeManager.interop
         [IndexerName("IsSupportOptimization")]
         int this[[In] uint index] { [DispId(1)] get; }
         [DispId(2)]
-        void GetInputValues([In] uint index, [MarshalAs(UnmanagedType.BStr)] out string start, [MarshalAs(UnmanagedType.BStr)] out string stop, [MarshalAs(UnmanagedType.BStr)] out string step);
+        void GetInputValues([In] uint index, [Out, MarshalAs(UnmanagedType.BStr)] out string start, [Out, MarshalAs(UnmanagedType.BStr)] out string stop, [Out, MarshalAs(UnmanagedType.BStr)] out string step);
         [DispId(3)]
         void PutInputValues([In] uint index, [In, MarshalAs(UnmanagedType.BStr)] string start, [In, MarshalAs(UnmanagedType.BStr)] string stop, [In, MarshalAs(UnmanagedType.BStr)] string step);
         /// <summary>
