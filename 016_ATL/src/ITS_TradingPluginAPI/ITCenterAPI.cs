@@ -1,12 +1,5 @@
 using System.Runtime.InteropServices;
 
-namespace ITS_TradingPluginAPI {
-    internal enum MTPA_OrdrActn {
-        MTPA_PLACE_PEND_ORD = 1,
-        MTPA_PLACE_MARKET_ORD = 2,
-    }
-}
-
 namespace ForexBoard {
     [StructLayout(LayoutKind.Explicit)]
     internal struct CFXTTrading {
