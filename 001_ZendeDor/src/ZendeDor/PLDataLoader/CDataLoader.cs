@@ -1,0 +1,66 @@
+using System;
+using System.Collections.Generic;
+using PlatformStorage;
+using tsDateTime;
+
+namespace ZendeDor.PLDataLoader
+{
+    /// <summary>
+    /// The managed face of the native data loader: loads a symbol's bars from the platform's quote
+    /// storage into a CResultObject and hands it to the caller's callback.
+    /// </summary>
+    public class CDataLoader : IDataLoader, IDisposable
+    {
+        QuoteStorage m_storage;
+
+        public CDataLoader()
+        {
+            m_storage = new QuoteStorage();
+        }
+
+        /// <summary>
+        /// Loads the bars of the request's feed, symbol and exchange (any exchange when none is
+        /// given) whose time lies in From..To, both ends included, and calls Sink before returning.
+        /// A symbol the storage lacks is stored as the result's error.
+        /// </summary>
+        public unsafe IDataLoaderResult BeginLoadData(InstrumentDataRequest Request, LoadDataCallback Sink, object State)
+        {
+            CResultObject result = new CResultObject(Request, State);
+            SDateTime from, to;
+            long fromTicks = *(long*)result.get_RequestFromDate(&from);
+            long toTicks = *(long*)result[&to];
+            StoredSymbol symbol = m_storage.Symbols.Find(s => s.DataFeed == Request.DataFeed && s.Name == Request.Symbol
+                && (string.IsNullOrEmpty(Request.Exchange) || s.Exchange == Request.Exchange));
+            if (symbol == null)
+            {
+                result.SetException(new ApplicationException("No symbol " + Request.Symbol + " of " + Request.DataFeed + " in the storage."));
+            }
+            else
+            {
+                List<Bar> bars = new List<Bar>();
+                foreach (StoredBar b in symbol.Bars)
+                {
+                    if (b.Time.Ticks >= fromTicks && b.Time.Ticks <= toTicks)
+                        bars.Add(new Bar { Time = b.Time, Open = b.Open, High = b.High, Low = b.Low, Close = b.Close, Volume = b.Volume });
+                }
+                result.SetData(bars.ToArray());
+            }
+            if (Sink != null)
+                Sink(result);
+            return result;
+        }
+
+        /// <summary>
+        /// Ends the request: its result lets go of the bars and of an error not yet thrown.
+        /// </summary>
+        public void EndLoadData(IDataLoaderResult Result)
+        {
+            ((CResultObject)Result).Terminate();
+        }
+
+        public void Dispose()
+        {
+            m_storage = null;
+        }
+    }
+}
