@@ -121,10 +121,10 @@ namespace Cube.TORMENEXLib
 			{
 				throw new ArgumentNullException("Stream");
 			}
-			// Stream.Length is cast to int, so the stream must be seekable and under 2 GB; bytes
-			// from the current position to the end are read in one Read call, whose return count
-			// is not checked.
+			// Stream.Length is cast to int, so the stream must be seekable and under 2 GB; the whole
+			// stream is read from its start in one Read call, whose return count is not checked.
 			byte[] array = new byte[(int)Stream.Length];
+			Stream.Position = 0L;
 			Stream.Read(array, 0, (int)Stream.Length);
 			return this.Add(array, Timeout);
 		}
