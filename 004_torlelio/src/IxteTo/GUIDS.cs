@@ -8,7 +8,7 @@ namespace IxteTo
         /// identifier the native component registers byte for byte; changing one here breaks
         /// activation or QueryInterface without any compile-time error.
         /// </summary>
-        public static class GUIDS
+        public static partial class GUIDS
         {
             /// <summary>
             /// Names ending in _CLSID identify creatable classes, and names ending in _UUID

@@ -10,7 +10,6 @@ namespace torlelio.interop
     [ComImport]
     [Guid("253FA679-6AA4-4BD2-8BB9-75D2387E3844")]
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-    [TypeIdentifier]
     public interface IBrokerSettings
     {
         /// <summary>

@@ -8,14 +8,13 @@ namespace torlelio.interop
     /// </summary>
     [ComImport]
     [Guid("889CB7B3-8166-42B4-9EB3-4B2F5D23FC64")]
-    [TypeIdentifier]
     public interface IColoredElement : IElement
     {
         /// <summary>
         /// Redeclared from the base so the member lands in this interface's own slots.
         /// </summary>
-        bool Active { get; [In] set; }
+        bool Active { get; [param: In] set; }
 
-        int color { get; [In] set; }
+        int color { get; [param: In] set; }
     }
 }

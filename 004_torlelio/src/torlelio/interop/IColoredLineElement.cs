@@ -8,13 +8,12 @@ namespace torlelio.interop
     /// </summary>
     [ComImport]
     [Guid("F7838A71-2E6B-449A-9EF3-912C12C30F03")]
-    [TypeIdentifier]
     public interface IColoredLineElement : ILineElement, IElement
     {
-        bool Active { get; [In] set; }
+        bool Active { get; [param: In] set; }
 
-        int Width { get; [In] set; }
+        int Width { get; [param: In] set; }
 
-        int color { get; [In] set; }
+        int color { get; [param: In] set; }
     }
 }

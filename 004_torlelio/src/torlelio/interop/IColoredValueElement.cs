@@ -8,13 +8,12 @@ namespace torlelio.interop
     /// </summary>
     [ComImport]
     [Guid("4C9721A5-0A27-4947-8833-184A3A300A6F")]
-    [TypeIdentifier]
     public interface IColoredValueElement : IValueElement, IElement
     {
-        bool Active { get; [In] set; }
+        bool Active { get; [param: In] set; }
 
-        Int32 Value { get; [In] set; }
+        Int32 Value { get; [param: In] set; }
 
-        int color { get; [In] set; }
+        int color { get; [param: In] set; }
     }
 }

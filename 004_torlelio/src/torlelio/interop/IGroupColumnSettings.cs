@@ -8,13 +8,12 @@ namespace torlelio.interop
     /// </summary>
     [ComImport]
     [Guid("32A1A069-1B5A-4E17-9D17-81D89D503393")]
-    [TypeIdentifier]
     public interface IGroupColumnSettings
     {
-        bool GroupBlocksByColumns { get; [In] set; }
+        bool GroupBlocksByColumns { get; [param: In] set; }
 
-        bool ShowColumnOpenMarker { get; [In] set; }
+        bool ShowColumnOpenMarker { get; [param: In] set; }
 
-        Int32 ColumnOpenMarkerColor { get; [In] set; }
+        Int32 ColumnOpenMarkerColor { get; [param: In] set; }
     }
 }

@@ -8,12 +8,11 @@ namespace torlelio.interop
     /// </summary>
     [ComImport]
     [Guid("CF875186-7484-4F57-A83C-A959F26349E8")]
-    [TypeIdentifier]
     public interface IIBRExtensionSettings : IElement
     {
-        bool Active { get; [In] set; }
+        bool Active { get; [param: In] set; }
 
-        Int32 size { get; [In] set; }
+        Int32 size { get; [param: In] set; }
 
         /// <summary>
         /// Sub-elements are read-only; change them through the returned objects instead of

@@ -9,17 +9,16 @@ namespace torlelio.interop
     /// </summary>
     [ComImport]
     [Guid("C4600DF0-E785-4519-8BF1-F72583077EC9")]
-    [TypeIdentifier]
     public interface IInitialBalanceRangeSettings : IStickElement, 
         IColoredLineElement, ILineElement, IElement
     {
-        bool Active { get; [In] set; }
+        bool Active { get; [param: In] set; }
 
-        Int32 Width { get; [In] set; }
+        Int32 Width { get; [param: In] set; }
 
-        int color { get; [In] set; }
+        int color { get; [param: In] set; }
 
-        Int32 size { get; [In] set; }
+        Int32 size { get; [param: In] set; }
 
         /// <summary>
         /// Returned objects are live COM references, so edits apply directly to the settings.

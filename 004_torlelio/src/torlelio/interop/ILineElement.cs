@@ -8,9 +8,8 @@ namespace torlelio.interop
     /// </summary>
     [ComImport]
     [Guid("BBED242E-3001-404E-9B22-B2D43A6A15CB")]
-    [TypeIdentifier]
     public interface ILineElement : IElement
     {
-        bool Active { get; [In] set; }
+        bool Active { get; [param: In] set; }
     }
 }

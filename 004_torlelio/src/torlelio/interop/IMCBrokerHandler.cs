@@ -9,7 +9,6 @@ namespace torlelio.interop
     [ComImport]
     [Guid("97B2A4F5-C55F-40F4-BCCF-B2CE0EC952EE")]
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-    [TypeIdentifier]
     public interface IMCBrokerHandler
     {
         void IsPluginHaveProperties();

@@ -9,15 +9,14 @@ namespace torlelio.interop
     /// </summary>
     [ComImport]
     [Guid("3BBCE9CC-F2FE-4817-8B26-F4C113F9476B")]
-    [TypeIdentifier]
     public interface IMarkerElement : IColoredElement, IElement
     {
-        bool Active { get; [In] set; }
+        bool Active { get; [param: In] set; }
 
-        int color { get; [In] set; }
+        int color { get; [param: In] set; }
 
-        EMarkerType Type { get; [In] set; }
+        EMarkerType Type { get; [param: In] set; }
 
-        EMarkerAlignment Alignment { get; [In] set; }
+        EMarkerAlignment Alignment { get; [param: In] set; }
     }
 }

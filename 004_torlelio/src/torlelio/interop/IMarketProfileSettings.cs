@@ -5,13 +5,12 @@ namespace torlelio.interop
 {
     [ComImport]
     [Guid("CA463343-4D28-4019-8F20-50405613EAC9")]
-    [TypeIdentifier]
     public interface IMarketProfileSettings
     {
         /// <summary>
         /// Style selects which of the letters, blocks or bars settings objects applies.
         /// </summary>
-        EMarketProfileStyle style { get; [In] set; }
+        EMarketProfileStyle style { get; [param: In] set; }
 
         /// <summary>
         /// Getters return class types instead of interfaces, yet still marshal as interface
@@ -39,11 +38,11 @@ namespace torlelio.interop
         {
             [return: MarshalAs(UnmanagedType.BStr)]
             get;
-            [In, MarshalAs(UnmanagedType.BStr)]
+            [param: In, MarshalAs(UnmanagedType.BStr)]
             set;
         }
 
-        int FontSize { get; [In] set; }
+        int FontSize { get; [param: In] set; }
 
         CForcePriceIncrementElement ForcePriceIncrement
         {
@@ -59,9 +58,9 @@ namespace torlelio.interop
 
         int MaxFontSize { get; }
 
-        EBlockSize BlockSize { get; [In] set; }
+        EBlockSize BlockSize { get; [param: In] set; }
 
-        int StartPoint { get; [In] set; }
+        int StartPoint { get; [param: In] set; }
 
         CCASSettings CAS
         {
@@ -69,13 +68,13 @@ namespace torlelio.interop
             get;
         }
 
-        bool ShowEmptyLevels { get; [In] set; }
+        bool ShowEmptyLevels { get; [param: In] set; }
 
-        int LastPriceMarkerColor { get; [In] set; }
+        int LastPriceMarkerColor { get; [param: In] set; }
 
         /// <summary>
         /// Int64 is used here, unlike the other Int32 members, so it must not be narrowed.
         /// </summary>
-        Int64 LastForcePI { get; [In] set; }
+        Int64 LastForcePI { get; [param: In] set; }
     }
 }

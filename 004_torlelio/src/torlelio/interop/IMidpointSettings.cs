@@ -8,12 +8,11 @@ namespace torlelio.interop
     /// </summary>
     [ComImport]
     [Guid("F7FB28B5-D4A1-48B5-9A61-83AC3C445D97")]
-    [TypeIdentifier]
     public interface IMidpointSettings : IPriceTool, IColoredElement, IElement
     {
-        bool Active { get; [In] set; }
+        bool Active { get; [param: In] set; }
 
-        int color { get; [In] set; }
+        int color { get; [param: In] set; }
 
         IMarkerElement Marker
         {
@@ -21,7 +20,7 @@ namespace torlelio.interop
             get;
         }
 
-        bool Highlighted { get; [In] set; }
+        bool Highlighted { get; [param: In] set; }
 
         IColoredLineElement Extension
         {

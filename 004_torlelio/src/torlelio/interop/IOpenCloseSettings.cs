@@ -9,12 +9,11 @@ namespace torlelio.interop
     /// </summary>
     [ComImport]
     [Guid("D6A230CC-BD10-4C15-BD00-DA0FBFB81EF5")]
-    [TypeIdentifier]
     public interface IOpenCloseSettings : IPriceTool, IColoredElement, IElement
     {
-        bool Active { get; [In] set; }
+        bool Active { get; [param: In] set; }
 
-        int color { get; [In] set; }
+        int color { get; [param: In] set; }
 
         IMarkerElement Marker
         {
@@ -22,8 +21,8 @@ namespace torlelio.interop
             get;
         }
 
-        bool Highlighted { get; [In] set; }
+        bool Highlighted { get; [param: In] set; }
 
-        bool Overridden { get; [In] set; }
+        bool Overridden { get; [param: In] set; }
     }
 }

@@ -8,12 +8,11 @@ namespace torlelio.interop
     /// </summary>
     [ComImport]
     [Guid("EBB15C6F-986C-4989-AA92-48327BD476B4")]
-    [TypeIdentifier]
     public interface IPOCSettings : IPriceTool, IColoredElement, IElement
     {
-        bool Active { get; [In] set; }
+        bool Active { get; [param: In] set; }
 
-        int color { get; [In] set; }
+        int color { get; [param: In] set; }
 
         IMarkerElement Marker
         {
@@ -21,7 +20,7 @@ namespace torlelio.interop
             get;
         }
 
-        bool Highlighted { get; [In] set; }
+        bool Highlighted { get; [param: In] set; }
 
         IColoredLineElement Extension
         {

@@ -9,7 +9,6 @@ namespace torlelio.interop
     [ComImport]
     [Guid("9379776D-0915-4F41-BA8D-2C0AD24842D6")]
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-    [TypeIdentifier]
     public interface ISettingsRepository
     {
         void Push();

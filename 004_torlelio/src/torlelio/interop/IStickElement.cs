@@ -10,16 +10,15 @@ namespace torlelio.interop
     /// </summary>
     [ComImport]
     [Guid("DA825B1D-5F30-4157-A3B0-050F60A3F2EE")]
-    [TypeIdentifier]
     public interface IStickElement : IColoredLineElement, ILineElement, IElement
     {
-        bool Active { get; [In] set; }
+        bool Active { get; [param: In] set; }
 
-        Int32 Width { get; [In] set; }
+        Int32 Width { get; [param: In] set; }
 
-        int color { get; [In] set; }
+        int color { get; [param: In] set; }
 
-        Int32 size { get; [In] set; }
+        Int32 size { get; [param: In] set; }
 
         IColoredLineElement Extension
         {

@@ -9,7 +9,6 @@ namespace torlelio.interop
     /// </summary>
     [ComImport]
     [Guid("7763DD36-7086-4AD8-BD8D-6A2D70BB7335")]
-    [TypeIdentifier]
     public interface ITPOAdvancedSettings
     {
         CMarketProfileSettings MarketProfile
@@ -75,7 +74,7 @@ namespace torlelio.interop
         /// <summary>
         /// UIState is an opaque integer stored for the dialog and not interpreted here.
         /// </summary>
-        Int32 UIState { get; [In] set; }
+        Int32 UIState { get; [param: In] set; }
 
         CValueAreaSettings ValueArea2
         {

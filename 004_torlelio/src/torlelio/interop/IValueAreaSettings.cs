@@ -9,16 +9,15 @@ namespace torlelio.interop
     /// </summary>
     [ComImport]
     [Guid("4BF5156D-A3AD-4270-BE4B-903EFC977461")]
-    [TypeIdentifier]
     public interface IValueAreaSettings : IColoredElement, IElement
     {
-        bool Active { get; [In] set; }
+        bool Active { get; [param: In] set; }
 
-        int color { get; [In] set; }
+        int color { get; [param: In] set; }
 
-        Int32 size { get; [In] set; }
+        Int32 size { get; [param: In] set; }
 
-        ECalculationMethod CalculationMethod { get; [In] set; }
+        ECalculationMethod CalculationMethod { get; [param: In] set; }
 
         CValueAreaBoxSettings BoxSettings
         {

@@ -8,12 +8,11 @@ namespace torlelio.interop
     /// </summary>
     [ComImport]
     [Guid("E379757C-1391-409E-9A5C-4A09EDD0D849")]
-    [TypeIdentifier]
     public interface IVolumeProfileSettings : IColoredElement, IElement
     {
-        bool Active { get; [In] set; }
+        bool Active { get; [param: In] set; }
 
-        int color { get; [In] set; }
+        int color { get; [param: In] set; }
 
         IColoredElement Border
         {
@@ -21,9 +20,9 @@ namespace torlelio.interop
             get;
         }
 
-        Int32 Width { get; [In] set; }
+        Int32 Width { get; [param: In] set; }
 
-        EVolumeProfileOrientation Orientation { get; [In] set; }
+        EVolumeProfileOrientation Orientation { get; [param: In] set; }
 
         /// <summary>
         /// Value on each element is an integer whose meaning is set by the native side.

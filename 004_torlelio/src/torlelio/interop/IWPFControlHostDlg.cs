@@ -9,7 +9,6 @@ namespace torlelio.interop
     /// </summary>
     [ComImport]
     [Guid("B86F38D6-5A63-4A47-BB61-F928513E463C")]
-    [TypeIdentifier]
     public interface IWPFControlHostDlg
     {
         /// <summary>

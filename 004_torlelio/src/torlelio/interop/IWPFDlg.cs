@@ -8,7 +8,6 @@ namespace torlelio.interop
     /// </summary>
     [ComImport]
     [Guid("16AE0443-7966-4EF7-8D7D-3AF839C98E5C")]
-    [TypeIdentifier]
     public interface IWPFDlg
     {
         void SetObjects([In] UInt32 idx,

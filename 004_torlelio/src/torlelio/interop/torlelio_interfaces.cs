@@ -4,10 +4,9 @@ using System.Runtime.InteropServices;
 namespace torlelio.interop
 {
     /// <summary>
-    /// All the enums here share one type library identifier; the name given in the second argument
-    /// must match the full type name exactly for type equivalence to work.
+    /// The interop types here are plain types rather than embedded (TypeIdentifier) copies, so that
+    /// managed callers such as the example and the tests can implement them.
     /// </summary>
-    [TypeIdentifier("6327cbfb-6116-4e8d-a903-7854a859d8b2", "torlelio.interop.EMarketPosSyncDlgShowMode")]
     public enum EMarketPosSyncDlgShowMode
     {
         /// <summary>
@@ -24,12 +23,11 @@ namespace torlelio.interop
     /// Declared as IUnknown-based, so the methods are called through the vtable in declaration
     /// order. Reordering or adding members before the existing ones breaks calls.
     /// </summary>
-    [ComImport, Guid("8DAC16C4-B54A-4CC2-923A-218CDEC52A9C"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), TypeIdentifier()]
+    [ComImport, Guid("8DAC16C4-B54A-4CC2-923A-218CDEC52A9C"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IAutoTradingProperty
     {
         void IsPluginHaveSettings();
     }
-    [TypeIdentifier("6327cbfb-6116-4e8d-a903-7854a859d8b2", "torlelio.interop.EMarkerAlignment")]
     public enum EMarkerAlignment
     {
         /// <summary>
@@ -39,7 +37,6 @@ namespace torlelio.interop
         byPrice = 1,
         byBlock
     }
-    [TypeIdentifier("6327cbfb-6116-4e8d-a903-7854a859d8b2", "torlelio.interop.EMarkerType")]
     public enum EMarkerType
     {
         Arrow = 1,
@@ -49,7 +46,7 @@ namespace torlelio.interop
     /// No InterfaceType is given, so COM interop treats this as dual. Member order must match the
     /// native vtable.
     /// </summary>
-    [ComImport, Guid("8D281195-1DC0-40A9-A820-0E80270F37ED"), TypeIdentifier()]
+    [ComImport, Guid("8D281195-1DC0-40A9-A820-0E80270F37ED")]
     public interface IBarsSettings
     {
         int Width { get; [param: In] set; }
@@ -72,7 +69,7 @@ namespace torlelio.interop
     /// <summary>
     /// Member order matters for the vtable. UseCAS and CASId must stay ahead of Background.
     /// </summary>
-    [ComImport, Guid("1FF7C49D-A40D-492A-AB33-83F88570BD5F"), TypeIdentifier()]
+    [ComImport, Guid("1FF7C49D-A40D-492A-AB33-83F88570BD5F")]
     public interface IBlocksSettings
     {
 
@@ -95,26 +92,22 @@ namespace torlelio.interop
             get;
         }
     }
-    [TypeIdentifier("6327cbfb-6116-4e8d-a903-7854a859d8b2", "torlelio.interop.ECalculationMethod")]
     public enum ECalculationMethod
     {
         ByBlocks = 1,
         ByVolumes
     }
-    [TypeIdentifier("6327cbfb-6116-4e8d-a903-7854a859d8b2", "torlelio.interop.EMarketProfileStyle")]
     public enum EMarketProfileStyle
     {
         Letters = 1,
         Blocks,
         Bars
     }
-    [TypeIdentifier("6327cbfb-6116-4e8d-a903-7854a859d8b2", "torlelio.interop.EVolumeProfileOrientation")]
     public enum EVolumeProfileOrientation
     {
         Left = 1,
         Right
     }
-    [TypeIdentifier("6327cbfb-6116-4e8d-a903-7854a859d8b2", "torlelio.interop.EBlockSize")]
     public enum EBlockSize
     {
         Month = 1,
