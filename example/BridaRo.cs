@@ -13,7 +13,7 @@ static partial class Program
     static void Cmd_j7(string[] a)
     {
         var callbacks = new PrintedCallbacks();
-        var client = new BridaRoServiceClient(new InstanceContext(callbacks));
+        var client = BridaRoEndpoint.Client(new InstanceContext(callbacks));
         var settings = ConfigurationManager.AppSettings;
         using (new BridaRoServer.BridaRoService(client.Endpoint.Binding, client.Endpoint.Address.Uri,
             settings["BridaRo.Accounts"].Split(';'), settings["BridaRo.Symbols"].Split(';')))

@@ -36,7 +36,7 @@ public class BridaRoTests
     public void TheClientReceivesEachCallbackThroughTheConfiguredEndpoint()
     {
         var recorder = new Recorder();
-        var client = new BridaRoServiceClient(new InstanceContext(recorder));
+        var client = BridaRoEndpoint.Client(new InstanceContext(recorder));
         Assert.Equal("127.0.0.1", client.Endpoint.Address.Uri.Host);
         using (new BridaRoService(client.Endpoint.Binding, client.Endpoint.Address.Uri,
             new[] { "ACC-1", "ACC-2" }, new[] { "ESZ5,CME,4500.25,E-mini", "CLF6,NYMEX,72.5,Crude", "ESH6,CME,4550,E-mini March" }))
