@@ -463,8 +463,8 @@ internal partial class Module1
             delete((void*)fcw((std.jl*)a));
         }
         // The get and put pointers are reset whether or not storage was owned.
-        fcz((std.jl*)a, 0, 0, 0);
-        fdb((std.jl*)a, 0, 0);
+        fcz((std.jl*)a, null, null, null);
+        fdb((std.jl*)a, null, null);
         *(int*)((nint)a + 60) = 0;
         *(int*)((nint)a + 64) &= -2;
     }

@@ -318,7 +318,7 @@ internal partial class Module1
             }
             num = (int)(ptr - pszSrc);
         }
-        eoj((ATL.gt*)self, pszSrc, num);
+        csg((ATL.gt*)self, pszSrc, num);
         return self;
     }
 
@@ -467,7 +467,7 @@ internal partial class Module1
             }
             num = (int)(ptr - pszSrc);
         }
-        eoj(self, pszSrc, num);
+        csg(self, pszSrc, num);
         return self;
     }
 
@@ -559,7 +559,7 @@ internal partial class Module1
             }
             num = (int)(ptr - pszSrc);
         }
-        eoj(self, pszSrc, num);
+        csg(self, pszSrc, num);
     }
 
     internal static unsafe uint eol(std.vy* self)

@@ -558,7 +558,7 @@ internal partial class Module1
 	}
 	internal static unsafe global::ATL.eh* AssignString(global::ATL.eh* target, global::ATL.eh* strSrc)
 	{
-		global::Module1.coz((global::ATL.gt*)target, (global::ATL.gt*)strSrc);
+		global::Module1.coz((global::ATL.gt*)target, global::Module1.csf((global::ATL.gt*)strSrc));
 		return target;
 	}
 	/// <summary>
@@ -631,7 +631,7 @@ internal partial class Module1
 				{
 					*(int*)((byte*)buffer + 60) = (int)global::Module1.ffh(streamBuffer);
 				}
-				global::Module1.fcz(streamBuffer, global::Module1.fcw(streamBuffer), global::Module1.fff(streamBuffer), *(int*)((byte*)buffer + 60));
+				global::Module1.fcz(streamBuffer, global::Module1.fcw(streamBuffer), global::Module1.fff(streamBuffer), (sbyte*)*(int*)((byte*)buffer + 60));
 				return (byte)(*(sbyte*)global::Module1.fff(streamBuffer));
 			}
 		}

@@ -1,0 +1,227 @@
+using System;
+using System.Reflection;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// The ASCII export's own functions that its callers use and no file holds. CExport: +4 data
+/// storage, +8 events, +72 portfolio cache (map&lt;int, SymbolInfo&gt;, +12 the qm storage), +104 last
+/// request id, +108/+208/+308 tick/minute/day formats (+4 their vector&lt;CField*&gt;), +448 field
+/// helper (+0 enable byte, +4/+28/+52 tick/minute/day deques of custom fields). A CField holds its
+/// data offset at +4 and its name at +8. SymbolInfo: 40 bytes, seven _bstr_t at +4..+28.
+/// </summary>
+internal partial class Module1
+{
+    /// <summary>Sets up a new export: request ids start again from 1.</summary>
+    internal static unsafe void cij(ascii_export_helper.CExport* export)
+    {
+        *(int*)((nint)export + 104) = 0;
+    }
+
+    /// <summary>
+    /// Points the portfolio cache at the qm storage; symbols cached from an earlier one are dropped.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool cgx(ascii_export_helper.CPortfolioCache* cache, ITS_qmStorage.IqmStorage* qmStorage)
+    {
+        int head = *(int*)((nint)cache + 4);
+        EraseSymbolNodes(At(head + 4));
+        At(head) = At(head + 4) = At(head + 8) = head;
+        *(int*)((nint)cache + 8) = 0;
+        *(int*)((nint)cache + 12) = (int)qmStorage;
+        return qmStorage != null;
+    }
+
+    /// <summary>Copies the cached symbol with this id into si; false when the cache has none.</summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool cha(ascii_export_helper.CPortfolioCache* cache, int SymbolId, ascii_export_helper.SymbolInfo* si)
+    {
+        std.jz._Node* node = csq((std.hg*)cache, &SymbolId);
+        if ((int)node == *(int*)((nint)cache + 4) || *(int*)((nint)node + 12) != SymbolId)
+        {
+            return false;
+        }
+        AssignSymbolInfo(si, (ascii_export_helper.SymbolInfo*)((nint)node + 16));
+        return true;
+    }
+
+    /// <summary>SymbolInfo's copy constructor: the strings start empty, then take the source's.</summary>
+    internal static unsafe void cgm(ascii_export_helper.SymbolInfo* target, ascii_export_helper.SymbolInfo* source)
+    {
+        for (int offset = 4; offset <= 28; offset += 4)
+        {
+            *(int*)((nint)target + offset) = 0;
+        }
+        AssignSymbolInfo(target, source);
+    }
+
+    /// <summary>SymbolInfo's destructor: releases its strings, last first.</summary>
+    internal static unsafe void cgv(ascii_export_helper.SymbolInfo* symbol)
+    {
+        for (int offset = 28; offset >= 4; offset -= 4)
+        {
+            uint data = *(uint*)((nint)symbol + offset);
+            if (data != 0)
+            {
+                eib(data);
+                *(int*)((nint)symbol + offset) = 0;
+            }
+        }
+    }
+
+    /// <summary>Empties the three field lists and turns the helper off.</summary>
+    internal static unsafe void cjh(ascii_export_helper.CExportFieldHelper* fieldsHelper)
+    {
+        for (int offset = 4; offset <= 52; offset += 24)
+        {
+            std.hj* fields = (std.hj*)((nint)fieldsHelper + offset);
+            while (!csw(fields))
+            {
+                csx(fields);
+            }
+        }
+        *(sbyte*)fieldsHelper = 0;
+    }
+
+    internal static unsafe void cji(ascii_export_helper.CExportFieldHelper* fieldsHelper, ASCIIExportSсhedulerLib.DataFields field)
+    {
+        DequePushBack((std.hj*)((nint)fieldsHelper + 4), (int)field);
+    }
+
+    internal static unsafe void cjj(ascii_export_helper.CExportFieldHelper* fieldsHelper, ASCIIExportSсhedulerLib.DataFields field)
+    {
+        DequePushBack((std.hj*)((nint)fieldsHelper + 28), (int)field);
+    }
+
+    internal static unsafe void cjk(ascii_export_helper.CExportFieldHelper* fieldsHelper, ASCIIExportSсhedulerLib.DataFields field)
+    {
+        DequePushBack((std.hj*)((nint)fieldsHelper + 52), (int)field);
+    }
+
+    internal static unsafe void cjm(ascii_export_helper.CExportFieldHelper* fieldsHelper, ascii_export_helper.CTickFormat* format)
+    {
+        ApplyCustomFields((std.hj*)((nint)fieldsHelper + 4), (ascii_export_helper.CFormat*)format);
+    }
+
+    internal static unsafe void cjm(ascii_export_helper.CExportFieldHelper* fieldsHelper, ascii_export_helper.CMinuteFormat* format)
+    {
+        ApplyCustomFields((std.hj*)((nint)fieldsHelper + 28), (ascii_export_helper.CFormat*)format);
+    }
+
+    internal static unsafe void cjm(ascii_export_helper.CExportFieldHelper* fieldsHelper, ascii_export_helper.CDayFormat* format)
+    {
+        ApplyCustomFields((std.hj*)((nint)fieldsHelper + 52), (ascii_export_helper.CFormat*)format);
+    }
+
+    /// <summary>
+    /// The format's fields become the ones the custom list names (by their place in the format),
+    /// in the list's order; each is taken once, and the fields left out are deleted.
+    /// </summary>
+    private static unsafe void ApplyCustomFields(std.hj* fields, ascii_export_helper.CFormat* format)
+    {
+        std.vy* list = (std.vy*)((nint)format + 4);
+        uint count = enu(list);
+        int* chosen = stackalloc int[3];
+        ens((std.vy*)chosen);
+        for (uint i = 0, size = GetDequeSize(fields); i < size; i++)
+        {
+            uint index = (uint)*DequeAt(fields, i);
+            if (index < count && *(int*)env(list, index) != 0)
+            {
+                enw((std.vy*)chosen, env(list, index));
+                *(int*)env(list, index) = 0;
+            }
+        }
+        for (uint i = 0; i < count; i++)
+        {
+            if (*(int*)env(list, i) != 0)
+            {
+                eni(*env(list, i), 1u);
+            }
+        }
+        ent(list);
+        for (int i = 0; i < 3; i++)
+        {
+            ((int*)list)[i] = chosen[i];
+        }
+    }
+
+    /// <summary>CField's destructor: frees its name.</summary>
+    internal static unsafe void emi(ascii_export_helper.CField* self)
+    {
+        int name = *(int*)((nint)self + 8);
+        if (name != 0)
+        {
+            delete(name);
+            *(int*)((nint)self + 8) = 0;
+        }
+    }
+
+    /// <summary>CFormat's destructor: deletes its fields and frees their list.</summary>
+    internal static unsafe void eng(ascii_export_helper.CFormat* self)
+    {
+        std.vy* list = (std.vy*)((nint)self + 4);
+        for (uint i = 0, count = enu(list); i < count; i++)
+        {
+            eni(*env(list, i), 1u);
+        }
+        ent(list);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool eqf(ATL.CEvent* self)
+    {
+        return ResetEvent((IntPtr)(*(int*)self)) != 0;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool eqg(ATL.CEvent* self)
+    {
+        return SetEvent((IntPtr)(*(int*)self)) != 0;
+    }
+
+    /// <summary>
+    /// Finds a load request by id under the map's lock (+0; the map at +28), hands out a shared
+    /// reference to it, and with aRemove takes it out of the map.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool crn(ts.gh* a, int* Key, boost.gl* Result, [MarshalAs(UnmanagedType.U1)] bool aRemove)
+    {
+        int guard;
+        coa((ts.iz*)&guard, (ts.CCriticalSection*)a);
+        try
+        {
+            int tree = (int)a + 28;
+            int node = TreeLowerBound(tree, *Key, 24);
+            if (node == At(tree + 4) || At(node + 12) != *Key)
+            {
+                return false;
+            }
+            int count = At(node + 20);
+            if (count != 0)
+            {
+                InterlockedIncrement((int*)(count + 4));
+            }
+            cig(Result);
+            *(int*)Result = At(node + 16);
+            *(int*)((nint)Result + 4) = count;
+            if (aRemove)
+            {
+                TreeErase(tree, node, 24);
+                cig((boost.gl*)(node + 16));
+                delete(node);
+            }
+            return true;
+        }
+        finally
+        {
+            cob((ts.iz*)&guard);
+        }
+    }
+
+    /// <summary>Reads a field of the table as a number, through the table's automation interface.</summary>
+    internal static unsafe int cwp(fz* table, tagTSFIELDID fieldId)
+    {
+        object tsTable = Marshal.GetObjectForIUnknown((IntPtr)GetTableChecked(table));
+        return Convert.ToInt32(tsTable.GetType().InvokeMember("GetFieldAsLong", BindingFlags.InvokeMethod, null, tsTable, new object[] { (int)fieldId }));
+    }
+}

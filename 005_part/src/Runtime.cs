@@ -1,0 +1,783 @@
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// The standard-library, boost, ATL and COM-support instances that the module calls and no file
+/// holds, at the 32-bit layouts their callers use: basic_streambuf (+16/+20 first, +32/+36 next,
+/// +48/+52 count pointers), std::string (+16 size, +20 reserve), deque (+4 map, +8 map size,
+/// +12 offset, +16 size; 4 elements a block), tree (+4 head; node: +0 left, +4 parent, +8 right,
+/// +12 value, then colour and nil flag), CString data (16-byte header before the chars).
+/// </summary>
+internal partial class Module1
+{
+    private const byte Red = 0, Black = 1;
+
+    /// <summary>The initial conversion state a file buffer starts from (filebuf's _Stinit).</summary>
+    internal static readonly int bcp;
+
+    private static unsafe ref int At(int address)
+    {
+        return ref *(int*)address;
+    }
+
+    private static unsafe int* Slot(void* buffer, int offset)
+    {
+        return (int*)(*(int*)((nint)buffer + offset));
+    }
+
+    // basic_streambuf<char>
+    internal static unsafe sbyte* fcw(std.jl* a) { return (sbyte*)*Slot(a, 16); }
+
+    internal static unsafe sbyte* fff(std.jl* a) { return (sbyte*)*Slot(a, 32); }
+
+    internal static unsafe sbyte* fcy(std.jl* a) { return (sbyte*)(*Slot(a, 32) + *Slot(a, 48)); }
+
+    internal static unsafe sbyte* ffh(std.jl* a) { return (sbyte*)*Slot(a, 36); }
+
+    internal static unsafe sbyte* fda(std.jl* a) { return (sbyte*)(*Slot(a, 36) + *Slot(a, 52)); }
+
+    internal static unsafe void ffe(std.jl* a, int _Off)
+    {
+        *Slot(a, 48) -= _Off;
+        *Slot(a, 32) += _Off;
+    }
+
+    internal static unsafe void fcz(std.jl* a, sbyte* _First, sbyte* _Next, sbyte* _Last)
+    {
+        *Slot(a, 16) = (int)_First;
+        *Slot(a, 32) = (int)_Next;
+        *Slot(a, 48) = (int)(_Last - _Next);
+    }
+
+    internal static unsafe void fdb(std.jl* a, sbyte* _First, sbyte* _Last)
+    {
+        *Slot(a, 20) = (int)_First;
+        *Slot(a, 36) = (int)_First;
+        *Slot(a, 52) = (int)(_Last - _First);
+    }
+
+    // basic_streambuf<wchar_t>
+    internal static unsafe char* fdc(std.hf* a) { return (char*)*Slot(a, 16); }
+
+    internal static unsafe char* few(std.hf* a) { return (char*)*Slot(a, 32); }
+
+    internal static unsafe char* fdd(std.hf* a) { return (char*)*Slot(a, 32) + *Slot(a, 48); }
+
+    internal static unsafe char* fdf(std.hf* a)
+    {
+        ++*Slot(a, 48);
+        return (char*)(*Slot(a, 32) -= 2);
+    }
+
+    internal static unsafe void fdp(std.hf* a, char* _First, char* _Next, char* _Last)
+    {
+        *Slot(a, 16) = (int)_First;
+        *Slot(a, 32) = (int)_Next;
+        *Slot(a, 48) = (int)(_Last - _Next);
+    }
+
+    /// <summary>Points the indirect pointers at the buffer's own fields and empties both areas.</summary>
+    internal static unsafe void fdq(std.hf* a)
+    {
+        int self = (int)a;
+        At(self + 16) = self + 8;
+        At(self + 20) = self + 12;
+        At(self + 32) = self + 24;
+        At(self + 36) = self + 28;
+        At(self + 48) = self + 40;
+        At(self + 52) = self + 44;
+        fdp(a, null, null, null);
+        *Slot(a, 20) = *Slot(a, 36) = *Slot(a, 52) = 0;
+    }
+
+    /// <summary>
+    /// filebuf::_Endwrite: the module's conversion (cnv) has no shift sequence to write, so ending
+    /// a conversion write only clears the flag at +74.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool cqi(std.he* a)
+    {
+        if (*(int*)((nint)a + 68) != 0)
+        {
+            *(byte*)((nint)a + 74) = 0;
+        }
+        return true;
+    }
+
+    /// <summary>
+    /// A wide input file stream's own destructor, given its basic_ios base (96 bytes in): its file
+    /// buffer, 88 bytes before that, restores a put-back and closes a file it opened.
+    /// </summary>
+    internal static unsafe void cjt(std.fx* a)
+    {
+        std.he* buffer = (std.he*)((nint)a - 88);
+        if (*(int*)((nint)buffer + 84) != 0)
+        {
+            cqk(buffer);
+        }
+        if (*(byte*)((nint)buffer + 80) != 0)
+        {
+            quarevia(buffer);
+        }
+    }
+
+    internal static unsafe void fgq(std.jo* a)
+    {
+        _Ios_base_dtor(a);
+    }
+
+    internal static unsafe std.ju* cxf(std.locale* _Loc)
+    {
+        return use_facet_codecvt(_Loc);
+    }
+
+    /// <summary>codecvt_base::always_noconv: the facet's do_always_noconv (second virtual).</summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool feh(std.codecvt_base* a)
+    {
+        return ((delegate* unmanaged[Thiscall]<std.codecvt_base*, byte>)Slot(a, 0)[1])(a) != 0;
+    }
+
+    /// <summary>std::exception's destructor: frees its message (+4) when it owns it (+8).</summary>
+    internal static unsafe void fgt(std.exception* a)
+    {
+        if (*(byte*)((nint)a + 8) != 0)
+        {
+            free((void*)*(int*)((nint)a + 4));
+        }
+        *(int*)((nint)a + 4) = 0;
+        *(byte*)((nint)a + 8) = 0;
+    }
+
+    /// <summary>_Container_base0::_Orphan_all: a release-build container keeps no iterator list.</summary>
+    internal static unsafe void ffc(std._Container_base0* a)
+    {
+    }
+
+    /// <summary>The base of an active object keeps nothing that its destructor must free.</summary>
+    internal static unsafe void ffz(LocalRPC.CActiveObject_base* a)
+    {
+    }
+
+    // allocator<T>::allocate
+    private static unsafe void* AllocateArray(uint count, uint size)
+    {
+        if (count != 0 && uint.MaxValue / size < count)
+        {
+            throw new OutOfMemoryException();
+        }
+        return @new(count * size);
+    }
+
+    internal static unsafe int* cxn(uint _Count, int* _Ptr) { return (int*)AllocateArray(_Count, 4); }
+
+    internal static unsafe ascii_export_helper.CustomDataFields* cxx(uint _Count, ascii_export_helper.CustomDataFields* _Ptr) { return (ascii_export_helper.CustomDataFields*)AllocateArray(_Count, 4); }
+
+    internal static unsafe ascii_export_helper.CustomDataFields** cyb(uint _Count, ascii_export_helper.CustomDataFields** _Ptr) { return (ascii_export_helper.CustomDataFields**)AllocateArray(_Count, 4); }
+
+    internal static unsafe std._Container_proxy* cyg(uint _Count, std._Container_proxy* _Ptr) { return (std._Container_proxy*)AllocateArray(_Count, 8); }
+
+    internal static unsafe ascii_export_helper.CField** epg(uint _Count, ascii_export_helper.CField** _Ptr) { return (ascii_export_helper.CField**)AllocateArray(_Count, 4); }
+
+    private static void Xlen(string container)
+    {
+        throw new InvalidOperationException(container + " too long");
+    }
+
+    /// <summary>Moves a vector of plain elements (first, last, end) to new storage of the given capacity.</summary>
+    private static unsafe void Reallocate(int* vector, uint capacity, uint size)
+    {
+        uint bytes = (uint)(vector[1] - vector[0]);
+        void* storage = AllocateArray(capacity, size);
+        memmove(storage, (void*)vector[0], bytes);
+        if (vector[0] != 0)
+        {
+            delete(vector[0]);
+        }
+        vector[0] = (int)storage;
+        vector[1] = (int)storage + (int)bytes;
+        vector[2] = (int)storage + (int)(capacity * size);
+    }
+
+    /// <summary>vector&lt;int&gt;::_Reserve: room for _Count more.</summary>
+    internal static unsafe void cpo(std.ha* a, uint _Count)
+    {
+        uint size = GetIntVectorSize(a);
+        if (cpk(a) - size < _Count)
+        {
+            if (cpl(a) - size < _Count)
+            {
+                Xlen("vector<T>");
+            }
+            Reallocate((int*)a, csk(a, size + _Count), 4);
+        }
+    }
+
+    internal static unsafe void eod(std.vy* a, uint _Count)
+    {
+        uint size = enu(a);
+        if (eol(a) - size < _Count)
+        {
+            if (eon(a) - size < _Count)
+            {
+                Xlen("vector<T>");
+            }
+            Reallocate((int*)a, eop(a, size + _Count), 4);
+        }
+    }
+
+    /// <summary>vector&lt;SymbolInfo&gt;::_Reserve: elements are copied, then the old ones destroyed.</summary>
+    internal static unsafe void crh(std.hm* a, uint _Count)
+    {
+        uint size = cmi(a);
+        if (cte(a) - size < _Count)
+        {
+            if (ctg(a) - size < _Count)
+            {
+                Xlen("vector<T>");
+            }
+            uint capacity = cti(a, size + _Count);
+            int* vector = (int*)a;
+            ascii_export_helper.SymbolInfo* storage = (ascii_export_helper.SymbolInfo*)AllocateArray(capacity, 40);
+            for (uint i = 0; i < size; i++)
+            {
+                cgm((ascii_export_helper.SymbolInfo*)((nint)storage + i * 40), (ascii_export_helper.SymbolInfo*)(vector[0] + i * 40));
+            }
+            if (vector[0] != 0)
+            {
+                cth(a, (ascii_export_helper.SymbolInfo*)vector[0], (ascii_export_helper.SymbolInfo*)vector[1]);
+                delete(vector[0]);
+            }
+            vector[0] = (int)storage;
+            vector[1] = (int)storage + (int)(size * 40);
+            vector[2] = (int)storage + (int)(capacity * 40);
+        }
+    }
+
+    /// <summary>Copy of a vector of 8-byte resolution fields into an empty one.</summary>
+    internal static unsafe void erm(std.gk* a, std.gk* _Right)
+    {
+        uint count = eri(_Right);
+        if (count != 0)
+        {
+            int* vector = (int*)a;
+            vector[0] = vector[1] = (int)AllocateArray(count, 8);
+            vector[2] = vector[0] + (int)(count * 8);
+            memmove((void*)vector[0], (void*)*(int*)_Right, count * 8);
+            vector[1] = vector[2];
+        }
+    }
+
+    // std::string::assign
+    internal static unsafe std.ga* dhs(std.ga* a, sbyte* _Ptr, uint _Count)
+    {
+        uint reserve = *(uint*)((nint)a + 20);
+        sbyte* text = reserve >= 16 ? (sbyte*)*(int*)a : (sbyte*)a;
+        if (_Count > reserve)
+        {
+            // The source is copied before the old buffer goes, as it may lie in it.
+            uint grown = _Count | 15;
+            sbyte* buffer = (sbyte*)@new(grown + 1);
+            memmove(buffer, _Ptr, _Count);
+            if (reserve >= 16)
+            {
+                delete(text);
+            }
+            *(int*)a = (int)buffer;
+            *(uint*)((nint)a + 20) = grown;
+            text = buffer;
+        }
+        else
+        {
+            memmove(text, _Ptr, _Count);
+        }
+        *(uint*)((nint)a + 16) = _Count;
+        text[_Count] = 0;
+        return a;
+    }
+
+    internal static unsafe std.ga* dhs(std.ga* a, std.ga* _Right, uint _Roff, uint _Count)
+    {
+        uint size = *(uint*)((nint)_Right + 16);
+        if (_Roff > size)
+        {
+            throw new ArgumentOutOfRangeException("_Roff", "invalid string position");
+        }
+        if (_Count > size - _Roff)
+        {
+            _Count = size - _Roff;
+        }
+        sbyte* text = *(uint*)((nint)_Right + 20) >= 16 ? (sbyte*)*(int*)_Right : (sbyte*)_Right;
+        return dhs(a, text + _Roff, _Count);
+    }
+
+    /// <summary>
+    /// CString's SetString: new data from the string manager (first virtual: Allocate) holds the
+    /// copy, then the old data is released (second virtual: Free) when no other string shares it.
+    /// </summary>
+    internal static unsafe void csg(ATL.gt* a, char* pszSrc, int nLength)
+    {
+        if (nLength < 0)
+        {
+            _com_issue_error(unchecked((int)0x80070057));
+        }
+        int data = *(int*)a - 16;
+        int* manager = (int*)At(data);
+        int* functions = (int*)*manager;
+        int copy = ((delegate* unmanaged[Thiscall]<int*, int, int, int>)functions[0])(manager, nLength, 2);
+        if (copy == 0)
+        {
+            throw new OutOfMemoryException();
+        }
+        cug((char*)(copy + 16), (uint)nLength, pszSrc, nLength);
+        ((char*)(copy + 16))[nLength] = '\0';
+        At(copy + 4) = nLength;
+        *(int*)a = copy + 16;
+        if (InterlockedDecrement((int*)(data + 12)) <= 0)
+        {
+            ((delegate* unmanaged[Thiscall]<int*, int, void>)functions[1])(manager, data);
+        }
+    }
+
+    /// <summary>The module whose string table holds the string (ATL's FindStringResourceInstance).</summary>
+    internal static unsafe HINSTANCE__* dhf(uint nID, int wLanguage)
+    {
+        HINSTANCE__* module = GetModuleHandleW(null);
+        return FindResourceExW(module, (char*)6, (char*)((nID >> 4) + 1), (ushort)wLanguage) != null ? module : null;
+    }
+
+    /// <summary>CString::LoadString: a zero buffer size gives the resource's own read-only text.</summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool dhm(ATL.eh* a, HINSTANCE__* hInstance, uint nID)
+    {
+        char* text;
+        int length = LoadStringW(hInstance, nID, (char*)&text, 0);
+        if (length > 0)
+        {
+            csg((ATL.gt*)a, text, length);
+        }
+        return length > 0;
+    }
+
+    internal static unsafe IUnknown* AtlComPtrAssign(IUnknown** pp, IUnknown* lp)
+    {
+        if (lp != null)
+        {
+            Marshal.AddRef((IntPtr)lp);
+        }
+        if (*pp != null)
+        {
+            Marshal.Release((IntPtr)(*pp));
+        }
+        *pp = lp;
+        return lp;
+    }
+
+    /// <summary>_bstr_t's shared data: the last release frees both strings and the data.</summary>
+    internal static unsafe void eib(uint data)
+    {
+        if (InterlockedDecrement((int*)(data + 8)) == 0)
+        {
+            if (At((int)data) != 0)
+            {
+                SysFreeString((char*)At((int)data));
+            }
+            if (At((int)data + 4) != 0)
+            {
+                delete(At((int)data + 4));
+            }
+            delete((int)data);
+        }
+    }
+
+    /// <summary>A bound _bstr_t's destructor.</summary>
+    internal static unsafe void cip(boost._bi.go* a)
+    {
+        if (*(int*)a != 0)
+        {
+            eib(*(uint*)a);
+            *(int*)a = 0;
+        }
+    }
+
+    /// <summary>
+    /// shared_ptr's destructor: the count (+4) releases a use (+4 in it) and, at the last, disposes
+    /// of the object (second virtual) and releases a weak use (+8; the last destroys the count).
+    /// </summary>
+    internal static unsafe void cig(boost.gl* a)
+    {
+        int count = *(int*)((nint)a + 4);
+        if (count != 0 && InterlockedDecrement((int*)(count + 4)) == 0)
+        {
+            int* functions = (int*)At(count);
+            ((delegate* unmanaged[Thiscall]<int, void>)functions[1])(count);
+            if (InterlockedDecrement((int*)(count + 8)) == 0)
+            {
+                ((delegate* unmanaged[Thiscall]<int, void>)functions[2])(count);
+            }
+        }
+    }
+
+    // deque<CustomDataFields>
+    private static unsafe int* DequeAt(std.hj* a, uint _Pos)
+    {
+        uint offset = *(uint*)((nint)a + 12) + _Pos;
+        uint block = offset / 4;
+        if (*(uint*)((nint)a + 8) <= block)
+        {
+            block -= *(uint*)((nint)a + 8);
+        }
+        return (int*)(At(*(int*)((nint)a + 4) + (int)block * 4) + (int)(offset % 4) * 4);
+    }
+
+    private static unsafe void DequePushBack(std.hj* a, int value)
+    {
+        uint size = *(uint*)((nint)a + 16);
+        if ((*(uint*)((nint)a + 12) + size) % 4 == 0 && *(uint*)((nint)a + 8) <= (size + 4) / 4)
+        {
+            DequeGrowMap(a, 1);
+        }
+        uint offset = *(uint*)((nint)a + 12) + size;
+        uint block = offset / 4;
+        if (*(uint*)((nint)a + 8) <= block)
+        {
+            block -= *(uint*)((nint)a + 8);
+        }
+        int* map = (int*)*(int*)((nint)a + 4);
+        if (map[block] == 0)
+        {
+            map[block] = (int)crc(null, 4);
+        }
+        *(int*)(map[block] + (int)(offset % 4) * 4) = value;
+        *(uint*)((nint)a + 16) = size + 1;
+    }
+
+    /// <summary>Grows the block map by at least _Count (by half, 8 at least), keeping blocks in ring order.</summary>
+    private static unsafe void DequeGrowMap(std.hj* a, uint _Count)
+    {
+        uint mapSize = *(uint*)((nint)a + 8);
+        uint limit = csv(a) / 4;
+        if (limit - mapSize < _Count)
+        {
+            Xlen("deque<T>");
+        }
+        uint grow = Math.Max(mapSize / 2, 8u);
+        if (_Count < grow && mapSize <= limit - grow)
+        {
+            _Count = grow;
+        }
+        uint first = *(uint*)((nint)a + 12) / 4;
+        int* map = (int*)*(int*)((nint)a + 4);
+        int* grown = (int*)ctb(null, mapSize + _Count);
+        int* next = grown + first;
+        for (uint i = first; i < mapSize; i++)
+        {
+            *next++ = map[i];
+        }
+        if (first <= _Count)
+        {
+            for (uint i = 0; i < first; i++)
+            {
+                *next++ = map[i];
+            }
+            for (uint i = first; i < _Count; i++)
+            {
+                *next++ = 0;
+            }
+            for (uint i = 0; i < first; i++)
+            {
+                grown[i] = 0;
+            }
+        }
+        else
+        {
+            for (uint i = 0; i < _Count; i++)
+            {
+                *next++ = map[i];
+            }
+            next = grown;
+            for (uint i = _Count; i < first; i++)
+            {
+                *next++ = map[i];
+            }
+            for (uint i = 0; i < _Count; i++)
+            {
+                *next++ = 0;
+            }
+        }
+        if (map != null)
+        {
+            cta(null, (ascii_export_helper.CustomDataFields**)map, mapSize);
+        }
+        *(int*)((nint)a + 4) = (int)grown;
+        *(uint*)((nint)a + 8) = mapSize + _Count;
+    }
+
+    /// <summary>deque's destructor: empties it, frees the blocks, the map and the container proxy.</summary>
+    internal static unsafe void cqy(std.hj* a)
+    {
+        while (!csw(a))
+        {
+            csx(a);
+        }
+        int* map = (int*)*(int*)((nint)a + 4);
+        for (uint block = *(uint*)((nint)a + 8); block > 0;)
+        {
+            if (map[--block] != 0)
+            {
+                csz(null, (ascii_export_helper.CustomDataFields*)map[block], 4);
+            }
+        }
+        if (map != null)
+        {
+            cta(null, (ascii_export_helper.CustomDataFields**)map, *(uint*)((nint)a + 8));
+        }
+        *(int*)((nint)a + 4) = 0;
+        *(int*)((nint)a + 8) = 0;
+        if (*(int*)a != 0)
+        {
+            cud(null, (std._Container_proxy*)*(int*)a, 1);
+            *(int*)a = 0;
+        }
+    }
+
+    // red-black trees (map<int, …>); the nil flag follows the colour byte
+    private static unsafe bool IsNil(int node, int color)
+    {
+        return *(byte*)(node + color + 1) != 0;
+    }
+
+    private static int TreeMin(int node, int color)
+    {
+        while (!IsNil(At(node), color))
+        {
+            node = At(node);
+        }
+        return node;
+    }
+
+    private static int TreeMax(int node, int color)
+    {
+        while (!IsNil(At(node + 8), color))
+        {
+            node = At(node + 8);
+        }
+        return node;
+    }
+
+    /// <summary>The first node whose int key is not below aKey, else the head.</summary>
+    private static int TreeLowerBound(int tree, int aKey, int color)
+    {
+        int where = At(tree + 4);
+        for (int node = At(where + 4); !IsNil(node, color);)
+        {
+            if (At(node + 12) < aKey)
+            {
+                node = At(node + 8);
+            }
+            else
+            {
+                where = node;
+                node = At(node);
+            }
+        }
+        return where;
+    }
+
+    /// <summary>Rotates the child at offset up (8: right, 0: left) into where's place.</summary>
+    private static void TreeRotate(int tree, int where, int up, int color)
+    {
+        int down = 8 - up;
+        int node = At(where + up);
+        At(where + up) = At(node + down);
+        if (!IsNil(At(node + down), color))
+        {
+            At(At(node + down) + 4) = where;
+        }
+        At(node + 4) = At(where + 4);
+        int head = At(tree + 4);
+        if (where == At(head + 4))
+        {
+            At(head + 4) = node;
+        }
+        else if (where == At(At(where + 4)))
+        {
+            At(At(where + 4)) = node;
+        }
+        else
+        {
+            At(At(where + 4) + 8) = node;
+        }
+        At(node + down) = where;
+        At(where + 4) = node;
+    }
+
+    /// <summary>Unlinks a node and rebalances the tree; the caller destroys and frees the node.</summary>
+    private static unsafe void TreeErase(int tree, int erased, int color)
+    {
+        int head = At(tree + 4);
+        int node = erased, fix, fixParent;
+        if (IsNil(At(erased), color))
+        {
+            fix = At(erased + 8);
+        }
+        else if (IsNil(At(erased + 8), color))
+        {
+            fix = At(erased);
+        }
+        else
+        {
+            node = TreeMin(At(erased + 8), color);
+            fix = At(node + 8);
+        }
+        if (node == erased)
+        {
+            fixParent = At(erased + 4);
+            if (!IsNil(fix, color))
+            {
+                At(fix + 4) = fixParent;
+            }
+            if (At(head + 4) == erased)
+            {
+                At(head + 4) = fix;
+            }
+            else if (At(fixParent) == erased)
+            {
+                At(fixParent) = fix;
+            }
+            else
+            {
+                At(fixParent + 8) = fix;
+            }
+            if (At(head) == erased)
+            {
+                At(head) = IsNil(fix, color) ? fixParent : TreeMin(fix, color);
+            }
+            if (At(head + 8) == erased)
+            {
+                At(head + 8) = IsNil(fix, color) ? fixParent : TreeMax(fix, color);
+            }
+        }
+        else
+        {
+            At(At(erased) + 4) = node;
+            At(node) = At(erased);
+            if (node == At(erased + 8))
+            {
+                fixParent = node;
+            }
+            else
+            {
+                fixParent = At(node + 4);
+                if (!IsNil(fix, color))
+                {
+                    At(fix + 4) = fixParent;
+                }
+                At(fixParent) = fix;
+                At(node + 8) = At(erased + 8);
+                At(At(erased + 8) + 4) = node;
+            }
+            if (At(head + 4) == erased)
+            {
+                At(head + 4) = node;
+            }
+            else if (At(At(erased + 4)) == erased)
+            {
+                At(At(erased + 4)) = node;
+            }
+            else
+            {
+                At(At(erased + 4) + 8) = node;
+            }
+            At(node + 4) = At(erased + 4);
+            byte swap = *(byte*)(node + color);
+            *(byte*)(node + color) = *(byte*)(erased + color);
+            *(byte*)(erased + color) = swap;
+        }
+        if (*(byte*)(erased + color) == Black)
+        {
+            for (; fix != At(head + 4) && *(byte*)(fix + color) == Black; fixParent = At(fix + 4))
+            {
+                int near = fix == At(fixParent) ? 0 : 8, far = 8 - near;
+                node = At(fixParent + far);
+                if (*(byte*)(node + color) == Red)
+                {
+                    *(byte*)(node + color) = Black;
+                    *(byte*)(fixParent + color) = Red;
+                    TreeRotate(tree, fixParent, far, color);
+                    node = At(fixParent + far);
+                }
+                if (IsNil(node, color))
+                {
+                    fix = fixParent;
+                }
+                else if (*(byte*)(At(node) + color) == Black && *(byte*)(At(node + 8) + color) == Black)
+                {
+                    *(byte*)(node + color) = Red;
+                    fix = fixParent;
+                }
+                else
+                {
+                    if (*(byte*)(At(node + far) + color) == Black)
+                    {
+                        *(byte*)(At(node + near) + color) = Black;
+                        *(byte*)(node + color) = Red;
+                        TreeRotate(tree, node, near, color);
+                        node = At(fixParent + far);
+                    }
+                    *(byte*)(node + color) = *(byte*)(fixParent + color);
+                    *(byte*)(fixParent + color) = Black;
+                    *(byte*)(At(node + far) + color) = Black;
+                    TreeRotate(tree, fixParent, far, color);
+                    break;
+                }
+            }
+            *(byte*)(fix + color) = Black;
+        }
+        At(tree + 8)--;
+    }
+
+    /// <summary>map&lt;int, SymbolInfo&gt;'s _Lbound (node: pair at +12, colour at +56).</summary>
+    internal static unsafe std.jz._Node* csq(std.hg* a, int* _Keyval)
+    {
+        return (std.jz._Node*)TreeLowerBound((int)a, *_Keyval, 56);
+    }
+
+    private static unsafe void EraseSymbolNodes(int node)
+    {
+        while (!IsNil(node, 56))
+        {
+            EraseSymbolNodes(At(node + 8));
+            int left = At(node);
+            cgv((ascii_export_helper.SymbolInfo*)(node + 16));
+            delete(node);
+            node = left;
+        }
+    }
+
+    /// <summary>map&lt;int, SymbolInfo&gt;'s destructor.</summary>
+    internal static unsafe void cln(std.hg* a)
+    {
+        int head = *(int*)((nint)a + 4);
+        if (head != 0)
+        {
+            EraseSymbolNodes(At(head + 4));
+            delete(head);
+        }
+        *(int*)((nint)a + 4) = 0;
+        *(int*)((nint)a + 8) = 0;
+    }
+
+    /// <summary>map&lt;int, shared_ptr&lt;LoadRequestInfo&gt;&gt;'s destructor.</summary>
+    internal static unsafe void cmu(std.ho* a)
+    {
+        int head = *(int*)((nint)a + 4);
+        if (head != 0)
+        {
+            ctp(a, *cts(a));
+            delete(head);
+        }
+        *(int*)((nint)a + 4) = 0;
+        *(int*)((nint)a + 8) = 0;
+    }
+}

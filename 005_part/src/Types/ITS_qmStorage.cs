@@ -1,0 +1,3 @@
+namespace ITS_qmStorage {
+    internal struct IqmStorage {}
+}

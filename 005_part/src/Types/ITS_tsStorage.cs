@@ -1,0 +1,3 @@
+namespace ITS_tsStorage {
+    internal struct ItsStorage {}
+}

@@ -1,0 +1,5 @@
+namespace ITS_tsudfcom {
+    internal struct ItsField {}
+
+    internal struct ItsTable {}
+}

@@ -1,0 +1,7 @@
+namespace ts {
+    internal struct CCriticalSection {}
+
+    internal struct gh {}
+
+    internal struct iz {}
+}
