@@ -71,9 +71,6 @@ internal partial class Module1
     internal static extern unsafe int fclose(_iobuf* stream);
 
     [DllImport("msvcrt.dll", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe int fflush(_iobuf* stream);
-
-    [DllImport("msvcrt.dll", CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe int setvbuf(_iobuf* stream, sbyte* buffer, int mode, uint size);
 
     [DllImport("msvcrt.dll", CallingConvention = CallingConvention.Cdecl)]
