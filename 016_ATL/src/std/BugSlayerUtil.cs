@@ -1,0 +1,3 @@
+namespace BugSlayerUtil {
+    internal struct Formatter {}
+}

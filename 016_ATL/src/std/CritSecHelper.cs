@@ -1,0 +1,3 @@
+namespace CritSecHelper {
+    internal struct dk {}
+}

@@ -1,0 +1,5 @@
+namespace CustomDraw {
+    internal struct CColorEx {}
+    internal struct CFont {}
+    internal struct CMemoryDCEx {}
+}

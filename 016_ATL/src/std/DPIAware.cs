@@ -1,0 +1,3 @@
+namespace DPIAware {
+    internal struct ScaleHelper {}
+}

@@ -1,0 +1,3 @@
+namespace ITS_MCPropDS {
+    internal struct IMCPropertyDialog {}
+}

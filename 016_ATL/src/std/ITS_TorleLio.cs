@@ -1,0 +1,3 @@
+namespace ITS_TorleLio {
+    internal struct IQtyCalculatorWnd {}
+}

@@ -1,0 +1,4 @@
+namespace ITS_TradingCenter {
+    internal struct ITC_ManualTrading {}
+    internal struct ITC_TradingProfile {}
+}

@@ -1,0 +1,4 @@
+namespace ITS_TradingPluginAPI {
+    internal enum MTPA_OrdrCtgry {}
+    internal enum MTPA_OrdrTimeInForce {}
+}

@@ -1,0 +1,3 @@
+namespace appearance_settings {
+    internal enum eAppearanceSettings {}
+}

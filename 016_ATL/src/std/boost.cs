@@ -1,0 +1,11 @@
+namespace boost.detail {
+    internal struct op {}
+}
+
+namespace boost.foreach_detail_ {
+    internal struct auto_any_base {}
+}
+
+namespace boost {
+    internal struct uv {}
+}

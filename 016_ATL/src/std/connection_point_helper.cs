@@ -1,0 +1,3 @@
+namespace connection_point_helper {
+    internal struct cn {}
+}

@@ -1,0 +1,83 @@
+namespace std {
+    internal struct _Container_base0 {}
+    internal struct _Nonscalar_ptr_iterator_tag {}
+    internal struct acx {}
+    internal struct acy {}
+    internal struct acz {}
+    internal struct ada {}
+    internal struct adc {}
+    internal struct ade {}
+    internal struct adf {}
+    internal struct adg {}
+    internal struct adh {}
+    internal struct adi {}
+    internal struct adk {}
+    internal struct adl {}
+    internal struct adm {
+        internal struct _Node {}
+    }
+    internal struct adn {}
+    internal struct ado {}
+    internal struct adq {}
+    internal struct adr {}
+    internal struct ads {
+        internal struct _Node {}
+    }
+    internal struct adt {}
+    internal struct adu {}
+    internal struct adv {}
+    internal struct adw {}
+    internal struct ar {}
+    internal struct aw {}
+    internal struct dh {}
+    internal struct dn {}
+    internal struct exception {}
+    internal struct ib {}
+    internal struct lc {}
+    internal struct lm {}
+    internal struct lp {}
+    internal struct lq {}
+    internal struct lt {
+        internal struct _Node {}
+    }
+    internal struct ly {}
+    internal struct mx {}
+    internal struct my {
+        internal struct _Node {}
+    }
+    internal struct mz {}
+    internal struct na {}
+    internal struct ne {}
+    internal struct nf {}
+    internal struct ns {}
+    internal struct nt {}
+    internal struct nw {}
+    internal struct nx {}
+    internal struct nz {}
+    internal struct oa {}
+    internal struct ob {
+        internal struct _Node {}
+    }
+    internal struct oy {}
+    internal struct qa {}
+    internal struct qb {}
+    internal struct qf {}
+    internal struct qg {}
+    internal struct qh {}
+    internal struct qq {
+        internal struct _Node {}
+    }
+    internal struct qr {}
+    internal struct qs {}
+    internal struct range_error {}
+    internal struct runtime_error {}
+    internal struct ux {}
+    internal struct vw {}
+    internal struct wd {}
+    internal struct wj {
+        internal struct _Node {}
+    }
+    internal struct wo {
+        internal struct _Node {}
+    }
+}
