@@ -3,6 +3,7 @@ namespace FXTBackEnd
     #region Namespaces.
 
     using System.Runtime.InteropServices;
+    using static global::Module1;
     #endregion
 
     internal unsafe partial class Module1
