@@ -210,7 +210,7 @@ internal partial class Module1 {
             if (blue == max) {
                 hue = (float)((greenDistance + 4.0 - redDistance) * 60.0);
             }
-            if (hue > 360f) {
+            if (hue >= 360f) {
                 hue -= 360f;
             }
         }
