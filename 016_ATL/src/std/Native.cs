@@ -141,7 +141,7 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe void DeleteArray(void* block) => free(block);
 
-    internal static void gdf(uint block) => free(block);
+    internal static unsafe void gdf(uint block) => DeleteArray((void*)block);
 
     /// <summary>
     /// Raises a failed HRESULT as a COM error, as _com_raise_error does.
