@@ -1,5 +1,4 @@
 namespace ATL {
-    internal struct CComAutoDeleteCriticalSection {}
 
     internal struct CEvent {}
 

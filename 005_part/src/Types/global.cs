@@ -12,15 +12,7 @@ internal struct IUnknown {}
 
 internal struct HINSTANCE__ {}
 
-internal struct _RTL_CRITICAL_SECTION {}
-
 internal enum tagTSFIELDID {}
-
-/// <summary>
-/// A COM VARIANT, passed by value (16 bytes on 32-bit Windows).
-/// </summary>
-[StructLayout(LayoutKind.Sequential, Size = 16)]
-internal struct tagVARIANT {}
 
 /// <summary>
 /// Win32 SYSTEMTIME; in a time-zone record a zero year with day 1..5 means "the n-th week day of

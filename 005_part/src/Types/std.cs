@@ -1,5 +1,4 @@
 namespace std {
-    internal struct _Container_base0 {}
 
     internal struct _Container_base12 {}
 
@@ -13,7 +12,6 @@ namespace std {
 
     internal struct ex {}
 
-    internal struct exception {}
 
     internal struct fc {}
 
