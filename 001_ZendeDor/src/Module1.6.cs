@@ -665,7 +665,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe std.yw* ffq(std.yw* a, int* _Val1, _variant_t* _Val2)
 	{
-		(*(int*)a = *(int*)_Val1);
+		*(int*)a = *(int*)_Val1;
 		int ptr;
 		_variant_t* ptr2 = (_variant_t*)((long)a + 8L);
 		VariantInit((tagVARIANT*)ptr2);

@@ -1,0 +1,1045 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Text;
+using ZendeDor.PLDataLoader.Native.details;
+
+/// <summary>
+/// The standard-library, comsupp, boost and COM pieces that the decompiled 001_ZendeDor code calls
+/// and no file holds, at the 32-bit offsets the callers use. A std::_Tree node keeps its links at
+/// 0 (left), 4 (parent) and 8 (right), its value after them, then a colour byte (0 red, 1 black)
+/// and a nil byte; the tree keeps its head node at +4 and its size at +8, and every leaf link
+/// points at the head.
+/// </summary>
+internal partial class Module1
+{
+    internal unsafe delegate bool TreeKeyLess(void* left, void* right);
+
+    static readonly unsafe TreeKeyLess UIntKeyLess = (l, r) => *(uint*)l < *(uint*)r;
+    static readonly unsafe TreeKeyLess IntKeyLess = (l, r) => *(int*)l < *(int*)r;
+    static readonly unsafe TreeKeyLess BstrKeyLess = (l, r) => exv((_bstr_t*)l, (_bstr_t*)r) < 0;
+
+    /// <summary>Iterator ++: the next node in key order, or the head after the last one.</summary>
+    static unsafe void TreeNext(int* it, int nil)
+    {
+        int node = *it, next = *(int*)(node + 8);
+        if (*(sbyte*)(node + nil) != 0)
+        {
+            return;
+        }
+        if (*(sbyte*)(next + nil) == 0)
+        {
+            while (*(sbyte*)(*(int*)next + nil) == 0)
+            {
+                next = *(int*)next;
+            }
+        }
+        else
+        {
+            while (*(sbyte*)((next = *(int*)(node + 4)) + nil) == 0 && node == *(int*)(next + 8))
+            {
+                node = next;
+            }
+        }
+        *it = next;
+    }
+
+    /// <summary>Iterator --: the previous node in key order; from the head, the last node.</summary>
+    static unsafe void TreePrev(int* it, int nil)
+    {
+        int node = *it, prev;
+        if (*(sbyte*)(node + nil) != 0)
+        {
+            prev = *(int*)(node + 8);
+        }
+        else if (*(sbyte*)((prev = *(int*)node) + nil) == 0)
+        {
+            while (*(sbyte*)(*(int*)(prev + 8) + nil) == 0)
+            {
+                prev = *(int*)(prev + 8);
+            }
+        }
+        else
+        {
+            while (*(sbyte*)((prev = *(int*)(node + 4)) + nil) == 0 && node == *(int*)prev)
+            {
+                node = prev;
+            }
+        }
+        *it = prev;
+    }
+
+    /// <summary>The node holding key, or the head when there is none.</summary>
+    static unsafe int TreeFind(void* tree, void* key, int keyAt, TreeKeyLess less)
+    {
+        int head = *(int*)((byte*)tree + 4), where = head;
+        for (int node = *(int*)(head + 4); node != head; )
+        {
+            if (less((void*)(node + keyAt), key))
+            {
+                node = *(int*)(node + 8);
+            }
+            else
+            {
+                where = node;
+                node = *(int*)node;
+            }
+        }
+        return where == head || less(key, (void*)(where + keyAt)) ? head : where;
+    }
+
+    /// <summary>A new node of the tree, linked to its head, red, its value still to be built.</summary>
+    static unsafe int TreeBuyNode(void* tree, void* memory, int color)
+    {
+        int node = (int)memory, head = *(int*)((byte*)tree + 4);
+        if (node == 0)
+        {
+            _com_issue_error(-2147024882);
+        }
+        *(int*)node = head;
+        *(int*)(node + 4) = head;
+        *(int*)(node + 8) = head;
+        *(byte*)(node + color) = 0;
+        *(byte*)(node + color + 1) = 0;
+        return node;
+    }
+
+    /// <summary>
+    /// Links a node made by the tree's _Buynode unless its key is there already, and rebalances.
+    /// result gets the linked node, or the node with the equal key while the new one goes to free.
+    /// </summary>
+    static unsafe bool TreeInsert(void* tree, int* result, int node, int keyAt, int color, TreeKeyLess less, Action<int> free)
+    {
+        int head = *(int*)((byte*)tree + 4), parent = head;
+        bool left = true;
+        for (int at = *(int*)(head + 4); at != head; at = *(int*)(at + (left ? 0 : 8)))
+        {
+            parent = at;
+            left = less((void*)(node + keyAt), (void*)(at + keyAt));
+        }
+        int before = parent;
+        if (left)
+        {
+            before = parent == *(int*)head ? head : parent;
+            if (before != head)
+            {
+                TreePrev(&before, color + 1);
+            }
+        }
+        if (before != head && !less((void*)(before + keyAt), (void*)(node + keyAt)))
+        {
+            free(node);
+            *result = before;
+            return false;
+        }
+        *(int*)(node + 4) = parent;
+        if (parent == head)
+        {
+            *(int*)head = node;
+            *(int*)(head + 4) = node;
+            *(int*)(head + 8) = node;
+        }
+        else if (left)
+        {
+            *(int*)parent = node;
+            if (parent == *(int*)head)
+            {
+                *(int*)head = node;
+            }
+        }
+        else
+        {
+            *(int*)(parent + 8) = node;
+            if (parent == *(int*)(head + 8))
+            {
+                *(int*)(head + 8) = node;
+            }
+        }
+        for (int x = node; *(byte*)(*(int*)(x + 4) + color) == 0; )
+        {
+            int p = *(int*)(x + 4), g = *(int*)(p + 4);
+            bool leftSide = p == *(int*)g;
+            int uncle = *(int*)(g + (leftSide ? 8 : 0));
+            if (*(byte*)(uncle + color) == 0)
+            {
+                *(byte*)(p + color) = 1;
+                *(byte*)(uncle + color) = 1;
+                *(byte*)(g + color) = 0;
+                x = g;
+                continue;
+            }
+            if (x == *(int*)(p + (leftSide ? 8 : 0)))
+            {
+                x = p;
+                TreeRotate(head, x, leftSide ? 8 : 0);
+            }
+            p = *(int*)(x + 4);
+            g = *(int*)(p + 4);
+            *(byte*)(p + color) = 1;
+            *(byte*)(g + color) = 0;
+            TreeRotate(head, g, leftSide ? 0 : 8);
+        }
+        *(byte*)(*(int*)(head + 4) + color) = 1;
+        *(int*)((byte*)tree + 8) += 1;
+        *result = node;
+        return true;
+    }
+
+    /// <summary>Lifts x's child at offset side (8: a left rotation, 0: a right one) into x's place.</summary>
+    static unsafe void TreeRotate(int head, int x, int side)
+    {
+        int other = 8 - side, y = *(int*)(x + side), inner = *(int*)(y + other), parent = *(int*)(x + 4);
+        *(int*)(x + side) = inner;
+        if (inner != head)
+        {
+            *(int*)(inner + 4) = x;
+        }
+        *(int*)(y + 4) = parent;
+        if (x == *(int*)(head + 4))
+        {
+            *(int*)(head + 4) = y;
+        }
+        else if (x == *(int*)parent)
+        {
+            *(int*)parent = y;
+        }
+        else
+        {
+            *(int*)(parent + 8) = y;
+        }
+        *(int*)(y + other) = x;
+        *(int*)(x + 4) = y;
+    }
+
+    /// <summary>Frees every node (destroy, if given, ends each value first) and empties the tree.</summary>
+    static unsafe void TreeEraseAll(void* tree, Action<int> destroy)
+    {
+        int head = *(int*)((byte*)tree + 4);
+        TreeEraseSubtree(head, *(int*)(head + 4), destroy);
+        *(int*)head = head;
+        *(int*)(head + 4) = head;
+        *(int*)(head + 8) = head;
+        *(int*)((byte*)tree + 8) = 0;
+    }
+
+    static unsafe void TreeEraseSubtree(int head, int node, Action<int> destroy)
+    {
+        while (node != head)
+        {
+            TreeEraseSubtree(head, *(int*)(node + 8), destroy);
+            int left = *(int*)node;
+            destroy?.Invoke(node);
+            delete((void*)node);
+            node = left;
+        }
+    }
+
+    /// <summary>Hands each of source's nodes, in key order, to copy (which builds and links its own).</summary>
+    static unsafe void TreeForEach(void* source, int nil, Action<int> copy)
+    {
+        int head = *(int*)((byte*)source + 4), node = *(int*)head;
+        while (node != head)
+        {
+            copy(node);
+            TreeNext(&node, nil);
+        }
+    }
+
+    // std::map<unsigned, unsigned> (gs): value at 12, colour at 20, 24-byte nodes.
+    internal static unsafe std.gw._Node* day(std.gs* self, uint* _Keyval) => (std.gw._Node*)TreeFind(self, _Keyval, 12, UIntKeyLess);
+    internal static unsafe std.gt* dbd(std.gt* self) { TreeNext((int*)self, 21); return self; }
+    internal static unsafe std.gt* ddm(std.gt* self) { TreePrev((int*)self, 21); return self; }
+    internal static unsafe std.gw._Node* dcj(uint _Count, void* _Hint) => (std.gw._Node*)@new(_Count * 24u);
+
+    internal static unsafe std.gw._Node* dby(std.gy* self, std.gu* _Val)
+    {
+        int node = TreeBuyNode(self, dcj(1u, null), 20);
+        ConstructPair(null, (std.gu*)(node + 12), _Val);
+        return (std.gw._Node*)node;
+    }
+
+    internal static unsafe std.gr* dbn(std.gs* self, std.gr* result, std.br _Where, std.gw._Node* _Newnode)
+    {
+        TreeInsert(self, (int*)result, (int)_Newnode, 12, 20, UIntKeyLess, node => delete((void*)node));
+        return result;
+    }
+
+    internal static unsafe void ddu(std.gs* self)
+    {
+        EraseSubtree(self, *(std.gw._Node**)(*(int*)((byte*)self + 4) + 4));
+        FreeHeadNode((std.gy*)self);
+    }
+
+    // std::map<unsigned, std::set<unsigned>> (hp): the set at 16, colour at 32, 36-byte nodes.
+    internal static unsafe int det(std.hp* self, uint* _Keyval) => TreeFind(self, _Keyval, 12, UIntKeyLess);
+    internal static unsafe std.ht* dez(std.ht* self) { TreeNext((int*)self, 33); return self; }
+    internal static unsafe std.ht* dfe(std.ht* self) { TreePrev((int*)self, 33); return self; }
+    internal static unsafe std.hn._Node* dgf(uint _Count, uint _Hint) => (std.hn._Node*)@new(_Count * 36u);
+
+    internal static unsafe std.hn._Node* dgw(std.ho* self, std.hz* _Val)
+    {
+        int node = TreeBuyNode(self, dgf(1u, 0u), 32);
+        dgs(null, (std.hu*)(node + 12), _Val);
+        return (std.hn._Node*)node;
+    }
+
+    internal static unsafe std.hs* dfv(std.hp* self, std.hs* result, std.bj _Where, std.hn._Node* _Newnode)
+    {
+        TreeInsert(self, (int*)result, (int)_Newnode, 12, 32, UIntKeyLess, node => { dig((std.hy*)(node + 16)); delete((void*)node); });
+        return result;
+    }
+
+    internal static unsafe void deq(std.hp* self)
+    {
+        TreeEraseAll(self, node => dig((std.hy*)(node + 16)));
+        dej((std.ho*)self);
+    }
+
+    // std::set<unsigned> (ia, also held as hy): key at 12, colour at 16, 20-byte nodes.
+    internal static unsafe int din(std.ia* self, uint* _Keyval) => TreeFind(self, _Keyval, 12, UIntKeyLess);
+    internal static unsafe std.il* dic(std.il* self) { TreeNext((int*)self, 17); return self; }
+    internal static unsafe std.il* div(std.il* self) { TreePrev((int*)self, 17); return self; }
+    internal static unsafe std.ig._Node* djv(uint _Count, uint _Hint) => (std.ig._Node*)@new(_Count * 20u);
+
+    internal static unsafe std.ig._Node* dki(std.ik* self, uint* _Val)
+    {
+        int node = TreeBuyNode(self, djv(1u, 0u), 16);
+        dkd(null, (uint*)(node + 12), _Val);
+        return (std.ig._Node*)node;
+    }
+
+    /// <summary>insert(value): a set keeps one node per key, so _Leftish, which orders equal keys, plays no part.</summary>
+    internal static unsafe std.io* dju(std.ia* self, std.io* result, std.ig._Node* _Newnode, bool _Leftish)
+    {
+        *(bool*)((byte*)result + 4) = TreeInsert(self, (int*)result, (int)_Newnode, 12, 16, UIntKeyLess, node => delete((void*)node));
+        return result;
+    }
+
+    /// <summary>The set's destructor: its nodes, then its head.</summary>
+    internal static unsafe void dig(std.hy* self)
+    {
+        std.ia* set = (std.ia*)self;
+        dhy(set, *(std.ig._Node**)(*(int*)((byte*)set + 4) + 4));
+        dhx((std.ik*)set);
+    }
+
+    /// <summary>The set's copy constructor: a head of its own, then a node for each of _Right's keys.</summary>
+    internal static unsafe void dhm(std.ia* self, std.ia* _Right)
+    {
+        int head = (int)djv(1u, 0u);
+        if (head == 0)
+        {
+            _com_issue_error(-2147024882);
+        }
+        *(int*)head = head;
+        *(int*)(head + 4) = head;
+        *(int*)(head + 8) = head;
+        *(byte*)(head + 16) = 1;
+        *(byte*)(head + 17) = 1;
+        *(int*)((byte*)self + 4) = head;
+        *(int*)((byte*)self + 8) = 0;
+        TreeForEach(_Right, 17, node =>
+        {
+            long inserted;
+            dju(self, (std.io*)&inserted, dki((std.ik*)self, (uint*)(node + 12)), false);
+        });
+    }
+
+    /// <summary>
+    /// The comparator half of swap: std::less holds nothing, so there is nothing to exchange (the
+    /// release-mode library compiles it to this empty call, like drr and hjd).
+    /// </summary>
+    internal static unsafe void dhz(std.ia* self)
+    {
+    }
+
+    // std::map<unsigned, unsigned> (ir): value at 12, colour at 20, 24-byte nodes.
+    internal static unsafe int dkt(std.ir* self, uint* _Keyval) => TreeFind(self, _Keyval, 12, UIntKeyLess);
+    internal static unsafe std.it* dky(std.it* self) { TreeNext((int*)self, 21); return self; }
+    internal static unsafe std.it* dnh(std.it* self) { TreePrev((int*)self, 21); return self; }
+    internal static unsafe std.iv._Node* dme(uint _Count, uint _Hint) => (std.iv._Node*)@new(_Count * 24u);
+
+    internal static unsafe std.iv._Node* dlt(std.ix* self, std.iu* _Val)
+    {
+        int node = TreeBuyNode(self, dme(1u, 0u), 20);
+        dlr(null, (std.iu*)(node + 12), _Val);
+        return (std.iv._Node*)node;
+    }
+
+    internal static unsafe std.iq* dli(std.ir* self, std.iq* result, std.bs _Where, std.iv._Node* _Newnode)
+    {
+        TreeInsert(self, (int*)result, (int)_Newnode, 12, 20, UIntKeyLess, node => delete((void*)node));
+        return result;
+    }
+
+    internal static unsafe void dnp(std.ir* self)
+    {
+        dml(self, *(std.iv._Node**)(*(int*)((byte*)self + 4) + 4));
+        dmk((std.ix*)self);
+    }
+
+    // std::map<unsigned, unsigned> (jk): value at 12, colour at 20, 24-byte nodes.
+    internal static unsafe int doq(std.jk* self, uint* _Keyval) => TreeFind(self, _Keyval, 12, UIntKeyLess);
+    internal static unsafe std.jl* dov(std.jl* self) { TreeNext((int*)self, 21); return self; }
+    internal static unsafe std.jl* dro(std.jl* self) { TreePrev((int*)self, 21); return self; }
+    internal static unsafe std.jp._Node* dqj(uint _Count, uint _Hint) => (std.jp._Node*)@new(_Count * 24u);
+
+    internal static unsafe std.jp._Node* dpv(std.jr* self, std.jm* _Val)
+    {
+        int node = TreeBuyNode(self, dqj(1u, 0u), 20);
+        dpt(null, (std.jm*)(node + 12), _Val);
+        return (std.jp._Node*)node;
+    }
+
+    internal static unsafe std.jj* dph(std.jk* self, std.jj* result, std.bt _Where, std.jp._Node* _Newnode)
+    {
+        TreeInsert(self, (int*)result, (int)_Newnode, 12, 20, UIntKeyLess, node => delete((void*)node));
+        return result;
+    }
+
+    internal static unsafe void drx(std.jk* self)
+    {
+        dqq(self, *(std.jp._Node**)(*(int*)((byte*)self + 4) + 4));
+        dqp((std.jr*)self);
+    }
+
+    // std::map<_bstr_t, _variant_t> (sa, the alert's fields): key at 16, variant at 24, colour at 40, 48-byte nodes.
+    static readonly unsafe Action<int> DestroyBstrVariantPair = node => { dti((_bstr_t*)(node + 16)); VariantClear((tagVARIANT*)(node + 24)); };
+
+    internal static unsafe int edk(std.sa* self, _bstr_t* _Keyval) => TreeFind(self, _Keyval, 16, BstrKeyLess);
+    internal static unsafe std.sf* ecu(std.sf* self) { TreeNext((int*)self, 41); return self; }
+    internal static unsafe std.sf* ejh(std.sf* self) { TreePrev((int*)self, 41); return self; }
+    internal static unsafe std.sl._Node* egb(uint _Count, uint _Hint) => (std.sl._Node*)@new(_Count * 48u);
+
+    internal static unsafe std.sl._Node* ekm(std.sm* self, std.rf* _Val)
+    {
+        int node = TreeBuyNode(self, egb(1u, 0u), 40);
+        eko(null, (std.rf*)(node + 16), _Val);
+        return (std.sl._Node*)node;
+    }
+
+    internal static unsafe std.sk* egf(std.sa* self, std.sk* result, std.qr _Where, std.sl._Node* _Newnode)
+    {
+        TreeInsert(self, (int*)result, (int)_Newnode, 16, 40, BstrKeyLess, node => { DestroyBstrVariantPair(node); delete((void*)node); });
+        return result;
+    }
+
+    /// <summary>The pair's constructor: the key shares its string, the variant is copied.</summary>
+    internal static unsafe std.rm* edt(std.rm* self, _bstr_t* _Val1, _variant_t* _Val2)
+    {
+        ConstructBstr((_bstr_t*)self, _Val1);
+        Variant_CopyConstruct((_variant_t*)((byte*)self + 8), _Val2);
+        return self;
+    }
+
+    internal static unsafe std.rm* eke(std.rm* self, _bstr_t* _Val1, _variant_t* _Val2) => edt(self, _Val1, _Val2);
+    internal static unsafe std.rm* esv(std.rm* self, _bstr_t* _Val1, _variant_t* _Val2) => edt(self, _Val1, _Val2);
+    internal static unsafe std.rm* hpn(std.rm* self, _bstr_t* _Val1, _variant_t* _Val2) => edt(self, _Val1, _Val2);
+
+    /// <summary>operator[]: the value of key, added as an empty variant when the key is new.</summary>
+    internal static unsafe _variant_t* ead(std.re* self, _bstr_t* _Keyval)
+    {
+        int head = *(int*)((byte*)self + 4), node = TreeFind(self, _Keyval, 16, BstrKeyLess);
+        if (node == head)
+        {
+            node = TreeBuyNode(self, egb(1u, 0u), 40);
+            ConstructBstr((_bstr_t*)(node + 16), _Keyval);
+            VariantInit((tagVARIANT*)(node + 24));
+            TreeInsert(self, &node, node, 16, 40, BstrKeyLess, DestroyBstrVariantPair);
+        }
+        return (_variant_t*)(node + 24);
+    }
+
+    internal static unsafe void eae(std.sa* self)
+    {
+        TreeEraseAll(self, DestroyBstrVariantPair);
+        ece((std.sm*)self);
+    }
+
+    /// <summary>operator=: self's fields are dropped, then each of _Right's is copied in.</summary>
+    internal static unsafe std.sa* eca(std.sa* self, std.sa* _Right)
+    {
+        if (self != _Right)
+        {
+            TreeEraseAll(self, DestroyBstrVariantPair);
+            TreeForEach(_Right, 41, node =>
+            {
+                int inserted;
+                egf(self, (std.sk*)&inserted, default, ekm((std.sm*)self, (std.rf*)(node + 16)));
+            });
+        }
+        return self;
+    }
+
+    // std::map<int, _variant_t> (xw): key at 16, variant at 24, colour at 40, 48-byte nodes.
+    internal static unsafe int ffy(std.xw* self, int* _Keyval) => TreeFind(self, _Keyval, 16, IntKeyLess);
+    internal static unsafe std.yv* ffo(std.yv* self) { TreeNext((int*)self, 41); return self; }
+    internal static unsafe std.yv* fii(std.yv* self) { TreePrev((int*)self, 41); return self; }
+    internal static unsafe std.zj._Node* fhw(uint _Count, void* _Hint) => (std.zj._Node*)@new(_Count * 48u);
+
+    internal static unsafe std.zj._Node* fir(std.zk* self, std.yw* _Val)
+    {
+        int node = TreeBuyNode(self, fhw(1u, null), 40);
+        ffq((std.yw*)(node + 16), (int*)_Val, (_variant_t*)((byte*)_Val + 8));
+        return (std.zj._Node*)node;
+    }
+
+    internal static unsafe std.xx* fia(std.xw* self, std.xx* result, std.xc _Where, std.zj._Node* _Newnode)
+    {
+        TreeInsert(self, (int*)result, (int)_Newnode, 16, 40, IntKeyLess, node => { VariantClear((tagVARIANT*)(node + 24)); delete((void*)node); });
+        return result;
+    }
+
+    internal static unsafe void fcv(std.xw* self)
+    {
+        fep(self, *(std.zj._Node**)(*(int*)((byte*)self + 4) + 4));
+        feu((std.zk*)self);
+    }
+
+    // The symbol storage's maps keyed by int: adg (int, _bstr_t) and adi (int, int) keep the key
+    // at 12 and the colour at 20 in 24-byte nodes; adj keeps its key at 16.
+    internal static unsafe std.ady._Node* gcu(std.adg* self, int* _Keyval) => (std.ady._Node*)TreeFind(self, _Keyval, 12, IntKeyLess);
+    internal static unsafe std.aef._Node* gdh(std.adi* self, int* _Keyval) => (std.aef._Node*)TreeFind(self, _Keyval, 12, IntKeyLess);
+    internal static unsafe std.ael._Node* gdp(std.adj* self, int* _Keyval) => (std.ael._Node*)TreeFind(self, _Keyval, 16, IntKeyLess);
+    internal static unsafe std.adl* gbi(std.adl* self) { *(int*)self = 0; return self; }
+
+    internal static unsafe void fym(std.adg* self)
+    {
+        TreeEraseAll(self, node => ReleasePairString((std.adm*)(node + 12)));
+        FreeTreeHead((std.adz*)self);
+    }
+
+    internal static unsafe void fys(std.adi* self)
+    {
+        TreeEraseAll(self, null);
+        FreeTreeHead((std.aee*)self);
+    }
+
+    internal static unsafe void fyw(std.adj* self)
+    {
+        TreeEraseAll(self, null);
+        FreeTreeHead((std.aek*)self);
+    }
+
+    /// <summary>clear(): no node is left and the head links to itself.</summary>
+    internal static unsafe void gex(std.adi* self)
+    {
+        TreeEraseAll(self, null);
+    }
+
+    /// <summary>operator=: self's pairs are dropped, then each of _Right's is copied in.</summary>
+    internal static unsafe void gen(std.adg* self, std.adg* _Right)
+    {
+        if (self == _Right)
+        {
+            return;
+        }
+        TreeEraseAll(self, node => ReleasePairString((std.adm*)(node + 12)));
+        TreeForEach(_Right, 21, source =>
+        {
+            int node = TreeBuyNode(self, @new(24u), 20);
+            ConstructPair((std.adm*)(node + 12), (int*)(source + 12), (_bstr_t*)(source + 16));
+            TreeInsert(self, &node, node, 12, 20, IntKeyLess, copy => { ReleasePairString((std.adm*)(copy + 12)); delete((void*)copy); });
+        });
+    }
+
+    /// <summary>
+    /// _Container_base0 keeps no list of iterators, so swapping or orphaning them does nothing: the
+    /// release-mode library compiles both to these empty calls, as drr and OrphanSymbolRange are.
+    /// </summary>
+    internal static unsafe void hjd(std._Container_base0* self, std._Container_base0* _Right)
+    {
+    }
+
+    internal static unsafe void hkp(std._Container_base0* self)
+    {
+    }
+
+    /// <summary>
+    /// vector&lt;raw_symbol_info&gt;::_Reserve: when fewer than _Count slots are free, the 72-byte
+    /// elements move to a buffer grown as CalculateSymbolVectorGrowth says.
+    /// </summary>
+    internal static unsafe void gaa(std.adf* self, uint _Count)
+    {
+        uint size = GetSymbolVectorSize(self);
+        if (GetSymbolVectorCapacity(self) - size >= _Count)
+        {
+            return;
+        }
+        if (GetSymbolVectorMaxSize(self) - size < _Count)
+        {
+            _com_issue_error(-2147024882);
+        }
+        uint capacity = CalculateSymbolVectorGrowth(self, size + _Count);
+        int buffer = (int)@new(capacity * 72u), first = *(int*)self, last = *(int*)((byte*)self + 4);
+        if (buffer == 0)
+        {
+            _com_issue_error(-2147024882);
+        }
+        for (int from = first, to = buffer; from != last; from += 72, to += 72)
+        {
+            fwz((raw_symbol_info*)to, (raw_symbol_info*)from);
+        }
+        if (first != 0)
+        {
+            DestroySymbolRange(self, (raw_symbol_info*)first, (raw_symbol_info*)last);
+            delete((void*)first);
+        }
+        *(int*)self = buffer;
+        *(int*)((byte*)self + 4) = buffer + (int)size * 72;
+        *(int*)((byte*)self + 8) = buffer + (int)capacity * 72;
+    }
+
+    /// <summary>vector&lt;wstring&gt;::_Reserve, over 28-byte strings: the same growth as gaa, by fgm.</summary>
+    internal static unsafe void ffc(std.yr* self, uint _Count)
+    {
+        uint size = fde(self);
+        if (fgj(self) - size >= _Count)
+        {
+            return;
+        }
+        if (fgk(self) - size < _Count)
+        {
+            _com_issue_error(-2147024882);
+        }
+        uint capacity = fgm(self, size + _Count);
+        std.oe* buffer = fhx(capacity, null), first = (std.oe*)*(int*)self, last = (std.oe*)*(int*)((byte*)self + 4);
+        if (buffer == null)
+        {
+            _com_issue_error(-2147024882);
+        }
+        fht(self, first, last, buffer);
+        if (first != null)
+        {
+            fgl(self, first, last);
+            delete((void*)first);
+        }
+        *(int*)self = (int)buffer;
+        *(int*)((byte*)self + 4) = (int)buffer + (int)size * 28;
+        *(int*)((byte*)self + 8) = (int)buffer + (int)capacity * 28;
+    }
+
+    /// <summary>uninitialized_copy of wstrings: each is built at _Dest by fid; returns the end of the copies.</summary>
+    internal static unsafe std.oe* fjq(std.oe* _First, std.oe* _Last, std.oe* _Dest, std.yz* _Al, void* _Unused, std._Nonscalar_ptr_iterator_tag _Cat)
+    {
+        for (; _First != _Last; _First = (std.oe*)((byte*)_First + 28), _Dest = (std.oe*)((byte*)_Dest + 28))
+        {
+            fid(_Al, _Dest, _First);
+        }
+        return _Dest;
+    }
+
+    internal static unsafe char* ewh(uint _Count, uint _Hint) => (char*)@new(_Count * 2u);
+    internal static unsafe std.oe* fhx(uint _Count, void* _Hint) => (std.oe*)@new(_Count * 28u);
+
+    /// <summary>
+    /// basic_string::assign of count units of unit bytes: the text sits inline in the first 16
+    /// bytes while the capacity at +20 is at most inline, else on the heap at the pointer in +0;
+    /// the size is at +16. The text is copied before an old heap buffer is freed, so it may lie
+    /// inside the string itself.
+    /// </summary>
+    static unsafe void StringAssign(void* self, void* text, uint count, uint unit, uint inline)
+    {
+        byte* s = (byte*)self;
+        uint capacity = *(uint*)(s + 20);
+        byte* data = capacity > inline ? (byte*)*(int*)s : s;
+        if (count > capacity)
+        {
+            byte* grown = (byte*)@new((count + 1u) * unit);
+            if (grown == null)
+            {
+                _com_issue_error(-2147024882);
+            }
+            memmove(grown, text, count * unit);
+            if (capacity > inline)
+            {
+                delete(data);
+            }
+            *(int*)s = (int)grown;
+            *(uint*)(s + 20) = count;
+            data = grown;
+        }
+        else
+        {
+            memmove(data, text, count * unit);
+        }
+        *(uint*)(s + 16) = count;
+        for (uint i = 0u; i < unit; i++)
+        {
+            data[count * unit + i] = 0;
+        }
+    }
+
+    /// <summary>The text from _Off, at most _Count units of it; an offset past the end is out of range.</summary>
+    static unsafe byte* StringPart(void* source, uint _Off, uint* _Count, uint unit, uint inline)
+    {
+        byte* s = (byte*)source;
+        uint size = *(uint*)(s + 16);
+        if (_Off > size)
+        {
+            throw new ArgumentOutOfRangeException(nameof(_Off), "invalid string position");
+        }
+        if (*_Count > size - _Off)
+        {
+            *_Count = size - _Off;
+        }
+        return (*(uint*)(s + 20) > inline ? (byte*)*(int*)s : s) + _Off * unit;
+    }
+
+    internal static unsafe std.oe* ewd(std.oe* self, char* _Ptr, uint _Count)
+    {
+        StringAssign(self, _Ptr, _Count, 2u, 7u);
+        return self;
+    }
+
+    internal static unsafe std.oe* ewd(std.oe* self, std.oe* _Right, uint _Off, uint _Count)
+    {
+        StringAssign(self, StringPart(_Right, _Off, &_Count, 2u, 7u), _Count, 2u, 7u);
+        return self;
+    }
+
+    internal static unsafe std.ny* exd(std.ny* self, sbyte* _Ptr, uint _Count)
+    {
+        StringAssign(self, _Ptr, _Count, 1u, 15u);
+        return self;
+    }
+
+    internal static unsafe std.ny* exd(std.ny* self, std.ny* _Right, uint _Off, uint _Count)
+    {
+        StringAssign(self, StringPart(_Right, _Off, &_Count, 1u, 15u), _Count, 1u, 15u);
+        return self;
+    }
+
+    // basic_streambuf<wchar_t>: the get area through the pointers held at +16 (first), +32 (next)
+    // and +48 (count), the put area through +20, +36 and +52; basic_stringbuf adds +60 and +64.
+    static unsafe int* StreamField(std.zc* self, int at) => (int*)*(int*)((byte*)self + at);
+    internal static unsafe char* hjw(std.zc* self) => (char*)*StreamField(self, 16);
+    internal static unsafe char* hkx(std.zc* self) => (char*)*StreamField(self, 32);
+    internal static unsafe char* hjy(std.zc* self) => hkx(self) + *StreamField(self, 48);
+    internal static unsafe char* hks(std.zc* self) => (char*)*StreamField(self, 36);
+    internal static unsafe char* hka(std.zc* self) => hks(self) + *StreamField(self, 52);
+
+    internal static unsafe void hjz(std.zc* self, char* _First, char* _Next, char* _Last)
+    {
+        *StreamField(self, 16) = (int)_First;
+        *StreamField(self, 32) = (int)_Next;
+        *StreamField(self, 48) = (int)(_Last - _Next);
+    }
+
+    internal static unsafe void hkb(std.zc* self, char* _First, char* _Last)
+    {
+        *StreamField(self, 20) = (int)_First;
+        *StreamField(self, 36) = (int)_First;
+        *StreamField(self, 52) = (int)(_Last - _First);
+    }
+
+    internal static unsafe void hkr(std.zc* self, int _Off)
+    {
+        *StreamField(self, 48) -= _Off;
+        *StreamField(self, 32) += _Off * 2;
+    }
+
+    /// <summary>std::exception's destructor: frees the message it owns (the flag at +8) and clears it.</summary>
+    internal static unsafe void hjg(std.exception* self)
+    {
+        if (*(byte*)((byte*)self + 8) != 0)
+        {
+            free((void*)*(int*)((byte*)self + 4));
+        }
+        *(int*)((byte*)self + 4) = 0;
+        *(byte*)((byte*)self + 8) = 0;
+    }
+
+    /// <summary>std::ios_base's destructor, exported by the C++ runtime of the module.</summary>
+    [DllImport("msvcp90.dll", EntryPoint = "?_Ios_base_dtor@ios_base@std@@CAXPAV12@@Z", CallingConvention = CallingConvention.Cdecl)]
+    internal static extern unsafe void hmc(std.zd* self);
+
+    // _bstr_t (comsupp): the Data_t block keeps the BSTR at 0, an ANSI copy at 4 and the count at 8.
+    internal static unsafe _bstr_t* czu(_bstr_t* A_0, sbyte* A_1) => ConstructBstr(A_0, A_1);
+    internal static unsafe uint dth(uint A_0) => dth((_bstr_t.Data_t*)A_0);
+
+    /// <summary>operator=(const wchar_t*): unless s is already this string's text, a new block holds a copy of s.</summary>
+    internal static unsafe _bstr_t* cys(_bstr_t* self, char* s)
+    {
+        int data = *(int*)self;
+        if (s == null || data == 0 || (char*)*(int*)data != s)
+        {
+            dti(self);
+            czu(self, s);
+        }
+        return self;
+    }
+
+    /// <summary>compare: the same block or two nulls are equal, a null sorts first, else BstrData_Compare.</summary>
+    internal static unsafe int exv(_bstr_t* self, _bstr_t* str)
+    {
+        _bstr_t.Data_t* left = (_bstr_t.Data_t*)*(int*)self, right = (_bstr_t.Data_t*)*(int*)str;
+        if (left == right)
+        {
+            return 0;
+        }
+        if (left == null)
+        {
+            return -1;
+        }
+        return right == null ? 1 : BstrData_Compare(left, right);
+    }
+
+    /// <summary>Data_t(s1, s2): a block whose BSTR is s1's text followed by s2's.</summary>
+    internal static unsafe _bstr_t.Data_t* dag(_bstr_t.Data_t* A_0, _bstr_t* s1, _bstr_t* s2)
+    {
+        _bstr_t.Data_t* first = (_bstr_t.Data_t*)*(int*)s1, second = (_bstr_t.Data_t*)*(int*)s2;
+        uint length1 = first != null ? GetBstrLength(first) : 0u, length2 = second != null ? GetBstrLength(second) : 0u;
+        *(int*)((byte*)A_0 + 4) = 0;
+        *(int*)((byte*)A_0 + 8) = 1;
+        char* text = SysAllocStringLen(null, length1 + length2);
+        *(int*)A_0 = (int)text;
+        if (text == null)
+        {
+            _com_issue_error(-2147024882);
+        }
+        if (length1 != 0u)
+        {
+            memmove(text, (void*)*(int*)first, length1 * 2u);
+        }
+        if (length2 != 0u)
+        {
+            memmove(text + length1, (void*)*(int*)second, length2 * 2u);
+        }
+        return A_0;
+    }
+
+    /// <summary>ConvertBSTRToString: a new[] ANSI copy in the system code page, freed with delete.</summary>
+    internal static unsafe sbyte* hjb(char* pSrc)
+    {
+        if (pSrc == null)
+        {
+            return null;
+        }
+        byte[] bytes = Encoding.Default.GetBytes(new string(pSrc, 0, (int)SysStringLen(pSrc)));
+        sbyte* ansi = (sbyte*)@new((uint)bytes.Length + 1u);
+        if (ansi == null)
+        {
+            _com_issue_error(-2147024882);
+        }
+        Marshal.Copy(bytes, 0, (IntPtr)ansi, bytes.Length);
+        ansi[bytes.Length] = 0;
+        return ansi;
+    }
+
+    /// <summary>ConvertStringToBSTR: a BSTR of the ANSI text read in the system code page.</summary>
+    internal static unsafe char* hjc(sbyte* pSrc)
+    {
+        if (pSrc == null)
+        {
+            return null;
+        }
+        string text = new string(pSrc);
+        fixed (char* chars = text)
+        {
+            char* bstr = SysAllocStringLen(chars, (uint)text.Length);
+            if (bstr == null)
+            {
+                _com_issue_error(-2147024882);
+            }
+            return bstr;
+        }
+    }
+
+    // boost::shared_ptr<CRequestHandlerImpl> (bz): the object at 0, its count block at 4, which
+    // keeps the use count at +4, the weak count at +8 and the owned handler at +12.
+    static unsafe void SharedCountRelease(int count)
+    {
+        if (InterlockedDecrement((int*)(count + 4)) == 0)
+        {
+            DisposeCountedRequestHandler((boost.detail.cr*)count);
+            WeakCountRelease(count);
+        }
+    }
+
+    static unsafe void WeakCountRelease(int count)
+    {
+        if (InterlockedDecrement((int*)(count + 8)) == 0)
+        {
+            delete((void*)count);
+        }
+    }
+
+    /// <summary>shared_ptr's operator=: the new count is raised before the old one is dropped.</summary>
+    static unsafe void SharedPtrAssign(void* self, void* other)
+    {
+        int count = *(int*)((byte*)other + 4), old = *(int*)((byte*)self + 4);
+        if (count != 0)
+        {
+            InterlockedIncrement((int*)(count + 4));
+        }
+        *(int*)self = *(int*)other;
+        *(int*)((byte*)self + 4) = count;
+        if (old != 0)
+        {
+            SharedCountRelease(old);
+        }
+    }
+
+    internal static unsafe void csx(boost.bz* self)
+    {
+        int count = *(int*)((byte*)self + 4);
+        if (count != 0)
+        {
+            SharedCountRelease(count);
+        }
+    }
+
+    /// <summary>The bound arguments hold the shared_ptr first; the placeholders after it hold nothing.</summary>
+    internal static unsafe void dyw(boost._bi.rx* self) => csx((boost.bz*)self);
+    internal static unsafe void eio(boost._bi.rx* self, boost._bi.rx* other) => SharedPtrAssign(self, other);
+    internal static unsafe void eip(boost._bi.rs* self, boost._bi.rs* other) => SharedPtrAssign(self, other);
+
+    /// <summary>weak_count from a shared_count: the same block, its weak count raised.</summary>
+    internal static unsafe boost.detail.weak_count* cxg(boost.detail.weak_count* self, boost.detail.shared_count* r)
+    {
+        int count = *(int*)r;
+        *(int*)self = count;
+        if (count != 0)
+        {
+            InterlockedIncrement((int*)(count + 8));
+        }
+        return self;
+    }
+
+    /// <summary>add_ref_lock: raises the use count unless it already reached zero.</summary>
+    internal static unsafe bool eun(int count)
+    {
+        for (int uses = *(int*)(count + 4); uses != 0; uses = *(int*)(count + 4))
+        {
+            if (InterlockedCompareExchange((int*)(count + 4), uses + 1, uses) == uses)
+            {
+                return true;
+            }
+        }
+        return false;
+    }
+
+    /// <summary>
+    /// enable_shared_from_this::_internal_accept_owner: a weak self-pointer (pe: object, count)
+    /// that has expired takes py with ppx's count.
+    /// </summary>
+    internal static unsafe void cwr(boost.cq* pe, boost.bz* ppx, ZendeDor.PLDataLoader.Native.CRequestHandlerImpl* py)
+    {
+        int old = *(int*)((byte*)pe + 4);
+        if (old != 0 && *(int*)(old + 4) != 0)
+        {
+            return;
+        }
+        int count = *(int*)((byte*)ppx + 4);
+        if (count != 0)
+        {
+            InterlockedIncrement((int*)(count + 8));
+        }
+        if (old != 0)
+        {
+            WeakCountRelease(old);
+        }
+        *(int*)pe = (int)py;
+        *(int*)((byte*)pe + 4) = count;
+    }
+
+    /// <summary>
+    /// boost::exception's copy of the throw location (function at +8, file at +12, line at +16);
+    /// the error-info container at +4 is cloned by its own virtual member, which is not here.
+    /// </summary>
+    internal static unsafe void eus(boost.exception* self, boost.exception* other)
+    {
+        *(int*)((byte*)self + 8) = *(int*)((byte*)other + 8);
+        *(int*)((byte*)self + 12) = *(int*)((byte*)other + 12);
+        *(int*)((byte*)self + 16) = *(int*)((byte*)other + 16);
+    }
+
+    // COM interface pointers: IUnknown's QueryInterface, AddRef and Release are vtable slots 0-2.
+    static unsafe int ComQueryInterface(void* unknown, _GUID* iid, void** result) =>
+        ((delegate* unmanaged[Stdcall]<void*, _GUID*, void**, int>)(*(void***)unknown)[0])(unknown, iid, result);
+
+    static unsafe uint ComRelease(void* unknown) => ((delegate* unmanaged[Stdcall]<void*, uint>)(*(void***)unknown)[2])(unknown);
+
+    static unsafe _GUID Guid(uint a, ushort b, ushort c, ulong d)
+    {
+        _GUID guid;
+        *(uint*)&guid = a;
+        *(ushort*)((byte*)&guid + 4) = b;
+        *(ushort*)((byte*)&guid + 6) = c;
+        for (int i = 0; i < 8; i++)
+        {
+            ((byte*)&guid)[8 + i] = (byte)(d >> (56 - 8 * i));
+        }
+        return guid;
+    }
+
+    /// <summary>
+    /// _com_ptr_t::CreateInstance: the held pointer is released, then the class is created. The
+    /// interface ids of these smart pointers are not in the tree, so each holds the object's
+    /// IUnknown.
+    /// </summary>
+    static unsafe int ComPtrCreate(void* self, _GUID* clsid, IUnknown* pOuter, uint dwClsContext)
+    {
+        void* held = (void*)*(int*)self;
+        *(int*)self = 0;
+        if (held != null)
+        {
+            ComRelease(held);
+        }
+        _GUID unknown = Guid(0u, 0, 0, 0xC000000000000046ul);
+        void* created = null;
+        int hr = CoCreateInstance(clsid, pOuter, dwClsContext, &unknown, &created);
+        *(int*)self = (int)created;
+        return hr;
+    }
+
+    internal static unsafe int ebx(cy* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx);
+    internal static unsafe int fzt(lh* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx);
+    internal static unsafe int fzw(ll* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx);
+    internal static unsafe int gbm(lo* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx);
+    internal static unsafe int gbp(ado* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx);
+
+    /// <summary>_com_ptr_t&lt;IUnknown&gt; from an ATL object: its IUnknown, through QueryInterface.</summary>
+    internal static unsafe int ery(bv* self, ATL.up* p)
+    {
+        if (p == null)
+        {
+            return -2147467261;
+        }
+        _GUID unknown = Guid(0u, 0, 0, 0xC000000000000046ul);
+        void* result = null;
+        int hr = ComQueryInterface(p, &unknown, &result);
+        *(int*)self = (int)result;
+        return hr;
+    }
+
+    /// <summary>CComQIPtr&lt;IDispatch&gt; from an IDispatch: the object's IDispatch, through QueryInterface.</summary>
+    internal static unsafe int eat(ATL.sd* self, IDispatch* p)
+    {
+        if (p == null)
+        {
+            return 0;
+        }
+        _GUID dispatch = Guid(0x00020400u, 0, 0, 0xC000000000000046ul);
+        void* result = null;
+        int hr = ComQueryInterface(p, &dispatch, &result);
+        *(int*)self = (int)result;
+        return hr;
+    }
+
+    /// <summary>CComPtr's destructor: the held interface is released.</summary>
+    internal static unsafe void eav(ATL.sd* self)
+    {
+        void* held = (void*)*(int*)self;
+        if (held != null)
+        {
+            ComRelease(held);
+        }
+    }
+
+    /// <summary>AtlThrow: the failure HRESULT is raised as a COM error.</summary>
+    internal static void cyi(int hr)
+    {
+        throw new COMException(null, hr);
+    }
+}

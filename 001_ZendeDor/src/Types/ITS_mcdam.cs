@@ -1,0 +1,12 @@
+// Opaque native types of the decompiled 001_ZendeDor Module1 files: used only as pointer
+// targets (fields read at fixed byte offsets) or as empty tags, so they are empty.
+namespace ITS_mcdam {
+    internal struct IBufferGetData {}
+    internal struct IBufferGetPriceVolumes {}
+    internal struct IRequestInfo {}
+    internal struct IRequestRTInfo {}
+    internal struct ImcSeria {}
+    internal struct ImcSeriaDataAccess {}
+    internal struct ImcSeriaDataAccessTPO {}
+    internal struct ImcSeriesManage {}
+}
