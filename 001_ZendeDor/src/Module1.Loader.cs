@@ -78,20 +78,20 @@ internal partial class Module1
 
     // CSymbolStorageImpl: the phase is at +76 and the callback root at +80. The 76 bytes before
     // them are assumed to hold, after the vtable, the six interface pointers its functions handle
-    // (+4..+27), the maps acz (exchanges, id to name, +28), ada (+40) and adb (+52), and the
+    // (+4..+27), then the maps acz (exchange id to name, +28), ada (+40) and adb (+52) and the
     // symbol vector adf (+64). A refresh drops a cache so that it is read again from the storage.
-    const int Exchanges = 28, Categories = 40, Feeds = 52, Symbols = 64;
+    const int Acz = 28, Ada = 40, Adb = 52, Adf = 64;
 
-    internal static unsafe void fwv(CSymbolStorageImpl* self) => TidySymbolVector((std.adf*)((byte*)self + Symbols));
-    internal static unsafe void fww(CSymbolStorageImpl* self) => TreeEraseAll((byte*)self + Exchanges, node => ReleasePairString((std.adm*)(node + 12)));
-    internal static unsafe void fwx(CSymbolStorageImpl* self) => gex((std.adi*)((byte*)self + Categories));
-    internal static unsafe void fwy(CSymbolStorageImpl* self) => TreeEraseAll((byte*)self + Feeds, null);
+    internal static unsafe void fwv(CSymbolStorageImpl* self) => TidySymbolVector((std.adf*)((byte*)self + Adf));
+    internal static unsafe void fww(CSymbolStorageImpl* self) => TreeEraseAll((byte*)self + Acz, node => ReleasePairString((std.adm*)(node + 12)));
+    internal static unsafe void fwx(CSymbolStorageImpl* self) => gex((std.adi*)((byte*)self + Ada));
+    internal static unsafe void fwy(CSymbolStorageImpl* self) => TreeEraseAll((byte*)self + Adb, null);
 
     /// <summary>The id of the exchange named exchange, or 0 when the storage has none of that name.</summary>
     internal static unsafe int fxl(CSymbolStorageImpl* self, string exchange)
     {
         int id = 0;
-        TreeForEach((byte*)self + Exchanges, 21, node =>
+        TreeForEach((byte*)self + Acz, 21, node =>
         {
             char* name = *(int*)(node + 16) != 0 ? (char*)*(int*)*(int*)(node + 16) : null;
             if (id == 0 && name != null && new string(name, 0, (int)SysStringLen(name)) == exchange)

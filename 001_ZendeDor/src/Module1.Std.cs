@@ -750,7 +750,7 @@ internal partial class Module1
     }
 
     /// <summary>std::ios_base's destructor, exported by the C++ runtime of the module.</summary>
-    [DllImport("msvcp90.dll", EntryPoint = "?_Ios_base_dtor@ios_base@std@@CAXPAV12@@Z", CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcp100.dll", EntryPoint = "?_Ios_base_dtor@ios_base@std@@CAXPAV12@@Z", CallingConvention = CallingConvention.Cdecl)]
     internal static extern unsafe void hmc(std.zd* self);
 
     // _bstr_t (comsupp): the Data_t block keeps the BSTR at 0, an ANSI copy at 4 and the count at 8.
