@@ -154,10 +154,8 @@ internal partial class Module1
     {
     }
 
-    /// <summary>The base of an active object keeps nothing that its destructor must free.</summary>
-    internal static unsafe void ffz(LocalRPC.CActiveObject_base* a)
-    {
-    }
+    /// <summary>The active object base's destructor.</summary>
+    internal static unsafe void ffz(LocalRPC.CActiveObject_base* a) => hjs(a);
 
     // allocator<T>::allocate
     private static unsafe void* AllocateArray(uint count, uint size)

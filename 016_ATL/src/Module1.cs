@@ -390,21 +390,6 @@ internal partial class Module1 {
         return dba(_First, _Last, _Ptr, (std.dn*)(12 + (byte*)vector), 0, tag);
     }
 
-    internal static unsafe void ChangeVariantType(_variant_t* variant, ushort vartype, _variant_t* pSrc) {
-        int hr;
-        if (pSrc == null) {
-            pSrc = variant;
-        }
-        // A null source converts in place, and the call is skipped when the variant already has
-        // the requested type.
-        if ((nint)variant != (nint)pSrc || vartype != *(ushort*)variant) {
-            hr = VariantChangeType((tagVARIANT*)variant, (tagVARIANT*)pSrc, (ushort)0, vartype);
-            if (hr < 0) {
-                _com_issue_error(hr);
-            }
-        }
-    }
-
     internal static unsafe void DestroyUnknownArray(ATL.CComDynamicUnkArray* array) {
         // Nothing is freed while the size at offset 4 is zero or below.
         if (*(int*)(4 + (byte*)array) > 0) {
@@ -450,17 +435,6 @@ internal partial class Module1 {
             LeaveCriticalSection(*(int*)lockObject);
             *(byte*)(4 + (byte*)lockObject) = 0;
         }
-    }
-
-    internal static unsafe int InlineIsEqualGUID(_GUID* rguid1, _GUID* rguid2) {
-        int function_return;
-        // Compares the 16-byte GUIDs as four 32-bit words.
-        if (*(int*)rguid1 == *(int*)rguid2 && *(int*)(4 + (byte*)rguid1) == *(int*)(4 + (byte*)rguid2) && *(int*)(8 + (byte*)rguid1) == *(int*)(8 + (byte*)rguid2) && *(int*)(12 + (byte*)rguid1) == *(int*)(12 + (byte*)rguid2)) {
-            function_return = 1;
-            return function_return;
-        }
-        function_return = 0;
-        return function_return;
     }
 
     internal static unsafe void FreeDispIdName(ATL.CComTypeInfoHolder.stringdispid* entry) {

@@ -60,7 +60,6 @@ namespace std {
 
     internal struct hm {}
 
-    internal struct hn {}
 
     internal struct ho {}
 

@@ -142,6 +142,22 @@ internal partial class Module1 {
     /// <summary>std::use_facet&lt;codecvt&lt;wchar_t, char, mbstate_t&gt;&gt; (the C++ runtime's instance).</summary>
     [DllImport("msvcp100.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "??$use_facet@V?$codecvt@_WDH@std@@@std@@YAABV?$codecvt@_WDH@0@ABVlocale@0@@Z")] internal static extern unsafe std.ju* use_facet_codecvt(std.locale* loc);
 
+    [DllImport("kernel32.dll")] internal static extern unsafe void InitializeCriticalSection(_RTL_CRITICAL_SECTION* lpCriticalSection);
+    [DllImport("kernel32.dll")] internal static extern void SetLastError(uint dwErrCode);
+    [DllImport("kernel32.dll")] internal static extern unsafe int InterlockedExchange(int* Target, int Value);
+    [DllImport("kernel32.dll")] internal static extern unsafe int InterlockedCompareExchange(int* Destination, int Exchange, int Comperand);
+    [DllImport("kernel32.dll")] internal static extern unsafe void* VirtualAlloc(void* lpAddress, uint dwSize, uint flAllocationType, uint flProtect);
+    [DllImport("kernel32.dll")] internal static extern unsafe int VirtualFree(void* lpAddress, uint dwSize, uint dwFreeType);
+    [DllImport("kernel32.dll")] internal static extern uint WaitForSingleObject(int hHandle, uint dwMilliseconds);
+    [DllImport("kernel32.dll")] internal static extern int CloseHandle(int hObject);
+    [DllImport("oleaut32.dll")] internal static extern unsafe char* SysAllocStringLen(char* strIn, uint ui);
+    [DllImport("oleaut32.dll")] internal static extern unsafe char* SysAllocStringByteLen(int psz, uint len);
+    [DllImport("oleaut32.dll")] internal static extern unsafe uint SysStringLen(char* pbstr);
+    [DllImport("oleaut32.dll")] internal static extern uint SysStringByteLen(uint bstr);
+    [DllImport("oleaut32.dll")] internal static extern unsafe int SafeArrayLock(tagSAFEARRAY* psa);
+    [DllImport("oleaut32.dll")] internal static extern unsafe int SafeArrayGetElement(tagSAFEARRAY* psa, int* rgIndices, void* pv);
+    [DllImport("ole32.dll")] internal static extern unsafe int CoCreateInstance(_GUID* rclsid, IUnknown* pUnkOuter, uint dwClsContext, _GUID* riid, void** ppv);
+
     /// <summary>
     /// operator new: a null result is left to the caller, which reports it as E_OUTOFMEMORY.
     /// </summary>
@@ -150,12 +166,6 @@ internal partial class Module1 {
     internal static unsafe void delete(void* block) => free(block);
 
     internal static unsafe void delete(int block) => free((void*)block);
-
-    /// <summary>
-    /// Placement delete: the memory belongs to the caller, so nothing is freed.
-    /// </summary>
-    internal static unsafe void delete(void* block, void* place) {
-    }
 
     /// <summary>
     /// operator delete[], which the _bstr_t narrow copies are freed with.

@@ -8,7 +8,7 @@ namespace ZendeDor.PLDataLoader
     /// The managed face of the native symbol storage: the data feeds and symbols that the
     /// platform's storage holds.
     /// </summary>
-    public class CSymbolsStorage : ISymbolsStorage, IDisposable
+    public class CSymbolsStorage : ISymbolsStorage, ISymbolsStorageCallback, IDisposable
     {
         QuoteStorage m_storage;
 
@@ -48,6 +48,14 @@ namespace ZendeDor.PLDataLoader
                 found.Add(new MTPA_MCSymbolInfo2 { PriceScale = s.PriceScale, BigPointValue = s.BigPointValue, MinMove = s.MinMove });
             }
             return found.ToArray();
+        }
+
+        /// <summary>
+        /// The storage told that its data changed: read it again.
+        /// </summary>
+        public void OnDataChanged()
+        {
+            m_storage = new QuoteStorage();
         }
 
         public void Dispose()
