@@ -6,6 +6,7 @@ using SvcGuide;
 using System.IO;
 using Microsoft.Win32;
 using Cubic.CSTC.Broker;
+using ATPluginInterface;
 
 namespace MCTP.Concord
 {
@@ -19,7 +20,7 @@ namespace MCTP.Concord
     Guid("B6306B18-7294-4935-90D0-63DD2223FEBD"),
     ProgId("MCTP.Concord.12")
     ]
-    public class ImplMCTP : BaseImplMCTP
+    public class ImplMCTP : BaseImplMCTP, MTPA_ITradingPlugin
     {
         public const string CommonRegKey = @"Software\TS Support\Concord MultiCharts\TraderServer\Concord";
         public const string AppCaption = "康和期貨下單";
@@ -36,9 +37,8 @@ namespace MCTP.Concord
                 }
                 catch
                 {
-                    // This fallback is returned as the root, so the log folder becomes this path
-                    // with a further "Log" appended.
-                    return @"C:\Concord\Concord MultiCharts\Log";
+                    // The default install root: the constructor appends "Log" for the log folder.
+                    return @"C:\Concord\Concord MultiCharts";
                 }
             }
         }
