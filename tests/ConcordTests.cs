@@ -1,0 +1,150 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using ATPluginInterface;
+using Kway;
+using MCTP;
+using MCTP.Concord;
+using Microsoft.Win32;
+using Xunit;
+
+public class ConcordDialogTests
+{
+    class Host : MTPA_HOST_ITradingPlugin
+    {
+        public object Plugin { get; set; }
+        public object TraderAdditionalParams { get; set; }
+    }
+
+    /// <summary>Shows the window's settings form, types account into it and closes it with OK or Cancel; returns what the form showed.</summary>
+    static (bool Result, string Caption, bool HasIcon, LayoutType Layout, bool IsOEM) Show(MCPropertyDlg window, Host host, string account, bool ok)
+    {
+        TraderAdditionalParamsForm seen = null;
+        (string, bool, LayoutType, bool) shown = default;
+        bool result = false;
+        using (new System.Threading.Timer(_ =>
+        {
+            var form = Application.OpenForms.OfType<TraderAdditionalParamsForm>().FirstOrDefault(f => f.Visible);
+            if (form == null || Interlocked.CompareExchange(ref seen, form, null) != null) return;
+            form.BeginInvoke((Action)(() =>
+            {
+                shown = (form.Text, form.Icon != null, form.Layout, form.IsOEM);
+                form.Controls.Find("Account", true)[0].Text = account;
+                ((Button)(ok ? form.AcceptButton : form.CancelButton)).PerformClick();
+            }));
+        }, null, 100, 100))
+        {
+            var ui = new Thread(() =>
+            {
+                result = ((MTPA_ITradingPluginPropertiesWindow2)window).ShowProperties(0, host, default);
+                seen?.Dispose();
+            });
+            ui.Start();
+            Assert.True(ui.Join(30000));
+        }
+        return (result, shown.Item1, shown.Item2, shown.Item3, shown.Item4);
+    }
+
+    [Fact]
+    public void TheHostTakesTheFormsParametersOnOk()
+    {
+        var host = new Host { Plugin = new ImplMCTP() };
+        var window = new ConcordsPropertyDlg();
+        Assert.True(((MTPA_ITradingPluginPropertiesWindow2)window).SetDefaultProperties(host, default));
+        var shown = Show(window, host, "98765-43", true);
+        Assert.Equal((true, ImplMCTP.AppCaption + " / Trader Additional Parameters", true), (shown.Result, shown.Caption, shown.HasIcon));
+        Assert.Equal("98765-43", ((TraderAdditionalParams)host.TraderAdditionalParams).Account);
+    }
+
+    [Fact]
+    public void OnlyTheKeyboardLayoutsAreNotOemAndCancelKeepsTheHostsParameters()
+    {
+        var cases = new[]
+        {
+            (new ConcordsPropertyDlg(), LayoutType.Concords, true),
+            (new MCPropertyDlg("k", null, "c", LayoutType.Keybord2), LayoutType.Keybord2, false),
+            (new MCPropertyDlg("k", null, "c"), LayoutType.Keybord4, false),
+        };
+        foreach (var (window, layout, oem) in cases)
+        {
+            var kept = new TraderAdditionalParams { Account = "kept" };
+            var host = new Host { TraderAdditionalParams = kept };
+            var shown = Show(window, host, "typed", false);
+            Assert.Equal((false, layout, oem), (shown.Result, shown.Layout, shown.IsOEM));
+            Assert.Same(kept, host.TraderAdditionalParams);
+            Assert.Equal("kept", kept.Account);
+        }
+    }
+
+    [Fact]
+    public void DefaultPropertiesReplaceMissingOrForeignParameters()
+    {
+        MTPA_ITradingPluginPropertiesWindow2 window = new ConcordsPropertyDlg();
+        foreach (var held in new object[] { null, "foreign" })
+        {
+            var host = new Host { TraderAdditionalParams = held };
+            window.SetDefaultProperties(host, default);
+            Assert.Equal("", Assert.IsType<TraderAdditionalParams>(host.TraderAdditionalParams).Account);
+        }
+        var own = new TraderAdditionalParams { Account = "A" };
+        var keeps = new Host { TraderAdditionalParams = own };
+        window.SetDefaultProperties(keeps, default);
+        Assert.Same(own, keeps.TraderAdditionalParams);
+    }
+}
+
+public class ConcordPluginTests
+{
+    const string Key = @"SOFTWARE\TS Support\Concord MultiCharts";
+
+    /// <summary>Runs check with RootDirectory set to root (absent if null), then puts the registry back.</summary>
+    static void WithRootDirectory(string root, Action check)
+    {
+        string created = null, path = null;
+        foreach (var name in Key.Split('\\'))
+        {
+            path = path == null ? name : path + "\\" + name;
+            using (var k = Registry.CurrentUser.OpenSubKey(path))
+                if (k == null && created == null) created = path;
+        }
+        object old;
+        using (var key = Registry.CurrentUser.CreateSubKey(Key))
+        {
+            old = key.GetValue("RootDirectory");
+            if (root == null) key.DeleteValue("RootDirectory", false);
+            else key.SetValue("RootDirectory", root);
+        }
+        try { check(); }
+        finally
+        {
+            if (created != null) Registry.CurrentUser.DeleteSubKeyTree(created);
+            else using (var key = Registry.CurrentUser.CreateSubKey(Key))
+                if (old != null) key.SetValue("RootDirectory", old);
+                else key.DeleteValue("RootDirectory", false);
+        }
+    }
+
+    [Fact]
+    public void ThePluginKeepsItsBrokerAndLogsUnderTheInstallDirectory()
+    {
+        WithRootDirectory("/opt/concord-test", () =>
+        {
+            var plugin = new ImplMCTP();
+            Assert.Equal(("CH", "ORDER_CH", LayoutType.Concords), (plugin.BrokerID, plugin.ArkLogonID_, plugin.Layout));
+            Assert.Equal(Path.Combine("/opt/concord-test", "Log"), plugin.LogPath);
+            Assert.Equal(typeof(ConcordsPropertyDlg).GUID, new Guid(plugin.PropertyWindowCLSID));
+        });
+    }
+
+    [Fact]
+    public void WithoutTheRegistryValueTheDefaultInstallDirectoryIsUsed()
+    {
+        WithRootDirectory(null, () =>
+        {
+            Assert.Equal(@"C:\Concord\Concord MultiCharts", ImplMCTP.InstallLocation);
+            Assert.Equal(Path.Combine(@"C:\Concord\Concord MultiCharts", "Log"), new ImplMCTP().LogPath);
+        });
+    }
+}
