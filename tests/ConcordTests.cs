@@ -10,6 +10,14 @@ using MCTP.Concord;
 using Microsoft.Win32;
 using Xunit;
 
+// Mono's modal loop disables the open forms of every thread, so a modal form here and another
+// test's window must not be open at the same time: this collection runs alone.
+[CollectionDefinition("Concord dialog", DisableParallelization = true)]
+public class ConcordDialogCollection
+{
+}
+
+[Collection("Concord dialog")]
 public class ConcordDialogTests
 {
     class Host : MTPA_HOST_ITradingPlugin
