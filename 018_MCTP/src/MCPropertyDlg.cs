@@ -145,7 +145,7 @@ namespace MCTP
 
         string MTPA_ITradingPluginInfo.PropertyWindowCLSID
         {
-            // Returns null unless a caller has assigned CLSID_, since no constructor sets it.
+            // The CLSID that the derived dialog's constructor assigns.
             get { return CLSID_; }
         }
 

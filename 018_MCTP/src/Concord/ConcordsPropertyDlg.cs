@@ -19,6 +19,7 @@ namespace MCTP.Concord
         public const string CLSID = "{" + Guid + "}";
         public ConcordsPropertyDlg():base(ImplMCTP.CommonRegKey, Resources.ConcordsLogo, ImplMCTP.AppCaption, LayoutType.Concords)
         {
+            CLSID_ = CLSID;
             // Market data is loaded when the dialog object is created, before the host shows any
             // properties.
             MarketLoader.Initialize(null, BrokerCreater.MarketSupport);
