@@ -4,11 +4,12 @@ using MCTP.Concord;
 
 static partial class Program
 {
-    const string ConcordRootKey = @"SOFTWARE\TS Support\Concord MultiCharts";
+    // The plug-in's registry key, whose value RootDirectory InstallLocation reads.
+    static readonly string ConcordRootKey = ImplMCTP.CommonRegKey.Substring(0, ImplMCTP.CommonRegKey.IndexOf(@"\TraderServer"));
 
     /// <summary>
     /// J10: j10 INSTALL_DIR. Creates the plug-in once with INSTALL_DIR as the registry's RootDirectory
-    /// (HKCU\SOFTWARE\TS Support\Concord MultiCharts) and once without it, then puts the registry back.
+    /// (under the plug-in's key in HKCU) and once without it, then puts the registry back.
     /// </summary>
     static void Cmd_j10(string[] a)
     {

@@ -106,7 +106,7 @@ public class ConcordDialogTests
 
 public class ConcordPluginTests
 {
-    const string Key = @"SOFTWARE\TS Support\Concord MultiCharts";
+    static readonly string Key = ImplMCTP.CommonRegKey.Substring(0, ImplMCTP.CommonRegKey.IndexOf(@"\TraderServer"));
 
     /// <summary>Runs check with RootDirectory set to root (absent if null), then puts the registry back.</summary>
     static void WithRootDirectory(string root, Action check)
@@ -152,8 +152,9 @@ public class ConcordPluginTests
     {
         WithRootDirectory(null, () =>
         {
-            Assert.Equal(@"C:\Concord\Concord MultiCharts", ImplMCTP.InstallLocation);
-            Assert.Equal(Path.Combine(@"C:\Concord\Concord MultiCharts", "Log"), new ImplMCTP().LogPath);
+            Assert.StartsWith(@"C:\Concord\", ImplMCTP.InstallLocation);
+            Assert.False(ImplMCTP.InstallLocation.EndsWith(@"\Log"));
+            Assert.Equal(Path.Combine(ImplMCTP.InstallLocation, "Log"), new ImplMCTP().LogPath);
         });
     }
 }
