@@ -582,34 +582,6 @@ internal partial class Module1
         return where;
     }
 
-    /// <summary>Rotates the child at offset up (8: right, 0: left) into where's place.</summary>
-    private static void TreeRotate(int tree, int where, int up, int color)
-    {
-        int down = 8 - up;
-        int node = At(where + up);
-        At(where + up) = At(node + down);
-        if (!IsNil(At(node + down), color))
-        {
-            At(At(node + down) + 4) = where;
-        }
-        At(node + 4) = At(where + 4);
-        int head = At(tree + 4);
-        if (where == At(head + 4))
-        {
-            At(head + 4) = node;
-        }
-        else if (where == At(At(where + 4)))
-        {
-            At(At(where + 4)) = node;
-        }
-        else
-        {
-            At(At(where + 4) + 8) = node;
-        }
-        At(node + down) = where;
-        At(where + 4) = node;
-    }
-
     /// <summary>Unlinks a node and rebalances the tree; the caller destroys and frees the node.</summary>
     private static unsafe void TreeErase(int tree, int erased, int color)
     {
@@ -702,7 +674,7 @@ internal partial class Module1
                 {
                     *(byte*)(node + color) = Black;
                     *(byte*)(fixParent + color) = Red;
-                    TreeRotate(tree, fixParent, far, color);
+                    TreeRotate(head, fixParent, far);
                     node = At(fixParent + far);
                 }
                 if (IsNil(node, color))
@@ -720,13 +692,13 @@ internal partial class Module1
                     {
                         *(byte*)(At(node + near) + color) = Black;
                         *(byte*)(node + color) = Red;
-                        TreeRotate(tree, node, near, color);
+                        TreeRotate(head, node, near);
                         node = At(fixParent + far);
                     }
                     *(byte*)(node + color) = *(byte*)(fixParent + color);
                     *(byte*)(fixParent + color) = Black;
                     *(byte*)(At(node + far) + color) = Black;
-                    TreeRotate(tree, fixParent, far, color);
+                    TreeRotate(head, fixParent, far);
                     break;
                 }
             }
