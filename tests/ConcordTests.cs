@@ -34,21 +34,27 @@ public class ConcordDialogTests
         bool result = false;
         using (new System.Threading.Timer(_ =>
         {
-            var form = Application.OpenForms.OfType<TraderAdditionalParamsForm>().FirstOrDefault(f => f.Visible);
-            if (form == null || Interlocked.CompareExchange(ref seen, form, null) != null) return;
-            form.BeginInvoke((Action)(() =>
+            // Mono's window mapping runs queued calls, so a click can come before the modal loop and be lost: each tick clicks again.
+            try
             {
-                shown = (form.Text, form.Icon != null, form.Layout, form.IsOEM);
-                form.Controls.Find("Account", true)[0].Text = account;
-                ((Button)(ok ? form.AcceptButton : form.CancelButton)).PerformClick();
-            }));
+                var form = Application.OpenForms.OfType<TraderAdditionalParamsForm>().FirstOrDefault(f => f.Visible);
+                if (form == null) return;
+                Interlocked.CompareExchange(ref seen, form, null);
+                form.BeginInvoke((Action)(() =>
+                {
+                    shown = (form.Text, form.Icon != null, form.Layout, form.IsOEM);
+                    form.Controls.Find("Account", true)[0].Text = account;
+                    ((Button)(ok ? form.AcceptButton : form.CancelButton)).PerformClick();
+                }));
+            }
+            catch (InvalidOperationException) { } // the form closed or the list changed meanwhile
         }, null, 100, 100))
         {
             var ui = new Thread(() =>
             {
                 result = ((MTPA_ITradingPluginPropertiesWindow2)window).ShowProperties(0, host, default);
                 seen?.Dispose();
-            });
+            }) { IsBackground = true };
             ui.Start();
             Assert.True(ui.Join(30000));
         }

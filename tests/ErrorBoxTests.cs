@@ -10,25 +10,35 @@ using Xunit;
 public class ErrorBoxTests
 {
     /// <summary>Runs show on a UI thread, closes every message box it opens, and returns (caption, owner, text) of each.</summary>
+    /// <remarks>Mono's window mapping runs queued calls, so a Close can come before the modal loop and be lost: each tick closes every open box again.</remarks>
     static List<(string Caption, string Owner, string Text)> Boxes(Action show, int expected)
     {
         var seen = new List<(string, string, string)>();
         var known = new HashSet<Form>();
+        int closed = 0;
         using (new System.Threading.Timer(_ =>
         {
-            foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().FullName.Contains("MessageBox")).ToList())
-                if (known.Add(box))
+            lock (known)
+                try
                 {
-                    var text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-                    lock (seen) seen.Add((box.Text, box.Owner?.Text, text));
-                    box.BeginInvoke((Action)box.Close);
+                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().FullName.Contains("MessageBox")).ToList())
+                    {
+                        if (known.Add(box))
+                        {
+                            var text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                            lock (seen) seen.Add((box.Text, box.Owner?.Text, text));
+                            box.FormClosed += (s, e) => Interlocked.Increment(ref closed);
+                        }
+                        box.BeginInvoke((Action)box.Close);
+                    }
                 }
+                catch (InvalidOperationException) { } // a box closed or the list changed meanwhile: the next tick tries again
         }, null, 100, 100))
         {
-            var ui = new Thread(() => show());
+            var ui = new Thread(() => show()) { IsBackground = true };
             ui.Start();
-            ui.Join();
-            for (int i = 0; i < 100 && seen.Count < expected; i++) Thread.Sleep(100);
+            Assert.True(ui.Join(30000));
+            for (int i = 0; i < 100 && Volatile.Read(ref closed) < expected; i++) Thread.Sleep(100);
         }
         lock (seen) return seen.ToList();
     }
