@@ -127,11 +127,16 @@ namespace IxteTo
             public const string CMCPrefOnline_CLSID = "35832050-ff3e-45a8-baa0-3b22843988cf";
             public const string CPreferenceOnlineWpfDlgImpl_CLSID = "73a63d17-c762-4e1a-aef2-5823a3338341";
             public const string CPreferenceDirectoriesDlgImpl_CLSID = "fdf157aa-1de3-4000-905b-7fcafe47ec92";
+            //ITradingCenter
             /// <summary>
             /// From here on, names keep the _DEFINE_..._ form. Code may look these constants up by
             /// name, so rename them with care.
             /// </summary>
             public const string _DEFINE_ITradingCenter_UUID_ = "b876de70-1009-4607-96a2-435264b5c31c";
+            /// <summary>
+            /// Each entry pairs with the interface named in its constant name. Keep every value unique,
+            /// since two names sharing a value could not be told apart.
+            /// </summary>
             public const string _DEFINE_ITC_TradeInfo_UUID_ = "5ca2911e-d8b7-4ff8-91a7-fa274348ac52";
             public const string _DEFINE_ITC_OrderS_UUID_ = "069146bb-15dd-4ff2-8634-505586c9b398";
             public const string _DEFINE_ITC_Order_UUID_ = "c9deaaf1-049c-4fc7-9647-57394814dfd1";
@@ -153,6 +158,10 @@ namespace IxteTo
             public const string _DEFINE_ITC_LogFilter_UUID_ = "eac9a762-b69e-42d3-bd73-7def1fd58794";
             public const string _DEFINE_ITC_OrderSFilter_UUID_ = "edd542ef-21bf-4d0b-b366-b81244cb829c";
             public const string _DEFINE_ITC_PositionsFilter_UUID_ = "3397c4d0-4f02-44da-8ab0-4fd4e7e4dcb1";
+            /// <summary>
+            /// Class identifiers start here. Several ITC_* classes have their own CLSID besides the
+            /// interface UUIDs above.
+            /// </summary>
             public const string _DEFINE_ATCenterProxy_CLSID_ = "0fb34fb2-4b20-45b7-958f-77b4654fd1a8";
             public const string _DEFINE_ITC_Log_CLSID_ = "51fa7fe2-a7d7-49dc-9b97-35de60d50f10";
             public const string _DEFINE_ITC_OrderS_CLSID_ = "688cb7b2-7844-4234-a909-ca1d0b63aeb6";
@@ -169,6 +178,9 @@ namespace IxteTo
             /// comparison against an unbraced value would not match.
             /// </summary>
             public const string _DEFINE_ATCenterProxy_MODULE_CLSID_ = "{e0dfca84-0b95-4891-872f-6127377e2ccd}";
+            /// <summary>
+            /// Account identifiers: the item and list interfaces plus the list class.
+            /// </summary>
             public const string _DEFINE_ITC_AccountItem_UUID_ = "5e5da3a5-58b6-4783-840f-2bb2314b69d3";
             public const string _DEFINE_ITC_AccountList_UUID_ = "b9ac9220-8dbf-4901-bddb-35e98ad9854e";
             public const string _DEFINE_ITC_AccountList_CLSID_ = "b63e1643-d50d-4629-965a-17fd818a09cc";

@@ -8,41 +8,6 @@ namespace IxteTo.GuidsDefinitions
     /// </summary>
     public static partial class GUIDS
     {
-        //ITradingCenter
-        /// <summary>
-        /// Each entry pairs with the interface named in its constant name. Keep every value unique,
-        /// since two names sharing a value could not be told apart.
-        /// </summary>
-
-        /// <summary>
-        /// Class identifiers start here. Several ITC_* classes have their own CLSID besides the
-        /// interface UUIDs above.
-        /// </summary>
-        /// <summary>
-        /// Module identifiers are written with braces, unlike the other values, so code that parses
-        /// or compares these must accept both forms.
-        /// </summary>
-
-        /// <summary>
-        /// Account identifiers: the item and list interfaces plus the list class.
-        /// </summary>
-
-
-        /// <summary>
-        /// These three lack the _UUID_ suffix but are kept by these exact names, so references
-        /// depend on them as spelled.
-        /// </summary>
-
- 
-        /// <summary>
-        /// From here the ATM strategy entries use a _GUID_ suffix instead of _UUID_; both are the
-        /// same kind of identifier.
-        /// </summary>
-
-
-
-
-
         //TradingCenterServer
         public const string _DEFINE_ITradingCenterServer_UUID_ = "f4278d4c-6639-49af-9151-fd84250bfcbc";
 
