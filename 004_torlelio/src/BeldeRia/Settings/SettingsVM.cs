@@ -20,6 +20,19 @@ namespace BeldeRia.Settings
                 setting.Write();
         }
 
+        /// <summary>
+        /// Adds a row for a value of type T; its default is an empty string, an enum's first
+        /// member or T's default, the value of a setting never set.
+        /// </summary>
+        protected SettingValue Add<T>(string group, string name, Func<T> get, Action<T> set)
+        {
+            object defaultValue = typeof(T) == typeof(string) ? (object)""
+                : typeof(T).IsEnum ? Enum.GetValues(typeof(T)).GetValue(0) : default(T);
+            var row = new SettingValue(group, name, defaultValue, () => get(), v => set((T)v));
+            Settings.Add(row);
+            return row;
+        }
+
         protected void ReadSettings()
         {
             foreach (var setting in Settings)

@@ -16,14 +16,13 @@ namespace BeldeRia.AutoTrading.ViewModel
         private delegate void OutGetter<T>(out T value);
         private delegate void RefGetter<T>(ref T value);
 
-        private IBrokerSettings m_brokerSettings;
         private IAutoTradingProperty m_autoTradingProperty;
 
         public bool IsFromPortfolioSettings { get; private set; }
 
         public void Initialize(ref IBrokerSettings brokerSettings, ref IAutoTradingProperty autoTradingProperty, bool isFromPortfolioSettings)
         {
-            var s = m_brokerSettings = brokerSettings;
+            var s = brokerSettings;
             m_autoTradingProperty = autoTradingProperty;
             IsFromPortfolioSettings = isFromPortfolioSettings;
 
@@ -42,7 +41,7 @@ namespace BeldeRia.AutoTrading.ViewModel
             Add<int>("RecalcOnOrderFillEvent", s.get_RecalcOnOrderFillEvent, s.put_RecalcOnOrderFillEvent);
             Add<int>("SyncMode", s.get_SyncMode, s.put_SyncMode);
             Add<int>("IsRealTimeFromBroker", s.get_IsRealTimeFromBroker, s.put_IsRealTimeFromBroker);
-            Add<EMarketPosSyncDlgShowMode>("MarketPosSyncDlgMode", s.get_MarketPosSyncDlgMode, s.put_MarketPosSyncDlgMode);
+            Add<EMarketPosSyncDlgShowMode>(null, "MarketPosSyncDlgMode", s.get_MarketPosSyncDlgMode, s.put_MarketPosSyncDlgMode);
             Add<int>("CancelMarketOrders", s.get_CancelMarketOrders, s.put_CancelMarketOrders);
             Add<uint>("CancelMarketTimeOut", s.get_CancelMarketTimeOut, s.put_CancelMarketTimeOut);
             Add<int>("OptimizeSendOrdersMode", s.get_OptimizeSendOrdersMode, s.put_OptimizeSendOrdersMode);
@@ -89,26 +88,17 @@ namespace BeldeRia.AutoTrading.ViewModel
         /// </summary>
         public override void Dispose()
         {
-            m_brokerSettings = null;
             m_autoTradingProperty = null;
         }
 
         private SettingValue Add<T>(string name, OutGetter<T> get, Action<T> put)
         {
-            return Add(name, () => { T value; get(out value); return value; }, put);
+            return Add(null, name, () => { T value; get(out value); return value; }, put);
         }
 
         private SettingValue Add<T>(string name, RefGetter<T> get, Action<T> put)
         {
-            return Add(name, () => { T value = default(T); get(ref value); return value; }, put);
-        }
-
-        private SettingValue Add<T>(string name, Func<T> get, Action<T> put)
-        {
-            object defaultValue = typeof(T) == typeof(string) ? (object)"" : default(T);
-            var row = new SettingValue(null, name, defaultValue, () => get(), v => put((T)v));
-            Settings.Add(row);
-            return row;
+            return Add(null, name, () => { T value = default(T); get(ref value); return value; }, put);
         }
     }
 }

@@ -9,21 +9,14 @@ namespace BeldeRia.DataServerMode.ViewModel
     /// </summary>
     public class DataServerModeVM : SettingsVM
     {
-        private IMCPrefOnline m_prefOnline;
-
         public void Initialize(ref IMCPrefOnline prefOnline)
         {
-            var p = m_prefOnline = prefOnline;
+            var p = prefOnline;
             Settings.Clear();
-            Settings.Add(new SettingValue(null, "Mode", 0, () => p.Mode, v => p.Mode = (int)v));
+            Add(null, "Mode", () => p.Mode, v => p.Mode = v);
             if (p.HideShowOnStartupCheck == 0)
-                Settings.Add(new SettingValue(null, "ShowDialog", 0, () => p.ShowDialog, v => p.ShowDialog = (int)v));
+                Add(null, "ShowDialog", () => p.ShowDialog, v => p.ShowDialog = v);
             ReadSettings();
-        }
-
-        public override void Dispose()
-        {
-            m_prefOnline = null;
         }
     }
 }

@@ -20,27 +20,28 @@ namespace BeldeRia.TPO.ViewModel
         private ITPOAdvancedSettings m_settings;
         private ICOMUpdate m_owner;
         private int m_uiState;
+        private readonly SettingValue m_fontSize;
 
         public TPOAdvancedVM()
         {
             var s = (Func<ITPOAdvancedSettings>)(() => m_settings);
             const string mp = "Market profile";
-            Row(mp, "Style", () => s().MarketProfile.style, v => s().MarketProfile.style = v);
-            Row(mp, "FontName", () => s().MarketProfile.FontName, v => s().MarketProfile.FontName = v);
-            Row(mp, "FontSize", () => s().MarketProfile.FontSize, v => s().MarketProfile.FontSize = v);
-            Row(mp, "BlockSize", () => s().MarketProfile.BlockSize, v => s().MarketProfile.BlockSize = v);
-            Row(mp, "StartPoint", () => s().MarketProfile.StartPoint, v => s().MarketProfile.StartPoint = v);
-            Row(mp, "ShowEmptyLevels", () => s().MarketProfile.ShowEmptyLevels, v => s().MarketProfile.ShowEmptyLevels = v);
-            Row(mp, "LastPriceMarkerColor", () => s().MarketProfile.LastPriceMarkerColor, v => s().MarketProfile.LastPriceMarkerColor = v);
-            Row(mp, "LastForcePI", () => s().MarketProfile.LastForcePI, v => s().MarketProfile.LastForcePI = v);
+            Add(mp, "Style", () => s().MarketProfile.style, v => s().MarketProfile.style = v);
+            Add(mp, "FontName", () => s().MarketProfile.FontName, v => s().MarketProfile.FontName = v);
+            m_fontSize = Add(mp, "FontSize", () => s().MarketProfile.FontSize, v => s().MarketProfile.FontSize = v);
+            Add(mp, "BlockSize", () => s().MarketProfile.BlockSize, v => s().MarketProfile.BlockSize = v);
+            Add(mp, "StartPoint", () => s().MarketProfile.StartPoint, v => s().MarketProfile.StartPoint = v);
+            Add(mp, "ShowEmptyLevels", () => s().MarketProfile.ShowEmptyLevels, v => s().MarketProfile.ShowEmptyLevels = v);
+            Add(mp, "LastPriceMarkerColor", () => s().MarketProfile.LastPriceMarkerColor, v => s().MarketProfile.LastPriceMarkerColor = v);
+            Add(mp, "LastForcePI", () => s().MarketProfile.LastForcePI, v => s().MarketProfile.LastForcePI = v);
             Element(mp, "ForcePriceIncrement.", () => s().MarketProfile.ForcePriceIncrement);
-            Row(mp, "ForcePriceIncrement.Value", () => s().MarketProfile.ForcePriceIncrement.Value, v => s().MarketProfile.ForcePriceIncrement.Value = v);
-            Row(mp, "Blocks.UseCAS", () => s().MarketProfile.BlocksSettings.UseCAS, v => s().MarketProfile.BlocksSettings.UseCAS = v);
-            Row(mp, "Blocks.CASId", () => s().MarketProfile.BlocksSettings.CASId, v => s().MarketProfile.BlocksSettings.CASId = v);
-            Row(mp, "Blocks.Background", () => s().MarketProfile.BlocksSettings.Background, v => s().MarketProfile.BlocksSettings.Background = v);
+            Add(mp, "ForcePriceIncrement.Value", () => s().MarketProfile.ForcePriceIncrement.Value, v => s().MarketProfile.ForcePriceIncrement.Value = v);
+            Add(mp, "Blocks.UseCAS", () => s().MarketProfile.BlocksSettings.UseCAS, v => s().MarketProfile.BlocksSettings.UseCAS = v);
+            Add(mp, "Blocks.CASId", () => s().MarketProfile.BlocksSettings.CASId, v => s().MarketProfile.BlocksSettings.CASId = v);
+            Add(mp, "Blocks.Background", () => s().MarketProfile.BlocksSettings.Background, v => s().MarketProfile.BlocksSettings.Background = v);
             Colored(mp, "Blocks.Border.", () => s().MarketProfile.BlocksSettings.Border);
-            Row(mp, "Bars.Width", () => s().MarketProfile.BarsSettings.Width, v => s().MarketProfile.BarsSettings.Width = v);
-            Row(mp, "Bars.Background", () => s().MarketProfile.BarsSettings.Background, v => s().MarketProfile.BarsSettings.Background = v);
+            Add(mp, "Bars.Width", () => s().MarketProfile.BarsSettings.Width, v => s().MarketProfile.BarsSettings.Width = v);
+            Add(mp, "Bars.Background", () => s().MarketProfile.BarsSettings.Background, v => s().MarketProfile.BarsSettings.Background = v);
             Colored(mp, "Bars.Border.", () => s().MarketProfile.BarsSettings.Border);
 
             ValueArea("Value area", () => s().ValueArea);
@@ -54,7 +55,7 @@ namespace BeldeRia.TPO.ViewModel
                 var e = extensions[i];
                 var prefix = "IBRExtension" + (i + 1) + ".";
                 Element("IBR", prefix, e);
-                Row("IBR", prefix + "size", () => e().size, v => e().size = v);
+                Add("IBR", prefix + "size", () => e().size, v => e().size = v);
                 Line("IBR", prefix + "UpExtension.", () => e().UpExtension);
                 Line("IBR", prefix + "DownExtension.", () => e().DownExtension);
             }
@@ -63,16 +64,16 @@ namespace BeldeRia.TPO.ViewModel
             PriceTool("POC", () => s().POC);
             Line("POC", "Extension.", () => s().POC.Extension);
             PriceTool("Open", () => s().Open);
-            Row("Open", "Overridden", () => s().Open.Overridden, v => s().Open.Overridden = v);
+            Add("Open", "Overridden", () => s().Open.Overridden, v => s().Open.Overridden = v);
             PriceTool("Close", () => s().Close);
-            Row("Close", "Overridden", () => s().Close.Overridden, v => s().Close.Overridden = v);
+            Add("Close", "Overridden", () => s().Close.Overridden, v => s().Close.Overridden = v);
             PriceTool("Midpoint", () => s().Midpoint);
             Line("Midpoint", "Extension.", () => s().Midpoint.Extension);
 
             const string vp = "Volume profile";
             Colored(vp, "", () => s().VolumeProfile);
-            Row(vp, "Width", () => s().VolumeProfile.Width, v => s().VolumeProfile.Width = v);
-            Row(vp, "Orientation", () => s().VolumeProfile.Orientation, v => s().VolumeProfile.Orientation = v);
+            Add(vp, "Width", () => s().VolumeProfile.Width, v => s().VolumeProfile.Width = v);
+            Add(vp, "Orientation", () => s().VolumeProfile.Orientation, v => s().VolumeProfile.Orientation = v);
             Colored(vp, "Border.", () => s().VolumeProfile.Border);
             ColoredValue(vp, "ValueArea.", () => s().VolumeProfile.ValueArea);
             ColoredValue(vp, "ValueArea2.", () => s().VolumeProfile.ValueArea2);
@@ -129,7 +130,7 @@ namespace BeldeRia.TPO.ViewModel
                 return;
             ReadSettings();
             var profile = m_settings.MarketProfile;
-            Settings.First(r => r.Name == "FontSize").Choices = Enumerable.Range(profile.MinFontSize, Math.Max(0, profile.MaxFontSize - profile.MinFontSize + 1)).ToArray();
+            m_fontSize.Choices = Enumerable.Range(profile.MinFontSize, Math.Max(0, profile.MaxFontSize - profile.MinFontSize + 1)).ToArray();
             m_uiState = m_settings.UIState;
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(UIState)));
         }
@@ -142,59 +143,52 @@ namespace BeldeRia.TPO.ViewModel
             m_settings = null;
         }
 
-        private void Row<T>(string group, string name, Func<T> get, Action<T> set)
-        {
-            object defaultValue = typeof(T) == typeof(string) ? (object)""
-                : typeof(T).IsEnum ? Enum.GetValues(typeof(T)).GetValue(0) : default(T);
-            Settings.Add(new SettingValue(group, name, defaultValue, () => get(), v => set((T)v)));
-        }
-
         private void Element(string group, string prefix, Func<IElement> e)
         {
-            Row(group, prefix + "Active", () => e().Active, v => e().Active = v);
+            Add(group, prefix + "Active", () => e().Active, v => e().Active = v);
         }
 
         private void Colored(string group, string prefix, Func<IColoredElement> e)
         {
             Element(group, prefix, e);
-            Row(group, prefix + "color", () => e().color, v => e().color = v);
+            Add(group, prefix + "color", () => e().color, v => e().color = v);
         }
 
         private void ColoredValue(string group, string prefix, Func<IColoredValueElement> e)
         {
             Element(group, prefix, e);
-            Row(group, prefix + "color", () => e().color, v => e().color = v);
-            Row(group, prefix + "Value", () => e().Value, v => e().Value = v);
+            Add(group, prefix + "color", () => e().color, v => e().color = v);
+            Add(group, prefix + "Value", () => e().Value, v => e().Value = v);
         }
 
         private void Line(string group, string prefix, Func<IColoredLineElement> e)
         {
             Element(group, prefix, e);
-            Row(group, prefix + "Width", () => e().Width, v => e().Width = v);
-            Row(group, prefix + "color", () => e().color, v => e().color = v);
+            Add(group, prefix + "Width", () => e().Width, v => e().Width = v);
+            Add(group, prefix + "color", () => e().color, v => e().color = v);
         }
 
         private void Stick(string group, string prefix, Func<IStickElement> e)
         {
             Line(group, prefix, e);
-            Row(group, prefix + "size", () => e().size, v => e().size = v);
+            Add(group, prefix + "size", () => e().size, v => e().size = v);
             Line(group, prefix + "Extension.", () => e().Extension);
         }
 
         private void ValueArea(string group, Func<IValueAreaSettings> e)
         {
             Colored(group, "", e);
-            Row(group, "size", () => e().size, v => e().size = v);
-            Row(group, "CalculationMethod", () => e().CalculationMethod, v => e().CalculationMethod = v);
+            Add(group, "size", () => e().size, v => e().size = v);
+            Add(group, "CalculationMethod", () => e().CalculationMethod, v => e().CalculationMethod = v);
         }
 
         private void PriceTool(string group, Func<IPriceTool> e)
         {
             Colored(group, "", e);
-            Row(group, "Highlighted", () => e().Highlighted, v => e().Highlighted = v);
+            Add(group, "Highlighted", () => e().Highlighted, v => e().Highlighted = v);
             Colored(group, "Marker.", () => e().Marker);
-            Row(group, "Marker.Type", () => e().Marker.Type, v => e().Marker.Type = v);
-            Row(group, "Marker.Alignment", () => e().Marker.Alignment, v => e().Marker.Alignment = v);
+            Add(group, "Marker.Type", () => e().Marker.Type, v => e().Marker.Type = v);
+            Add(group, "Marker.Alignment", () => e().Marker.Alignment, v => e().Marker.Alignment = v);
         }
     }
 }
