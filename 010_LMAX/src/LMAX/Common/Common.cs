@@ -67,26 +67,29 @@ namespace LMAX.Common {
     }
 
     /// <summary>
-    /// A list of items that a plug-in object keeps for its context; with _synchronized the list
-    /// may be filled on one thread and read on another.
+    /// A list of items that a plug-in object keeps for its context, filled on one thread and read
+    /// on another.
     /// </summary>
     public abstract class BaseCollectionItems<T> : IEnumerable<T>, IDisposable {
         protected BaseCollectionItems( IProcessingCtx _ctx, bool _synchronized ) {
-            m_lock = _synchronized ? new object() : null;
         }
 
         protected void _added( T _item ) {
-            _locked( () => m_items.Add( _item ) );
+            lock ( m_items ) {
+                m_items.Add( _item );
+            }
         }
 
         protected void _removed_all() {
-            _locked( () => m_items.Clear() );
+            lock ( m_items ) {
+                m_items.Clear();
+            }
         }
 
         public IEnumerator<T> GetEnumerator() {
-            List<T> items = null;
-            _locked( () => items = new List<T>( m_items ) );
-            return items.GetEnumerator();
+            lock ( m_items ) {
+                return new List<T>( m_items ).GetEnumerator();
+            }
         }
 
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() {
@@ -98,18 +101,7 @@ namespace LMAX.Common {
             _removed_all();
         }
 
-        void _locked( Action _action ) {
-            if ( m_lock == null ) {
-                _action();
-                return;
-            }
-            lock ( m_lock ) {
-                _action();
-            }
-        }
-
         protected bool disposed;
-        readonly object m_lock;
         readonly List<T> m_items = new List<T>();
     }
 
