@@ -175,16 +175,7 @@ internal partial class Module1
     /// <summary>Sends an alert given as an object: it becomes the alert held at 12, then is counted.</summary>
     internal static unsafe void dww(int impl, ls* alert)
     {
-        void* given = (void*)*(int*)alert, held = (void*)*(int*)(impl + 12);
-        if (given != null)
-        {
-            ((delegate* unmanaged[Stdcall]<void*, uint>)(*(void***)given)[1])(given);
-        }
-        *(int*)(impl + 12) = (int)given;
-        if (held != null)
-        {
-            ComRelease(held);
-        }
+        AtlComPtrAssign((IUnknown**)(impl + 12), *(IUnknown**)alert);
         *(int*)(impl + 16) += 1;
     }
 

@@ -709,39 +709,37 @@ internal partial class Module1
 
     // basic_streambuf<wchar_t>: the get area through the pointers held at +16 (first), +32 (next)
     // and +48 (count), the put area through +20, +36 and +52; basic_stringbuf adds +60 and +64.
-    static unsafe int* StreamField(std.zc* self, int at) => (int*)*(int*)((byte*)self + at);
-    internal static unsafe char* hjw(std.zc* self) => (char*)*StreamField(self, 16);
-    internal static unsafe char* hkx(std.zc* self) => (char*)*StreamField(self, 32);
-    internal static unsafe char* hjy(std.zc* self) => hkx(self) + *StreamField(self, 48);
-    internal static unsafe char* hks(std.zc* self) => (char*)*StreamField(self, 36);
-    internal static unsafe char* hka(std.zc* self) => hks(self) + *StreamField(self, 52);
+    internal static unsafe char* hjw(std.zc* self) => (char*)*Slot(self, 16);
+    internal static unsafe char* hkx(std.zc* self) => (char*)*Slot(self, 32);
+    internal static unsafe char* hjy(std.zc* self) => hkx(self) + *Slot(self, 48);
+    internal static unsafe char* hks(std.zc* self) => (char*)*Slot(self, 36);
+    internal static unsafe char* hka(std.zc* self) => hks(self) + *Slot(self, 52);
 
     internal static unsafe void hjz(std.zc* self, char* _First, char* _Next, char* _Last)
     {
-        *StreamField(self, 16) = (int)_First;
-        *StreamField(self, 32) = (int)_Next;
-        *StreamField(self, 48) = (int)(_Last - _Next);
+        *Slot(self, 16) = (int)_First;
+        *Slot(self, 32) = (int)_Next;
+        *Slot(self, 48) = (int)(_Last - _Next);
     }
 
     internal static unsafe void hkb(std.zc* self, char* _First, char* _Last)
     {
-        *StreamField(self, 20) = (int)_First;
-        *StreamField(self, 36) = (int)_First;
-        *StreamField(self, 52) = (int)(_Last - _First);
+        *Slot(self, 20) = (int)_First;
+        *Slot(self, 36) = (int)_First;
+        *Slot(self, 52) = (int)(_Last - _First);
     }
 
     internal static unsafe void hkr(std.zc* self, int _Off)
     {
-        *StreamField(self, 48) -= _Off;
-        *StreamField(self, 32) += _Off * 2;
+        *Slot(self, 48) -= _Off;
+        *Slot(self, 32) += _Off * 2;
     }
 
     /// <summary>std::exception's destructor: frees the message it owns (the flag at +8) and clears it.</summary>
     internal static unsafe void hjg(std.exception* self) => fgt(self);
 
     /// <summary>std::ios_base's destructor, exported by the C++ runtime of the module.</summary>
-    [DllImport("msvcp100.dll", EntryPoint = "?_Ios_base_dtor@ios_base@std@@CAXPAV12@@Z", CallingConvention = CallingConvention.Cdecl)]
-    internal static extern unsafe void hmc(std.zd* self);
+    internal static unsafe void hmc(std.zd* self) => _Ios_base_dtor((std.jo*)self);
 
     // _bstr_t (comsupp): the Data_t block keeps the BSTR at 0, an ANSI copy at 4 and the count at 8.
     internal static unsafe _bstr_t* czu(_bstr_t* A_0, sbyte* A_1) => ConstructBstr(A_0, A_1);
@@ -1027,8 +1025,5 @@ internal partial class Module1
     }
 
     /// <summary>AtlThrow: the failure HRESULT is raised as a COM error.</summary>
-    internal static void cyi(int hr)
-    {
-        throw new COMException(null, hr);
-    }
+    internal static void cyi(int hr) => AtlThrow(hr);
 }

@@ -59,12 +59,7 @@ internal partial class Module1
     {
         for (int offset = 28; offset >= 4; offset -= 4)
         {
-            uint data = *(uint*)((nint)symbol + offset);
-            if (data != 0)
-            {
-                eib(data);
-                *(int*)((nint)symbol + offset) = 0;
-            }
+            dti((_bstr_t*)((nint)symbol + offset));
         }
     }
 

@@ -372,31 +372,10 @@ internal partial class Module1
     }
 
     /// <summary>_bstr_t's shared data: the last release frees both strings and the data.</summary>
-    internal static unsafe void eib(uint data)
-    {
-        if (InterlockedDecrement((int*)(data + 8)) == 0)
-        {
-            if (At((int)data) != 0)
-            {
-                SysFreeString((char*)At((int)data));
-            }
-            if (At((int)data + 4) != 0)
-            {
-                delete(At((int)data + 4));
-            }
-            delete((int)data);
-        }
-    }
+    internal static unsafe void eib(uint data) => dth(data);
 
     /// <summary>A bound _bstr_t's destructor.</summary>
-    internal static unsafe void cip(boost._bi.go* a)
-    {
-        if (*(int*)a != 0)
-        {
-            eib(*(uint*)a);
-            *(int*)a = 0;
-        }
-    }
+    internal static unsafe void cip(boost._bi.go* a) => dti((_bstr_t*)a);
 
     /// <summary>
     /// shared_ptr's destructor: the count (+4) releases a use (+4 in it) and, at the last, disposes

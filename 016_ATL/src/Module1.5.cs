@@ -15,36 +15,14 @@ internal partial class Module1 {
     /// Drops one reference to a _bstr_t's shared data; the last one frees the wide string, the
     /// narrow copy and the block. Returns the count left.
     /// </summary>
-    internal static unsafe uint BstrDataRelease(_bstr_t.Data_t* data) {
-        int count = InterlockedDecrement(&data->m_RefCount);
-        if (count == 0) {
-            if (data->m_wstr != null) {
-                SysFreeString(data->m_wstr);
-            }
-            if (data->m_str != null) {
-                DeleteArray(data->m_str);
-            }
-            @delete(data);
-        }
-        return (uint)count;
-    }
+    internal static unsafe uint BstrDataRelease(_bstr_t.Data_t* data) => dth(data);
 
-    internal static unsafe uint dip(uint data) => BstrDataRelease((_bstr_t.Data_t*)data);
+    internal static unsafe uint dip(uint data) => dth(data);
 
     /// <summary>
-    /// Orders two _bstr_t: the same data is equal, a null one sorts first, else dvp compares the text.
+    /// Orders two _bstr_t: the same data is equal, a null one sorts first, else their text is compared.
     /// </summary>
-    internal static unsafe int dvq(_bstr_t* self, _bstr_t* str) {
-        _bstr_t.Data_t* left = self->m_Data;
-        _bstr_t.Data_t* right = str->m_Data;
-        if (left == right) {
-            return 0;
-        }
-        if (left == null) {
-            return -1;
-        }
-        return right == null ? 1 : dvp(left, right);
-    }
+    internal static unsafe int dvq(_bstr_t* self, _bstr_t* str) => exv(self, str);
 
     /// <summary>
     /// Assigns a copy of a wide string; the copy is made before the old data is let go.
@@ -66,11 +44,7 @@ internal partial class Module1 {
 
     internal static unsafe _bstr_t* BstrUninitializedCopy(std.BstrVectorIterator _First, std.BstrVectorIterator _Last, _bstr_t* _Dest, std.BstrAllocator* _Al, std._Nonscalar_ptr_iterator_tag category) {
         for (_bstr_t* source = _First._Ptr; source != _Last._Ptr; source++, _Dest++) {
-            _bstr_t.Data_t* data = source->m_Data;
-            _Dest->m_Data = data;
-            if (data != null) {
-                InterlockedIncrement(&data->m_RefCount);
-            }
+            ConstructBstr(_Dest, source);
         }
         return _Dest;
     }
@@ -159,17 +133,12 @@ internal partial class Module1 {
     /// The debug-iterator bookkeeping of _Container_base0, which keeps no iterators: nothing to
     /// orphan.
     /// </summary>
-    internal static unsafe void gct(std._Container_base0* container) {
-    }
+    internal static unsafe void gct(std._Container_base0* container) => ffc(container);
 
     /// <summary>
     /// std::exception's destructor: frees the message when the exception owns it (flag at 8).
     /// </summary>
-    internal static unsafe void gdc(std.exception* exception) {
-        if (*(byte*)((nint)exception + 8) != 0) {
-            free(*(void**)((nint)exception + 4));
-        }
-    }
+    internal static unsafe void gdc(std.exception* exception) => fgt(exception);
 
     // The symbol list's 8-byte entries, ordered by the position in their first int.
     internal static unsafe void dsa(ForexBoard.CFXTSymbolList.TSymbolInfo* _Dest, ForexBoard.CFXTSymbolList.TSymbolInfo* _Src) {
@@ -216,13 +185,7 @@ internal partial class Module1 {
     /// Copies a symbol record; its name, the _bstr_t that SymbolFinder matches, leads it and is
     /// shared with one more reference.
     /// </summary>
-    internal static unsafe void dtt(ForexBoard.SymbolInfo* _Dest, ForexBoard.SymbolInfo* _Src) {
-        int data = *(int*)_Src;
-        *(int*)_Dest = data;
-        if (data != 0) {
-            InterlockedIncrement((int*)(data + 8));
-        }
-    }
+    internal static unsafe void dtt(ForexBoard.SymbolInfo* _Dest, ForexBoard.SymbolInfo* _Src) => ConstructBstr((_bstr_t*)_Dest, (_bstr_t*)_Src);
 
     internal static unsafe void dar(std.dh* vector) {
         if (*(int*)vector != 0) {
@@ -242,86 +205,12 @@ internal partial class Module1 {
         return (dj*)((byte*)_Ptr + size);
     }
 
-    // In-order steps through the red-black trees: the nil-flagged head closes the ring.
-    internal static unsafe std.TextConstIterator* TextConstIteratorIncrement(std.TextConstIterator* iterator) {
-        std.TextNode* node = iterator->_Ptr;
-        if (node->_Isnil != 0) {
-            return iterator;
-        }
-        if (node->_Right->_Isnil == 0) {
-            for (node = node->_Right; node->_Left->_Isnil == 0; node = node->_Left) {
-            }
-        } else {
-            std.TextNode* parent;
-            while ((parent = node->_Parent)->_Isnil == 0 && node == parent->_Right) {
-                node = parent;
-            }
-            node = parent;
-        }
-        iterator->_Ptr = node;
-        return iterator;
-    }
-
-    internal static unsafe std.NameIndexConstIterator* NameIndexConstIteratorIncrement(std.NameIndexConstIterator* iterator) {
-        std.NameIndexNode* node = iterator->_Ptr;
-        if (node->_Isnil != 0) {
-            return iterator;
-        }
-        if (node->_Right->_Isnil == 0) {
-            for (node = node->_Right; node->_Left->_Isnil == 0; node = node->_Left) {
-            }
-        } else {
-            std.NameIndexNode* parent;
-            while ((parent = node->_Parent)->_Isnil == 0 && node == parent->_Right) {
-                node = parent;
-            }
-            node = parent;
-        }
-        iterator->_Ptr = node;
-        return iterator;
-    }
-
-    internal static unsafe std.AppearanceConstIterator* AppearanceConstIteratorIncrement(std.AppearanceConstIterator* iterator) {
-        std.AppearanceNode* node = iterator->_Ptr;
-        if (node->_Isnil != 0) {
-            return iterator;
-        }
-        if (node->_Right->_Isnil == 0) {
-            for (node = node->_Right; node->_Left->_Isnil == 0; node = node->_Left) {
-            }
-        } else {
-            std.AppearanceNode* parent;
-            while ((parent = node->_Parent)->_Isnil == 0 && node == parent->_Right) {
-                node = parent;
-            }
-            node = parent;
-        }
-        iterator->_Ptr = node;
-        return iterator;
-    }
-
-    /// <summary>
-    /// Steps back; from the end (the head) it goes to the rightmost node.
-    /// </summary>
-    internal static unsafe std.AppearanceConstIterator* AppearanceConstIteratorDecrement(std.AppearanceConstIterator* iterator) {
-        std.AppearanceNode* node = iterator->_Ptr;
-        if (node->_Isnil != 0) {
-            node = node->_Right;
-        } else if (node->_Left->_Isnil == 0) {
-            for (node = node->_Left; node->_Right->_Isnil == 0; node = node->_Right) {
-            }
-        } else {
-            std.AppearanceNode* parent;
-            while ((parent = node->_Parent)->_Isnil == 0 && node == parent->_Left) {
-                node = parent;
-            }
-            if (node->_Isnil == 0) {
-                node = parent;
-            }
-        }
-        iterator->_Ptr = node;
-        return iterator;
-    }
+    // In-order steps through the red-black trees (001's TreeNext and TreePrev, by each node's
+    // nil flag): the nil-flagged head closes the ring; from the head, -- goes to the rightmost node.
+    internal static unsafe std.TextConstIterator* TextConstIteratorIncrement(std.TextConstIterator* iterator) { TreeNext((int*)iterator, 45); return iterator; }
+    internal static unsafe std.NameIndexConstIterator* NameIndexConstIteratorIncrement(std.NameIndexConstIterator* iterator) { TreeNext((int*)iterator, 65); return iterator; }
+    internal static unsafe std.AppearanceConstIterator* AppearanceConstIteratorIncrement(std.AppearanceConstIterator* iterator) { TreeNext((int*)iterator, 21); return iterator; }
+    internal static unsafe std.AppearanceConstIterator* AppearanceConstIteratorDecrement(std.AppearanceConstIterator* iterator) { TreePrev((int*)iterator, 21); return iterator; }
 
     // Map destructors: every node, then the head.
     internal static unsafe void AppearanceTreeDestruct(std.AppearanceTree* tree) {
@@ -353,26 +242,16 @@ internal partial class Module1 {
     /// items and frees the array (begin at 8, end at 12, flags at 20, BitOwn = 2); the owner at 4
     /// is released.
     /// </summary>
-    internal static unsafe void czd(ATL.cq* enumerator) {
-        if ((*(int*)((nint)enumerator + 20) & 2) != 0) {
-            for (int item = *(int*)((nint)enumerator + 8); item != *(int*)((nint)enumerator + 12); item += 4) {
-                if (*(int*)item != 0) {
-                    ComRelease((void*)*(int*)item);
-                }
-            }
-            DeleteArray((void*)*(int*)((nint)enumerator + 8));
-        }
-        if (*(int*)((nint)enumerator + 4) != 0) {
-            ComRelease((void*)*(int*)((nint)enumerator + 4));
-        }
-    }
+    internal static unsafe void czd(ATL.cq* enumerator) => ComEnumDestruct(enumerator, 4);
 
     /// <summary>
     /// The same for 8-byte items (CONNECTDATA: the sink's interface, then its cookie).
     /// </summary>
-    internal static unsafe void dab(ATL.dg* enumerator) {
+    internal static unsafe void dab(ATL.dg* enumerator) => ComEnumDestruct(enumerator, 8);
+
+    static unsafe void ComEnumDestruct(void* enumerator, int itemSize) {
         if ((*(int*)((nint)enumerator + 20) & 2) != 0) {
-            for (int item = *(int*)((nint)enumerator + 8); item != *(int*)((nint)enumerator + 12); item += 8) {
+            for (int item = *(int*)((nint)enumerator + 8); item != *(int*)((nint)enumerator + 12); item += itemSize) {
                 if (*(int*)item != 0) {
                     ComRelease((void*)*(int*)item);
                 }
@@ -510,11 +389,7 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe void cys(ForexBoard.CFXTSymbol* symbol) {
         for (int offset = 20; offset <= 28; offset += 4) {
-            uint data = (uint)*(int*)(offset + (byte*)symbol);
-            if (data != 0U) {
-                dip(data);
-                *(int*)(offset + (byte*)symbol) = 0;
-            }
+            dti((_bstr_t*)(offset + (byte*)symbol));
         }
         if (*(int*)(16 + (byte*)symbol) != 0) {
             dwe((nu*)(16 + (byte*)symbol));

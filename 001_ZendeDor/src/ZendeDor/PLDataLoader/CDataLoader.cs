@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using PlatformStorage;
-using tsDateTime;
 
 namespace ZendeDor.PLDataLoader
 {
@@ -23,12 +22,10 @@ namespace ZendeDor.PLDataLoader
         /// given) whose time lies in From..To, both ends included, and calls Sink before returning.
         /// A symbol the storage lacks is stored as the result's error.
         /// </summary>
-        public unsafe IDataLoaderResult BeginLoadData(InstrumentDataRequest Request, LoadDataCallback Sink, object State)
+        public IDataLoaderResult BeginLoadData(InstrumentDataRequest Request, LoadDataCallback Sink, object State)
         {
             CResultObject result = new CResultObject(Request, State);
-            SDateTime from, to;
-            long fromTicks = *(long*)result.get_RequestFromDate(&from);
-            long toTicks = *(long*)result[&to];
+            long fromTicks = Request.From.Ticks, toTicks = Request.To.Ticks;
             StoredSymbol symbol = m_storage.Symbols.Find(s => s.DataFeed == Request.DataFeed && s.Name == Request.Symbol
                 && (string.IsNullOrEmpty(Request.Exchange) || s.Exchange == Request.Exchange));
             if (symbol == null)
