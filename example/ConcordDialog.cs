@@ -6,13 +6,6 @@ using ATPluginInterface;
 using Kway;
 using MCTP.Concord;
 
-/// <summary>The host's side of the trading plug-in: the plug-in it loaded and the parameters it holds for it.</summary>
-class ConcordHost : MTPA_HOST_ITradingPlugin
-{
-    public object Plugin { get; set; }
-    public object TraderAdditionalParams { get; set; }
-}
-
 static partial class Program
 {
     /// <summary>

@@ -7,7 +7,6 @@ using ATPluginInterface;
 using Kway;
 using MCTP;
 using MCTP.Concord;
-using Microsoft.Win32;
 using Xunit;
 
 // Mono's modal loop disables the open forms of every thread, so a modal form here and another
@@ -20,14 +19,8 @@ public class ConcordDialogCollection
 [Collection("Concord dialog")]
 public class ConcordDialogTests
 {
-    class Host : MTPA_HOST_ITradingPlugin
-    {
-        public object Plugin { get; set; }
-        public object TraderAdditionalParams { get; set; }
-    }
-
     /// <summary>Shows the window's settings form, types account into it and closes it with OK or Cancel; returns what the form showed.</summary>
-    static (bool Result, string Caption, bool HasIcon, LayoutType Layout, bool IsOEM) Show(MCPropertyDlg window, Host host, string account, bool ok)
+    static (bool Result, string Caption, bool HasIcon, LayoutType Layout, bool IsOEM) Show(MCPropertyDlg window, ConcordHost host, string account, bool ok)
     {
         TraderAdditionalParamsForm seen = null;
         (string, bool, LayoutType, bool) shown = default;
@@ -64,7 +57,7 @@ public class ConcordDialogTests
     [Fact]
     public void TheHostTakesTheFormsParametersOnOk()
     {
-        var host = new Host { Plugin = new ImplMCTP() };
+        var host = new ConcordHost { Plugin = new ImplMCTP() };
         var window = new ConcordsPropertyDlg();
         Assert.Equal(ConcordsPropertyDlg.CLSID, ((MTPA_ITradingPluginInfo)window).PropertyWindowCLSID);
         Assert.True(((MTPA_ITradingPluginPropertiesWindow2)window).SetDefaultProperties(host, default));
@@ -85,7 +78,7 @@ public class ConcordDialogTests
         foreach (var (window, layout, oem) in cases)
         {
             var kept = new TraderAdditionalParams { Account = "kept" };
-            var host = new Host { TraderAdditionalParams = kept };
+            var host = new ConcordHost { TraderAdditionalParams = kept };
             var shown = Show(window, host, "typed", false);
             Assert.Equal((false, layout, oem), (shown.Result, shown.Layout, shown.IsOEM));
             Assert.Same(kept, host.TraderAdditionalParams);
@@ -99,12 +92,12 @@ public class ConcordDialogTests
         MTPA_ITradingPluginPropertiesWindow2 window = new ConcordsPropertyDlg();
         foreach (var held in new object[] { null, "foreign" })
         {
-            var host = new Host { TraderAdditionalParams = held };
+            var host = new ConcordHost { TraderAdditionalParams = held };
             window.SetDefaultProperties(host, default);
             Assert.Equal("", Assert.IsType<TraderAdditionalParams>(host.TraderAdditionalParams).Account);
         }
         var own = new TraderAdditionalParams { Account = "A" };
-        var keeps = new Host { TraderAdditionalParams = own };
+        var keeps = new ConcordHost { TraderAdditionalParams = own };
         window.SetDefaultProperties(keeps, default);
         Assert.Same(own, keeps.TraderAdditionalParams);
     }
@@ -112,39 +105,10 @@ public class ConcordDialogTests
 
 public class ConcordPluginTests
 {
-    static readonly string Key = ImplMCTP.CommonRegKey.Substring(0, ImplMCTP.CommonRegKey.IndexOf(@"\TraderServer"));
-
-    /// <summary>Runs check with RootDirectory set to root (absent if null), then puts the registry back.</summary>
-    static void WithRootDirectory(string root, Action check)
-    {
-        string created = null, path = null;
-        foreach (var name in Key.Split('\\'))
-        {
-            path = path == null ? name : path + "\\" + name;
-            using (var k = Registry.CurrentUser.OpenSubKey(path))
-                if (k == null && created == null) created = path;
-        }
-        object old;
-        using (var key = Registry.CurrentUser.CreateSubKey(Key))
-        {
-            old = key.GetValue("RootDirectory");
-            if (root == null) key.DeleteValue("RootDirectory", false);
-            else key.SetValue("RootDirectory", root);
-        }
-        try { check(); }
-        finally
-        {
-            if (created != null) Registry.CurrentUser.DeleteSubKeyTree(created);
-            else using (var key = Registry.CurrentUser.CreateSubKey(Key))
-                if (old != null) key.SetValue("RootDirectory", old);
-                else key.DeleteValue("RootDirectory", false);
-        }
-    }
-
     [Fact]
     public void ThePluginKeepsItsBrokerAndLogsUnderTheInstallDirectory()
     {
-        WithRootDirectory("/opt/concord-test", () =>
+        ConcordHost.WithRootDirectory("/opt/concord-test", () =>
         {
             var plugin = new ImplMCTP();
             Assert.Equal(("CH", "ORDER_CH", LayoutType.Concords), (plugin.BrokerID, plugin.ArkLogonID_, plugin.Layout));
@@ -156,7 +120,7 @@ public class ConcordPluginTests
     [Fact]
     public void WithoutTheRegistryValueTheDefaultInstallDirectoryIsUsed()
     {
-        WithRootDirectory(null, () =>
+        ConcordHost.WithRootDirectory(null, () =>
         {
             Assert.StartsWith(@"C:\Concord\", ImplMCTP.InstallLocation);
             Assert.False(ImplMCTP.InstallLocation.EndsWith(@"\Log"));
