@@ -26,11 +26,7 @@ static partial class Program
 
         int quantity = int.Parse(a[3]);
         var type = a[4] == "market" ? eFXOrderType.FXOT_MARKET : a[4] == "pending" ? eFXOrderType.FXOT_PENDING : (eFXOrderType)int.Parse(a[4]);
-        // The quantity calculator's 32-bit code keeps its address in an int: it gets memory below 2 GB.
-        byte* calculator = (byte*)mmap(null, 4096, 3, 0x22 | 0x40, -1, 0);
-        *(int*)(calculator + 232) = int.Parse(a[5]);
-        int multiplier = FXTBackEnd.Module1.flp((WTLControls.NumberEditors.CQuantityCalc*)calculator);
-        munmap(calculator, 4096);
+        int multiplier = QuantityCalculator.Multiplier(int.Parse(a[5]));
         COrderPlacer placer;
         Module1.SetManualOrderProps(&placer, quantity * multiplier, type);
         Console.WriteLine($"order     {placer.m_action} kind {placer.m_orderKind} fill {placer.m_fillMode} quantity {placer.m_quantity} ({quantity} x {multiplier})" +
@@ -43,9 +39,6 @@ static partial class Program
         FXTBackEnd.Module1.fmf((tsDateTime.SDateTime*)&ticks, oleDay, seconds);
         Console.WriteLine($"date/time {a[6]} {a[7]} = OLE day {oleDay} + {seconds} s = {ticks} ticks ({new DateTime(ticks):yyyy-MM-dd HH:mm:ss})");
     }
-
-    [System.Runtime.InteropServices.DllImport("libc")] static extern unsafe void* mmap(void* addr, nuint length, int prot, int flags, int fd, nint offset);
-    [System.Runtime.InteropServices.DllImport("libc")] static extern unsafe int munmap(void* addr, nuint length);
 
     static string Rgb(uint colorRef) => $"RGB {colorRef & 0xFF:X2}{colorRef >> 8 & 0xFF:X2}{colorRef >> 16 & 0xFF:X2}";
 

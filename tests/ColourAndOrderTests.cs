@@ -1,28 +1,9 @@
 using System;
-using System.Runtime.InteropServices;
 using ForexBoard;
 using Xunit;
 
 public unsafe class ColourAndOrderTests
 {
-    [DllImport("libc")] static extern void* mmap(void* addr, nuint length, int prot, int flags, int fd, nint offset);
-    [DllImport("libc")] static extern int munmap(void* addr, nuint length);
-
-    /// <summary>The quantity multiplier of a calculator in the given mode; its 32-bit code keeps the calculator's address in an int, so the calculator sits below 2 GB.</summary>
-    static int Multiplier(int mode)
-    {
-        byte* calculator = (byte*)mmap(null, 4096, 3, 0x22 | 0x40, -1, 0);
-        try
-        {
-            *(int*)(calculator + 232) = mode;
-            return FXTBackEnd.Module1.flp((WTLControls.NumberEditors.CQuantityCalc*)calculator);
-        }
-        finally
-        {
-            munmap(calculator, 4096);
-        }
-    }
-
     static uint Hue(uint hls) => hls & 0xFF;
     static uint Luminance(uint hls) => hls >> 8 & 0xFF;
     static uint Saturation(uint hls) => hls >> 16 & 0xFF;
@@ -39,7 +20,7 @@ public unsafe class ColourAndOrderTests
         Assert.Equal(21u, Hue(Module1.RgbToHls(adjusted)));
 
         COrderPlacer placer;
-        Module1.SetManualOrderProps(&placer, 5 * Multiplier(2), eFXOrderType.FXOT_MARKET);
+        Module1.SetManualOrderProps(&placer, 5 * QuantityCalculator.Multiplier(2), eFXOrderType.FXOT_MARKET);
         Assert.Equal(ITS_TradingPluginAPI.MTPA_OrdrActn.MTPA_PLACE_MARKET_ORD, placer.m_action);
         Assert.Equal(500, placer.m_quantity);
 
@@ -96,10 +77,10 @@ public unsafe class ColourAndOrderTests
     [Fact]
     public void QuantityMultiplierIsAHundredOnlyInModeTwo()
     {
-        Assert.Equal(100, Multiplier(2));
-        Assert.Equal(1, Multiplier(0));
-        Assert.Equal(1, Multiplier(1));
-        Assert.Equal(1, Multiplier(3));
+        Assert.Equal(100, QuantityCalculator.Multiplier(2));
+        Assert.Equal(1, QuantityCalculator.Multiplier(0));
+        Assert.Equal(1, QuantityCalculator.Multiplier(1));
+        Assert.Equal(1, QuantityCalculator.Multiplier(3));
     }
 
     [Fact]

@@ -947,18 +947,8 @@ internal partial class Module1
         ((delegate* unmanaged[Stdcall]<void*, _GUID*, void**, int>)(*(void***)unknown)[0])(unknown, iid, result);
 
 
-    static unsafe _GUID Guid(uint a, ushort b, ushort c, ulong d)
-    {
-        _GUID guid;
-        *(uint*)&guid = a;
-        *(ushort*)((byte*)&guid + 4) = b;
-        *(ushort*)((byte*)&guid + 6) = c;
-        for (int i = 0; i < 8; i++)
-        {
-            ((byte*)&guid)[8 + i] = (byte)(d >> (56 - 8 * i));
-        }
-        return guid;
-    }
+    static readonly Guid IID_IUnknown = new Guid("00000000-0000-0000-C000-000000000046");
+    static readonly Guid IID_IDispatch = new Guid("00020400-0000-0000-C000-000000000046");
 
     /// <summary>
     /// _com_ptr_t::CreateInstance: the held pointer is released, then the class is created. The
@@ -973,9 +963,9 @@ internal partial class Module1
         {
             ComRelease(held);
         }
-        _GUID unknown = Guid(0u, 0, 0, 0xC000000000000046ul);
+        Guid unknown = IID_IUnknown;
         void* created = null;
-        int hr = CoCreateInstance(clsid, pOuter, dwClsContext, &unknown, &created);
+        int hr = CoCreateInstance(clsid, pOuter, dwClsContext, (_GUID*)&unknown, &created);
         *(int*)self = (int)created;
         return hr;
     }
@@ -993,9 +983,9 @@ internal partial class Module1
         {
             return -2147467261;
         }
-        _GUID unknown = Guid(0u, 0, 0, 0xC000000000000046ul);
+        Guid unknown = IID_IUnknown;
         void* result = null;
-        int hr = ComQueryInterface(p, &unknown, &result);
+        int hr = ComQueryInterface(p, (_GUID*)&unknown, &result);
         *(int*)self = (int)result;
         return hr;
     }
@@ -1007,9 +997,9 @@ internal partial class Module1
         {
             return 0;
         }
-        _GUID dispatch = Guid(0x00020400u, 0, 0, 0xC000000000000046ul);
+        Guid dispatch = IID_IDispatch;
         void* result = null;
-        int hr = ComQueryInterface(p, &dispatch, &result);
+        int hr = ComQueryInterface(p, (_GUID*)&dispatch, &result);
         *(int*)self = (int)result;
         return hr;
     }

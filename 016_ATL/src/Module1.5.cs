@@ -697,7 +697,7 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe int fmx(CMCPropertyDialogWrap* wrap, ITS_MCPropDS.IMCPropertyDialog** dialog) {
         Guid clsid = default(Guid);
-        Guid iid = new Guid("00020400-0000-0000-C000-000000000046");
+        Guid iid = IID_IDispatch;
         int hr;
         fixed (char* progId = "ITS_MCPropDS.MCPropertyDialog") {
             hr = CLSIDFromProgID(progId, (_GUID*)&clsid);
