@@ -951,11 +951,11 @@ internal partial class Module1
     static readonly Guid IID_IDispatch = new Guid("00020400-0000-0000-C000-000000000046");
 
     /// <summary>
-    /// _com_ptr_t::CreateInstance: the held pointer is released, then the class is created. The
-    /// interface ids of these smart pointers are not in the tree, so each holds the object's
-    /// IUnknown.
+    /// _com_ptr_t::CreateInstance: the held pointer is released, then the class is created and
+    /// asked for the pointer's interface. ItsTable's id is in GUIDS; the ids of the other smart
+    /// pointers are not in the tree, so each holds the object's IUnknown.
     /// </summary>
-    static unsafe int ComPtrCreate(void* self, _GUID* clsid, IUnknown* pOuter, uint dwClsContext)
+    static unsafe int ComPtrCreate(void* self, _GUID* clsid, IUnknown* pOuter, uint dwClsContext, Guid iid)
     {
         void* held = (void*)*(int*)self;
         *(int*)self = 0;
@@ -963,18 +963,18 @@ internal partial class Module1
         {
             ComRelease(held);
         }
-        Guid unknown = IID_IUnknown;
         void* created = null;
-        int hr = CoCreateInstance(clsid, pOuter, dwClsContext, (_GUID*)&unknown, &created);
+        int hr = CoCreateInstance(clsid, pOuter, dwClsContext, (_GUID*)&iid, &created);
         *(int*)self = (int)created;
         return hr;
     }
 
-    internal static unsafe int ebx(cy* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx);
-    internal static unsafe int fzt(lh* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx);
-    internal static unsafe int fzw(ll* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx);
-    internal static unsafe int gbm(lo* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx);
-    internal static unsafe int gbp(ado* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx);
+    internal static unsafe int ebx(cy* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx, IID_IUnknown);
+    internal static unsafe int fzt(lh* self, _GUID* clsid, IUnknown* pOuter, uint ctx) =>
+        ComPtrCreate(self, clsid, pOuter, ctx, new Guid(IxteTo.GuidsDefinitions.GUIDS.UUID_DEFINE_ItsTable));
+    internal static unsafe int fzw(ll* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx, IID_IUnknown);
+    internal static unsafe int gbm(lo* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx, IID_IUnknown);
+    internal static unsafe int gbp(ado* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx, IID_IUnknown);
 
     /// <summary>_com_ptr_t&lt;IUnknown&gt; from an ATL object: its IUnknown, through QueryInterface.</summary>
     internal static unsafe int ery(bv* self, ATL.up* p)

@@ -147,7 +147,7 @@ internal partial class Module1
             if (num2 != 0)
             {
                 // A non-zero year field means the transition is a fixed date, so elk builds it
-                // directly. The trailing 0 is passed as elk's flags.
+                // directly. The trailing 0 is elk's milliseconds.
                 elk(aSummerDate, *(sbyte*)((IntPtr)aTimeZoneInformation + 10), b, num2, *(sbyte*)((IntPtr)aTimeZoneInformation + 12), *(sbyte*)((IntPtr)aTimeZoneInformation + 6), *(sbyte*)((IntPtr)aTimeZoneInformation + 14), 0u);
             }
             else

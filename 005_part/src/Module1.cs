@@ -558,7 +558,7 @@ internal partial class Module1
 	}
 	internal static unsafe global::ATL.eh* AssignString(global::ATL.eh* target, global::ATL.eh* strSrc)
 	{
-		global::Module1.coz((global::ATL.gt*)target, global::Module1.csf((global::ATL.gt*)strSrc));
+		global::Module1.coz((global::ATL.gt*)target, (global::ATL.gt*)strSrc);
 		return target;
 	}
 	/// <summary>

@@ -340,8 +340,15 @@ internal partial class Module1
     /// <summary>The module whose string table holds the string (ATL's FindStringResourceInstance).</summary>
     internal static unsafe HINSTANCE__* dhf(uint nID, int wLanguage)
     {
-        HINSTANCE__* module = GetModuleHandleW(null);
+        HINSTANCE__* module = (HINSTANCE__*)Marshal.GetHINSTANCE(typeof(Module1).Module);
         return FindResourceExW(module, (char*)6, (char*)((nID >> 4) + 1), (ushort)wLanguage) != null ? module : null;
+    }
+
+    /// <summary>CString's assignment from a CString: the source's chars up to its stored length (header +4).</summary>
+    internal static unsafe ATL.gt* coz(ATL.gt* a, ATL.gt* strSrc)
+    {
+        csg(a, csf(strSrc), At(*(int*)strSrc - 12));
+        return a;
     }
 
     /// <summary>CString::LoadString: a zero buffer size gives the resource's own read-only text.</summary>

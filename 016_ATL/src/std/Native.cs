@@ -128,7 +128,6 @@ internal partial class Module1 {
     [DllImport("kernel32.dll")] internal static extern unsafe void EnterCriticalSection(_RTL_CRITICAL_SECTION* lpCriticalSection);
     [DllImport("kernel32.dll")] internal static extern unsafe void LeaveCriticalSection(_RTL_CRITICAL_SECTION* lpCriticalSection);
     [DllImport("kernel32.dll")] internal static extern int InterlockedIncrement(int lpAddend);
-    [DllImport("kernel32.dll")] internal static extern unsafe HINSTANCE__* GetModuleHandleW(char* lpModuleName);
     [DllImport("kernel32.dll")] internal static extern unsafe void* FindResourceExW(HINSTANCE__* hModule, char* lpType, char* lpName, ushort wLanguage);
     [DllImport("user32.dll")] internal static extern unsafe int LoadStringW(HINSTANCE__* hInstance, uint uID, char* lpBuffer, int cchBufferMax);
     [DllImport("ucrtbase.dll", CallingConvention = CallingConvention.Cdecl)] internal static extern unsafe UIntPtr wcsnlen(char* str, UIntPtr numberOfElements);
