@@ -8,7 +8,8 @@ static partial class Program
     /// <summary>
     /// J4: j4 FEED SYMBOL CATEGORY EXCHANGE FROM TO (QUOTE_STORAGE_FILE names the data file; an
     /// empty EXCHANGE means any). Lists the data feeds, loads the symbol's bars from FROM to TO
-    /// through the proxy and prints what the callback's result holds, then the symbol's settings.
+    /// through the proxy and prints what the callback's result holds (the bars, then the status
+    /// line), then the symbol's settings.
     /// </summary>
     static void Cmd_j4(string[] a)
     {
@@ -24,6 +25,14 @@ static partial class Program
             IDataLoaderResult result = proxy.BeginLoadData(request, r =>
             {
                 Console.WriteLine("callback: state " + r.State + ", completed " + r.IsCompleted + ", event " + r.Event);
+                if (r.Event == DataLoadedEvent.StatusLine)
+                {
+                    StatusLineData l = r.SLData.Value;
+                    Console.WriteLine("  status line: ask " + (l.Ask?.ToString(ci) ?? "none") + ", bid " + (l.Bid?.ToString(ci) ?? "none")
+                        + ", high " + (l.High?.ToString(ci) ?? "none") + ", low " + (l.Low?.ToString(ci) ?? "none")
+                        + ", date " + (l.Date?.ToString("yyyy-MM-dd HH:mm", ci) ?? "none"));
+                    return;
+                }
                 try
                 {
                     Console.WriteLine(r.Data.Length + " bars of " + r.Request.Symbol + " from " + r.Request.From.ToString("yyyy-MM-dd HH:mm", ci)

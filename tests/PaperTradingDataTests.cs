@@ -17,7 +17,7 @@ public class PaperTradingDataTests : IDisposable
         File.WriteAllLines(file, new[]
         {
             "# test storage",
-            "symbol,Free Quotes,ESZ5,2,CME,0.01,25,50",
+            "symbol,Free Quotes,ESZ5,2,CME,0.01,25,50,6856.25,",
             "2025-11-02 23:59,1,1,1,1,1",
             "2025-11-03 00:00,6850.25,6853,6849.5,6852.75,1520",
             "2025-11-03 12:00,2,2,2,2,2",
@@ -44,19 +44,26 @@ public class PaperTradingDataTests : IDisposable
             Assert.Equal(new[] { "Free Quotes", "Forex" }, proxy.GetDataFeeds());
 
             var seen = new List<IDataLoaderResult>();
+            var events = new List<DataLoadedEvent>();
             var request = new InstrumentDataRequest { DataFeed = "Free Quotes", Symbol = "ESZ5", Exchange = "CME", From = new DateTime(2025, 11, 3), To = new DateTime(2025, 11, 4) };
-            IDataLoaderResult result = proxy.BeginLoadData(request, seen.Add, "state");
-            Assert.Same(result, seen.Single());
+            IDataLoaderResult result = proxy.BeginLoadData(request, r => { seen.Add(r); events.Add(r.Event); }, "state");
+            Assert.All(seen, r => Assert.Same(result, r));
+            // The bars come first, then the status line made from them and the stored ask.
+            Assert.Equal(new[] { DataLoadedEvent.DataLoaded, DataLoadedEvent.StatusLine }, events.ToArray());
             Assert.True(result.IsCompleted);
-            Assert.Equal(("state", DataLoadedEvent.DataLoaded), (result.State, result.Event));
+            Assert.Equal("state", result.State);
             Assert.Equal(new[] { 6850.25, 2, 3 }, result.Data.Select(b => b.Open));
             Assert.Equal(new DateTime(2025, 11, 3), result.Data[0].Time);
+            StatusLineData line = result.SLData.Value;
+            Assert.Equal((6856.25, (double?)null, 6853.0, 2.0, new DateTime(2025, 11, 4)), (line.Ask.Value, line.Bid, line.High.Value, line.Low.Value, line.Date.Value));
+            seen.Clear();
             proxy.EndLoadData(result);
             Assert.Null(result.Data);
 
             // A symbol the storage lacks reaches the callback as the result's error.
             request = new InstrumentDataRequest { DataFeed = "Forex", Symbol = "GBPUSD", From = request.From, To = request.To };
             result = proxy.BeginLoadData(request, seen.Add, null);
+            Assert.Same(result, seen.Single());
             Assert.False(result.IsCompleted);
             Assert.Throws<ApplicationException>(() => result.Data);
         }

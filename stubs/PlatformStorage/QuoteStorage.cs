@@ -2,9 +2,10 @@
 // native data loader through the platform's storage COM servers), which is not here. It reads the
 // symbols and their bars from a plain text file whose path the environment variable
 // QUOTE_STORAGE_FILE gives, and serves exactly what that file holds. Lines:
-//   symbol,DATA FEED,NAME,CATEGORY,EXCHANGE,PRICE SCALE,MIN MOVE,BIG POINT VALUE
+//   symbol,DATA FEED,NAME,CATEGORY,EXCHANGE,PRICE SCALE,MIN MOVE,BIG POINT VALUE[,ASK,BID]
 //   TIME,OPEN,HIGH,LOW,CLOSE,VOLUME      (a bar of the symbol line above it)
-// Blank lines and lines starting with # are skipped; numbers and times are read invariantly.
+// Ask and bid may be left out or empty. Blank lines and lines starting with # are skipped;
+// numbers and times are read invariantly.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -24,6 +25,7 @@ namespace PlatformStorage
         public int Category;
         public double PriceScale, BigPointValue;
         public int MinMove;
+        public double? Ask, Bid;
         public readonly List<StoredBar> Bars = new List<StoredBar>();
     }
 
@@ -55,12 +57,14 @@ namespace PlatformStorage
                     f[i] = f[i].Trim();
                 try
                 {
-                    if (f[0] == "symbol" && f.Length == 8)
+                    if (f[0] == "symbol" && f.Length >= 8 && f.Length <= 10)
                     {
                         symbol = new StoredSymbol
                         {
                             DataFeed = f[1], Name = f[2], Category = int.Parse(f[3], ci), Exchange = f[4],
                             PriceScale = double.Parse(f[5], ci), MinMove = int.Parse(f[6], ci), BigPointValue = double.Parse(f[7], ci),
+                            Ask = f.Length > 8 && f[8] != "" ? double.Parse(f[8], ci) : (double?)null,
+                            Bid = f.Length > 9 && f[9] != "" ? double.Parse(f[9], ci) : (double?)null,
                         };
                         Symbols.Add(symbol);
                     }

@@ -19,8 +19,10 @@ namespace ZendeDor.PLDataLoader
 
         /// <summary>
         /// Loads the bars of the request's feed, symbol and exchange (any exchange when none is
-        /// given) whose time lies in From..To, both ends included, and calls Sink before returning.
-        /// A symbol the storage lacks is stored as the result's error.
+        /// given) whose time lies in From..To, both ends included, and hands them to Sink; then sets
+        /// the symbol's status line (high and low of those bars, the last one's date, ask and bid
+        /// when the storage holds them) and calls Sink again, before returning. A symbol the
+        /// storage lacks is stored as the result's error, and Sink is called once.
         /// </summary>
         public IDataLoaderResult BeginLoadData(InstrumentDataRequest Request, LoadDataCallback Sink, object State)
         {
@@ -41,6 +43,16 @@ namespace ZendeDor.PLDataLoader
                         bars.Add(new Bar { Time = b.Time, Open = b.Open, High = b.High, Low = b.Low, Close = b.Close, Volume = b.Volume });
                 }
                 result.SetData(bars.ToArray());
+                if (Sink != null)
+                    Sink(result);
+                StatusLineData line = new StatusLineData { Ask = symbol.Ask, Bid = symbol.Bid };
+                foreach (Bar b in bars)
+                {
+                    line.High = Math.Max(line.High ?? b.High, b.High);
+                    line.Low = Math.Min(line.Low ?? b.Low, b.Low);
+                    line.Date = b.Time;
+                }
+                result.SetStatusLineData(line);
             }
             if (Sink != null)
                 Sink(result);
