@@ -8,8 +8,6 @@ namespace ddfplus.Historical.Client
     public enum EODData
     {
         Daily,
-        Weekly,
-        Monthly
     }
 
     /// <summary>What every history request carries: the symbol it is made for.</summary>
@@ -22,10 +20,7 @@ namespace ddfplus.Historical.Client
     {
         public EODRequest(EODData data)
         {
-            Data = data;
         }
-
-        public EODData Data { get; }
     }
 
     public class MinuteRequest : Request

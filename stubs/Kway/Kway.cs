@@ -17,14 +17,11 @@ namespace Kway
         public string Account = "";
     }
 
-    /// <summary>Holds the trading plug-in that the settings form works for.</summary>
+    /// <summary>Made for the trading plug-in that the settings form works for; keeps nothing.</summary>
     public class PluginControl
     {
         public PluginControl(object plugin)
         {
-            Plugin = plugin;
         }
-
-        public object Plugin { get; }
     }
 }

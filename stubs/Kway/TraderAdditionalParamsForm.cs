@@ -25,8 +25,6 @@ namespace Kway
 
         public LayoutType Layout { get; private set; }
         public bool IsOEM { get; private set; }
-        public PluginControl Plugin { get; private set; }
-        public string CommonRegKey { get; private set; }
 
         /// <summary>The parameters as edited, set when the form is closed with OK.</summary>
         public TraderAdditionalParams TraderAdditionalParams { get; private set; }
@@ -44,8 +42,6 @@ namespace Kway
         /// </summary>
         public bool Execute(ulong parentHWND, PluginControl plugin, TraderAdditionalParams tap, string commonRegKey, bool option)
         {
-            Plugin = plugin;
-            CommonRegKey = commonRegKey;
             account_.Text = tap == null ? "" : tap.Account;
             if (ShowDialog(parentHWND == 0 ? null : new Owner((IntPtr)(long)parentHWND)) != DialogResult.OK)
                 return false;

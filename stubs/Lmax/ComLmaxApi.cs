@@ -11,8 +11,6 @@ namespace Com.Lmax.Api
 
     public sealed class FailureResponse
     {
-        public FailureResponse(string message) { Message = message; }
-        public string Message { get; }
     }
 
     public interface ISession
