@@ -3,13 +3,15 @@ using System.Configuration;
 using System.Linq;
 using System.ServiceModel;
 using CynoDor.BridaRoServiceRef;
+using IxteTo.DataFeeds;
 
 static partial class Program
 {
     /// <summary>J7: starts the stand-in BridaRo server at the client's configured endpoint, then runs the
-    /// real BridaRoServiceClient through it: connect, accounts, symbol search for PATTERN, a data
-    /// subscription to the first symbol found, a limit order of QUANTITY at PRICE and its cancel.
-    /// Each callback the client receives is printed.</summary>
+    /// real BridaRoServiceClient through it: connect, accounts and the first one's balance, symbol
+    /// search for PATTERN, data, minute history and depth subscriptions to the first symbol found, a
+    /// limit order of QUANTITY at PRICE, the account's orders and the order's cancel. Each callback
+    /// the client receives is printed.</summary>
     static void Cmd_j7(string[] a)
     {
         var callbacks = new PrintedCallbacks();
@@ -23,16 +25,26 @@ static partial class Program
             Console.WriteLine("Connect: " + client.Connect(new ConnectionParams { Login = "example" }));
             var accounts = client.AccountsList();
             Console.WriteLine("AccountsList: " + string.Join(", ", accounts));
+            client.BalanceUpdatesSubscribe(accounts[0]);
             client.SearchSymbols(a[0]);
-            var symbol = callbacks.Found.First();
-            client.DataSubscribe(symbol);
-            var id = client.PlaceOrder(symbol.Name, accounts[0], new Order
+            var symbol = callbacks.Found.FirstOrDefault();
+            if (symbol == null)
+                Console.WriteLine("no symbol matches " + a[0]);
+            else
             {
-                Symbol = symbol.Name, Action = 0, Quantity = int.Parse(a[1]), LimitPrice = double.Parse(a[2], System.Globalization.CultureInfo.InvariantCulture)
-            });
-            Console.WriteLine("PlaceOrder: " + id);
-            Console.WriteLine("CancelOrder: " + client.CancelOrder(id));
-            client.DataUnsubscribe(symbol);
+                client.DataSubscribe(symbol);
+                client.HistorySubscribe(symbol, 1, (int)Resolution.Minute, 1, DateTime.Today.AddDays(-1), DateTime.Today, "");
+                client.DOMSubscribe(2, symbol);
+                var id = client.PlaceOrder(symbol.Name, accounts[0], new Order
+                {
+                    Symbol = symbol.Name, Action = 0, Quantity = int.Parse(a[1]), LimitPrice = double.Parse(a[2], System.Globalization.CultureInfo.InvariantCulture)
+                });
+                Console.WriteLine("PlaceOrder: " + id);
+                client.OrderUpdatesSubscribe(accounts[0]);
+                Console.WriteLine("CancelOrder: " + client.CancelOrder(id));
+                client.DOMUnsubscribe(2);
+                client.DataUnsubscribe(symbol);
+            }
             client.UnRegister("example");
             // Mono's duplex client never finishes Close (it waits on an event that nothing sets), so the
             // session ends with Abort.
@@ -51,8 +63,10 @@ static partial class Program
             Console.WriteLine($"  OnOrderState {account} {symbol} id {id} qty {q} filled {qFilled} action {action} limit {limitPrice} stop {stopPrice} exec {executionPrice} state {state}");
         public void OnRealTime(RTTick tick) => Console.WriteLine($"  OnRealTime {tick.Symbol} {tick.Time:u} {tick.Price} x {tick.Volume}");
         public void OnStatusLine(SLData tick) => Console.WriteLine($"  OnStatusLine {tick.Symbol} {tick.Time:u} bid {tick.Bid} ask {tick.Ask}");
-        public void OnHistoryTicks(int reqID, HTick[] ticks) => Console.WriteLine($"  OnHistoryTicks {reqID}: {ticks.Length} ticks");
-        public void OnHistoryBars(int reqID, HBar[] bars) => Console.WriteLine($"  OnHistoryBars {reqID}: {bars.Length} bars");
+        public void OnHistoryTicks(int reqID, HTick[] ticks) =>
+            Console.WriteLine($"  OnHistoryTicks {reqID}: {ticks.Length} ticks" + string.Concat(ticks.Select(t => $", {t.Time:yyyy-MM-dd HH:mm} {t.Price} x {t.Volume}")));
+        public void OnHistoryBars(int reqID, HBar[] bars) =>
+            Console.WriteLine($"  OnHistoryBars {reqID}: {bars.Length} bars" + string.Concat(bars.Select(b => $", {b.Time:yyyy-MM-dd HH:mm} O {b.Open} H {b.High} L {b.Low} C {b.Close} x {b.Volume}")));
         public void OnSymbolSearch(string pattern, Symbol[] symbols)
         {
             Found = symbols;
