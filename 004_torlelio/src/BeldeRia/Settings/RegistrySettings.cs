@@ -5,8 +5,8 @@ namespace BeldeRia.Settings
 {
     /// <summary>
     /// The program's own settings that no object is handed in for: the values that the host keeps
-    /// under HKEY_CURRENT_USER\Software\BeldeRia\&lt;section&gt;, one row each, written back in
-    /// the kind they have.
+    /// under HKEY_CURRENT_USER\Software\BeldeRia\&lt;section&gt;, one row each, read here only
+    /// (the rows have no reader), written back in the kind they have.
     /// </summary>
     internal static class RegistrySettings
     {
@@ -20,15 +20,9 @@ namespace BeldeRia.Settings
                 if (key == null)
                     return rows;
                 foreach (var name in key.GetValueNames())
-                    rows.Add(new SettingValue(section, name, key.GetValue(name), () => Get(section, name), v => Set(section, name, v)));
+                    rows.Add(new SettingValue(section, name, key.GetValue(name), null, v => Set(section, name, v)));
             }
             return rows;
-        }
-
-        private static object Get(string section, string name)
-        {
-            using (var key = Registry.CurrentUser.OpenSubKey(Root + section))
-                return key?.GetValue(name);
         }
 
         private static void Set(string section, string name, object value)
