@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.InteropServices;
 using torlelio.interop;
 
 namespace BeldeRia.AutoTrading.ViewModel
@@ -23,27 +22,16 @@ namespace BeldeRia.AutoTrading.ViewModel
             m_brokerHandler = brokerHandler;
             BrokerName = brokerName ?? "";
             IsBreakOnSessionOff = isBreakOnSessionOff;
-            HasBrokerProperties = false;
-            if (brokerHandler != null)
-            {
-                try
-                {
-                    brokerHandler.IsPluginHaveProperties();
-                    HasBrokerProperties = true;
-                }
-                catch (COMException)
-                {
-                }
-            }
+            HasBrokerProperties = BrokerWindow.Has(m_brokerHandler, () => m_brokerHandler.IsPluginHaveProperties());
         }
 
         /// <summary>
-        /// Shows the broker plug-in's properties over the window <paramref name="owner"/>.
+        /// Shows the broker plug-in's properties over the window <paramref name="owner"/>, when it
+        /// has them.
         /// </summary>
         public void ShowBrokerProperties(IntPtr owner)
         {
-            if (HasBrokerProperties)
-                m_brokerHandler.ShowTraderProperty((uint)owner.ToInt64());
+            BrokerWindow.Show(m_brokerHandler, () => m_brokerHandler.IsPluginHaveProperties(), owner);
         }
 
         /// <summary>

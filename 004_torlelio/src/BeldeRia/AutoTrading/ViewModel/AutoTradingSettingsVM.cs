@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Runtime.InteropServices;
 using BeldeRia.Settings;
 using torlelio.interop;
 
@@ -69,18 +68,7 @@ namespace BeldeRia.AutoTrading.ViewModel
         /// </summary>
         public void ShowBrokerSettings(IntPtr hwnd)
         {
-            var brokerHandler = m_autoTradingProperty as IMCBrokerHandler;
-            if (brokerHandler == null)
-                return;
-            try
-            {
-                m_autoTradingProperty.IsPluginHaveSettings();
-            }
-            catch (COMException)
-            {
-                return;
-            }
-            brokerHandler.ShowTraderProperty((uint)hwnd.ToInt64());
+            BrokerWindow.Show(m_autoTradingProperty as IMCBrokerHandler, () => m_autoTradingProperty.IsPluginHaveSettings(), hwnd);
         }
 
         /// <summary>
