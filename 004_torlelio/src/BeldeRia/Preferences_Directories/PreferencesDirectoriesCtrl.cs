@@ -17,19 +17,13 @@ namespace BeldeRia.Preferences_Directories
         public PreferencesDirectoriesCtrl(IntPtr parent)
         {
             m_parent = parent;
-            Content = SettingsViews.Load(
-                "<ScrollViewer VerticalScrollBarVisibility='Auto'><ItemsControl ItemsSource='{Binding Settings}'>" +
-                "<ItemsControl.ItemTemplate><DataTemplate><DockPanel Margin='2'>" +
-                "<TextBlock Text='{Binding Name}' Width='160' VerticalAlignment='Center'/>" +
-                "<Button DockPanel.Dock='Right' Content='...' Width='24' Margin='4,0,0,0'/>" +
-                "<TextBox Text='{Binding Value, UpdateSourceTrigger=PropertyChanged}'/>" +
-                "</DockPanel></DataTemplate></ItemsControl.ItemTemplate></ItemsControl></ScrollViewer>");
+            Content = SettingsViews.Load(SettingsViews.Rows("Settings", "<Button DockPanel.Dock='Right' Content='...' Width='24' Margin='4,0,0,0'/>"));
             AddHandler(ButtonBase.ClickEvent, new RoutedEventHandler(OnBrowse));
         }
 
         private void OnBrowse(object sender, RoutedEventArgs e)
         {
-            var row = (e.OriginalSource as FrameworkElement)?.DataContext as SettingValue;
+            var row = (e.OriginalSource as Button)?.DataContext as SettingValue;
             if (row == null)
                 return;
             using (var dialog = new System.Windows.Forms.FolderBrowserDialog { SelectedPath = row.Value as string })
