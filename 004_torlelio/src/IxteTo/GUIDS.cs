@@ -127,7 +127,6 @@ namespace IxteTo
             public const string CMCPrefOnline_CLSID = "35832050-ff3e-45a8-baa0-3b22843988cf";
             public const string CPreferenceOnlineWpfDlgImpl_CLSID = "73a63d17-c762-4e1a-aef2-5823a3338341";
             public const string CPreferenceDirectoriesDlgImpl_CLSID = "fdf157aa-1de3-4000-905b-7fcafe47ec92";
-            //ITradingCenter
             /// <summary>
             /// From here on, names keep the _DEFINE_..._ form. Code may look these constants up by
             /// name, so rename them with care.

@@ -1,12 +1,10 @@
 using System;
 using System.Runtime.InteropServices;
 
+// The interop types here are plain types rather than embedded (TypeIdentifier) copies, so that
+// managed callers such as the example and the tests can implement them.
 namespace torlelio.interop
 {
-    /// <summary>
-    /// The interop types here are plain types rather than embedded (TypeIdentifier) copies, so that
-    /// managed callers such as the example and the tests can implement them.
-    /// </summary>
     public enum EMarketPosSyncDlgShowMode
     {
         /// <summary>
