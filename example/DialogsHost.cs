@@ -76,9 +76,9 @@ class HostElement : CInitialBalanceRangeSettings, IIBRExtensionSettings, CPOCSet
     public int Value { get; set; }
     public bool Highlighted { get; set; }
     public bool Overridden { get; set; }
-    public EMarkerType Type { get; set; } = EMarkerType.Arrow;
-    public EMarkerAlignment Alignment { get; set; } = EMarkerAlignment.byPrice;
-    public ECalculationMethod CalculationMethod { get; set; } = ECalculationMethod.ByBlocks;
+    public EMarkerType Type { get; set; }
+    public EMarkerAlignment Alignment { get; set; }
+    public ECalculationMethod CalculationMethod { get; set; }
     public IMarkerElement Marker => Part(0);
     public IColoredLineElement Extension => Part(1);
     public IColoredLineElement UpExtension => Part(2);
@@ -93,7 +93,7 @@ class HostElement : CInitialBalanceRangeSettings, IIBRExtensionSettings, CPOCSet
 class HostVolumeProfile : HostElement, CVolumeProfileSettings
 {
     public IColoredElement Border { get; } = new HostElement();
-    public EVolumeProfileOrientation Orientation { get; set; } = EVolumeProfileOrientation.Left;
+    public EVolumeProfileOrientation Orientation { get; set; }
     public IColoredValueElement ValueArea { get; } = new HostElement();
     public IColoredElement POC { get; } = new HostElement();
     public IColoredValueElement ValueArea2 { get; } = new HostElement();
@@ -111,7 +111,7 @@ class HostBlocksAndBars : IBlocksSettings, IBarsSettings
 
 class HostMarketProfile : CMarketProfileSettings
 {
-    public EMarketProfileStyle style { get; set; } = EMarketProfileStyle.Letters;
+    public EMarketProfileStyle style { get; set; }
     public CLettersSettings LettersSettings => null;
     public IBlocksSettings BlocksSettings { get; } = new HostBlocksAndBars();
     public IBarsSettings BarsSettings { get; } = new HostBlocksAndBars();
@@ -120,7 +120,7 @@ class HostMarketProfile : CMarketProfileSettings
     public CForcePriceIncrementElement ForcePriceIncrement { get; } = new HostElement();
     public int MinFontSize => 6;
     public int MaxFontSize => 20;
-    public EBlockSize BlockSize { get; set; } = EBlockSize.Month;
+    public EBlockSize BlockSize { get; set; }
     public int StartPoint { get; set; }
     public CCASSettings CAS => null;
     public bool ShowEmptyLevels { get; set; }

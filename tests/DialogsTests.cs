@@ -146,7 +146,7 @@ public class DialogsTests
         var vm = new TPOAdvancedVM();
         vm.InitializeFake();
         Assert.True(vm.IsDefault);
-        Assert.Equal(EMarketProfileStyle.Letters, Row(vm, "Market profile/Style").Value);
+        Assert.Equal((EMarketProfileStyle)0, Row(vm, "Market profile/Style").Value);
         Row(vm, "Open/Overridden").Value = "True";
         vm.UIState = 1;
         Assert.False(vm.IsDefault);

@@ -21,13 +21,12 @@ namespace BeldeRia.Settings
         }
 
         /// <summary>
-        /// Adds a row for a value of type T; its default is an empty string, an enum's first
-        /// member or T's default, the value of a setting never set.
+        /// Adds a row for a value of type T; its default is an empty string or T's default (0 for
+        /// an enum too, whether or not it has a member 0), the value of a setting never set.
         /// </summary>
         protected SettingValue Add<T>(string group, string name, Func<T> get, Action<T> set)
         {
-            object defaultValue = typeof(T) == typeof(string) ? (object)""
-                : typeof(T).IsEnum ? Enum.GetValues(typeof(T)).GetValue(0) : default(T);
+            object defaultValue = typeof(T) == typeof(string) ? (object)"" : default(T);
             var row = new SettingValue(group, name, defaultValue, () => get(), v => set((T)v));
             Settings.Add(row);
             return row;

@@ -12,7 +12,7 @@ namespace BeldeRia.TPO.ViewModel
     /// The advanced TPO page: every value of the market-profile settings the host hands in, one
     /// row each, grouped by tool. The rows are live (each change goes into the settings at once),
     /// the page's owner reloads them when it becomes active, and the selected group is kept in
-    /// UIState. Defaults are false, 0, an empty string and each enum's first member; without
+    /// UIState. Defaults are false, 0 (for the enums too) and an empty string; without
     /// settings (InitializeFake) the rows show them and write nowhere.
     /// </summary>
     public class TPOAdvancedVM : SettingsVM, INotifyPropertyChanged
