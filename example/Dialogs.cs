@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using BeldeRia.AutoTrading.ViewModel;
 using BeldeRia.DataServerMode.ViewModel;
@@ -73,22 +72,8 @@ static partial class Program
             Console.WriteLine($"  {row.Group}/{row.Name} = {row.Value}");
 
         // The two pages with no settings object read the host's registry sections.
-        bool created = Registry.CurrentUser.OpenSubKey(RegistrySettings.Root) == null;
-        try
+        HostRegistry.WithSamples(() =>
         {
-            using (var key = Registry.CurrentUser.CreateSubKey(RegistrySettings.Root + "Trading"))
-                if (key.ValueCount == 0)
-                {
-                    key.SetValue("ConfirmOrders", 1, RegistryValueKind.DWord);
-                    key.SetValue("DefaultAccount", "", RegistryValueKind.String);
-                }
-            using (var key = Registry.CurrentUser.CreateSubKey(RegistrySettings.Root + "Directories"))
-                if (key.ValueCount == 0)
-                {
-                    key.SetValue("Data", Path.Combine(Path.GetTempPath(), "data"));
-                    key.SetValue("Logs", Path.Combine(Path.GetTempPath(), "logs"));
-                }
-
             // COMPreferencesTradingDlg: GetWPFControlHwnd, Close(1).
             var trading = new TradingSettingsVM(true);
             Edit(trading, edits["trading"]);
@@ -103,12 +88,7 @@ static partial class Program
             directories.OnCancel();
             directories.Dispose();
             Console.WriteLine("directories: after Close(0) " + Section("Directories"));
-        }
-        finally
-        {
-            if (created)
-                Registry.CurrentUser.DeleteSubKeyTree(RegistrySettings.Root);
-        }
+        });
     }
 
     static void Edit(SettingsVM viewModel, IEnumerable<string[]> edits)

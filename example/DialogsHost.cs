@@ -2,7 +2,11 @@
 // COM; here they are managed objects implementing the same interfaces, keeping what is written.
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using BeldeRia.Settings;
 using BeldeRia.TPO.Interfaces;
+using Microsoft.Win32;
 using torlelio.interop;
 
 /// <summary>
@@ -150,4 +154,47 @@ class HostTPOSettings : ITPOAdvancedSettings
 class HostPage : ICOMUpdate
 {
     public UpdateData UpdateDataAction { get; set; }
+}
+
+/// <summary>
+/// The registry sections the host keeps for the trading and directories pages, which get no
+/// settings object (RegistrySettings).
+/// </summary>
+static class HostRegistry
+{
+    // The sample values by section and name; an int is written as a DWord.
+    public static readonly Dictionary<string, Dictionary<string, object>> Samples = new Dictionary<string, Dictionary<string, object>>
+    {
+        ["Trading"] = new Dictionary<string, object> { ["ConfirmOrders"] = 1, ["DefaultAccount"] = "" },
+        ["Directories"] = new Dictionary<string, object> { ["Data"] = Path.Combine(Path.GetTempPath(), "data"), ["Logs"] = Path.Combine(Path.GetTempPath(), "logs") },
+    };
+
+    /// <summary>
+    /// Runs run with the sample values in their sections; then puts the registry back.
+    /// </summary>
+    public static void WithSamples(Action run)
+    {
+        bool created = Registry.CurrentUser.OpenSubKey(RegistrySettings.Root) == null;
+        var saved = new Dictionary<string, Dictionary<string, Tuple<object, RegistryValueKind>>>();
+        foreach (var section in Samples)
+        {
+            using (var key = Registry.CurrentUser.OpenSubKey(RegistrySettings.Root + section.Key))
+                saved[section.Key] = key?.GetValueNames().ToDictionary(n => n, n => Tuple.Create(key.GetValue(n), key.GetValueKind(n)));
+            using (var key = Registry.CurrentUser.CreateSubKey(RegistrySettings.Root + section.Key))
+                foreach (var value in section.Value)
+                    key.SetValue(value.Key, value.Value);
+        }
+        try { run(); }
+        finally
+        {
+            if (created) Registry.CurrentUser.DeleteSubKeyTree(RegistrySettings.Root);
+            else foreach (var section in saved)
+                if (section.Value == null) Registry.CurrentUser.DeleteSubKeyTree(RegistrySettings.Root + section.Key);
+                else using (var key = Registry.CurrentUser.CreateSubKey(RegistrySettings.Root + section.Key))
+                {
+                    foreach (var name in key.GetValueNames()) key.DeleteValue(name);
+                    foreach (var value in section.Value) key.SetValue(value.Key, value.Value.Item1, value.Value.Item2);
+                }
+        }
+    }
 }

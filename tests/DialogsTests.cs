@@ -156,13 +156,8 @@ public class DialogsTests
     [Fact]
     public void RegistryPagesSaveOnCloseOrPutBackOnCancel()
     {
-        bool created = Registry.CurrentUser.OpenSubKey(RegistrySettings.Root) == null;
-        try
+        HostRegistry.WithSamples(() =>
         {
-            using (var key = Registry.CurrentUser.CreateSubKey(RegistrySettings.Root + "Trading"))
-                key.SetValue("ConfirmOrders", 1, RegistryValueKind.DWord);
-            using (var key = Registry.CurrentUser.CreateSubKey(RegistrySettings.Root + "Directories"))
-                key.SetValue("Logs", "/tmp/logs");
             Func<string, string, object> stored = (section, name) =>
                 Registry.GetValue(@"HKEY_CURRENT_USER\" + RegistrySettings.Root + section, name, null);
 
@@ -177,19 +172,7 @@ public class DialogsTests
             Row(directories, "Logs").Value = "/var/logs";
             Assert.Equal("/var/logs", stored("Directories", "Logs"));
             directories.OnCancel();
-            Assert.Equal("/tmp/logs", stored("Directories", "Logs"));
-        }
-        finally
-        {
-            if (created)
-                Registry.CurrentUser.DeleteSubKeyTree(RegistrySettings.Root, false);
-            else
-            {
-                using (var key = Registry.CurrentUser.OpenSubKey(RegistrySettings.Root + "Trading", true))
-                    key?.DeleteValue("ConfirmOrders", false);
-                using (var key = Registry.CurrentUser.OpenSubKey(RegistrySettings.Root + "Directories", true))
-                    key?.DeleteValue("Logs", false);
-            }
-        }
+            Assert.Equal(HostRegistry.Samples["Directories"]["Logs"], stored("Directories", "Logs"));
+        });
     }
 }
