@@ -17,7 +17,8 @@ static partial class Program
     /// which does not run here, so it makes the view models each dialog makes, on settings objects
     /// of its own (and its registry sections), applies the edits PAGE:NAME=VALUE given (PAGE is
     /// autotrading, online, tpo, trading or directories; a TPO NAME is GROUP/NAME), closes each
-    /// page as its dialog's Close does, and prints what was saved and what Close returns.
+    /// page as its dialog's Close does, and prints what was saved and what Close returns (Close
+    /// reads the view model from the view, so the value is computed here from the view model).
     /// </summary>
     static void Cmd_j12(string[] a)
     {
