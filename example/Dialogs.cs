@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using BeldeRia.AutoTrading.ViewModel;
 using BeldeRia.DataServerMode.ViewModel;
@@ -18,7 +17,8 @@ static partial class Program
     /// which does not run here, so it makes the view models each dialog makes, on settings objects
     /// of its own (and its registry sections), applies the edits PAGE:NAME=VALUE given (PAGE is
     /// autotrading, online, tpo, trading or directories; a TPO NAME is GROUP/NAME), closes each
-    /// page as its dialog's Close does, and prints what was saved and what Close returns.
+    /// page as its dialog's Close does, and prints what was saved and what Close returns (Close
+    /// reads the view model from the view, so the value is computed here from the view model).
     /// </summary>
     static void Cmd_j12(string[] a)
     {
@@ -73,22 +73,8 @@ static partial class Program
             Console.WriteLine($"  {row.Group}/{row.Name} = {row.Value}");
 
         // The two pages with no settings object read the host's registry sections.
-        bool created = Registry.CurrentUser.OpenSubKey(RegistrySettings.Root) == null;
-        try
+        HostRegistry.WithSamples(() =>
         {
-            using (var key = Registry.CurrentUser.CreateSubKey(RegistrySettings.Root + "Trading"))
-                if (key.ValueCount == 0)
-                {
-                    key.SetValue("ConfirmOrders", 1, RegistryValueKind.DWord);
-                    key.SetValue("DefaultAccount", "", RegistryValueKind.String);
-                }
-            using (var key = Registry.CurrentUser.CreateSubKey(RegistrySettings.Root + "Directories"))
-                if (key.ValueCount == 0)
-                {
-                    key.SetValue("Data", Path.Combine(Path.GetTempPath(), "data"));
-                    key.SetValue("Logs", Path.Combine(Path.GetTempPath(), "logs"));
-                }
-
             // COMPreferencesTradingDlg: GetWPFControlHwnd, Close(1).
             var trading = new TradingSettingsVM(true);
             Edit(trading, edits["trading"]);
@@ -103,12 +89,7 @@ static partial class Program
             directories.OnCancel();
             directories.Dispose();
             Console.WriteLine("directories: after Close(0) " + Section("Directories"));
-        }
-        finally
-        {
-            if (created)
-                Registry.CurrentUser.DeleteSubKeyTree(RegistrySettings.Root);
-        }
+        });
     }
 
     static void Edit(SettingsVM viewModel, IEnumerable<string[]> edits)

@@ -2,7 +2,11 @@
 // COM; here they are managed objects implementing the same interfaces, keeping what is written.
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using BeldeRia.Settings;
 using BeldeRia.TPO.Interfaces;
+using Microsoft.Win32;
 using torlelio.interop;
 
 /// <summary>
@@ -76,9 +80,9 @@ class HostElement : CInitialBalanceRangeSettings, IIBRExtensionSettings, CPOCSet
     public int Value { get; set; }
     public bool Highlighted { get; set; }
     public bool Overridden { get; set; }
-    public EMarkerType Type { get; set; } = EMarkerType.Arrow;
-    public EMarkerAlignment Alignment { get; set; } = EMarkerAlignment.byPrice;
-    public ECalculationMethod CalculationMethod { get; set; } = ECalculationMethod.ByBlocks;
+    public EMarkerType Type { get; set; }
+    public EMarkerAlignment Alignment { get; set; }
+    public ECalculationMethod CalculationMethod { get; set; }
     public IMarkerElement Marker => Part(0);
     public IColoredLineElement Extension => Part(1);
     public IColoredLineElement UpExtension => Part(2);
@@ -93,7 +97,7 @@ class HostElement : CInitialBalanceRangeSettings, IIBRExtensionSettings, CPOCSet
 class HostVolumeProfile : HostElement, CVolumeProfileSettings
 {
     public IColoredElement Border { get; } = new HostElement();
-    public EVolumeProfileOrientation Orientation { get; set; } = EVolumeProfileOrientation.Left;
+    public EVolumeProfileOrientation Orientation { get; set; }
     public IColoredValueElement ValueArea { get; } = new HostElement();
     public IColoredElement POC { get; } = new HostElement();
     public IColoredValueElement ValueArea2 { get; } = new HostElement();
@@ -111,7 +115,7 @@ class HostBlocksAndBars : IBlocksSettings, IBarsSettings
 
 class HostMarketProfile : CMarketProfileSettings
 {
-    public EMarketProfileStyle style { get; set; } = EMarketProfileStyle.Letters;
+    public EMarketProfileStyle style { get; set; }
     public CLettersSettings LettersSettings => null;
     public IBlocksSettings BlocksSettings { get; } = new HostBlocksAndBars();
     public IBarsSettings BarsSettings { get; } = new HostBlocksAndBars();
@@ -120,7 +124,7 @@ class HostMarketProfile : CMarketProfileSettings
     public CForcePriceIncrementElement ForcePriceIncrement { get; } = new HostElement();
     public int MinFontSize => 6;
     public int MaxFontSize => 20;
-    public EBlockSize BlockSize { get; set; } = EBlockSize.Month;
+    public EBlockSize BlockSize { get; set; }
     public int StartPoint { get; set; }
     public CCASSettings CAS => null;
     public bool ShowEmptyLevels { get; set; }
@@ -150,4 +154,47 @@ class HostTPOSettings : ITPOAdvancedSettings
 class HostPage : ICOMUpdate
 {
     public UpdateData UpdateDataAction { get; set; }
+}
+
+/// <summary>
+/// The registry sections the host keeps for the trading and directories pages, which get no
+/// settings object (RegistrySettings).
+/// </summary>
+static class HostRegistry
+{
+    // The sample values by section and name; an int is written as a DWord.
+    public static readonly Dictionary<string, Dictionary<string, object>> Samples = new Dictionary<string, Dictionary<string, object>>
+    {
+        ["Trading"] = new Dictionary<string, object> { ["ConfirmOrders"] = 1, ["DefaultAccount"] = "" },
+        ["Directories"] = new Dictionary<string, object> { ["Data"] = Path.Combine(Path.GetTempPath(), "data"), ["Logs"] = Path.Combine(Path.GetTempPath(), "logs") },
+    };
+
+    /// <summary>
+    /// Runs run with the sample values in their sections; then puts the registry back.
+    /// </summary>
+    public static void WithSamples(Action run)
+    {
+        bool created = Registry.CurrentUser.OpenSubKey(RegistrySettings.Root) == null;
+        var saved = new Dictionary<string, Dictionary<string, Tuple<object, RegistryValueKind>>>();
+        foreach (var section in Samples)
+        {
+            using (var key = Registry.CurrentUser.OpenSubKey(RegistrySettings.Root + section.Key))
+                saved[section.Key] = key?.GetValueNames().ToDictionary(n => n, n => Tuple.Create(key.GetValue(n), key.GetValueKind(n)));
+            using (var key = Registry.CurrentUser.CreateSubKey(RegistrySettings.Root + section.Key))
+                foreach (var value in section.Value)
+                    key.SetValue(value.Key, value.Value);
+        }
+        try { run(); }
+        finally
+        {
+            if (created) Registry.CurrentUser.DeleteSubKeyTree(RegistrySettings.Root);
+            else foreach (var section in saved)
+                if (section.Value == null) Registry.CurrentUser.DeleteSubKeyTree(RegistrySettings.Root + section.Key);
+                else using (var key = Registry.CurrentUser.CreateSubKey(RegistrySettings.Root + section.Key))
+                {
+                    foreach (var name in key.GetValueNames()) key.DeleteValue(name);
+                    foreach (var value in section.Value) key.SetValue(value.Key, value.Value.Item1, value.Value.Item2);
+                }
+        }
+    }
 }
