@@ -56,25 +56,21 @@ internal partial class Module1
         *Slot(a, 52) = (int)(_Last - _First);
     }
 
-    // basic_streambuf<wchar_t>
-    internal static unsafe char* fdc(std.hf* a) { return (char*)*Slot(a, 16); }
+    // basic_streambuf<wchar_t>: 001's (hjw ... hkr)
+    internal static unsafe char* fdc(std.hf* a) => hjw((std.zc*)a);
 
-    internal static unsafe char* few(std.hf* a) { return (char*)*Slot(a, 32); }
+    internal static unsafe char* few(std.hf* a) => hkx((std.zc*)a);
 
-    internal static unsafe char* fdd(std.hf* a) { return (char*)*Slot(a, 32) + *Slot(a, 48); }
+    internal static unsafe char* fdd(std.hf* a) => hjy((std.zc*)a);
 
+    /// <summary>_Gndec: the get pointer steps back one character.</summary>
     internal static unsafe char* fdf(std.hf* a)
     {
-        ++*Slot(a, 48);
-        return (char*)(*Slot(a, 32) -= 2);
+        hkr((std.zc*)a, -1);
+        return hkx((std.zc*)a);
     }
 
-    internal static unsafe void fdp(std.hf* a, char* _First, char* _Next, char* _Last)
-    {
-        *Slot(a, 16) = (int)_First;
-        *Slot(a, 32) = (int)_Next;
-        *Slot(a, 48) = (int)(_Last - _Next);
-    }
+    internal static unsafe void fdp(std.hf* a, char* _First, char* _Next, char* _Last) => hjz((std.zc*)a, _First, _Next, _Last);
 
     /// <summary>Points the indirect pointers at the buffer's own fields and empties both areas.</summary>
     internal static unsafe void fdq(std.hf* a)

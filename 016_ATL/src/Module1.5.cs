@@ -730,35 +730,16 @@ internal partial class Module1 {
 
     internal static unsafe int fvc(int psz1, char* psz2) => wcscmp((char*)psz1, psz2);
 
-    // ---- std::basic_streambuf (the stringbuf's get and put areas) ----
-    // Fields: get first 16, put first 20, get next 32, put next 36, get count 48, put count 52.
+    // ---- std::basic_streambuf<char> (the stringbuf's get and put areas): 005's (fcw ... fdb) ----
 
-    internal static unsafe sbyte* gdt(std.qa* buffer) => **(sbyte***)((byte*)buffer + 16);
-
-    internal static unsafe sbyte* gei(std.qa* buffer) => **(sbyte***)((byte*)buffer + 32);
-
-    internal static unsafe sbyte* gdv(std.qa* buffer) => **(sbyte***)((byte*)buffer + 32) + **(int**)((byte*)buffer + 48);
-
-    internal static unsafe sbyte* gek(std.qa* buffer) => **(sbyte***)((byte*)buffer + 36);
-
-    internal static unsafe sbyte* gdx(std.qa* buffer) => **(sbyte***)((byte*)buffer + 36) + **(int**)((byte*)buffer + 52);
-
-    internal static unsafe void geh(std.qa* buffer, int _Off) {
-        **(int**)((byte*)buffer + 48) -= _Off;
-        **(sbyte***)((byte*)buffer + 32) += _Off;
-    }
-
-    internal static unsafe void gdw(std.qa* buffer, sbyte* _First, sbyte* _Next, int _Last) {
-        **(sbyte***)((byte*)buffer + 16) = _First;
-        **(sbyte***)((byte*)buffer + 32) = _Next;
-        **(int**)((byte*)buffer + 48) = (int)(_Last - (nint)_Next);
-    }
-
-    internal static unsafe void gdy(std.qa* buffer, sbyte* _First, sbyte* _Last) {
-        **(sbyte***)((byte*)buffer + 20) = _First;
-        **(sbyte***)((byte*)buffer + 36) = _First;
-        **(int**)((byte*)buffer + 52) = (int)(_Last - _First);
-    }
+    internal static unsafe sbyte* gdt(std.qa* buffer) => fcw((std.jl*)buffer);
+    internal static unsafe sbyte* gei(std.qa* buffer) => fff((std.jl*)buffer);
+    internal static unsafe sbyte* gdv(std.qa* buffer) => fcy((std.jl*)buffer);
+    internal static unsafe sbyte* gek(std.qa* buffer) => ffh((std.jl*)buffer);
+    internal static unsafe sbyte* gdx(std.qa* buffer) => fda((std.jl*)buffer);
+    internal static unsafe void geh(std.qa* buffer, int _Off) => ffe((std.jl*)buffer, _Off);
+    internal static unsafe void gdw(std.qa* buffer, sbyte* _First, sbyte* _Next, int _Last) => fcz((std.jl*)buffer, _First, _Next, (sbyte*)_Last);
+    internal static unsafe void gdy(std.qa* buffer, sbyte* _First, sbyte* _Last) => fdb((std.jl*)buffer, _First, _Last);
 
     /// <summary>
     /// basic_ios's destructor: it owns nothing; ios_base's (gey) follows.
@@ -767,19 +748,9 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// ios_base's destructor: frees the word-array list (28) and the callback list (32), whose
-    /// nodes link on at their start, and the locale (36).
+    /// ios_base's destructor, the C++ runtime's.
     /// </summary>
-    internal static unsafe void gey(std.qb* ios) {
-        for (int offset = 28; offset <= 32; offset += 4) {
-            for (int* node = *(int**)((byte*)ios + offset); node != null;) {
-                int* next = (int*)*node;
-                @delete(node);
-                node = next;
-            }
-        }
-        @delete(*(int**)((byte*)ios + 36));
-    }
+    internal static unsafe void gey(std.qb* ios) => _Ios_base_dtor((std.jo*)ios);
 
     // ---- The order-category and time-in-force name maps ----
 
