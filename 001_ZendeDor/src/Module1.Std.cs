@@ -68,8 +68,8 @@ internal partial class Module1
         *it = prev;
     }
 
-    /// <summary>The node holding key, or the head when there is none.</summary>
-    static unsafe int TreeFind(void* tree, void* key, int keyAt, TreeKeyLess less)
+    /// <summary>The first node whose key is not below key, or the head when there is none.</summary>
+    static unsafe int TreeLowerBound(void* tree, void* key, int keyAt, TreeKeyLess less)
     {
         int head = *(int*)((byte*)tree + 4), where = head;
         for (int node = *(int*)(head + 4); node != head; )
@@ -84,6 +84,13 @@ internal partial class Module1
                 node = *(int*)node;
             }
         }
+        return where;
+    }
+
+    /// <summary>The node holding key, or the head when there is none.</summary>
+    static unsafe int TreeFind(void* tree, void* key, int keyAt, TreeKeyLess less)
+    {
+        int head = *(int*)((byte*)tree + 4), where = TreeLowerBound(tree, key, keyAt, less);
         return where == head || less(key, (void*)(where + keyAt)) ? head : where;
     }
 

@@ -23,10 +23,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool cgx(ascii_export_helper.CPortfolioCache* cache, ITS_qmStorage.IqmStorage* qmStorage)
     {
-        int head = *(int*)((nint)cache + 4);
-        EraseSymbolNodes(At(head + 4));
-        At(head) = At(head + 4) = At(head + 8) = head;
-        *(int*)((nint)cache + 8) = 0;
+        TreeEraseAll(cache, DestroySymbolPair);
         *(int*)((nint)cache + 12) = (int)qmStorage;
         return qmStorage != null;
     }
@@ -35,12 +32,12 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool cha(ascii_export_helper.CPortfolioCache* cache, int SymbolId, ascii_export_helper.SymbolInfo* si)
     {
-        std.jz._Node* node = csq((std.hg*)cache, &SymbolId);
-        if ((int)node == *(int*)((nint)cache + 4) || *(int*)((nint)node + 12) != SymbolId)
+        int node = TreeFind(cache, &SymbolId, 12, IntKeyLess);
+        if (node == *(int*)((nint)cache + 4))
         {
             return false;
         }
-        AssignSymbolInfo(si, (ascii_export_helper.SymbolInfo*)((nint)node + 16));
+        AssignSymbolInfo(si, (ascii_export_helper.SymbolInfo*)(node + 16));
         return true;
     }
 
@@ -186,8 +183,8 @@ internal partial class Module1
         try
         {
             int tree = (int)a + 28;
-            int node = TreeLowerBound(tree, *Key, 24);
-            if (node == At(tree + 4) || At(node + 12) != *Key)
+            int node = TreeFind((void*)tree, Key, 12, IntKeyLess);
+            if (node == At(tree + 4))
             {
                 return false;
             }

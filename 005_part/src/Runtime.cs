@@ -538,25 +538,6 @@ internal partial class Module1
         return node;
     }
 
-    /// <summary>The first node whose int key is not below aKey, else the head.</summary>
-    private static int TreeLowerBound(int tree, int aKey, int color)
-    {
-        int where = At(tree + 4);
-        for (int node = At(where + 4); !IsNil(node, color);)
-        {
-            if (At(node + 12) < aKey)
-            {
-                node = At(node + 8);
-            }
-            else
-            {
-                where = node;
-                node = At(node);
-            }
-        }
-        return where;
-    }
-
     /// <summary>Unlinks a node and rebalances the tree; the caller destroys and frees the node.</summary>
     private static unsafe void TreeErase(int tree, int erased, int color)
     {
@@ -682,23 +663,14 @@ internal partial class Module1
         At(tree + 8)--;
     }
 
-    /// <summary>map&lt;int, SymbolInfo&gt;'s _Lbound (node: pair at +12, colour at +56).</summary>
+    /// <summary>map&lt;int, SymbolInfo&gt;'s _Lbound (node: pair at +12).</summary>
     internal static unsafe std.jz._Node* csq(std.hg* a, int* _Keyval)
     {
-        return (std.jz._Node*)TreeLowerBound((int)a, *_Keyval, 56);
+        return (std.jz._Node*)TreeLowerBound(a, _Keyval, 12, IntKeyLess);
     }
 
-    private static unsafe void EraseSymbolNodes(int node)
-    {
-        while (!IsNil(node, 56))
-        {
-            EraseSymbolNodes(At(node + 8));
-            int left = At(node);
-            cgv((ascii_export_helper.SymbolInfo*)(node + 16));
-            delete(node);
-            node = left;
-        }
-    }
+    /// <summary>A map&lt;int, SymbolInfo&gt; node's pair (at +12) is destroyed.</summary>
+    private static readonly unsafe Action<int> DestroySymbolPair = node => DestroySymbolNode((std.gd*)(node + 12));
 
     /// <summary>map&lt;int, SymbolInfo&gt;'s destructor.</summary>
     internal static unsafe void cln(std.hg* a)
@@ -706,7 +678,7 @@ internal partial class Module1
         int head = *(int*)((nint)a + 4);
         if (head != 0)
         {
-            EraseSymbolNodes(At(head + 4));
+            TreeEraseSubtree(head, At(head + 4), DestroySymbolPair);
             delete(head);
         }
         *(int*)((nint)a + 4) = 0;

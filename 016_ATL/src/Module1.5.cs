@@ -753,32 +753,10 @@ internal partial class Module1 {
     internal static unsafe void gey(std.qb* ios) => _Ios_base_dtor((std.jo*)ios);
 
     // ---- The order-category and time-in-force name maps ----
+    // Both are map<int, _bstr_t> in 24-byte nodes (pair at 12, colour and nil flags at 20 and 21),
+    // as 001's symbol-storage map adg, whose destructor fym frees them.
 
-    internal static unsafe void fpj(std.adf* tree) {
-        void Erase(std.adm._Node* node) {
-            while (*FXTBackEnd.Module1.fru(node) == 0) {
-                Erase(*FXTBackEnd.Module1.frx(node));
-                std.adm._Node* left = *FXTBackEnd.Module1.frv(node);
-                FXTBackEnd.Module1.fpp((std.adh*)FXTBackEnd.Module1.frk(node));
-                @delete(node);
-                node = left;
-            }
-        }
-        Erase(*FXTBackEnd.Module1.frs(tree));
-        @delete(*(int*)((byte*)tree + 4));
-    }
+    internal static unsafe void fpj(std.adf* tree) => fym((std.adg*)tree);
 
-    internal static unsafe void fpl(std.adg* tree) {
-        void Erase(std.ads._Node* node) {
-            while (*FXTBackEnd.Module1.fsa(node) == 0) {
-                Erase(*FXTBackEnd.Module1.fsd(node));
-                std.ads._Node* left = *FXTBackEnd.Module1.fsb(node);
-                FXTBackEnd.Module1.fpq((std.adi*)FXTBackEnd.Module1.frp(node));
-                @delete(node);
-                node = left;
-            }
-        }
-        Erase(*FXTBackEnd.Module1.fry(tree));
-        @delete(*(int*)((byte*)tree + 4));
-    }
+    internal static unsafe void fpl(std.adg* tree) => fym(tree);
 }
