@@ -262,48 +262,10 @@ internal partial class Module1
         }
     }
 
-    // std::string::assign
-    internal static unsafe std.ga* dhs(std.ga* a, sbyte* _Ptr, uint _Count)
-    {
-        uint reserve = *(uint*)((nint)a + 20);
-        sbyte* text = reserve >= 16 ? (sbyte*)*(int*)a : (sbyte*)a;
-        if (_Count > reserve)
-        {
-            // The source is copied before the old buffer goes, as it may lie in it.
-            uint grown = _Count | 15;
-            sbyte* buffer = (sbyte*)@new(grown + 1);
-            memmove(buffer, _Ptr, _Count);
-            if (reserve >= 16)
-            {
-                delete(text);
-            }
-            *(int*)a = (int)buffer;
-            *(uint*)((nint)a + 20) = grown;
-            text = buffer;
-        }
-        else
-        {
-            memmove(text, _Ptr, _Count);
-        }
-        *(uint*)((nint)a + 16) = _Count;
-        text[_Count] = 0;
-        return a;
-    }
+    // std::string::assign: 001's (exd)
+    internal static unsafe std.ga* dhs(std.ga* a, sbyte* _Ptr, uint _Count) => (std.ga*)exd((std.ny*)a, _Ptr, _Count);
 
-    internal static unsafe std.ga* dhs(std.ga* a, std.ga* _Right, uint _Roff, uint _Count)
-    {
-        uint size = *(uint*)((nint)_Right + 16);
-        if (_Roff > size)
-        {
-            throw new ArgumentOutOfRangeException("_Roff", "invalid string position");
-        }
-        if (_Count > size - _Roff)
-        {
-            _Count = size - _Roff;
-        }
-        sbyte* text = *(uint*)((nint)_Right + 20) >= 16 ? (sbyte*)*(int*)_Right : (sbyte*)_Right;
-        return dhs(a, text + _Roff, _Count);
-    }
+    internal static unsafe std.ga* dhs(std.ga* a, std.ga* _Right, uint _Roff, uint _Count) => (std.ga*)exd((std.ny*)a, (std.ny*)_Right, _Roff, _Count);
 
     /// <summary>
     /// CString's SetString: new data from the string manager (first virtual: Allocate) holds the

@@ -82,50 +82,11 @@ internal partial class Module1 {
         }
     }
 
-    // ---- std::wstring (std.ib) ----
+    // ---- std::wstring (std.ib): 001's assign (ewd) ----
 
-    /// <summary>
-    /// assign(const wchar_t*, count): a pointer into the string itself goes through the substring
-    /// form; otherwise the capacity grows (contents dropped) and the characters are copied.
-    /// </summary>
-    internal static unsafe std.ib* ddg(std.ib* self, char* _Ptr, uint _Count) {
-        if (IsInside(self, _Ptr)) {
-            char* start = 8 <= *(uint*)((nint)self + 20) ? *(char**)self : (char*)self;
-            return ddg(self, self, (uint)(_Ptr - start), _Count);
-        }
-        if (*(uint*)((nint)self + 20) < _Count) {
-            uint capacity = _Count | 7;
-            char* buffer = (char*)@new((capacity + 1) * 2);
-            if (buffer == null) {
-                _com_issue_error(HResults.E_OUTOFMEMORY);
-            }
-            ReleaseStringBuffer(self);
-            *(int*)self = (int)buffer;
-            *(int*)((nint)self + 20) = (int)capacity;
-        }
-        MoveChars(8 <= *(uint*)((nint)self + 20) ? *(char**)self : (char*)self, _Ptr, _Count);
-        SetStringLength(self, _Count);
-        return self;
-    }
+    internal static unsafe std.ib* ddg(std.ib* self, char* _Ptr, uint _Count) => (std.ib*)ewd((std.oe*)self, _Ptr, _Count);
 
-    /// <summary>
-    /// assign(const wstring&amp;, offset, count): at most count characters from offset; a substring
-    /// of the string itself is moved down in place.
-    /// </summary>
-    internal static unsafe std.ib* ddg(std.ib* self, std.ib* _Right, uint _Roff, uint _Count) {
-        uint size = *(uint*)((nint)_Right + 16);
-        if (size < _Roff) {
-            throw new ArgumentOutOfRangeException(nameof(_Roff), "invalid string position");
-        }
-        uint count = size - _Roff < _Count ? size - _Roff : _Count;
-        char* source = (8 <= *(uint*)((nint)_Right + 20) ? *(char**)_Right : (char*)_Right) + _Roff;
-        if (self == _Right) {
-            MoveChars(source - _Roff, source, count);
-            SetStringLength(self, count);
-            return self;
-        }
-        return ddg(self, source, count);
-    }
+    internal static unsafe std.ib* ddg(std.ib* self, std.ib* _Right, uint _Roff, uint _Count) => (std.ib*)ewd((std.oe*)self, (std.oe*)_Right, _Roff, _Count);
 
     // ---- std containers ----
 
