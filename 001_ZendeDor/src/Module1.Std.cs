@@ -1,6 +1,4 @@
 using System;
-using System.Runtime.InteropServices;
-using System.Text;
 using ZendeDor.PLDataLoader.Native.details;
 
 /// <summary>
@@ -803,23 +801,8 @@ internal partial class Module1
         return A_0;
     }
 
-    /// <summary>ConvertBSTRToString: a new[] ANSI copy in the system code page, freed with delete.</summary>
-    internal static unsafe sbyte* hjb(char* pSrc)
-    {
-        if (pSrc == null)
-        {
-            return null;
-        }
-        byte[] bytes = Encoding.Default.GetBytes(new string(pSrc, 0, (int)SysStringLen(pSrc)));
-        sbyte* ansi = (sbyte*)@new((uint)bytes.Length + 1u);
-        if (ansi == null)
-        {
-            _com_issue_error(-2147024882);
-        }
-        Marshal.Copy(bytes, 0, (IntPtr)ansi, bytes.Length);
-        ansi[bytes.Length] = 0;
-        return ansi;
-    }
+    /// <summary>ConvertBSTRToString: a new[] ANSI copy in the system code page (016's ConvertBstrToString).</summary>
+    internal static unsafe sbyte* hjb(char* pSrc) => ConvertBstrToString(pSrc);
 
     /// <summary>ConvertStringToBSTR: a BSTR of the ANSI text read in the system code page.</summary>
     internal static unsafe char* hjc(sbyte* pSrc)

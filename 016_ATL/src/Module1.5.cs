@@ -25,16 +25,9 @@ internal partial class Module1 {
     internal static unsafe int dvq(_bstr_t* self, _bstr_t* str) => exv(self, str);
 
     /// <summary>
-    /// Assigns a copy of a wide string; the copy is made before the old data is let go.
+    /// Assigns a copy of a wide string: 001's operator=(const wchar_t*) (cys).
     /// </summary>
-    internal static unsafe _bstr_t* BstrAssign(_bstr_t* target, char* s) {
-        char* copy = SysAllocString(s);
-        if (copy == null && s != null) {
-            _com_issue_error(HResults.E_OUTOFMEMORY);
-        }
-        dvs(target, copy);
-        return target;
-    }
+    internal static unsafe _bstr_t* BstrAssign(_bstr_t* target, char* s) => cys(target, s);
 
     internal static unsafe void BstrSwap(_bstr_t* _Left, _bstr_t* _Right) {
         _bstr_t.Data_t* data = _Left->m_Data;
@@ -42,12 +35,7 @@ internal partial class Module1 {
         _Right->m_Data = data;
     }
 
-    internal static unsafe _bstr_t* BstrUninitializedCopy(std.BstrVectorIterator _First, std.BstrVectorIterator _Last, _bstr_t* _Dest, std.BstrAllocator* _Al, std._Nonscalar_ptr_iterator_tag category) {
-        for (_bstr_t* source = _First._Ptr; source != _Last._Ptr; source++, _Dest++) {
-            ConstructBstr(_Dest, source);
-        }
-        return _Dest;
-    }
+    internal static unsafe _bstr_t* BstrUninitializedCopy(std.BstrVectorIterator _First, std.BstrVectorIterator _Last, _bstr_t* _Dest, std.BstrAllocator* _Al, std._Nonscalar_ptr_iterator_tag category) => dxe(_First._Ptr, _Last._Ptr, _Dest, (std.ly*)_Al, 0, category);
 
     /// <summary>
     /// Copies [_First, _Last) into raw storage at _Dest, each copy sharing its source's data.
