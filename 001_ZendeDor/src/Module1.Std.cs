@@ -823,13 +823,15 @@ internal partial class Module1
         }
     }
 
-    // boost::shared_ptr<CRequestHandlerImpl> (bz): the object at 0, its count block at 4, which
-    // keeps the use count at +4, the weak count at +8 and the owned handler at +12.
+    // boost::shared_ptr (bz: shared_ptr<CRequestHandlerImpl>): the object at 0, its count block
+    // at 4, which keeps its vtable at 0, the use count at +4 and the weak count at +8. The last use
+    // disposes of the object (second virtual) and releases a weak use; the last weak use destroys
+    // the count (third virtual).
     static unsafe void SharedCountRelease(int count)
     {
         if (InterlockedDecrement((int*)(count + 4)) == 0)
         {
-            DisposeCountedRequestHandler((boost.detail.cr*)count);
+            ((delegate* unmanaged[Thiscall]<int, void>)(*(int**)count)[1])(count);
             WeakCountRelease(count);
         }
     }
@@ -838,7 +840,7 @@ internal partial class Module1
     {
         if (InterlockedDecrement((int*)(count + 8)) == 0)
         {
-            delete((void*)count);
+            ((delegate* unmanaged[Thiscall]<int, void>)(*(int**)count)[2])(count);
         }
     }
 

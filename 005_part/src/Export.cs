@@ -188,14 +188,7 @@ internal partial class Module1
             {
                 return false;
             }
-            int count = At(node + 20);
-            if (count != 0)
-            {
-                InterlockedIncrement((int*)(count + 4));
-            }
-            cig(Result);
-            *(int*)Result = At(node + 16);
-            *(int*)((nint)Result + 4) = count;
+            SharedPtrAssign(Result, (void*)(node + 16));
             if (aRemove)
             {
                 TreeErase(tree, node, 24);

@@ -335,23 +335,8 @@ internal partial class Module1
     /// <summary>A bound _bstr_t's destructor.</summary>
     internal static unsafe void cip(boost._bi.go* a) => dti((_bstr_t*)a);
 
-    /// <summary>
-    /// shared_ptr's destructor: the count (+4) releases a use (+4 in it) and, at the last, disposes
-    /// of the object (second virtual) and releases a weak use (+8; the last destroys the count).
-    /// </summary>
-    internal static unsafe void cig(boost.gl* a)
-    {
-        int count = *(int*)((nint)a + 4);
-        if (count != 0 && InterlockedDecrement((int*)(count + 4)) == 0)
-        {
-            int* functions = (int*)At(count);
-            ((delegate* unmanaged[Thiscall]<int, void>)functions[1])(count);
-            if (InterlockedDecrement((int*)(count + 8)) == 0)
-            {
-                ((delegate* unmanaged[Thiscall]<int, void>)functions[2])(count);
-            }
-        }
-    }
+    /// <summary>shared_ptr's destructor: 001's (csx).</summary>
+    internal static unsafe void cig(boost.gl* a) => csx((boost.bz*)a);
 
     // deque<CustomDataFields>
     private static unsafe int* DequeAt(std.hj* a, uint _Pos)
