@@ -207,18 +207,8 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void eod(std.vy* a, uint _Count)
-    {
-        uint size = enu(a);
-        if (eol(a) - size < _Count)
-        {
-            if (eon(a) - size < _Count)
-            {
-                Xlen("vector<T>");
-            }
-            Reallocate((int*)a, eop(a, size + _Count), 4);
-        }
-    }
+    /// <summary>vector&lt;CField*&gt;::_Reserve: its 4-byte elements grow as vector&lt;int&gt;'s.</summary>
+    internal static unsafe void eod(std.vy* a, uint _Count) => cpo((std.ha*)a, _Count);
 
     /// <summary>vector&lt;SymbolInfo&gt;::_Reserve: elements are copied, then the old ones destroyed.</summary>
     internal static unsafe void crh(std.hm* a, uint _Count)

@@ -48,27 +48,10 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// vector&lt;_bstr_t&gt; reserve: makes room for _Count more elements, growing by half.
+    /// vector&lt;_bstr_t&gt; reserve: a _bstr_t is one 4-byte pointer to its shared data, so the
+    /// elements move bit for bit as vector&lt;int&gt;'s do (005's cpo).
     /// </summary>
-    internal static unsafe void dwn(std.nt* self, uint _Count) {
-        uint size = (uint)((*(int*)((nint)self + 4) - *(int*)self) >> 2);
-        uint capacity = (uint)((*(int*)((nint)self + 8) - *(int*)self) >> 2);
-        if (capacity - size < _Count) {
-            uint newCapacity = capacity + capacity / 2;
-            if (newCapacity < size + _Count) {
-                newCapacity = size + _Count;
-            }
-            int items = (int)@new(newCapacity * 4);
-            if (items == 0) {
-                _com_issue_error(HResults.E_OUTOFMEMORY);
-            }
-            dxa(self, *(_bstr_t**)self, *(_bstr_t**)((nint)self + 4), (_bstr_t*)items);
-            dwi(self);
-            *(int*)self = items;
-            *(int*)((nint)self + 4) = items + (int)size * 4;
-            *(int*)((nint)self + 8) = items + (int)newCapacity * 4;
-        }
-    }
+    internal static unsafe void dwn(std.nt* self, uint _Count) => cpo((std.ha*)self, _Count);
 
     // ---- std::wstring (std.ib): 001's assign (ewd) ----
 
