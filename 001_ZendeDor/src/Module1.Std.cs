@@ -1,6 +1,4 @@
 using System;
-using System.Runtime.InteropServices;
-using System.Text;
 using ZendeDor.PLDataLoader.Native.details;
 
 /// <summary>
@@ -68,8 +66,8 @@ internal partial class Module1
         *it = prev;
     }
 
-    /// <summary>The node holding key, or the head when there is none.</summary>
-    static unsafe int TreeFind(void* tree, void* key, int keyAt, TreeKeyLess less)
+    /// <summary>The first node whose key is not below key, or the head when there is none.</summary>
+    static unsafe int TreeLowerBound(void* tree, void* key, int keyAt, TreeKeyLess less)
     {
         int head = *(int*)((byte*)tree + 4), where = head;
         for (int node = *(int*)(head + 4); node != head; )
@@ -84,6 +82,13 @@ internal partial class Module1
                 node = *(int*)node;
             }
         }
+        return where;
+    }
+
+    /// <summary>The node holding key, or the head when there is none.</summary>
+    static unsafe int TreeFind(void* tree, void* key, int keyAt, TreeKeyLess less)
+    {
+        int head = *(int*)((byte*)tree + 4), where = TreeLowerBound(tree, key, keyAt, less);
         return where == head || less(key, (void*)(where + keyAt)) ? head : where;
     }
 
@@ -796,23 +801,8 @@ internal partial class Module1
         return A_0;
     }
 
-    /// <summary>ConvertBSTRToString: a new[] ANSI copy in the system code page, freed with delete.</summary>
-    internal static unsafe sbyte* hjb(char* pSrc)
-    {
-        if (pSrc == null)
-        {
-            return null;
-        }
-        byte[] bytes = Encoding.Default.GetBytes(new string(pSrc, 0, (int)SysStringLen(pSrc)));
-        sbyte* ansi = (sbyte*)@new((uint)bytes.Length + 1u);
-        if (ansi == null)
-        {
-            _com_issue_error(-2147024882);
-        }
-        Marshal.Copy(bytes, 0, (IntPtr)ansi, bytes.Length);
-        ansi[bytes.Length] = 0;
-        return ansi;
-    }
+    /// <summary>ConvertBSTRToString: a new[] ANSI copy in the system code page (016's ConvertBstrToString).</summary>
+    internal static unsafe sbyte* hjb(char* pSrc) => ConvertBstrToString(pSrc);
 
     /// <summary>ConvertStringToBSTR: a BSTR of the ANSI text read in the system code page.</summary>
     internal static unsafe char* hjc(sbyte* pSrc)
@@ -833,13 +823,15 @@ internal partial class Module1
         }
     }
 
-    // boost::shared_ptr<CRequestHandlerImpl> (bz): the object at 0, its count block at 4, which
-    // keeps the use count at +4, the weak count at +8 and the owned handler at +12.
+    // boost::shared_ptr (bz: shared_ptr<CRequestHandlerImpl>): the object at 0, its count block
+    // at 4, which keeps its vtable at 0, the use count at +4 and the weak count at +8. The last use
+    // disposes of the object (second virtual) and releases a weak use; the last weak use destroys
+    // the count (third virtual).
     static unsafe void SharedCountRelease(int count)
     {
         if (InterlockedDecrement((int*)(count + 4)) == 0)
         {
-            DisposeCountedRequestHandler((boost.detail.cr*)count);
+            ((delegate* unmanaged[Thiscall]<int, void>)(*(int**)count)[1])(count);
             WeakCountRelease(count);
         }
     }
@@ -848,7 +840,7 @@ internal partial class Module1
     {
         if (InterlockedDecrement((int*)(count + 8)) == 0)
         {
-            delete((void*)count);
+            ((delegate* unmanaged[Thiscall]<int, void>)(*(int**)count)[2])(count);
         }
     }
 

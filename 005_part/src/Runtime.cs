@@ -56,25 +56,21 @@ internal partial class Module1
         *Slot(a, 52) = (int)(_Last - _First);
     }
 
-    // basic_streambuf<wchar_t>
-    internal static unsafe char* fdc(std.hf* a) { return (char*)*Slot(a, 16); }
+    // basic_streambuf<wchar_t>: 001's (hjw ... hkr)
+    internal static unsafe char* fdc(std.hf* a) => hjw((std.zc*)a);
 
-    internal static unsafe char* few(std.hf* a) { return (char*)*Slot(a, 32); }
+    internal static unsafe char* few(std.hf* a) => hkx((std.zc*)a);
 
-    internal static unsafe char* fdd(std.hf* a) { return (char*)*Slot(a, 32) + *Slot(a, 48); }
+    internal static unsafe char* fdd(std.hf* a) => hjy((std.zc*)a);
 
+    /// <summary>_Gndec: the get pointer steps back one character.</summary>
     internal static unsafe char* fdf(std.hf* a)
     {
-        ++*Slot(a, 48);
-        return (char*)(*Slot(a, 32) -= 2);
+        hkr((std.zc*)a, -1);
+        return hkx((std.zc*)a);
     }
 
-    internal static unsafe void fdp(std.hf* a, char* _First, char* _Next, char* _Last)
-    {
-        *Slot(a, 16) = (int)_First;
-        *Slot(a, 32) = (int)_Next;
-        *Slot(a, 48) = (int)(_Last - _Next);
-    }
+    internal static unsafe void fdp(std.hf* a, char* _First, char* _Next, char* _Last) => hjz((std.zc*)a, _First, _Next, _Last);
 
     /// <summary>Points the indirect pointers at the buffer's own fields and empties both areas.</summary>
     internal static unsafe void fdq(std.hf* a)
@@ -211,18 +207,8 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void eod(std.vy* a, uint _Count)
-    {
-        uint size = enu(a);
-        if (eol(a) - size < _Count)
-        {
-            if (eon(a) - size < _Count)
-            {
-                Xlen("vector<T>");
-            }
-            Reallocate((int*)a, eop(a, size + _Count), 4);
-        }
-    }
+    /// <summary>vector&lt;CField*&gt;::_Reserve: its 4-byte elements grow as vector&lt;int&gt;'s.</summary>
+    internal static unsafe void eod(std.vy* a, uint _Count) => cpo((std.ha*)a, _Count);
 
     /// <summary>vector&lt;SymbolInfo&gt;::_Reserve: elements are copied, then the old ones destroyed.</summary>
     internal static unsafe void crh(std.hm* a, uint _Count)
@@ -266,48 +252,10 @@ internal partial class Module1
         }
     }
 
-    // std::string::assign
-    internal static unsafe std.ga* dhs(std.ga* a, sbyte* _Ptr, uint _Count)
-    {
-        uint reserve = *(uint*)((nint)a + 20);
-        sbyte* text = reserve >= 16 ? (sbyte*)*(int*)a : (sbyte*)a;
-        if (_Count > reserve)
-        {
-            // The source is copied before the old buffer goes, as it may lie in it.
-            uint grown = _Count | 15;
-            sbyte* buffer = (sbyte*)@new(grown + 1);
-            memmove(buffer, _Ptr, _Count);
-            if (reserve >= 16)
-            {
-                delete(text);
-            }
-            *(int*)a = (int)buffer;
-            *(uint*)((nint)a + 20) = grown;
-            text = buffer;
-        }
-        else
-        {
-            memmove(text, _Ptr, _Count);
-        }
-        *(uint*)((nint)a + 16) = _Count;
-        text[_Count] = 0;
-        return a;
-    }
+    // std::string::assign: 001's (exd)
+    internal static unsafe std.ga* dhs(std.ga* a, sbyte* _Ptr, uint _Count) => (std.ga*)exd((std.ny*)a, _Ptr, _Count);
 
-    internal static unsafe std.ga* dhs(std.ga* a, std.ga* _Right, uint _Roff, uint _Count)
-    {
-        uint size = *(uint*)((nint)_Right + 16);
-        if (_Roff > size)
-        {
-            throw new ArgumentOutOfRangeException("_Roff", "invalid string position");
-        }
-        if (_Count > size - _Roff)
-        {
-            _Count = size - _Roff;
-        }
-        sbyte* text = *(uint*)((nint)_Right + 20) >= 16 ? (sbyte*)*(int*)_Right : (sbyte*)_Right;
-        return dhs(a, text + _Roff, _Count);
-    }
+    internal static unsafe std.ga* dhs(std.ga* a, std.ga* _Right, uint _Roff, uint _Count) => (std.ga*)exd((std.ny*)a, (std.ny*)_Right, _Roff, _Count);
 
     /// <summary>
     /// CString's SetString: new data from the string manager (first virtual: Allocate) holds the
@@ -384,23 +332,8 @@ internal partial class Module1
     /// <summary>A bound _bstr_t's destructor.</summary>
     internal static unsafe void cip(boost._bi.go* a) => dti((_bstr_t*)a);
 
-    /// <summary>
-    /// shared_ptr's destructor: the count (+4) releases a use (+4 in it) and, at the last, disposes
-    /// of the object (second virtual) and releases a weak use (+8; the last destroys the count).
-    /// </summary>
-    internal static unsafe void cig(boost.gl* a)
-    {
-        int count = *(int*)((nint)a + 4);
-        if (count != 0 && InterlockedDecrement((int*)(count + 4)) == 0)
-        {
-            int* functions = (int*)At(count);
-            ((delegate* unmanaged[Thiscall]<int, void>)functions[1])(count);
-            if (InterlockedDecrement((int*)(count + 8)) == 0)
-            {
-                ((delegate* unmanaged[Thiscall]<int, void>)functions[2])(count);
-            }
-        }
-    }
+    /// <summary>shared_ptr's destructor: 001's (csx).</summary>
+    internal static unsafe void cig(boost.gl* a) => csx((boost.bz*)a);
 
     // deque<CustomDataFields>
     private static unsafe int* DequeAt(std.hj* a, uint _Pos)
@@ -549,25 +482,6 @@ internal partial class Module1
         return node;
     }
 
-    /// <summary>The first node whose int key is not below aKey, else the head.</summary>
-    private static int TreeLowerBound(int tree, int aKey, int color)
-    {
-        int where = At(tree + 4);
-        for (int node = At(where + 4); !IsNil(node, color);)
-        {
-            if (At(node + 12) < aKey)
-            {
-                node = At(node + 8);
-            }
-            else
-            {
-                where = node;
-                node = At(node);
-            }
-        }
-        return where;
-    }
-
     /// <summary>Unlinks a node and rebalances the tree; the caller destroys and frees the node.</summary>
     private static unsafe void TreeErase(int tree, int erased, int color)
     {
@@ -693,23 +607,14 @@ internal partial class Module1
         At(tree + 8)--;
     }
 
-    /// <summary>map&lt;int, SymbolInfo&gt;'s _Lbound (node: pair at +12, colour at +56).</summary>
+    /// <summary>map&lt;int, SymbolInfo&gt;'s _Lbound (node: pair at +12).</summary>
     internal static unsafe std.jz._Node* csq(std.hg* a, int* _Keyval)
     {
-        return (std.jz._Node*)TreeLowerBound((int)a, *_Keyval, 56);
+        return (std.jz._Node*)TreeLowerBound(a, _Keyval, 12, IntKeyLess);
     }
 
-    private static unsafe void EraseSymbolNodes(int node)
-    {
-        while (!IsNil(node, 56))
-        {
-            EraseSymbolNodes(At(node + 8));
-            int left = At(node);
-            cgv((ascii_export_helper.SymbolInfo*)(node + 16));
-            delete(node);
-            node = left;
-        }
-    }
+    /// <summary>A map&lt;int, SymbolInfo&gt; node's pair (at +12) is destroyed.</summary>
+    private static readonly unsafe Action<int> DestroySymbolPair = node => DestroySymbolNode((std.gd*)(node + 12));
 
     /// <summary>map&lt;int, SymbolInfo&gt;'s destructor.</summary>
     internal static unsafe void cln(std.hg* a)
@@ -717,7 +622,7 @@ internal partial class Module1
         int head = *(int*)((nint)a + 4);
         if (head != 0)
         {
-            EraseSymbolNodes(At(head + 4));
+            TreeEraseSubtree(head, At(head + 4), DestroySymbolPair);
             delete(head);
         }
         *(int*)((nint)a + 4) = 0;

@@ -25,16 +25,9 @@ internal partial class Module1 {
     internal static unsafe int dvq(_bstr_t* self, _bstr_t* str) => exv(self, str);
 
     /// <summary>
-    /// Assigns a copy of a wide string; the copy is made before the old data is let go.
+    /// Assigns a copy of a wide string: 001's operator=(const wchar_t*) (cys).
     /// </summary>
-    internal static unsafe _bstr_t* BstrAssign(_bstr_t* target, char* s) {
-        char* copy = SysAllocString(s);
-        if (copy == null && s != null) {
-            _com_issue_error(HResults.E_OUTOFMEMORY);
-        }
-        dvs(target, copy);
-        return target;
-    }
+    internal static unsafe _bstr_t* BstrAssign(_bstr_t* target, char* s) => cys(target, s);
 
     internal static unsafe void BstrSwap(_bstr_t* _Left, _bstr_t* _Right) {
         _bstr_t.Data_t* data = _Left->m_Data;
@@ -42,12 +35,7 @@ internal partial class Module1 {
         _Right->m_Data = data;
     }
 
-    internal static unsafe _bstr_t* BstrUninitializedCopy(std.BstrVectorIterator _First, std.BstrVectorIterator _Last, _bstr_t* _Dest, std.BstrAllocator* _Al, std._Nonscalar_ptr_iterator_tag category) {
-        for (_bstr_t* source = _First._Ptr; source != _Last._Ptr; source++, _Dest++) {
-            ConstructBstr(_Dest, source);
-        }
-        return _Dest;
-    }
+    internal static unsafe _bstr_t* BstrUninitializedCopy(std.BstrVectorIterator _First, std.BstrVectorIterator _Last, _bstr_t* _Dest, std.BstrAllocator* _Al, std._Nonscalar_ptr_iterator_tag category) => dxe(_First._Ptr, _Last._Ptr, _Dest, (std.ly*)_Al, 0, category);
 
     /// <summary>
     /// Copies [_First, _Last) into raw storage at _Dest, each copy sharing its source's data.
@@ -60,72 +48,16 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// vector&lt;_bstr_t&gt; reserve: makes room for _Count more elements, growing by half.
+    /// vector&lt;_bstr_t&gt; reserve: a _bstr_t is one 4-byte pointer to its shared data, so the
+    /// elements move bit for bit as vector&lt;int&gt;'s do (005's cpo).
     /// </summary>
-    internal static unsafe void dwn(std.nt* self, uint _Count) {
-        uint size = (uint)((*(int*)((nint)self + 4) - *(int*)self) >> 2);
-        uint capacity = (uint)((*(int*)((nint)self + 8) - *(int*)self) >> 2);
-        if (capacity - size < _Count) {
-            uint newCapacity = capacity + capacity / 2;
-            if (newCapacity < size + _Count) {
-                newCapacity = size + _Count;
-            }
-            int items = (int)@new(newCapacity * 4);
-            if (items == 0) {
-                _com_issue_error(HResults.E_OUTOFMEMORY);
-            }
-            dxa(self, *(_bstr_t**)self, *(_bstr_t**)((nint)self + 4), (_bstr_t*)items);
-            dwi(self);
-            *(int*)self = items;
-            *(int*)((nint)self + 4) = items + (int)size * 4;
-            *(int*)((nint)self + 8) = items + (int)newCapacity * 4;
-        }
-    }
+    internal static unsafe void dwn(std.nt* self, uint _Count) => cpo((std.ha*)self, _Count);
 
-    // ---- std::wstring (std.ib) ----
+    // ---- std::wstring (std.ib): 001's assign (ewd) ----
 
-    /// <summary>
-    /// assign(const wchar_t*, count): a pointer into the string itself goes through the substring
-    /// form; otherwise the capacity grows (contents dropped) and the characters are copied.
-    /// </summary>
-    internal static unsafe std.ib* ddg(std.ib* self, char* _Ptr, uint _Count) {
-        if (IsInside(self, _Ptr)) {
-            char* start = 8 <= *(uint*)((nint)self + 20) ? *(char**)self : (char*)self;
-            return ddg(self, self, (uint)(_Ptr - start), _Count);
-        }
-        if (*(uint*)((nint)self + 20) < _Count) {
-            uint capacity = _Count | 7;
-            char* buffer = (char*)@new((capacity + 1) * 2);
-            if (buffer == null) {
-                _com_issue_error(HResults.E_OUTOFMEMORY);
-            }
-            ReleaseStringBuffer(self);
-            *(int*)self = (int)buffer;
-            *(int*)((nint)self + 20) = (int)capacity;
-        }
-        MoveChars(8 <= *(uint*)((nint)self + 20) ? *(char**)self : (char*)self, _Ptr, _Count);
-        SetStringLength(self, _Count);
-        return self;
-    }
+    internal static unsafe std.ib* ddg(std.ib* self, char* _Ptr, uint _Count) => (std.ib*)ewd((std.oe*)self, _Ptr, _Count);
 
-    /// <summary>
-    /// assign(const wstring&amp;, offset, count): at most count characters from offset; a substring
-    /// of the string itself is moved down in place.
-    /// </summary>
-    internal static unsafe std.ib* ddg(std.ib* self, std.ib* _Right, uint _Roff, uint _Count) {
-        uint size = *(uint*)((nint)_Right + 16);
-        if (size < _Roff) {
-            throw new ArgumentOutOfRangeException(nameof(_Roff), "invalid string position");
-        }
-        uint count = size - _Roff < _Count ? size - _Roff : _Count;
-        char* source = (8 <= *(uint*)((nint)_Right + 20) ? *(char**)_Right : (char*)_Right) + _Roff;
-        if (self == _Right) {
-            MoveChars(source - _Roff, source, count);
-            SetStringLength(self, count);
-            return self;
-        }
-        return ddg(self, source, count);
-    }
+    internal static unsafe std.ib* ddg(std.ib* self, std.ib* _Right, uint _Roff, uint _Count) => (std.ib*)ewd((std.oe*)self, (std.oe*)_Right, _Roff, _Count);
 
     // ---- std containers ----
 
@@ -730,35 +662,16 @@ internal partial class Module1 {
 
     internal static unsafe int fvc(int psz1, char* psz2) => wcscmp((char*)psz1, psz2);
 
-    // ---- std::basic_streambuf (the stringbuf's get and put areas) ----
-    // Fields: get first 16, put first 20, get next 32, put next 36, get count 48, put count 52.
+    // ---- std::basic_streambuf<char> (the stringbuf's get and put areas): 005's (fcw ... fdb) ----
 
-    internal static unsafe sbyte* gdt(std.qa* buffer) => **(sbyte***)((byte*)buffer + 16);
-
-    internal static unsafe sbyte* gei(std.qa* buffer) => **(sbyte***)((byte*)buffer + 32);
-
-    internal static unsafe sbyte* gdv(std.qa* buffer) => **(sbyte***)((byte*)buffer + 32) + **(int**)((byte*)buffer + 48);
-
-    internal static unsafe sbyte* gek(std.qa* buffer) => **(sbyte***)((byte*)buffer + 36);
-
-    internal static unsafe sbyte* gdx(std.qa* buffer) => **(sbyte***)((byte*)buffer + 36) + **(int**)((byte*)buffer + 52);
-
-    internal static unsafe void geh(std.qa* buffer, int _Off) {
-        **(int**)((byte*)buffer + 48) -= _Off;
-        **(sbyte***)((byte*)buffer + 32) += _Off;
-    }
-
-    internal static unsafe void gdw(std.qa* buffer, sbyte* _First, sbyte* _Next, int _Last) {
-        **(sbyte***)((byte*)buffer + 16) = _First;
-        **(sbyte***)((byte*)buffer + 32) = _Next;
-        **(int**)((byte*)buffer + 48) = (int)(_Last - (nint)_Next);
-    }
-
-    internal static unsafe void gdy(std.qa* buffer, sbyte* _First, sbyte* _Last) {
-        **(sbyte***)((byte*)buffer + 20) = _First;
-        **(sbyte***)((byte*)buffer + 36) = _First;
-        **(int**)((byte*)buffer + 52) = (int)(_Last - _First);
-    }
+    internal static unsafe sbyte* gdt(std.qa* buffer) => fcw((std.jl*)buffer);
+    internal static unsafe sbyte* gei(std.qa* buffer) => fff((std.jl*)buffer);
+    internal static unsafe sbyte* gdv(std.qa* buffer) => fcy((std.jl*)buffer);
+    internal static unsafe sbyte* gek(std.qa* buffer) => ffh((std.jl*)buffer);
+    internal static unsafe sbyte* gdx(std.qa* buffer) => fda((std.jl*)buffer);
+    internal static unsafe void geh(std.qa* buffer, int _Off) => ffe((std.jl*)buffer, _Off);
+    internal static unsafe void gdw(std.qa* buffer, sbyte* _First, sbyte* _Next, int _Last) => fcz((std.jl*)buffer, _First, _Next, (sbyte*)_Last);
+    internal static unsafe void gdy(std.qa* buffer, sbyte* _First, sbyte* _Last) => fdb((std.jl*)buffer, _First, _Last);
 
     /// <summary>
     /// basic_ios's destructor: it owns nothing; ios_base's (gey) follows.
@@ -767,47 +680,15 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// ios_base's destructor: frees the word-array list (28) and the callback list (32), whose
-    /// nodes link on at their start, and the locale (36).
+    /// ios_base's destructor, the C++ runtime's.
     /// </summary>
-    internal static unsafe void gey(std.qb* ios) {
-        for (int offset = 28; offset <= 32; offset += 4) {
-            for (int* node = *(int**)((byte*)ios + offset); node != null;) {
-                int* next = (int*)*node;
-                @delete(node);
-                node = next;
-            }
-        }
-        @delete(*(int**)((byte*)ios + 36));
-    }
+    internal static unsafe void gey(std.qb* ios) => _Ios_base_dtor((std.jo*)ios);
 
     // ---- The order-category and time-in-force name maps ----
+    // Both are map<int, _bstr_t> in 24-byte nodes (pair at 12, colour and nil flags at 20 and 21),
+    // as 001's symbol-storage map adg, whose destructor fym frees them.
 
-    internal static unsafe void fpj(std.adf* tree) {
-        void Erase(std.adm._Node* node) {
-            while (*FXTBackEnd.Module1.fru(node) == 0) {
-                Erase(*FXTBackEnd.Module1.frx(node));
-                std.adm._Node* left = *FXTBackEnd.Module1.frv(node);
-                FXTBackEnd.Module1.fpp((std.adh*)FXTBackEnd.Module1.frk(node));
-                @delete(node);
-                node = left;
-            }
-        }
-        Erase(*FXTBackEnd.Module1.frs(tree));
-        @delete(*(int*)((byte*)tree + 4));
-    }
+    internal static unsafe void fpj(std.adf* tree) => fym((std.adg*)tree);
 
-    internal static unsafe void fpl(std.adg* tree) {
-        void Erase(std.ads._Node* node) {
-            while (*FXTBackEnd.Module1.fsa(node) == 0) {
-                Erase(*FXTBackEnd.Module1.fsd(node));
-                std.ads._Node* left = *FXTBackEnd.Module1.fsb(node);
-                FXTBackEnd.Module1.fpq((std.adi*)FXTBackEnd.Module1.frp(node));
-                @delete(node);
-                node = left;
-            }
-        }
-        Erase(*FXTBackEnd.Module1.fry(tree));
-        @delete(*(int*)((byte*)tree + 4));
-    }
+    internal static unsafe void fpl(std.adg* tree) => fym(tree);
 }
