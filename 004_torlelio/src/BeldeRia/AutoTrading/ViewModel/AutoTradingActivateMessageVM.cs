@@ -26,12 +26,12 @@ namespace BeldeRia.AutoTrading.ViewModel
         }
 
         /// <summary>
-        /// Shows the broker plug-in's properties over the window <paramref name="owner"/>, when it
-        /// has them.
+        /// Shows the broker plug-in's properties over the window <paramref name="owner"/>.
         /// </summary>
         public void ShowBrokerProperties(IntPtr owner)
         {
-            BrokerWindow.Show(m_brokerHandler, () => m_brokerHandler.IsPluginHaveProperties(), owner);
+            if (HasBrokerProperties)
+                m_brokerHandler.ShowTraderProperty((uint)owner.ToInt64());
         }
 
         /// <summary>

@@ -68,7 +68,9 @@ namespace BeldeRia.AutoTrading.ViewModel
         /// </summary>
         public void ShowBrokerSettings(IntPtr hwnd)
         {
-            BrokerWindow.Show(m_autoTradingProperty as IMCBrokerHandler, () => m_autoTradingProperty.IsPluginHaveSettings(), hwnd);
+            var brokerHandler = m_autoTradingProperty as IMCBrokerHandler;
+            if (BrokerWindow.Has(brokerHandler, () => m_autoTradingProperty.IsPluginHaveSettings()))
+                brokerHandler.ShowTraderProperty((uint)hwnd.ToInt64());
         }
 
         /// <summary>

@@ -25,14 +25,5 @@ namespace BeldeRia.AutoTrading.ViewModel
                 return false;
             }
         }
-
-        /// <summary>
-        /// Shows the window over <paramref name="owner"/> when the plug-in has it.
-        /// </summary>
-        internal static void Show(IMCBrokerHandler brokerHandler, Action probe, IntPtr owner)
-        {
-            if (Has(brokerHandler, probe))
-                brokerHandler.ShowTraderProperty((uint)owner.ToInt64());
-        }
     }
 }
