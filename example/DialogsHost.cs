@@ -184,17 +184,34 @@ static class HostRegistry
                 foreach (var value in section.Value)
                     key.SetValue(value.Key, value.Value);
         }
-        try { run(); }
+        try
+        {
+            run();
+        }
         finally
         {
-            if (created) Registry.CurrentUser.DeleteSubKeyTree(RegistrySettings.Root);
-            else foreach (var section in saved)
-                if (section.Value == null) Registry.CurrentUser.DeleteSubKeyTree(RegistrySettings.Root + section.Key);
-                else using (var key = Registry.CurrentUser.CreateSubKey(RegistrySettings.Root + section.Key))
-                {
-                    foreach (var name in key.GetValueNames()) key.DeleteValue(name);
-                    foreach (var value in section.Value) key.SetValue(value.Key, value.Value.Item1, value.Value.Item2);
-                }
+            if (created)
+                Registry.CurrentUser.DeleteSubKeyTree(RegistrySettings.Root);
+            else
+                foreach (var section in saved)
+                    Restore(section.Key, section.Value);
+        }
+    }
+
+    /// <summary>Puts a section back as it was: gone when it was not there, else its values and kinds.</summary>
+    static void Restore(string section, Dictionary<string, Tuple<object, RegistryValueKind>> values)
+    {
+        if (values == null)
+        {
+            Registry.CurrentUser.DeleteSubKeyTree(RegistrySettings.Root + section);
+            return;
+        }
+        using (var key = Registry.CurrentUser.CreateSubKey(RegistrySettings.Root + section))
+        {
+            foreach (var name in key.GetValueNames())
+                key.DeleteValue(name);
+            foreach (var value in values)
+                key.SetValue(value.Key, value.Value.Item1, value.Value.Item2);
         }
     }
 }
