@@ -111,6 +111,16 @@ public class CycleQueueTests
             Assert.Equal(new byte[] { 1, 2, 3 }, target.ToArray());
             Assert.False(queue.Peek(ref target, 50));
             Assert.Equal(new byte[] { 1, 2, 3 }, target.ToArray());
+
+            var trickle = new TwoBytesAtATime();
+            trickle.Write(new byte[] { 4, 5, 6, 7, 8 }, 0, 5);
+            Assert.True(queue.Add(trickle));
+            Assert.Equal(new byte[] { 4, 5, 6, 7, 8 }, queue.Peek(0));
         }
+    }
+
+    class TwoBytesAtATime : MemoryStream
+    {
+        public override int Read(byte[] buffer, int offset, int count) => base.Read(buffer, offset, Math.Min(count, 2));
     }
 }

@@ -122,10 +122,14 @@ namespace Cube.TORMENEXLib
 				throw new ArgumentNullException("Stream");
 			}
 			// Stream.Length is cast to int, so the stream must be seekable and under 2 GB; the whole
-			// stream is read from its start in one Read call, whose return count is not checked.
+			// stream is read from its start, reading again while a read returns fewer bytes.
 			byte[] array = new byte[(int)Stream.Length];
 			Stream.Position = 0L;
-			Stream.Read(array, 0, (int)Stream.Length);
+			int read = 0, count;
+			while (read < array.Length && (count = Stream.Read(array, read, array.Length - read)) > 0)
+			{
+				read += count;
+			}
 			return this.Add(array, Timeout);
 		}
 
