@@ -70,7 +70,10 @@ public class LmaxTests
             core.Go(ConnectionState.Disconnected);
             Assert.False(session.Hooked);
             Assert.Empty(balances);
+
+            core.Go(ConnectionState.Connected);
         }
+        Assert.False(session.Hooked);
     }
 
     [Fact]

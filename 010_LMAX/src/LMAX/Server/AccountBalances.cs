@@ -104,8 +104,12 @@ namespace LMAX.Server {
             }
             disposed = true;
             // The connection handler is unhooked before the base class disposes, so a late state
-            // change cannot reach this object.
+            // change cannot reach this object. While connected (or still disconnecting), the request
+            // timer is stopped and the account-state handler unhooked as on disconnect.
             m_ctx.ConnectionStateChanged -= _ConnectionStateChanged;
+            if ( m_ctx.State == ConnectionState.Connected || m_ctx.State == ConnectionState.Disconnecting ) {
+                _on_disconnect();
+            }
             base.Dispose();
         }
         readonly ICore m_ctx;
