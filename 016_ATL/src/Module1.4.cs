@@ -237,12 +237,17 @@ internal partial class Module1
 			// target DC at the same position with SRCCOPY. Rectangle (10, 20, 110, 70) copies a
 			// 100 by 50 block at (10, 20).
 			BitBlt(*(int*)((nuint)memDC + (nuint)8), left, top, *(int*)((nuint)memDC + (nuint)20) - left, *(int*)((nuint)memDC + (nuint)24) - top, *(int*)memDC, left, top, 13369376u);
-			// After flushing, the off-screen bitmap is freed but the memory DC itself stays alive.
-			// Clearing the flag makes a later flush do nothing.
+			// After flushing, the off-screen bitmap and the memory DC are freed, since clearing the
+			// flag makes a later flush or release do nothing.
 			SelectObject(*(int*)memDC, *(int*)((nuint)memDC + (nuint)32));
 			if (DeleteObject(*(int*)((nuint)memDC + (nuint)28)) != 0)
 			{
 				*(int*)((nuint)memDC + (nuint)28) = 0;
+			}
+			int hMemDC = *(int*)memDC;
+			if (((hMemDC != 0) && (DeleteDC(hMemDC) != 0)))
+			{
+				*(int*)memDC = 0;
 			}
 			*(sbyte*)((nuint)memDC + (nuint)36) = 0;
 		}
