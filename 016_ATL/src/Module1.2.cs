@@ -367,8 +367,7 @@ internal partial class Module1
 			}
 			*(int*)((nint)self + 16) = *(int*)((nint)_Right + 16);
 			*(int*)((nint)self + 20) = *(int*)((nint)_Right + 20);
-			*(int*)((nint)_Right + 16) = 0;
-			*(int*)((nint)_Right + 20) = 0;
+			ddk(_Right);
 		}
 		return self;
 	}
