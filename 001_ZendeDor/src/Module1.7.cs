@@ -85,13 +85,15 @@ internal partial class Module1
 	internal static unsafe by_data_feed* AssignByDataFeed(by_data_feed* self, by_data_feed* source)
 	{
 		// The shared string object keeps its reference count at offset 8. Copying the pointer must
-		// bump that count, because both holders later release it.
+		// bump that count, because both holders later release it. The string held before is
+		// released after the count is raised, so assigning a filter to itself keeps its string.
 		int num = *(int*)source;
-		*(int*)self = num;
 		if (num != 0)
 		{
 			InterlockedIncrement((int*)(num + 8));
 		}
+		dti((_bstr_t*)self);
+		*(int*)self = num;
 		return self;
 	}
 
