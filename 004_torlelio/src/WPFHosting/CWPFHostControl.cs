@@ -337,6 +337,7 @@ namespace WPFHosting
             context = null;
             customView = null;
             customSource = null;
+            isCreatedSend = false;
             return 0;
         }
     }
