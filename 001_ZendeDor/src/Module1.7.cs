@@ -84,16 +84,10 @@ internal partial class Module1
 	[SpecialName]
 	internal static unsafe by_data_feed* AssignByDataFeed(by_data_feed* self, by_data_feed* source)
 	{
-		// The shared string object keeps its reference count at offset 8. Copying the pointer must
-		// bump that count, because both holders later release it. The string held before is
-		// released after the count is raised, so assigning a filter to itself keeps its string.
-		int num = *(int*)source;
-		if (num != 0)
-		{
-			InterlockedIncrement((int*)(num + 8));
-		}
-		dti((_bstr_t*)self);
-		*(int*)self = num;
+		// The feed's shared string (a _bstr_t at 0) is assigned as a _bstr_t: the string held
+		// before is released, and the new one's count (at offset 8) is raised, because both
+		// holders later release it.
+		AssignBstr((_bstr_t*)self, (_bstr_t*)source);
 		return self;
 	}
 

@@ -244,11 +244,7 @@ internal partial class Module1
 			{
 				*(int*)((nuint)memDC + (nuint)28) = 0;
 			}
-			int hMemDC = *(int*)memDC;
-			if (((hMemDC != 0) && (DeleteDC(hMemDC) != 0)))
-			{
-				*(int*)memDC = 0;
-			}
+			DcDeleteDC((WTL.aj*)memDC);
 			*(sbyte*)((nuint)memDC + (nuint)36) = 0;
 		}
 	}
