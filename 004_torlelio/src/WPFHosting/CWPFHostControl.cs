@@ -283,8 +283,7 @@ namespace WPFHosting
                 customView.Width = width;
                 customView.Height = height;
                 BeldeRia.ControlForceRefresh.Refresh(customView);
-                IntPtr handle = customSource.Handle;
-                return handle.ToInt32();
+                return customSource.Handle.ToInt32();
             }
 
             HwndSourceParameters sourceParams = new HwndSourceParameters("SourceParamsView");
