@@ -48,7 +48,7 @@ namespace WPFHosting
         /// <summary>
         /// Set after the first WM_PAINT so OnHwndSourceFirstPaint fires only once per HwndSource.
         /// </summary>
-        private bool isCreatedSend;
+        private bool isFirstPaintSent;
         /// <summary>
         /// True while focus has already been placed on an edge control for the current activation;
         /// cleared on kill focus and when tabbing out.
@@ -243,9 +243,9 @@ namespace WPFHosting
             }
             else if (msg == WM_PAINT)
             {
-                if (!isCreatedSend)
+                if (!isFirstPaintSent)
                 {
-                    isCreatedSend = true;
+                    isFirstPaintSent = true;
                     if (OnHwndSourceFirstPaint != null && hwnd != IntPtr.Zero)
                         OnHwndSourceFirstPaint.Invoke(hwnd);
                 }
@@ -336,7 +336,7 @@ namespace WPFHosting
             context = null;
             customView = null;
             customSource = null;
-            isCreatedSend = false;
+            isFirstPaintSent = false;
             return 0;
         }
     }
