@@ -69,7 +69,7 @@ namespace BeldeRia
                 CustomMessageBoxImage.Warning, 
                 CustomMessageBoxResult.Yes, 
                 null, 
-                parent != 0 ? parent : 0, 
+                parent, 
                 CustomMessageBoxCustomViewPosition.Top, 
                 view,
                  0,
