@@ -1,6 +1,5 @@
 using torlelio.interop;
 using BrineLia;
-using BrineLia;
 using System;
 using System.Runtime.InteropServices;
 using System.Windows;
