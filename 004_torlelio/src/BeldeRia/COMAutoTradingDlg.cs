@@ -57,8 +57,7 @@ namespace BeldeRia
                 viewModel.Initialize(ref m_brokerSettings, ref m_autoTradingProperty, m_isFromPortfolioSettings);
             context = viewModel;
 
-            var ctrl = new AutoTrading.ViewElements.AutoTradingSettingsControl() { DataContext = viewModel };
-            return ctrl;
+            return new AutoTrading.ViewElements.AutoTradingSettingsControl() { DataContext = viewModel };
         }
 
         /// <summary>

@@ -39,8 +39,7 @@ namespace BeldeRia
                 viewModel.Initialize(ref m_PrefOnline);
             context = viewModel;
 
-            var ctrl = new DataServerMode.ViewElements.DataServerModeControl() { DataContext = viewModel };
-            return ctrl;
+            return new DataServerMode.ViewElements.DataServerModeControl() { DataContext = viewModel };
         }
 
 

@@ -17,9 +17,7 @@ namespace BeldeRia
             var viewModel = new PreferencesTrading.ViewModel.TradingSettingsVM(true);
             context = viewModel;
 
-            var ctrl = new PreferencesTrading.ViewElements.TradingSettingsControl() { DataContext = viewModel };
-
-            return ctrl;
+            return new PreferencesTrading.ViewElements.TradingSettingsControl() { DataContext = viewModel };
         }
 
         public override int Close(int apply)
