@@ -15,8 +15,7 @@ namespace Cube.TORMENEXLib
 		{
 			// Returns null rather than throwing when the native create fails; argument errors
 			// still throw.
-			CCycleQueueSM queueSM = null;
-			queueSM = new CCycleQueueSM();
+			CCycleQueueSM queueSM = new CCycleQueueSM();
 			CCycleQueueSM result;
 			if (queueSM._Create(Name, BlockSize, BlockCount, BlockingMode))
 			{
@@ -31,8 +30,7 @@ namespace Cube.TORMENEXLib
 
 		public static CCycleQueueSM Open(string Name)
 		{
-			CCycleQueueSM queueSM = null;
-			queueSM = new CCycleQueueSM();
+			CCycleQueueSM queueSM = new CCycleQueueSM();
 			CCycleQueueSM result;
 			if (queueSM._Open(Name))
 			{
@@ -101,8 +99,7 @@ namespace Cube.TORMENEXLib
 		{
 			get
 			{
-                uint result = TORMENEX.CQueueBase.GetBlockSize((TORMENEX.CQueueBase*)this._psmQueue);
-				return result;
+                return TORMENEX.CQueueBase.GetBlockSize((TORMENEX.CQueueBase*)this._psmQueue);
 			}
 		}
 
@@ -110,8 +107,7 @@ namespace Cube.TORMENEXLib
 		{
 			get
 			{
-                uint result = TORMENEX.CQueueBase.GetBlockCount((TORMENEX.CQueueBase*)this._psmQueue);
-				return result;
+                return TORMENEX.CQueueBase.GetBlockCount((TORMENEX.CQueueBase*)this._psmQueue);
 			}
 		}
 
