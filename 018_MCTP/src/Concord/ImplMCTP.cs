@@ -63,7 +63,7 @@ namespace MCTP.Concord
             {
                 // Must equal ConcordsPropertyDlg's Guid, which is the class the host creates for
                 // the settings window.
-                return "{8950F593-5562-45bb-8D2F-7D4098CE1830}";
+                return ConcordsPropertyDlg.CLSID;
             }
         }
     }
