@@ -35,7 +35,7 @@ static unsafe partial class Program
         string[] hms = (a[1] + ":0").Split(':');
         int seconds = int.Parse(hms[0]) * 3600 + int.Parse(hms[1]) * 60 + int.Parse(hms[2]);
         SDateTime value;
-        Module1.cea(&value, days, seconds);
+        Module1.InitializeDateTimeFromDayAndTime(&value, days, seconds);
         Console.WriteLine($"date-time {Text(&value)} = {*(long*)&value} ticks; back: day {Module1.GetDate(&value)}, second {Module1.GetTime(&value)} of the day");
         if (a.Length < 4)
             return;
@@ -53,18 +53,18 @@ static unsafe partial class Program
             Module1.AssignTimeZoneInformation(zone, &tzi);
             SDateTime winter, summer;
             string name = side == 0 ? "source" : "destination";
-            if (Module1.ely(zone, date.Year, &winter, &summer))
-                Console.WriteLine($"{name} zone {date.Year}: summer time from {Text(&summer)}, winter time from {Text(&winter)}; bias winter {Module1.ema(zone, ESeason.sWinter)} min, summer {Module1.ema(zone, ESeason.sSummer)} min");
+            if (Module1.GetTransitionDates(zone, date.Year, &winter, &summer))
+                Console.WriteLine($"{name} zone {date.Year}: summer time from {Text(&summer)}, winter time from {Text(&winter)}; bias winter {Module1.GetSeasonBias(zone, ESeason.sWinter)} min, summer {Module1.GetSeasonBias(zone, ESeason.sSummer)} min");
             else
-                Console.WriteLine($"{name} zone: no summer time; bias {Module1.ema(zone, ESeason.sWinter)} min");
+                Console.WriteLine($"{name} zone: no summer time; bias {Module1.GetSeasonBias(zone, ESeason.sWinter)} min");
             Console.WriteLine($"  {Text(&value)} is {Module1.GetSeason(zone, &value)} time there");
         }
-        Module1.emb(convertor);
+        Module1.FillConvertorOffsetTable(convertor);
         Console.WriteLine("bias table, seconds from source to destination time:");
         foreach (ESeason source in new[] { ESeason.sWinter, ESeason.sSummer })
-            Console.WriteLine($"  source {source}: destination sWinter {Module1.emc(convertor, source, ESeason.sWinter)}, sSummer {Module1.emc(convertor, source, ESeason.sSummer)}");
+            Console.WriteLine($"  source {source}: destination sWinter {Module1.GetConvertorOffset(convertor, source, ESeason.sWinter)}, sSummer {Module1.GetConvertorOffset(convertor, source, ESeason.sSummer)}");
         SDateTime converted;
-        Module1.enm((ascii_export_helper.CFormat*)format, &converted, &value);
+        Module1.ConvertFormatDateTime((ascii_export_helper.CFormat*)format, &converted, &value);
         Console.WriteLine($"{Text(&value)} source time = {Text(&converted)} destination time");
     }
 

@@ -20,7 +20,7 @@ public unsafe class DateTimeZoneTests
     static SDateTime At(int year, int month, int day, int hour, int minute, int second = 0)
     {
         SDateTime value;
-        Module1.cea(&value, Days(year, month, day), hour * 3600 + minute * 60 + second);
+        Module1.InitializeDateTimeFromDayAndTime(&value, Days(year, month, day), hour * 3600 + minute * 60 + second);
         return value;
     }
 
@@ -51,9 +51,9 @@ public unsafe class DateTimeZoneTests
         DateTimeConvertor* convertor = (DateTimeConvertor*)(format + 16);
         SetZone((TimeZoneInformation*)convertor, Europe);
         SetZone((TimeZoneInformation*)((byte*)convertor + 32), Eastern);
-        Module1.emb(convertor);
+        Module1.FillConvertorOffsetTable(convertor);
         SDateTime converted;
-        Module1.enm((ascii_export_helper.CFormat*)format, &converted, &noon);
+        Module1.ConvertFormatDateTime((ascii_export_helper.CFormat*)format, &converted, &noon);
         SDateTime expected = At(2024, 3, 20, 7, 0);
         Assert.Equal(*(long*)&expected, *(long*)&converted);
     }
@@ -84,8 +84,8 @@ public unsafe class DateTimeZoneTests
         Assert.Equal(0, days);
 
         SDateTime late = At(2079, 1, 5, 8, 30), early = At(1899, 12, 31, 8, 30);
-        Module1.epy(&late);
-        Module1.epy(&early);
+        Module1.ClampDateTime(&late);
+        Module1.ClampDateTime(&early);
         Assert.Equal((65380, 2), (Module1.GetDate(&late), Module1.GetDate(&early)));
         Assert.Equal(30600, Module1.GetTime(&late));
     }
@@ -97,9 +97,9 @@ public unsafe class DateTimeZoneTests
         Assert.Equal(EDayOfWeek.Friday, Module1.GetDayOfWeek(-1));
         Assert.Equal(EDayOfWeek.Monday, Module1.GetDayOfWeek(2));
         Assert.Equal(EDayOfWeek.Sunday, Module1.GetDayOfWeek(Days(2024, 3, 31)));
-        Assert.Equal(Days(2024, 3, 10), Module1.elv(2024, 3, 2, EDayOfWeek.Sunday, true));
-        Assert.Equal(Days(2024, 3, 31), Module1.elv(2024, 3, 5, EDayOfWeek.Sunday, true));
-        Assert.Equal(Days(2023, 2, 26), Module1.elv(2023, 2, 5, EDayOfWeek.Sunday, true));
+        Assert.Equal(Days(2024, 3, 10), Module1.GetNthDayOfWeekInMonth(2024, 3, 2, EDayOfWeek.Sunday, true));
+        Assert.Equal(Days(2024, 3, 31), Module1.GetNthDayOfWeekInMonth(2024, 3, 5, EDayOfWeek.Sunday, true));
+        Assert.Equal(Days(2023, 2, 26), Module1.GetNthDayOfWeekInMonth(2023, 2, 5, EDayOfWeek.Sunday, true));
     }
 
     [Theory]
@@ -114,8 +114,8 @@ public unsafe class DateTimeZoneTests
         byte* zone = stackalloc byte[32];
         SetZone((TimeZoneInformation*)zone, tzi);
         SDateTime winter, summer, value = At(year, month, day, hour, minute, second);
-        Assert.True(Module1.ely((TimeZoneInformation*)zone, year, &winter, &summer));
-        Assert.Equal(inSummer ? ESeason.sSummer : ESeason.sWinter, Module1.elt(&value, &winter, &summer));
+        Assert.True(Module1.GetTransitionDates((TimeZoneInformation*)zone, year, &winter, &summer));
+        Assert.Equal(inSummer ? ESeason.sSummer : ESeason.sWinter, Module1.GetSeasonFromTransitions(&value, &winter, &summer));
     }
 
     [Fact]
@@ -124,12 +124,12 @@ public unsafe class DateTimeZoneTests
         byte* convertor = stackalloc byte[80];
         SetZone((TimeZoneInformation*)convertor, Sydney);
         SetZone((TimeZoneInformation*)(convertor + 32), Eastern);
-        Assert.Equal((-600, -660), (Module1.ema((TimeZoneInformation*)convertor, ESeason.sWinter), Module1.ema((TimeZoneInformation*)convertor, ESeason.sSummer)));
-        Module1.emb((DateTimeConvertor*)convertor);
+        Assert.Equal((-600, -660), (Module1.GetSeasonBias((TimeZoneInformation*)convertor, ESeason.sWinter), Module1.GetSeasonBias((TimeZoneInformation*)convertor, ESeason.sSummer)));
+        Module1.FillConvertorOffsetTable((DateTimeConvertor*)convertor);
         // Sydney winter (UTC+10) to New York winter (UTC-5): 15 hours back, and so on.
-        Assert.Equal(-15 * 3600, Module1.emc((DateTimeConvertor*)convertor, ESeason.sWinter, ESeason.sWinter));
-        Assert.Equal(-14 * 3600, Module1.emc((DateTimeConvertor*)convertor, ESeason.sWinter, ESeason.sSummer));
-        Assert.Equal(-16 * 3600, Module1.emc((DateTimeConvertor*)convertor, ESeason.sSummer, ESeason.sWinter));
-        Assert.Equal(-15 * 3600, Module1.emc((DateTimeConvertor*)convertor, ESeason.sSummer, ESeason.sSummer));
+        Assert.Equal(-15 * 3600, Module1.GetConvertorOffset((DateTimeConvertor*)convertor, ESeason.sWinter, ESeason.sWinter));
+        Assert.Equal(-14 * 3600, Module1.GetConvertorOffset((DateTimeConvertor*)convertor, ESeason.sWinter, ESeason.sSummer));
+        Assert.Equal(-16 * 3600, Module1.GetConvertorOffset((DateTimeConvertor*)convertor, ESeason.sSummer, ESeason.sWinter));
+        Assert.Equal(-15 * 3600, Module1.GetConvertorOffset((DateTimeConvertor*)convertor, ESeason.sSummer, ESeason.sSummer));
     }
 }

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 internal partial class Module1
 {
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool eln(tsDateTime.SDateTime* self, tsDateTime.SDateTime* dt)
+    internal static unsafe bool IsDateTimeBefore(tsDateTime.SDateTime* self, tsDateTime.SDateTime* dt)
     {
         int num;
         if (*(long*)self < *(long*)dt)
@@ -20,7 +20,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool elo(tsDateTime.SDateTime* self, tsDateTime.SDateTime* dt)
+    internal static unsafe bool IsDateTimeAtOrAfter(tsDateTime.SDateTime* self, tsDateTime.SDateTime* dt)
     {
         int num;
         if (*(long*)self >= *(long*)dt)
@@ -35,7 +35,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool elq(tsDateTime.SDateTime* self)
+    internal static unsafe bool IsValidDateTime(tsDateTime.SDateTime* self)
     {
         long num = *(long*)self;
         int num2;
@@ -56,7 +56,7 @@ internal partial class Module1
     /// Prefix increment: the season is advanced in place and the same pointer is returned. Nothing
     /// checks that the result is still a valid season.
     /// </summary>
-    internal static unsafe tsDateTime.ESeason* els(tsDateTime.ESeason* aSeason)
+    internal static unsafe tsDateTime.ESeason* IncrementSeason(tsDateTime.ESeason* aSeason)
     {
         *(int*)aSeason = *(int*)aSeason + 1;
         return aSeason;
@@ -66,7 +66,7 @@ internal partial class Module1
     /// Postfix form: returns the season as it was before the increment. The int parameter only
     /// selects this overload.
     /// </summary>
-    internal static unsafe tsDateTime.ESeason els(tsDateTime.ESeason* aSeason, int unused)
+    internal static unsafe tsDateTime.ESeason IncrementSeason(tsDateTime.ESeason* aSeason, int unused)
     {
         int num = *(int*)aSeason;
         int num2 = num;
@@ -74,7 +74,7 @@ internal partial class Module1
         return (tsDateTime.ESeason)num2;
     }
 
-    internal static unsafe tsDateTime.ESeason elt(tsDateTime.SDateTime* aValue, tsDateTime.SDateTime* aWinterDate, tsDateTime.SDateTime* aSummerDate)
+    internal static unsafe tsDateTime.ESeason GetSeasonFromTransitions(tsDateTime.SDateTime* aValue, tsDateTime.SDateTime* aWinterDate, tsDateTime.SDateTime* aSummerDate)
     {
         tsDateTime.ESeason result;
         long num;
@@ -117,10 +117,10 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool elu(tsDateTime.STZI* aValue)
+    internal static unsafe bool HasSummerTime(tsDateTime.STZI* aValue)
     {
         int num;
-        // Same validity test that elw applies before it computes any transition dates.
+        // Same validity test that GetTransitionDates applies before it computes any transition dates.
         if (*(sbyte*)((IntPtr)aValue + 13) == 0 || *(short*)aValue == 0)
         {
             num = 0;
@@ -133,7 +133,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool elw(tsDateTime.STZI* aTimeZoneInformation, int aYear, tsDateTime.SDateTime* aWinterDate, tsDateTime.SDateTime* aSummerDate)
+    internal static unsafe bool GetTransitionDates(tsDateTime.STZI* aTimeZoneInformation, int aYear, tsDateTime.SDateTime* aWinterDate, tsDateTime.SDateTime* aSummerDate)
     {
         sbyte b = *(sbyte*)((IntPtr)aTimeZoneInformation + 13);
         short num;
@@ -146,19 +146,19 @@ internal partial class Module1
             num2 = *(short*)((IntPtr)aTimeZoneInformation + 4);
             if (num2 != 0)
             {
-                // A non-zero year field means the transition is a fixed date, so elk builds it
-                // directly. The trailing 0 is elk's milliseconds.
-                elk(aSummerDate, *(sbyte*)((IntPtr)aTimeZoneInformation + 10), b, num2, *(sbyte*)((IntPtr)aTimeZoneInformation + 12), *(sbyte*)((IntPtr)aTimeZoneInformation + 6), *(sbyte*)((IntPtr)aTimeZoneInformation + 14), 0u);
+                // A non-zero year field means the transition is a fixed date, so SetDateTimeFromParts builds it
+                // directly. The trailing 0 is SetDateTimeFromParts's milliseconds.
+                SetDateTimeFromParts(aSummerDate, *(sbyte*)((IntPtr)aTimeZoneInformation + 10), b, num2, *(sbyte*)((IntPtr)aTimeZoneInformation + 12), *(sbyte*)((IntPtr)aTimeZoneInformation + 6), *(sbyte*)((IntPtr)aTimeZoneInformation + 14), 0u);
             }
             else
             {
                 // When the year field at offset 4 is zero, the transition date is worked out from
                 // the other fields for the requested year instead of being taken as a fixed date.
-                int num4 = elv(aYear, b, *(sbyte*)((IntPtr)aTimeZoneInformation + 10), (tsDateTime.EDayOfWeek)(*(sbyte*)((IntPtr)aTimeZoneInformation + 11)), true);
+                int num4 = GetNthDayOfWeekInMonth(aYear, b, *(sbyte*)((IntPtr)aTimeZoneInformation + 10), (tsDateTime.EDayOfWeek)(*(sbyte*)((IntPtr)aTimeZoneInformation + 11)), true);
                 *(long*)aSummerDate = (num4 + 693593L) * 864000000000L + *(long*)aSummerDate % 864000000000L;
                 sbyte b2 = *(sbyte*)((IntPtr)aTimeZoneInformation + 14);
                 sbyte b3 = *(sbyte*)((IntPtr)aTimeZoneInformation + 6);
-                int num5 = cdl(*(sbyte*)((IntPtr)aTimeZoneInformation + 12), b3, b2);
+                int num5 = ToSecondsOfDay(*(sbyte*)((IntPtr)aTimeZoneInformation + 12), b3, b2);
                 long* intPtr = (long*)aSummerDate;
                 *intPtr = (*(long*)aSummerDate / 864000000000L * 86400L + num5) * 10000000L;
             }
@@ -167,15 +167,15 @@ internal partial class Module1
             num = *(short*)((IntPtr)aTimeZoneInformation + 18);
             if (num != 0)
             {
-                elk(aWinterDate, *(sbyte*)((IntPtr)aTimeZoneInformation + 24), *(sbyte*)((IntPtr)aTimeZoneInformation + 27), num, *(sbyte*)((IntPtr)aTimeZoneInformation + 26), *(sbyte*)((IntPtr)aTimeZoneInformation + 20), *(sbyte*)((IntPtr)aTimeZoneInformation + 28), 0u);
+                SetDateTimeFromParts(aWinterDate, *(sbyte*)((IntPtr)aTimeZoneInformation + 24), *(sbyte*)((IntPtr)aTimeZoneInformation + 27), num, *(sbyte*)((IntPtr)aTimeZoneInformation + 26), *(sbyte*)((IntPtr)aTimeZoneInformation + 20), *(sbyte*)((IntPtr)aTimeZoneInformation + 28), 0u);
             }
             else
             {
-                int num6 = elv(aYear, *(sbyte*)((IntPtr)aTimeZoneInformation + 27), *(sbyte*)((IntPtr)aTimeZoneInformation + 24), (tsDateTime.EDayOfWeek)(*(sbyte*)((IntPtr)aTimeZoneInformation + 25)), true);
+                int num6 = GetNthDayOfWeekInMonth(aYear, *(sbyte*)((IntPtr)aTimeZoneInformation + 27), *(sbyte*)((IntPtr)aTimeZoneInformation + 24), (tsDateTime.EDayOfWeek)(*(sbyte*)((IntPtr)aTimeZoneInformation + 25)), true);
                 *(long*)aWinterDate = (num6 + 693593L) * 864000000000L + *(long*)aWinterDate % 864000000000L;
                 sbyte b4 = *(sbyte*)((IntPtr)aTimeZoneInformation + 28);
                 sbyte b5 = *(sbyte*)((IntPtr)aTimeZoneInformation + 20);
-                int num7 = cdl(*(sbyte*)((IntPtr)aTimeZoneInformation + 26), b5, b4);
+                int num7 = ToSecondsOfDay(*(sbyte*)((IntPtr)aTimeZoneInformation + 26), b5, b4);
                 long* intPtr2 = (long*)aWinterDate;
                 *intPtr2 = (*(long*)aWinterDate / 864000000000L * 86400L + num7) * 10000000L;
             }
@@ -184,18 +184,18 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool elx(tsDateTime.TimeZoneInformation* self)
+    internal static unsafe bool IsTimeZoneSet(tsDateTime.TimeZoneInformation* self)
     {
         return *(byte*)((IntPtr)self + 30) != 0;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool ely(tsDateTime.TimeZoneInformation* self, int aYear, tsDateTime.SDateTime* aWinterDate, tsDateTime.SDateTime* aSummerDate)
+    internal static unsafe bool GetTransitionDates(tsDateTime.TimeZoneInformation* self, int aYear, tsDateTime.SDateTime* aWinterDate, tsDateTime.SDateTime* aSummerDate)
     {
-        return elw((tsDateTime.STZI*)self, aYear, aWinterDate, aSummerDate);
+        return GetTransitionDates((tsDateTime.STZI*)self, aYear, aWinterDate, aSummerDate);
     }
 
-    internal static unsafe int ema(tsDateTime.TimeZoneInformation* self, tsDateTime.ESeason aSeason)
+    internal static unsafe int GetSeasonBias(tsDateTime.TimeZoneInformation* self, tsDateTime.ESeason aSeason)
     {
         short num;
         if (tsDateTime.ESeason.sWinter == aSeason)
@@ -211,7 +211,7 @@ internal partial class Module1
         return (int)(*(short*)((IntPtr)self + 2)) + (int)num;
     }
 
-    internal static unsafe void emb(tsDateTime.DateTimeConvertor* self)
+    internal static unsafe void FillConvertorOffsetTable(tsDateTime.DateTimeConvertor* self)
     {
         // The offset table is built only when the flags at offsets 30 and 62 are both set.
         // Otherwise the table is left as it was.
@@ -223,11 +223,11 @@ internal partial class Module1
                 tsDateTime.ESeason eSeason2 = tsDateTime.ESeason.sWinter;
                 // The table holds 2x2 ints starting at offset 64, one per (source season,
                 // destination season). Each row is 8 bytes and each entry 4 bytes, so the layout
-                // has to stay the same as the index math in emc.
+                // has to stay the same as the index math in GetConvertorOffset.
                 int num = (int)eSeason * 8;
                 do
                 {
-                    int num2 = ema((tsDateTime.TimeZoneInformation*)self, eSeason);
+                    int num2 = GetSeasonBias((tsDateTime.TimeZoneInformation*)self, eSeason);
                     short num3;
                     if (tsDateTime.ESeason.sWinter == eSeason2)
                     {
@@ -246,9 +246,9 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int emc(tsDateTime.DateTimeConvertor* self, tsDateTime.ESeason aSrcSeason, tsDateTime.ESeason aDstSeason)
+    internal static unsafe int GetConvertorOffset(tsDateTime.DateTimeConvertor* self, tsDateTime.ESeason aSrcSeason, tsDateTime.ESeason aDstSeason)
     {
-        // (src * 2 + dst + 16) * 4 is byte offset 64 + 8*src + 4*dst, the same slot emb wrote for
+        // (src * 2 + dst + 16) * 4 is byte offset 64 + 8*src + 4*dst, the same slot FillConvertorOffsetTable wrote for
         // that pair.
         return *(int*)((IntPtr)self + ((int)aSrcSeason * 2 + (int)aDstSeason + 16) * 4);
     }
@@ -264,12 +264,12 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool emt(ascii_export_helper.CFormat* self)
+    internal static unsafe bool GetTickFormatFlag(ascii_export_helper.CFormat* self)
     {
         return *(byte*)((IntPtr)self + 98) != 0;
     }
 
-    internal static unsafe int emu(ascii_export_helper.SymbolInfo* self)
+    internal static unsafe int GetSymbolPriceScale(ascii_export_helper.SymbolInfo* self)
     {
         return *(int*)((IntPtr)self + 36);
     }
@@ -287,11 +287,11 @@ internal partial class Module1
         return (void*)self;
     }
 
-    internal static unsafe tsDateTime.SDateTime* enm(ascii_export_helper.CFormat* self, tsDateTime.SDateTime* result, tsDateTime.SDateTime* Value)
+    internal static unsafe tsDateTime.SDateTime* ConvertFormatDateTime(ascii_export_helper.CFormat* self, tsDateTime.SDateTime* result, tsDateTime.SDateTime* Value)
     {
         // The conversion is delegated to the date-time convertor that is embedded at offset 16 of
         // the format.
-        emg((tsDateTime.DateTimeConvertor*)((IntPtr)self + 16), result, Value);
+        ConvertBetweenTimeZones((tsDateTime.DateTimeConvertor*)((IntPtr)self + 16), result, Value);
         return result;
     }
 
@@ -895,20 +895,20 @@ internal partial class Module1
         return 0;
     }
 
-    internal static unsafe tsDateTime.SDateTime* cea(tsDateTime.SDateTime* self, long* aDate)
+    internal static unsafe tsDateTime.SDateTime* InitializeDateTimeFromTicks(tsDateTime.SDateTime* self, long* aDate)
     {
         *(long*)self = *aDate;
         return self;
     }
 
-    internal static unsafe tsDateTime.SDateTime* cea(tsDateTime.SDateTime* self, int aDate, int aTime)
+    internal static unsafe tsDateTime.SDateTime* InitializeDateTimeFromDayAndTime(tsDateTime.SDateTime* self, int aDate, int aTime)
     {
         *(long*)self = (aDate + 693593L) * 864000000000L;
         *(long*)self = (*(long*)self / 864000000000L * 86400L + aTime) * 10000000L;
         return self;
     }
 
-    internal static unsafe void epy(tsDateTime.SDateTime* self)
+    internal static unsafe void ClampDateTime(tsDateTime.SDateTime* self)
     {
         long num = *(long*)self;
         // The day index is measured from the lower constant. Days 0 and 1 are clamped up to the
@@ -925,17 +925,17 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void epz(tsDateTime.SDateTimeInterval* self, tsDateTime.SDateTime* aStart, tsDateTime.SDateTime* aEnd)
+    internal static unsafe void SetDateTimeInterval(tsDateTime.SDateTimeInterval* self, tsDateTime.SDateTime* aStart, tsDateTime.SDateTime* aEnd)
     {
         *(long*)self = *(long*)aStart;
         *(long*)((IntPtr)self + 8) = *(long*)aEnd;
     }
 
-    internal static unsafe tsDateTime.SDateTimeInterval* eqb(tsDateTime.SDateTimeInterval* self, tsDateTime.SDateTime* start, tsDateTime.SDateTime* end)
+    internal static unsafe tsDateTime.SDateTimeInterval* InitializeDateTimeInterval(tsDateTime.SDateTimeInterval* self, tsDateTime.SDateTime* start, tsDateTime.SDateTime* end)
     {
         *(long*)self = 599266080000000000L;
         *(long*)((IntPtr)self + 8) = 599266080000000000L;
-        eqa(self, start, end);
+        SetDateTimeIntervalOrdered(self, start, end);
         return self;
     }
 

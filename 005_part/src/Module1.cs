@@ -17,22 +17,22 @@ internal partial class Module1
 	}
 	internal static global::tsDateTime.EDayOfWeek GetDayOfWeek(int aDays)
 	{
-		return global::Module1.cwg(aDays);
+		return global::Module1.DayOfWeekFromDays(aDays);
 	}
 	[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static unsafe bool ConvertDaysToDate(int aDays, global::tsDateTime.TDate* aDate, int* aDaysFromJan1)
 	{
-		return global::Module1.cwh(aDays, aDate, aDaysFromJan1);
+		return global::Module1.DaysToDate(aDays, aDate, aDaysFromJan1);
 	}
 	[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static unsafe bool ConvertDaysToDateChecked(int aDays, global::tsDateTime.TDate* aDate, int* aDaysFromJan1)
 	{
-		return global::Module1.cwi(aDays, aDate, aDaysFromJan1);
+		return global::Module1.DaysToDateChecked(aDays, aDate, aDaysFromJan1);
 	}
 	[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static unsafe bool ConvertDateToDays(global::tsDateTime.TDate* aDate, int* aDays)
 	{
-		return global::Module1.cwj(aDate, aDays);
+		return global::Module1.DateToDays(aDate, aDays);
 	}
 	[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static bool IsLeapYear(int aYear)
@@ -181,11 +181,11 @@ internal partial class Module1
 	[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static unsafe bool ParseTimeZoneInformation(char* strTZI, global::_TIME_ZONE_INFORMATION* tzi)
 	{
-		return global::Module1.cen(strTZI, tzi);
+		return global::Module1.ParseTziText(strTZI, tzi);
 	}
 	internal static unsafe global::tsDateTime.TimeZoneInformation* AssignTimeZoneInformation(global::tsDateTime.TimeZoneInformation* timeZone, global::_TIME_ZONE_INFORMATION* aValue)
 	{
-		global::Module1.ceq(timeZone, aValue);
+		global::Module1.PackTimeZoneInformation(timeZone, aValue);
 		return timeZone;
 	}
 	/// <summary>
