@@ -21,7 +21,7 @@ internal partial class Module1
     /// Points the portfolio cache at the qm storage; symbols cached from an earlier one are dropped.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool cgx(ascii_export_helper.CPortfolioCache* cache, ITS_qmStorage.IqmStorage* qmStorage)
+    internal static unsafe bool SetPortfolioCacheStorage(ascii_export_helper.CPortfolioCache* cache, ITS_qmStorage.IqmStorage* qmStorage)
     {
         TreeEraseAll(cache, DestroySymbolPair);
         *(int*)((nint)cache + 12) = (int)qmStorage;
@@ -30,7 +30,7 @@ internal partial class Module1
 
     /// <summary>Copies the cached symbol with this id into si; false when the cache has none.</summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool cha(ascii_export_helper.CPortfolioCache* cache, int SymbolId, ascii_export_helper.SymbolInfo* si)
+    internal static unsafe bool FindCachedSymbol(ascii_export_helper.CPortfolioCache* cache, int SymbolId, ascii_export_helper.SymbolInfo* si)
     {
         int node = TreeFind(cache, &SymbolId, 12, IntKeyLess);
         if (node == *(int*)((nint)cache + 4))
@@ -42,7 +42,7 @@ internal partial class Module1
     }
 
     /// <summary>SymbolInfo's copy constructor: the strings start empty, then take the source's.</summary>
-    internal static unsafe void cgm(ascii_export_helper.SymbolInfo* target, ascii_export_helper.SymbolInfo* source)
+    internal static unsafe void CopyConstructSymbolInfo(ascii_export_helper.SymbolInfo* target, ascii_export_helper.SymbolInfo* source)
     {
         for (int offset = 4; offset <= 28; offset += 4)
         {
@@ -52,7 +52,7 @@ internal partial class Module1
     }
 
     /// <summary>SymbolInfo's destructor: releases its strings, last first.</summary>
-    internal static unsafe void cgv(ascii_export_helper.SymbolInfo* symbol)
+    internal static unsafe void DestroySymbolInfo(ascii_export_helper.SymbolInfo* symbol)
     {
         for (int offset = 28; offset >= 4; offset -= 4)
         {
@@ -61,7 +61,7 @@ internal partial class Module1
     }
 
     /// <summary>Empties the three field lists and turns the helper off.</summary>
-    internal static unsafe void cjh(ascii_export_helper.CExportFieldHelper* fieldsHelper)
+    internal static unsafe void ClearFieldHelper(ascii_export_helper.CExportFieldHelper* fieldsHelper)
     {
         for (int offset = 4; offset <= 52; offset += 24)
         {
@@ -74,32 +74,32 @@ internal partial class Module1
         *(sbyte*)fieldsHelper = 0;
     }
 
-    internal static unsafe void cji(ascii_export_helper.CExportFieldHelper* fieldsHelper, ASCIIExportSсhedulerLib.DataFields field)
+    internal static unsafe void AddTickField(ascii_export_helper.CExportFieldHelper* fieldsHelper, ASCIIExportSсhedulerLib.DataFields field)
     {
         DequePushBack((std.hj*)((nint)fieldsHelper + 4), (int)field);
     }
 
-    internal static unsafe void cjj(ascii_export_helper.CExportFieldHelper* fieldsHelper, ASCIIExportSсhedulerLib.DataFields field)
+    internal static unsafe void AddMinuteField(ascii_export_helper.CExportFieldHelper* fieldsHelper, ASCIIExportSсhedulerLib.DataFields field)
     {
         DequePushBack((std.hj*)((nint)fieldsHelper + 28), (int)field);
     }
 
-    internal static unsafe void cjk(ascii_export_helper.CExportFieldHelper* fieldsHelper, ASCIIExportSсhedulerLib.DataFields field)
+    internal static unsafe void AddDayField(ascii_export_helper.CExportFieldHelper* fieldsHelper, ASCIIExportSсhedulerLib.DataFields field)
     {
         DequePushBack((std.hj*)((nint)fieldsHelper + 52), (int)field);
     }
 
-    internal static unsafe void cjm(ascii_export_helper.CExportFieldHelper* fieldsHelper, ascii_export_helper.CTickFormat* format)
+    internal static unsafe void ApplyCustomFieldsToFormat(ascii_export_helper.CExportFieldHelper* fieldsHelper, ascii_export_helper.CTickFormat* format)
     {
         ApplyCustomFields((std.hj*)((nint)fieldsHelper + 4), (ascii_export_helper.CFormat*)format);
     }
 
-    internal static unsafe void cjm(ascii_export_helper.CExportFieldHelper* fieldsHelper, ascii_export_helper.CMinuteFormat* format)
+    internal static unsafe void ApplyCustomFieldsToFormat(ascii_export_helper.CExportFieldHelper* fieldsHelper, ascii_export_helper.CMinuteFormat* format)
     {
         ApplyCustomFields((std.hj*)((nint)fieldsHelper + 28), (ascii_export_helper.CFormat*)format);
     }
 
-    internal static unsafe void cjm(ascii_export_helper.CExportFieldHelper* fieldsHelper, ascii_export_helper.CDayFormat* format)
+    internal static unsafe void ApplyCustomFieldsToFormat(ascii_export_helper.CExportFieldHelper* fieldsHelper, ascii_export_helper.CDayFormat* format)
     {
         ApplyCustomFields((std.hj*)((nint)fieldsHelper + 52), (ascii_export_helper.CFormat*)format);
     }
@@ -127,7 +127,7 @@ internal partial class Module1
         {
             if (*(int*)env(list, i) != 0)
             {
-                eni(*env(list, i), 1u);
+                DeleteExportField(*env(list, i), 1u);
             }
         }
         ent(list);
@@ -138,7 +138,7 @@ internal partial class Module1
     }
 
     /// <summary>CField's destructor: frees its name.</summary>
-    internal static unsafe void emi(ascii_export_helper.CField* self)
+    internal static unsafe void DestroyExportField(ascii_export_helper.CField* self)
     {
         int name = *(int*)((nint)self + 8);
         if (name != 0)
@@ -149,24 +149,24 @@ internal partial class Module1
     }
 
     /// <summary>CFormat's destructor: deletes its fields and frees their list.</summary>
-    internal static unsafe void eng(ascii_export_helper.CFormat* self)
+    internal static unsafe void DestroyExportFormat(ascii_export_helper.CFormat* self)
     {
         std.vy* list = (std.vy*)((nint)self + 4);
         for (uint i = 0, count = enu(list); i < count; i++)
         {
-            eni(*env(list, i), 1u);
+            DeleteExportField(*env(list, i), 1u);
         }
         ent(list);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool eqf(ATL.CEvent* self)
+    internal static unsafe bool ResetAtlEvent(ATL.CEvent* self)
     {
         return ResetEvent((IntPtr)(*(int*)self)) != 0;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool eqg(ATL.CEvent* self)
+    internal static unsafe bool SetAtlEvent(ATL.CEvent* self)
     {
         return SetEvent((IntPtr)(*(int*)self)) != 0;
     }
@@ -176,7 +176,7 @@ internal partial class Module1
     /// reference to it, and with aRemove takes it out of the map.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool crn(ts.gh* a, int* Key, boost.gl* Result, [MarshalAs(UnmanagedType.U1)] bool aRemove)
+    internal static unsafe bool LookupLoadRequest(ts.gh* a, int* Key, boost.gl* Result, [MarshalAs(UnmanagedType.U1)] bool aRemove)
     {
         int guard;
         coa((ts.iz*)&guard, (ts.CCriticalSection*)a);
@@ -204,7 +204,7 @@ internal partial class Module1
     }
 
     /// <summary>Reads a field of the table as a number, through the table's automation interface.</summary>
-    internal static unsafe int cwp(fz* table, tagTSFIELDID fieldId)
+    internal static unsafe int InvokeGetFieldAsLong(fz* table, tagTSFIELDID fieldId)
     {
         object tsTable = Marshal.GetObjectForIUnknown((IntPtr)GetTableChecked(table));
         return Convert.ToInt32(tsTable.GetType().InvokeMember("GetFieldAsLong", BindingFlags.InvokeMethod, null, tsTable, new object[] { (int)fieldId }));

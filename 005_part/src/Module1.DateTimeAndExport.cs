@@ -253,12 +253,12 @@ internal partial class Module1
         return *(int*)((IntPtr)self + ((int)aSrcSeason * 2 + (int)aDstSeason + 16) * 4);
     }
 
-    internal static unsafe char* emj(ascii_export_helper.CField* self)
+    internal static unsafe char* GetExportFieldName(ascii_export_helper.CField* self)
     {
         return (char*)(*(int*)((IntPtr)self + 8));
     }
 
-    internal static unsafe void* emk(ascii_export_helper.CField* self, byte* pData)
+    internal static unsafe void* GetExportFieldData(ascii_export_helper.CField* self, byte* pData)
     {
         return (void*)(pData + *(int*)((IntPtr)self + 4));
     }
@@ -274,12 +274,12 @@ internal partial class Module1
         return *(int*)((IntPtr)self + 36);
     }
 
-    internal static unsafe void* eni(ascii_export_helper.CField* self, uint flags)
+    internal static unsafe void* DeleteExportField(ascii_export_helper.CField* self, uint flags)
     {
-        emi(self);
+        DestroyExportField(self);
         if ((flags & 1u) != 0u)
         {
-            // The object is always cleaned up by emi, but its memory is released only when bit 0
+            // The object is always cleaned up by DestroyExportField, but its memory is released only when bit 0
             // of flags is set. The pointer is returned either way and must not be used once it has
             // been deleted.
             delete((void*)self);
@@ -943,18 +943,18 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void eqh(ascii_export_helper.CExportFieldHelper* self)
+    internal static unsafe void EnableFieldHelper(ascii_export_helper.CExportFieldHelper* self)
     {
         *(sbyte*)self = 1;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool eqi(ascii_export_helper.CExport* self, int SymbolId, ascii_export_helper.SymbolInfo* si)
+    internal static unsafe bool FindExportSymbol(ascii_export_helper.CExport* self, int SymbolId, ascii_export_helper.SymbolInfo* si)
     {
-        return cha((ascii_export_helper.CPortfolioCache*)((IntPtr)self + 72), SymbolId, si);
+        return FindCachedSymbol((ascii_export_helper.CPortfolioCache*)((IntPtr)self + 72), SymbolId, si);
     }
 
-    internal static unsafe ascii_export_helper.CExportFieldHelper* eqj(ascii_export_helper.CExport* self)
+    internal static unsafe ascii_export_helper.CExportFieldHelper* GetExportFieldHelper(ascii_export_helper.CExport* self)
     {
         return (ascii_export_helper.CExportFieldHelper*)((IntPtr)self + 448);
     }
@@ -967,25 +967,25 @@ internal partial class Module1
     {
         // The completion notification with a file name sets the event at offset 4. The other
         // notifications use the event at offset 8.
-        eqg((ATL.CEvent*)((IntPtr)self + 4));
+        SetAtlEvent((ATL.CEvent*)((IntPtr)self + 4));
     }
 
     internal static unsafe void eqn(ascii_export_helper.DummyEventsCompleteWaiter* self)
     {
-        eqg((ATL.CEvent*)((IntPtr)self + 8));
+        SetAtlEvent((ATL.CEvent*)((IntPtr)self + 8));
     }
 
     internal static unsafe void eqo(ascii_export_helper.DummyEventsCompleteWaiter* self)
     {
-        eqf((ATL.CEvent*)((IntPtr)self + 8));
+        ResetAtlEvent((ATL.CEvent*)((IntPtr)self + 8));
     }
 
-    internal static unsafe ATL.CEvent* eqp(ascii_export_helper.DummyEventsCompleteWaiter* self)
+    internal static unsafe ATL.CEvent* GetWaiterCompleteEvent(ascii_export_helper.DummyEventsCompleteWaiter* self)
     {
         return (ATL.CEvent*)((IntPtr)self + 8);
     }
 
-    internal static unsafe void eqr(ATL.CEvent* self)
+    internal static unsafe void CloseAtlEvent(ATL.CEvent* self)
     {
         uint num = (uint)(*(int*)self);
         if (num != 0u)
@@ -1007,7 +1007,7 @@ internal partial class Module1
     internal static unsafe void fill_custom_fields(ascii_export_helper.CExportFieldHelper* fieldsHelper, ASCIIExportSсhedulerLib.TaskSettings settings)
     {
         // The helper is reset first, so fields from an earlier task do not carry over.
-        cjh(fieldsHelper);
+        ClearFieldHelper(fieldsHelper);
         System.Collections.Generic.List<ASCIIExportSсhedulerLib.DataFields> fieldsTick = settings.FieldsTick;
         if (fieldsTick != null && fieldsTick.Count > 0)
         {
@@ -1020,7 +1020,7 @@ internal partial class Module1
                     ASCIIExportSсhedulerLib.DataFields current = enumerator.Current;
                     // Tick, minute and day fields go through separate adders, so each list fills
                     // its own resolution.
-                    cji(fieldsHelper, current);
+                    AddTickField(fieldsHelper, current);
                 }
                 while (enumerator.MoveNext());
             }
@@ -1035,7 +1035,7 @@ internal partial class Module1
                 do
                 {
                     ASCIIExportSсhedulerLib.DataFields current2 = enumerator2.Current;
-                    cjj(fieldsHelper, current2);
+                    AddMinuteField(fieldsHelper, current2);
                 }
                 while (enumerator2.MoveNext());
             }
@@ -1050,7 +1050,7 @@ internal partial class Module1
                 do
                 {
                     ASCIIExportSсhedulerLib.DataFields current3 = enumerator3.Current;
-                    cjk(fieldsHelper, current3);
+                    AddDayField(fieldsHelper, current3);
                 }
                 while (enumerator3.MoveNext());
             }

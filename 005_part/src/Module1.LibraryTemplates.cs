@@ -75,7 +75,7 @@ internal partial class Module1
             {
                 if (ptr2 != null)
                 {
-                    cgm(ptr2, _Val);
+                    CopyConstructSymbolInfo(ptr2, _Val);
                 }
             }
             catch
@@ -104,7 +104,7 @@ internal partial class Module1
             {
                 if (ptr2 != null)
                 {
-                    cgm(ptr2, ptr);
+                    CopyConstructSymbolInfo(ptr2, ptr);
                 }
             }
             catch
@@ -118,15 +118,15 @@ internal partial class Module1
     }
 
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cmp(ts.gh* a, int* Key, boost.gl* Result)
+    internal static unsafe bool FindLoadRequest(ts.gh* a, int* Key, boost.gl* Result)
     {
-        return crn(a, Key, Result, false);
+        return LookupLoadRequest(a, Key, Result, false);
     }
 
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cmq(ts.gh* a, int* Key, boost.gl* Result)
+    internal static unsafe bool TakeLoadRequest(ts.gh* a, int* Key, boost.gl* Result)
     {
-        return crn(a, Key, Result, true);
+        return LookupLoadRequest(a, Key, Result, true);
     }
 
     internal static unsafe int cmv(ATL.gf* a, uint* pctinfo)
@@ -790,7 +790,7 @@ internal partial class Module1
             // call does nothing.
             for (ascii_export_helper.SymbolInfo* right = (ascii_export_helper.SymbolInfo*)(*(int*)((nint)a + 4)); right != ptr; ptr = (ascii_export_helper.SymbolInfo*)((nint)ptr + 40))
             {
-                cgv((ascii_export_helper.SymbolInfo*)ptr);
+                DestroySymbolInfo((ascii_export_helper.SymbolInfo*)ptr);
             }
 
             delete((void*)(*(int*)a));
@@ -1093,7 +1093,7 @@ internal partial class Module1
     {
         for (ascii_export_helper.SymbolInfo* right = _First; right != _Last; right = (ascii_export_helper.SymbolInfo*)((nint)right + 40))
         {
-            cgv(right);
+            DestroySymbolInfo(right);
         }
     }
 

@@ -248,7 +248,7 @@ internal partial class Module1
 	}
 	internal static unsafe int GetFieldAsLong(global::fz* table, global::tagTSFIELDID fieldId)
 	{
-		return global::Module1.cwp(table, fieldId);
+		return global::Module1.InvokeGetFieldAsLong(table, fieldId);
 	}
 	internal static unsafe void DestroyNoncopyable(global::boost.noncopyable_.noncopyable* instance)
 	{
@@ -341,7 +341,7 @@ internal partial class Module1
 	}
 	internal static unsafe void DestroySymbolEntry(global::std.gc* entry)
 	{
-		global::Module1.cgv((global::ascii_export_helper.SymbolInfo*)((byte*)entry + 4));
+		global::Module1.DestroySymbolInfo((global::ascii_export_helper.SymbolInfo*)((byte*)entry + 4));
 	}
 	/// <summary>
 	/// Copies the leading int, seven _bstr_t slots at offsets 4..28, and two ints at 32 and 36,
@@ -381,7 +381,7 @@ internal partial class Module1
 	}
 	internal static unsafe void DestroySymbolNode(global::std.gd* entry)
 	{
-		global::Module1.cgv((global::ascii_export_helper.SymbolInfo*)((byte*)entry + 4));
+		global::Module1.DestroySymbolInfo((global::ascii_export_helper.SymbolInfo*)((byte*)entry + 4));
 	}
 	/// <summary>
 	/// Pre-increments the counter at offset 104, so the first id returned is one more than the
@@ -408,15 +408,15 @@ internal partial class Module1
 	}
 	internal static unsafe void DestroyTickFormat(global::ascii_export_helper.CTickFormat* format)
 	{
-		global::Module1.eng((global::ascii_export_helper.CFormat*)format);
+		global::Module1.DestroyExportFormat((global::ascii_export_helper.CFormat*)format);
 	}
 	internal static unsafe void DestroyMinuteFormat(global::ascii_export_helper.CMinuteFormat* format)
 	{
-		global::Module1.eng((global::ascii_export_helper.CFormat*)format);
+		global::Module1.DestroyExportFormat((global::ascii_export_helper.CFormat*)format);
 	}
 	internal static unsafe void DestroyDayFormat(global::ascii_export_helper.CDayFormat* format)
 	{
-		global::Module1.eng((global::ascii_export_helper.CFormat*)format);
+		global::Module1.DestroyExportFormat((global::ascii_export_helper.CFormat*)format);
 	}
 	internal static unsafe void DestroyActiveObjectThread(global::LocalRPC.CActiveObject_thread* thread)
 	{
@@ -443,7 +443,7 @@ internal partial class Module1
 			global::Module1.AtlComPtrAssign((global::IUnknown**)ptr, (global::IUnknown*)dataStorage);
 		}
 		*(int*)((byte*)export + 8) = (int)_export_events;
-		return global::Module1.cgx((global::ascii_export_helper.CPortfolioCache*)((byte*)export + 72), qmStorage);
+		return global::Module1.SetPortfolioCacheStorage((global::ascii_export_helper.CPortfolioCache*)((byte*)export + 72), qmStorage);
 	}
 	/// <summary>
 	/// Resolution 1, 2 and 4 select the tick, minute and day format blocks, which are 100 bytes
@@ -548,9 +548,9 @@ internal partial class Module1
 	{
 		if (*(byte*)helper != 0)
 		{
-			global::Module1.cjm(helper, tickFormat);
-			global::Module1.cjm(helper, minuteFormat);
-			global::Module1.cjm(helper, dayFormat);
+			global::Module1.ApplyCustomFieldsToFormat(helper, tickFormat);
+			global::Module1.ApplyCustomFieldsToFormat(helper, minuteFormat);
+			global::Module1.ApplyCustomFieldsToFormat(helper, dayFormat);
 		}
 	}
 	internal static unsafe void DestroyDequeIterator(global::std.gs* iterator)

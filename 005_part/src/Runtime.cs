@@ -225,7 +225,7 @@ internal partial class Module1
             ascii_export_helper.SymbolInfo* storage = (ascii_export_helper.SymbolInfo*)AllocateArray(capacity, 40);
             for (uint i = 0; i < size; i++)
             {
-                cgm((ascii_export_helper.SymbolInfo*)((nint)storage + i * 40), (ascii_export_helper.SymbolInfo*)(vector[0] + i * 40));
+                CopyConstructSymbolInfo((ascii_export_helper.SymbolInfo*)((nint)storage + i * 40), (ascii_export_helper.SymbolInfo*)(vector[0] + i * 40));
             }
             if (vector[0] != 0)
             {
