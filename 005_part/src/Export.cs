@@ -111,26 +111,26 @@ internal partial class Module1
     private static unsafe void ApplyCustomFields(std.hj* fields, ascii_export_helper.CFormat* format)
     {
         std.vy* list = (std.vy*)((nint)format + 4);
-        uint count = enu(list);
+        uint count = GetExportFieldVectorSize(list);
         int* chosen = stackalloc int[3];
-        ens((std.vy*)chosen);
+        InitializeExportFieldVector((std.vy*)chosen);
         for (uint i = 0, size = GetDequeSize(fields); i < size; i++)
         {
             uint index = (uint)*DequeAt(fields, i);
-            if (index < count && *(int*)env(list, index) != 0)
+            if (index < count && *(int*)GetExportFieldAt(list, index) != 0)
             {
-                enw((std.vy*)chosen, env(list, index));
-                *(int*)env(list, index) = 0;
+                PushBackExportField((std.vy*)chosen, GetExportFieldAt(list, index));
+                *(int*)GetExportFieldAt(list, index) = 0;
             }
         }
         for (uint i = 0; i < count; i++)
         {
-            if (*(int*)env(list, i) != 0)
+            if (*(int*)GetExportFieldAt(list, i) != 0)
             {
-                DeleteExportField(*env(list, i), 1u);
+                DeleteExportField(*GetExportFieldAt(list, i), 1u);
             }
         }
-        ent(list);
+        DestroyExportFieldVector(list);
         for (int i = 0; i < 3; i++)
         {
             ((int*)list)[i] = chosen[i];
@@ -152,11 +152,11 @@ internal partial class Module1
     internal static unsafe void DestroyExportFormat(ascii_export_helper.CFormat* self)
     {
         std.vy* list = (std.vy*)((nint)self + 4);
-        for (uint i = 0, count = enu(list); i < count; i++)
+        for (uint i = 0, count = GetExportFieldVectorSize(list); i < count; i++)
         {
-            DeleteExportField(*env(list, i), 1u);
+            DeleteExportField(*GetExportFieldAt(list, i), 1u);
         }
-        ent(list);
+        DestroyExportFieldVector(list);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]

@@ -322,7 +322,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.vy* ens(std.vy* self)
+    internal static unsafe std.vy* InitializeExportFieldVector(std.vy* self)
     {
         *(int*)self = 0;
         *(int*)((IntPtr)self + 4) = 0;
@@ -330,7 +330,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void ent(std.vy* self)
+    internal static unsafe void DestroyExportFieldVector(std.vy* self)
     {
         // The buffer is freed only when begin is non-null. All three pointers are zeroed
         // afterwards in either case, so calling this twice does nothing more.
@@ -344,23 +344,23 @@ internal partial class Module1
         *(int*)((IntPtr)self + 8) = 0;
     }
 
-    internal static unsafe uint enu(std.vy* self)
+    internal static unsafe uint GetExportFieldVectorSize(std.vy* self)
     {
         // Element count is (end - begin) / 4, because each slot holds a 4-byte pointer.
         return (uint)(*(int*)((IntPtr)self + 4) - *(int*)self) / 4u;
     }
 
-    internal static unsafe ascii_export_helper.CField** env(std.vy* self, uint _Pos)
+    internal static unsafe ascii_export_helper.CField** GetExportFieldAt(std.vy* self, uint _Pos)
     {
         return (ascii_export_helper.CField**)((int)(_Pos * 4u) + *(int*)self);
     }
 
-    internal static unsafe ascii_export_helper.CField** fil(std.vy* self, uint _Pos)
+    internal static unsafe ascii_export_helper.CField** GetExportFieldAtConst(std.vy* self, uint _Pos)
     {
         return (ascii_export_helper.CField**)((int)(_Pos * 4u) + *(int*)self);
     }
 
-    internal static unsafe void enw(std.vy* self, ascii_export_helper.CField** _Val)
+    internal static unsafe void PushBackExportField(std.vy* self, ascii_export_helper.CField** _Val)
     {
         uint num = (uint)(*(int*)((IntPtr)self + 4));
         ascii_export_helper.CField** ptr;
@@ -385,7 +385,7 @@ internal partial class Module1
             // equals the capacity pointer.
             if (num == (uint)(*(int*)((IntPtr)self + 8)))
             {
-                eod(self, 1u);
+                ReserveExportFieldVector(self, 1u);
             }
             ptr = (ascii_export_helper.CField**)(value * 4 + *(int*)self);
             pVoid = (void*)(*(int*)((IntPtr)self + 4));
@@ -418,7 +418,7 @@ internal partial class Module1
         {
             if (num == (uint)(*(int*)((IntPtr)self + 8)))
             {
-                eod(self, 1u);
+                ReserveExportFieldVector(self, 1u);
             }
             pVoid = (void*)(*(int*)((IntPtr)self + 4));
             ptr3 = (ascii_export_helper.CField**)pVoid;
@@ -484,7 +484,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool eoc(std.vy* self, ascii_export_helper.CField** _Ptr)
+    internal static unsafe bool IsInsideExportFieldVector(std.vy* self, ascii_export_helper.CField** _Ptr)
     {
         int num;
         // Half-open test: true for pointers from begin up to, but not including, end.
@@ -499,7 +499,7 @@ internal partial class Module1
         return (byte)num != 0;
     }
 
-    internal static unsafe void eoe(std.vy* self)
+    internal static unsafe void TidyExportFieldVector(std.vy* self)
     {
         if (*(int*)self != 0)
         {

@@ -2,7 +2,7 @@ using System;
 
 internal partial class Module1
 {
-    internal static unsafe std.hm* cme(std.hm* a)
+    internal static unsafe std.hm* InitializeSymbolInfoVector(std.hm* a)
     {
         *(int*)a = 0;
         *(int*)((nint)a + 4) = 0;
@@ -10,9 +10,9 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe void cmf(std.hm* a)
+    internal static unsafe void DestroySymbolInfoVector(std.hm* a)
     {
-        cri(a);
+        TidySymbolInfoVector(a);
     }
 
     internal static unsafe std.hn* cmg(std.hm* a, std.hn* f)
@@ -39,7 +39,7 @@ internal partial class Module1
         return f;
     }
 
-    internal static unsafe uint cmi(std.hm* a)
+    internal static unsafe uint GetSymbolInfoVectorSize(std.hm* a)
     {
         // The element count is the byte distance from first to last divided by the 40-byte element
         // size; an empty vector gives 0.
@@ -47,7 +47,7 @@ internal partial class Module1
     }
 
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cmj(std.hm* a)
+    internal static unsafe bool IsSymbolInfoVectorEmpty(std.hm* a)
     {
         return (*(int*)a == *(int*)((nint)a + 4) ? 1 : 0) != 0;
     }
@@ -57,7 +57,7 @@ internal partial class Module1
         return (ascii_export_helper.SymbolInfo*)(*(int*)a);
     }
 
-    internal static unsafe void cml(std.hm* a, ascii_export_helper.SymbolInfo* _Val)
+    internal static unsafe void PushBackSymbolInfo(std.hm* a, ascii_export_helper.SymbolInfo* _Val)
     {
         // _Val outside the live range [first, last) is copied as given; a pointer inside the
         // vector's own storage takes the index path below so it stays valid if the buffer grows.
@@ -67,7 +67,7 @@ internal partial class Module1
             // one element before the copy into the slot at last.
             if (*(int*)((nint)a + 4) == *(int*)((nint)a + 8))
             {
-                crh(a, 1u);
+                ReserveSymbolInfoVector(a, 1u);
             }
 
             ascii_export_helper.SymbolInfo* ptr2 = (ascii_export_helper.SymbolInfo*)(*(int*)((nint)a + 4));
@@ -95,7 +95,7 @@ internal partial class Module1
             nint num = ((nint)_Val - *(int*)a) / 40;
             if (*(int*)((nint)a + 4) == *(int*)((nint)a + 8))
             {
-                crh(a, 1u);
+                ReserveSymbolInfoVector(a, 1u);
             }
 
             ascii_export_helper.SymbolInfo* ptr = (ascii_export_helper.SymbolInfo*)(num * 40 + *(int*)a);
@@ -764,7 +764,7 @@ internal partial class Module1
     }
 
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool crg(std.hm* a, ascii_export_helper.SymbolInfo* _Ptr)
+    internal static unsafe bool IsInsideSymbolInfoVector(std.hm* a, ascii_export_helper.SymbolInfo* _Ptr)
     {
         int num;
         if (!((nuint)(nint)_Ptr >= (uint)(*(int*)((nint)a + 4))) && !((nuint)(nint)_Ptr < (uint)(*(int*)a)))
@@ -779,7 +779,7 @@ internal partial class Module1
         return (byte)num != 0;
     }
 
-    internal static unsafe void cri(std.hm* a)
+    internal static unsafe void TidySymbolInfoVector(std.hm* a)
     {
         if (*(int*)a != 0)
         {

@@ -208,12 +208,12 @@ internal partial class Module1
     }
 
     /// <summary>vector&lt;CField*&gt;::_Reserve: its 4-byte elements grow as vector&lt;int&gt;'s.</summary>
-    internal static unsafe void eod(std.vy* a, uint _Count) => cpo((std.ha*)a, _Count);
+    internal static unsafe void ReserveExportFieldVector(std.vy* a, uint _Count) => cpo((std.ha*)a, _Count);
 
     /// <summary>vector&lt;SymbolInfo&gt;::_Reserve: elements are copied, then the old ones destroyed.</summary>
-    internal static unsafe void crh(std.hm* a, uint _Count)
+    internal static unsafe void ReserveSymbolInfoVector(std.hm* a, uint _Count)
     {
-        uint size = cmi(a);
+        uint size = GetSymbolInfoVectorSize(a);
         if (cte(a) - size < _Count)
         {
             if (ctg(a) - size < _Count)
