@@ -579,7 +579,7 @@ internal partial class Module1
     }
 
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cqe(std.he* a)
+    internal static unsafe bool IsWideFileBufferOpen(std.he* a)
     {
         int num;
         if (*(int*)((nint)a + 84) == 0)
@@ -594,7 +594,7 @@ internal partial class Module1
         return (byte)num != 0;
     }
 
-    internal static unsafe std.he* quarevia(std.he* a)
+    internal static unsafe std.he* CloseWideFileBuffer(std.he* a)
     {
         std.he* result = a;
         // A stream with no file open gives null; otherwise a failed flush or a failed fclose also
@@ -605,7 +605,7 @@ internal partial class Module1
         }
         else
         {
-            if (!cqi(a))
+            if (!EndWideFileBufferWrite(a))
             {
                 result = null;
             }
@@ -625,7 +625,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void cqh(std.he* a, _iobuf* _File, std.he._Initfl _Which)
+    internal static unsafe void InitializeWideFileBuffer(std.he* a, _iobuf* _File, std.he._Initfl _Which)
     {
         int num;
         // The flag at offset 80 is set only for a file opened here (_Openfl); that flag is cleared
@@ -647,7 +647,7 @@ internal partial class Module1
         *(int*)((nint)a + 68) = 0;
     }
 
-    internal static unsafe void cqj(std.he* a, std.ju* _Newpcvt)
+    internal static unsafe void SetWideFileBufferConverter(std.he* a, std.ju* _Newpcvt)
     {
         // A converter that reports no conversion is stored as null, so the stream bypasses it.
         if (feh((std.codecvt_base*)_Newpcvt))
@@ -661,10 +661,10 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void cqk(std.he* a)
+    internal static unsafe void ResetWideFileBufferBack(std.he* a)
     {
         // Pointers are restored only while the get area still points at the one-character buffer
-        // at offset 72; the values saved by cql are put back.
+        // at offset 72; the values saved by SetWideFileBufferBack are put back.
         if ((nint)fdc((std.hf*)a) == (nint)a + 72)
         {
             int num = *(int*)((nint)a + 64);
@@ -672,7 +672,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void cql(std.he* a)
+    internal static unsafe void SetWideFileBufferBack(std.he* a)
     {
         std.he* ptr = (std.he*)((nint)a + 72);
         // The current get area is saved only when it is not already the one-character buffer, so a

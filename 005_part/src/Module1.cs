@@ -811,7 +811,7 @@ internal partial class Module1
 			if ((uint)global::Module1.few(streamBuffer) != (uint)putBackBuffer)
 			{
 				*(ushort*)putBackBuffer = _Meta;
-				global::Module1.cql(buffer);
+				global::Module1.SetWideFileBufferBack(buffer);
 				return _Meta;
 			}
 			return 65535;

@@ -91,7 +91,7 @@ internal partial class Module1
     /// a conversion write only clears the flag at +74.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool cqi(std.he* a)
+    internal static unsafe bool EndWideFileBufferWrite(std.he* a)
     {
         if (*(int*)((nint)a + 68) != 0)
         {
@@ -109,11 +109,11 @@ internal partial class Module1
         std.he* buffer = (std.he*)((nint)a - 88);
         if (*(int*)((nint)buffer + 84) != 0)
         {
-            cqk(buffer);
+            ResetWideFileBufferBack(buffer);
         }
         if (*(byte*)((nint)buffer + 80) != 0)
         {
-            quarevia(buffer);
+            CloseWideFileBuffer(buffer);
         }
     }
 
