@@ -110,16 +110,16 @@ internal partial class Module1
     /// </summary>
     private static unsafe void ApplyCustomFields(std.hj* fields, ascii_export_helper.CFormat* format)
     {
-        std.vy* list = (std.vy*)((nint)format + 4);
+        std.ExportFieldVector* list = (std.ExportFieldVector*)((nint)format + 4);
         uint count = GetExportFieldVectorSize(list);
         int* chosen = stackalloc int[3];
-        InitializeExportFieldVector((std.vy*)chosen);
+        InitializeExportFieldVector((std.ExportFieldVector*)chosen);
         for (uint i = 0, size = GetDequeSize(fields); i < size; i++)
         {
             uint index = (uint)*DequeAt(fields, i);
             if (index < count && *(int*)GetExportFieldAt(list, index) != 0)
             {
-                PushBackExportField((std.vy*)chosen, GetExportFieldAt(list, index));
+                PushBackExportField((std.ExportFieldVector*)chosen, GetExportFieldAt(list, index));
                 *(int*)GetExportFieldAt(list, index) = 0;
             }
         }
@@ -151,7 +151,7 @@ internal partial class Module1
     /// <summary>CFormat's destructor: deletes its fields and frees their list.</summary>
     internal static unsafe void DestroyExportFormat(ascii_export_helper.CFormat* self)
     {
-        std.vy* list = (std.vy*)((nint)self + 4);
+        std.ExportFieldVector* list = (std.ExportFieldVector*)((nint)self + 4);
         for (uint i = 0, count = GetExportFieldVectorSize(list); i < count; i++)
         {
             DeleteExportField(*GetExportFieldAt(list, i), 1u);

@@ -322,7 +322,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.vy* InitializeExportFieldVector(std.vy* self)
+    internal static unsafe std.ExportFieldVector* InitializeExportFieldVector(std.ExportFieldVector* self)
     {
         *(int*)self = 0;
         *(int*)((IntPtr)self + 4) = 0;
@@ -330,7 +330,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void DestroyExportFieldVector(std.vy* self)
+    internal static unsafe void DestroyExportFieldVector(std.ExportFieldVector* self)
     {
         // The buffer is freed only when begin is non-null. All three pointers are zeroed
         // afterwards in either case, so calling this twice does nothing more.
@@ -344,23 +344,23 @@ internal partial class Module1
         *(int*)((IntPtr)self + 8) = 0;
     }
 
-    internal static unsafe uint GetExportFieldVectorSize(std.vy* self)
+    internal static unsafe uint GetExportFieldVectorSize(std.ExportFieldVector* self)
     {
         // Element count is (end - begin) / 4, because each slot holds a 4-byte pointer.
         return (uint)(*(int*)((IntPtr)self + 4) - *(int*)self) / 4u;
     }
 
-    internal static unsafe ascii_export_helper.CField** GetExportFieldAt(std.vy* self, uint _Pos)
+    internal static unsafe ascii_export_helper.CField** GetExportFieldAt(std.ExportFieldVector* self, uint _Pos)
     {
         return (ascii_export_helper.CField**)((int)(_Pos * 4u) + *(int*)self);
     }
 
-    internal static unsafe ascii_export_helper.CField** GetExportFieldAtConst(std.vy* self, uint _Pos)
+    internal static unsafe ascii_export_helper.CField** GetExportFieldAtConst(std.ExportFieldVector* self, uint _Pos)
     {
         return (ascii_export_helper.CField**)((int)(_Pos * 4u) + *(int*)self);
     }
 
-    internal static unsafe void PushBackExportField(std.vy* self, ascii_export_helper.CField** _Val)
+    internal static unsafe void PushBackExportField(std.ExportFieldVector* self, ascii_export_helper.CField** _Val)
     {
         uint num = (uint)(*(int*)((IntPtr)self + 4));
         ascii_export_helper.CField** ptr;
@@ -471,20 +471,20 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.wb* enz(std.vy* self, std.wb* result)
+    internal static unsafe std.wb* enz(std.ExportFieldVector* self, std.wb* result)
     {
         *(int*)result = *(int*)self;
         return result;
     }
 
-    internal static unsafe std.wb* eoa(std.vy* self, std.wb* result)
+    internal static unsafe std.wb* eoa(std.ExportFieldVector* self, std.wb* result)
     {
         *(int*)result = *(int*)((IntPtr)self + 4);
         return result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsInsideExportFieldVector(std.vy* self, ascii_export_helper.CField** _Ptr)
+    internal static unsafe bool IsInsideExportFieldVector(std.ExportFieldVector* self, ascii_export_helper.CField** _Ptr)
     {
         int num;
         // Half-open test: true for pointers from begin up to, but not including, end.
@@ -499,7 +499,7 @@ internal partial class Module1
         return (byte)num != 0;
     }
 
-    internal static unsafe void TidyExportFieldVector(std.vy* self)
+    internal static unsafe void TidyExportFieldVector(std.ExportFieldVector* self)
     {
         if (*(int*)self != 0)
         {
@@ -511,11 +511,11 @@ internal partial class Module1
         *(int*)((IntPtr)self + 8) = 0;
     }
 
-    internal static unsafe void eof(std.vy* self, ascii_export_helper.CField** first, ascii_export_helper.CField** last)
+    internal static unsafe void eof(std.ExportFieldVector* self, ascii_export_helper.CField** first, ascii_export_helper.CField** last)
     {
     }
 
-    internal static unsafe std.wc* eog(std.wc* self, std.vz* _Al)
+    internal static unsafe std.wc* eog(std.wc* self, std.ExportFieldAllocator* _Al)
     {
         *(int*)self = 0;
         *(int*)((IntPtr)self + 4) = 0;
@@ -527,13 +527,13 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe std.vz* eoi(std.vz* self)
+    internal static unsafe std.ExportFieldAllocator* eoi(std.ExportFieldAllocator* self)
     {
         return self;
     }
 
     [SpecialName]
-    internal static unsafe std.vz* eoi(std.vz* self, std.vz* other)
+    internal static unsafe std.ExportFieldAllocator* eoi(std.ExportFieldAllocator* self, std.ExportFieldAllocator* other)
     {
         return self;
     }
@@ -562,22 +562,22 @@ internal partial class Module1
         csg(self, pszSrc, num);
     }
 
-    internal static unsafe uint eol(std.vy* self)
+    internal static unsafe uint eol(std.ExportFieldVector* self)
     {
         // Capacity counts slots up to the capacity pointer at offset 8, not up to the end pointer.
         return (uint)(*(int*)((IntPtr)self + 8) - *(int*)self) / 4u;
     }
 
-    internal static unsafe uint eon(std.vy* self)
+    internal static unsafe uint eon(std.ExportFieldVector* self)
     {
         return 1073741823u;
     }
 
-    internal static unsafe void eoo(std.vy* self, ascii_export_helper.CField** _First, ascii_export_helper.CField** _Last)
+    internal static unsafe void eoo(std.ExportFieldVector* self, ascii_export_helper.CField** _First, ascii_export_helper.CField** _Last)
     {
     }
 
-    internal static unsafe uint eop(std.vy* self, uint _Count)
+    internal static unsafe uint eop(std.ExportFieldVector* self, uint _Count)
     {
         uint num = (uint)(*(int*)((IntPtr)self + 8) - *(int*)self) / 4u;
         uint num2 = num / 2u;
@@ -601,7 +601,7 @@ internal partial class Module1
         return num4;
     }
 
-    internal static unsafe void eor(std.vz* self, ascii_export_helper.CField** _Ptr, uint count)
+    internal static unsafe void eor(std.ExportFieldAllocator* self, ascii_export_helper.CField** _Ptr, uint count)
     {
         delete(_Ptr);
     }
@@ -620,12 +620,12 @@ internal partial class Module1
         return (byte)((*(int*)self == *(int*)_Right) ? 1 : 0) == 0;
     }
 
-    internal static unsafe ascii_export_helper.CField** eou(std.vz* self, uint _Count)
+    internal static unsafe ascii_export_helper.CField** eou(std.ExportFieldAllocator* self, uint _Count)
     {
         return epg(_Count, (ascii_export_helper.CField**)0);
     }
 
-    internal static unsafe uint eov(std.vz* self)
+    internal static unsafe uint eov(std.ExportFieldAllocator* self)
     {
         return 1073741823u;
     }
@@ -667,7 +667,7 @@ internal partial class Module1
         return _Val;
     }
 
-    internal static unsafe void epb(std.vz* _Alval, ascii_export_helper.CField** _Pdest, ascii_export_helper.CField** _Src)
+    internal static unsafe void epb(std.ExportFieldAllocator* _Alval, ascii_export_helper.CField** _Pdest, ascii_export_helper.CField** _Src)
     {
         ascii_export_helper.CField** ptr = _Pdest;
         bool flag = false;
@@ -692,7 +692,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void epc(std.vz* _Alval, ascii_export_helper.CField** _Pdest, ascii_export_helper.CField** _Src)
+    internal static unsafe void epc(std.ExportFieldAllocator* _Alval, ascii_export_helper.CField** _Pdest, ascii_export_helper.CField** _Src)
     {
         void* pVoid = _Pdest;
         ascii_export_helper.CField** ptr = _Pdest;
@@ -727,17 +727,17 @@ internal partial class Module1
         return (ascii_export_helper.CField**)((int)num + (int)_Dest);
     }
 
-    internal static unsafe ascii_export_helper.CField** epe(std.vy* self, ascii_export_helper.CField** _First, ascii_export_helper.CField** _Last, ascii_export_helper.CField** _Ptr)
+    internal static unsafe ascii_export_helper.CField** epe(std.ExportFieldVector* self, ascii_export_helper.CField** _First, ascii_export_helper.CField** _Last, ascii_export_helper.CField** _Ptr)
     {
         uint num = (uint)(_Last - _First) * 4u;
         return (ascii_export_helper.CField**)((IntPtr)memmove(_Ptr, _First, num) + (int)num);
     }
 
-    internal static unsafe void epf(ascii_export_helper.CField** _First, ascii_export_helper.CField** _Last, std.vz* _Al)
+    internal static unsafe void epf(ascii_export_helper.CField** _First, ascii_export_helper.CField** _Last, std.ExportFieldAllocator* _Al)
     {
     }
 
-    internal static unsafe void eph(std.vz* self, ascii_export_helper.CField** _Ptr, ascii_export_helper.CField** _Val)
+    internal static unsafe void eph(std.ExportFieldAllocator* self, ascii_export_helper.CField** _Ptr, ascii_export_helper.CField** _Val)
     {
         void* pVoid = _Ptr;
         ascii_export_helper.CField** ptr = _Ptr;
@@ -768,7 +768,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void epj(std.vz* self, ascii_export_helper.CField** _Ptr, ascii_export_helper.CField** _Val)
+    internal static unsafe void epj(std.ExportFieldAllocator* self, ascii_export_helper.CField** _Ptr, ascii_export_helper.CField** _Val)
     {
         ascii_export_helper.CField** ptr = _Ptr;
         bool flag = false;
@@ -811,13 +811,13 @@ internal partial class Module1
         return (ascii_export_helper.CField**)((int)num + (int)_Dest);
     }
 
-    internal static unsafe ascii_export_helper.CField** epm(ascii_export_helper.CField** _First, ascii_export_helper.CField** _Last, ascii_export_helper.CField** _Dest, std.vz* _Al)
+    internal static unsafe ascii_export_helper.CField** epm(ascii_export_helper.CField** _First, ascii_export_helper.CField** _Last, ascii_export_helper.CField** _Dest, std.ExportFieldAllocator* _Al)
     {
         uint num = (uint)(_Last - _First) * 4u;
         return (ascii_export_helper.CField**)((IntPtr)memmove(_Dest, _First, num) + (int)num);
     }
 
-    internal static unsafe void epf(ascii_export_helper.CField** _First, ascii_export_helper.CField** _Last, std.vz* _Al, std._Scalar_ptr_iterator_tag tag)
+    internal static unsafe void epf(ascii_export_helper.CField** _First, ascii_export_helper.CField** _Last, std.ExportFieldAllocator* _Al, std._Scalar_ptr_iterator_tag tag)
     {
     }
 
@@ -852,7 +852,7 @@ internal partial class Module1
         return default(ascii_export_helper.CField**);
     }
 
-    internal static unsafe ascii_export_helper.CField** epp(ascii_export_helper.CField** _First, ascii_export_helper.CField** _Last, ascii_export_helper.CField** _Dest, std.vz* allocator, ascii_export_helper.CField** valueTag, std._Scalar_ptr_iterator_tag tag)
+    internal static unsafe ascii_export_helper.CField** epp(ascii_export_helper.CField** _First, ascii_export_helper.CField** _Last, ascii_export_helper.CField** _Dest, std.ExportFieldAllocator* allocator, ascii_export_helper.CField** valueTag, std._Scalar_ptr_iterator_tag tag)
     {
         uint num = (uint)(_Last - _First) * 4u;
         return (ascii_export_helper.CField**)((IntPtr)memmove(_Dest, _First, num) + (int)num);

@@ -2,7 +2,7 @@ using System;
 
 internal partial class Module1
 {
-    internal static unsafe std.hm* InitializeSymbolInfoVector(std.hm* a)
+    internal static unsafe std.SymbolInfoVector* InitializeSymbolInfoVector(std.SymbolInfoVector* a)
     {
         *(int*)a = 0;
         *(int*)((nint)a + 4) = 0;
@@ -10,36 +10,36 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe void DestroySymbolInfoVector(std.hm* a)
+    internal static unsafe void DestroySymbolInfoVector(std.SymbolInfoVector* a)
     {
         TidySymbolInfoVector(a);
     }
 
-    internal static unsafe std.hn* cmg(std.hm* a, std.hn* f)
+    internal static unsafe std.hn* cmg(std.SymbolInfoVector* a, std.hn* f)
     {
         *(int*)f = *(int*)a;
         return f;
     }
 
-    internal static unsafe std.ex* cmg(std.hm* a, std.ex* f)
+    internal static unsafe std.ex* cmg(std.SymbolInfoVector* a, std.ex* f)
     {
         *(int*)f = *(int*)a;
         return f;
     }
 
-    internal static unsafe std.hn* cmh(std.hm* a, std.hn* f)
+    internal static unsafe std.hn* cmh(std.SymbolInfoVector* a, std.hn* f)
     {
         *(int*)f = *(int*)((nint)a + 4);
         return f;
     }
 
-    internal static unsafe std.ex* cmh(std.hm* a, std.ex* f)
+    internal static unsafe std.ex* cmh(std.SymbolInfoVector* a, std.ex* f)
     {
         *(int*)f = *(int*)((nint)a + 4);
         return f;
     }
 
-    internal static unsafe uint GetSymbolInfoVectorSize(std.hm* a)
+    internal static unsafe uint GetSymbolInfoVectorSize(std.SymbolInfoVector* a)
     {
         // The element count is the byte distance from first to last divided by the 40-byte element
         // size; an empty vector gives 0.
@@ -47,17 +47,17 @@ internal partial class Module1
     }
 
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool IsSymbolInfoVectorEmpty(std.hm* a)
+    internal static unsafe bool IsSymbolInfoVectorEmpty(std.SymbolInfoVector* a)
     {
         return (*(int*)a == *(int*)((nint)a + 4) ? 1 : 0) != 0;
     }
 
-    internal static unsafe ascii_export_helper.SymbolInfo* cmk(std.hm* a)
+    internal static unsafe ascii_export_helper.SymbolInfo* cmk(std.SymbolInfoVector* a)
     {
         return (ascii_export_helper.SymbolInfo*)(*(int*)a);
     }
 
-    internal static unsafe void PushBackSymbolInfo(std.hm* a, ascii_export_helper.SymbolInfo* _Val)
+    internal static unsafe void PushBackSymbolInfo(std.SymbolInfoVector* a, ascii_export_helper.SymbolInfo* _Val)
     {
         // _Val outside the live range [first, last) is copied as given; a pointer inside the
         // vector's own storage takes the index path below so it stays valid if the buffer grows.
@@ -579,7 +579,7 @@ internal partial class Module1
     }
 
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool IsWideFileBufferOpen(std.he* a)
+    internal static unsafe bool IsWideFileBufferOpen(std.WideFileBuffer* a)
     {
         int num;
         if (*(int*)((nint)a + 84) == 0)
@@ -594,9 +594,9 @@ internal partial class Module1
         return (byte)num != 0;
     }
 
-    internal static unsafe std.he* CloseWideFileBuffer(std.he* a)
+    internal static unsafe std.WideFileBuffer* CloseWideFileBuffer(std.WideFileBuffer* a)
     {
-        std.he* result = a;
+        std.WideFileBuffer* result = a;
         // A stream with no file open gives null; otherwise a failed flush or a failed fclose also
         // gives null, but the object is reset in every case.
         if (*(int*)((nint)a + 84) == 0)
@@ -625,12 +625,12 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void InitializeWideFileBuffer(std.he* a, _iobuf* _File, std.he._Initfl _Which)
+    internal static unsafe void InitializeWideFileBuffer(std.WideFileBuffer* a, _iobuf* _File, std.WideFileBuffer._Initfl _Which)
     {
         int num;
         // The flag at offset 80 is set only for a file opened here (_Openfl); that flag is cleared
         // on close.
-        if (_Which == std.he._Initfl._Openfl)
+        if (_Which == std.WideFileBuffer._Initfl._Openfl)
         {
             num = 1;
         }
@@ -647,7 +647,7 @@ internal partial class Module1
         *(int*)((nint)a + 68) = 0;
     }
 
-    internal static unsafe void SetWideFileBufferConverter(std.he* a, std.ju* _Newpcvt)
+    internal static unsafe void SetWideFileBufferConverter(std.WideFileBuffer* a, std.ju* _Newpcvt)
     {
         // A converter that reports no conversion is stored as null, so the stream bypasses it.
         if (feh((std.codecvt_base*)_Newpcvt))
@@ -661,7 +661,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ResetWideFileBufferBack(std.he* a)
+    internal static unsafe void ResetWideFileBufferBack(std.WideFileBuffer* a)
     {
         // Pointers are restored only while the get area still points at the one-character buffer
         // at offset 72; the values saved by SetWideFileBufferBack are put back.
@@ -672,9 +672,9 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void SetWideFileBufferBack(std.he* a)
+    internal static unsafe void SetWideFileBufferBack(std.WideFileBuffer* a)
     {
-        std.he* ptr = (std.he*)((nint)a + 72);
+        std.WideFileBuffer* ptr = (std.WideFileBuffer*)((nint)a + 72);
         // The current get area is saved only when it is not already the one-character buffer, so a
         // repeated call does not overwrite the saved pointers with the buffer's own.
         if ((nint)fdc((std.hf*)a) != (nint)ptr)
@@ -764,7 +764,7 @@ internal partial class Module1
     }
 
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool IsInsideSymbolInfoVector(std.hm* a, ascii_export_helper.SymbolInfo* _Ptr)
+    internal static unsafe bool IsInsideSymbolInfoVector(std.SymbolInfoVector* a, ascii_export_helper.SymbolInfo* _Ptr)
     {
         int num;
         if (!((nuint)(nint)_Ptr >= (uint)(*(int*)((nint)a + 4))) && !((nuint)(nint)_Ptr < (uint)(*(int*)a)))
@@ -779,7 +779,7 @@ internal partial class Module1
         return (byte)num != 0;
     }
 
-    internal static unsafe void TidySymbolInfoVector(std.hm* a)
+    internal static unsafe void TidySymbolInfoVector(std.SymbolInfoVector* a)
     {
         if (*(int*)a != 0)
         {
@@ -801,7 +801,7 @@ internal partial class Module1
         *(int*)((nint)a + 8) = 0;
     }
 
-    internal static unsafe void crj(std.hm* a, ascii_export_helper.SymbolInfo* f, ascii_export_helper.SymbolInfo* h)
+    internal static unsafe void crj(std.SymbolInfoVector* a, ascii_export_helper.SymbolInfo* f, ascii_export_helper.SymbolInfo* h)
     {
     }
 
@@ -1078,18 +1078,18 @@ internal partial class Module1
         return (*(int*)a == (nint)pT ? 1 : 0) != 0;
     }
 
-    internal static unsafe uint cte(std.hm* a)
+    internal static unsafe uint cte(std.SymbolInfoVector* a)
     {
         // Capacity is measured from first to the end of storage, in 40-byte elements.
         return (uint)((*(int*)((nint)a + 8) - *(int*)a) / 40);
     }
 
-    internal static unsafe uint ctg(std.hm* a)
+    internal static unsafe uint ctg(std.SymbolInfoVector* a)
     {
         return 107374182u;
     }
 
-    internal static unsafe void cth(std.hm* a, ascii_export_helper.SymbolInfo* _First, ascii_export_helper.SymbolInfo* _Last)
+    internal static unsafe void cth(std.SymbolInfoVector* a, ascii_export_helper.SymbolInfo* _First, ascii_export_helper.SymbolInfo* _Last)
     {
         for (ascii_export_helper.SymbolInfo* right = _First; right != _Last; right = (ascii_export_helper.SymbolInfo*)((nint)right + 40))
         {
@@ -1097,7 +1097,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe uint cti(std.hm* a, uint _Count)
+    internal static unsafe uint cti(std.SymbolInfoVector* a, uint _Count)
     {
         uint num = (uint)((*(int*)((nint)a + 8) - *(int*)a) / 40);
         uint num2 = num >> 1;

@@ -765,7 +765,7 @@ internal partial class Module1
 	{
 		return *(int*)((byte*)stream + 88) != 0;
 	}
-	internal static unsafe void LockFile(global::std.he* buffer)
+	internal static unsafe void LockFile(global::std.WideFileBuffer* buffer)
 	{
 		uint file = (uint)(*(int*)((byte*)buffer + 84));
 		if (file != 0u)
@@ -773,7 +773,7 @@ internal partial class Module1
 			global::Module1._lock_file(file);
 		}
 	}
-	internal static unsafe void UnlockFile(global::std.he* buffer)
+	internal static unsafe void UnlockFile(global::std.WideFileBuffer* buffer)
 	{
 		uint file = (uint)(*(int*)((byte*)buffer + 84));
 		if (file != 0u)
@@ -786,7 +786,7 @@ internal partial class Module1
 	/// conversion at offset 68. As a last step it stores the char in the one-slot put-back area at
 	/// offset 72. This returns 65535 (WEOF) when the slot is already in use.
 	/// </summary>
-	internal static unsafe ushort WideFileBufferPutBack(global::std.he* buffer, ushort _Meta)
+	internal static unsafe ushort WideFileBufferPutBack(global::std.WideFileBuffer* buffer, ushort _Meta)
 	{
 		global::std.hf* streamBuffer = (global::std.hf*)buffer;
 		if (global::Module1.few(streamBuffer) != null && (uint)global::Module1.fdc(streamBuffer) < (uint)global::Module1.few(streamBuffer))
@@ -807,7 +807,7 @@ internal partial class Module1
 					return _Meta;
 				}
 			}
-			global::std.he* putBackBuffer = (global::std.he*)((byte*)buffer + 72);
+			global::std.WideFileBuffer* putBackBuffer = (global::std.WideFileBuffer*)((byte*)buffer + 72);
 			if ((uint)global::Module1.few(streamBuffer) != (uint)putBackBuffer)
 			{
 				*(ushort*)putBackBuffer = _Meta;
@@ -823,7 +823,7 @@ internal partial class Module1
 	/// buffering. The size is doubled because _Count is given in wide chars. The file handle is
 	/// saved around fdq, which resets buffer state, and then put back.
 	/// </summary>
-	internal static unsafe global::std.hf* SetFileBuffer(global::std.he* buffer, char* _Buffer, long _Count)
+	internal static unsafe global::std.hf* SetFileBuffer(global::std.WideFileBuffer* buffer, char* _Buffer, long _Count)
 	{
 		uint file = (uint)(*(int*)((byte*)buffer + 84));
 		if (file != 0u)
@@ -855,7 +855,7 @@ internal partial class Module1
 	/// When the facet is a no-conversion facet, offset 68 stays null so chars pass through
 	/// unconverted. Otherwise the facet is kept and the buffer is reset for the new conversion.
 	/// </summary>
-	internal static unsafe void InitializeConversion(global::std.he* buffer, global::std.locale* _Loc)
+	internal static unsafe void InitializeConversion(global::std.WideFileBuffer* buffer, global::std.locale* _Loc)
 	{
 		global::std.ju* ptr = global::Module1.cxf(_Loc);
 		if (global::Module1.feh((global::std.codecvt_base*)ptr))

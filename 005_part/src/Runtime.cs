@@ -91,7 +91,7 @@ internal partial class Module1
     /// a conversion write only clears the flag at +74.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool EndWideFileBufferWrite(std.he* a)
+    internal static unsafe bool EndWideFileBufferWrite(std.WideFileBuffer* a)
     {
         if (*(int*)((nint)a + 68) != 0)
         {
@@ -106,7 +106,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void cjt(std.fx* a)
     {
-        std.he* buffer = (std.he*)((nint)a - 88);
+        std.WideFileBuffer* buffer = (std.WideFileBuffer*)((nint)a - 88);
         if (*(int*)((nint)buffer + 84) != 0)
         {
             ResetWideFileBufferBack(buffer);
@@ -208,10 +208,10 @@ internal partial class Module1
     }
 
     /// <summary>vector&lt;CField*&gt;::_Reserve: its 4-byte elements grow as vector&lt;int&gt;'s.</summary>
-    internal static unsafe void ReserveExportFieldVector(std.vy* a, uint _Count) => cpo((std.ha*)a, _Count);
+    internal static unsafe void ReserveExportFieldVector(std.ExportFieldVector* a, uint _Count) => cpo((std.ha*)a, _Count);
 
     /// <summary>vector&lt;SymbolInfo&gt;::_Reserve: elements are copied, then the old ones destroyed.</summary>
-    internal static unsafe void ReserveSymbolInfoVector(std.hm* a, uint _Count)
+    internal static unsafe void ReserveSymbolInfoVector(std.SymbolInfoVector* a, uint _Count)
     {
         uint size = GetSymbolInfoVectorSize(a);
         if (cte(a) - size < _Count)

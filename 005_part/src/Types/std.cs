@@ -43,7 +43,7 @@ namespace std {
 
     internal struct ha {}
 
-    internal struct he {
+    internal struct WideFileBuffer {
         // Why a file buffer holds its FILE: only _Openfl (opened by the buffer itself) is used.
         internal enum _Initfl { _Openfl = 1 }
     }
@@ -58,7 +58,7 @@ namespace std {
 
     internal struct hj {}
 
-    internal struct hm {}
+    internal struct SymbolInfoVector {}
 
 
     internal struct ho {}
@@ -123,9 +123,9 @@ namespace std {
 
     internal struct vx {}
 
-    internal struct vy {}
+    internal struct ExportFieldVector {}
 
-    internal struct vz {}
+    internal struct ExportFieldAllocator {}
 
     internal struct wb {}
 
