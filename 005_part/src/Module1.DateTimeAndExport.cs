@@ -155,12 +155,12 @@ internal partial class Module1
                 // When the year field at offset 4 is zero, the transition date is worked out from
                 // the other fields for the requested year instead of being taken as a fixed date.
                 int num4 = GetNthDayOfWeekInMonth(aYear, b, *(sbyte*)((IntPtr)aTimeZoneInformation + 10), (tsDateTime.EDayOfWeek)(*(sbyte*)((IntPtr)aTimeZoneInformation + 11)), true);
-                *(long*)aSummerDate = (num4 + 693593L) * 864000000000L + *(long*)aSummerDate % 864000000000L;
+                *(long*)aSummerDate = (num4 + 693593L) * TicksPerDay + *(long*)aSummerDate % TicksPerDay;
                 sbyte b2 = *(sbyte*)((IntPtr)aTimeZoneInformation + 14);
                 sbyte b3 = *(sbyte*)((IntPtr)aTimeZoneInformation + 6);
                 int num5 = ToSecondsOfDay(*(sbyte*)((IntPtr)aTimeZoneInformation + 12), b3, b2);
                 long* intPtr = (long*)aSummerDate;
-                *intPtr = (*(long*)aSummerDate / 864000000000L * 86400L + num5) * 10000000L;
+                *intPtr = (*(long*)aSummerDate / TicksPerDay * 86400L + num5) * 10000000L;
             }
             // The winter transition mirrors the summer one, with every field read 14 bytes further
             // into the record.
@@ -172,12 +172,12 @@ internal partial class Module1
             else
             {
                 int num6 = GetNthDayOfWeekInMonth(aYear, *(sbyte*)((IntPtr)aTimeZoneInformation + 27), *(sbyte*)((IntPtr)aTimeZoneInformation + 24), (tsDateTime.EDayOfWeek)(*(sbyte*)((IntPtr)aTimeZoneInformation + 25)), true);
-                *(long*)aWinterDate = (num6 + 693593L) * 864000000000L + *(long*)aWinterDate % 864000000000L;
+                *(long*)aWinterDate = (num6 + 693593L) * TicksPerDay + *(long*)aWinterDate % TicksPerDay;
                 sbyte b4 = *(sbyte*)((IntPtr)aTimeZoneInformation + 28);
                 sbyte b5 = *(sbyte*)((IntPtr)aTimeZoneInformation + 20);
                 int num7 = ToSecondsOfDay(*(sbyte*)((IntPtr)aTimeZoneInformation + 26), b5, b4);
                 long* intPtr2 = (long*)aWinterDate;
-                *intPtr2 = (*(long*)aWinterDate / 864000000000L * 86400L + num7) * 10000000L;
+                *intPtr2 = (*(long*)aWinterDate / TicksPerDay * 86400L + num7) * 10000000L;
             }
         }
         return result;
@@ -903,8 +903,8 @@ internal partial class Module1
 
     internal static unsafe tsDateTime.SDateTime* InitializeDateTimeFromDayAndTime(tsDateTime.SDateTime* self, int aDate, int aTime)
     {
-        *(long*)self = (aDate + 693593L) * 864000000000L;
-        *(long*)self = (*(long*)self / 864000000000L * 86400L + aTime) * 10000000L;
+        *(long*)self = (aDate + 693593L) * TicksPerDay;
+        *(long*)self = (*(long*)self / TicksPerDay * 86400L + aTime) * 10000000L;
         return self;
     }
 
@@ -914,14 +914,14 @@ internal partial class Module1
         // The day index is measured from the lower constant. Days 0 and 1 are clamped up to the
         // range start, and days past 65380 are clamped down to the range end. The time of day is
         // kept in both cases.
-        int num2 = (int)((num - 599264352000000000L) / 864000000000L);
+        int num2 = (int)((num - 599264352000000000L) / TicksPerDay);
         if (num2 < 2)
         {
-            *(long*)self = num % 864000000000L + 599266080000000000L;
+            *(long*)self = num % TicksPerDay + 599266080000000000L;
         }
         else if (num2 > 65380)
         {
-            *(long*)self = num % 864000000000L + 655752672000000000L;
+            *(long*)self = num % TicksPerDay + 655752672000000000L;
         }
     }
 

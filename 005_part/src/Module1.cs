@@ -54,7 +54,7 @@ internal partial class Module1
 	internal static unsafe long GetTimeOfDayTicks(global::tsDateTime.SDateTime* dateTime, long* @from)
 	{
 		long ticks = *@from;
-		return ticks % 864000000000L;
+		return ticks % TicksPerDay;
 	}
 	/// <summary>
 	/// Subtracting 599,264,352,000,000,000 ticks (693,593 days × 864,000,000,000) makes day value 0
@@ -64,7 +64,7 @@ internal partial class Module1
 	internal static unsafe int GetDate(global::tsDateTime.SDateTime* dateTime)
 	{
 		long ticks = *(long*)dateTime - 599264352000000000L;
-		return (int)(ticks / 864000000000L);
+		return (int)(ticks / TicksPerDay);
 	}
 	/// <summary>
 	/// Replaces the day part and keeps the tick offset within the day, including fractions. With
@@ -72,7 +72,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void SetDate(global::tsDateTime.SDateTime* dateTime, int aValue)
 	{
-		*(long*)dateTime = (aValue + 693593L) * 864000000000L + *(long*)dateTime % 864000000000L;
+		*(long*)dateTime = (aValue + 693593L) * TicksPerDay + *(long*)dateTime % TicksPerDay;
 	}
 	/// <summary>
 	/// Whole seconds since midnight, in the range 0..86399. Fractions are truncated.
@@ -80,7 +80,7 @@ internal partial class Module1
 	internal static unsafe int GetTime(global::tsDateTime.SDateTime* dateTime)
 	{
 		long ticks = *(long*)dateTime;
-		return (int)(ticks % 864000000000L / 10000000L);
+		return (int)(ticks % TicksPerDay / 10000000L);
 	}
 	/// <summary>
 	/// Rebuilds the value as whole days in seconds plus aValue seconds. Any sub-second fraction is
@@ -88,7 +88,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void SetTime(global::tsDateTime.SDateTime* dateTime, int aValue)
 	{
-		*(long*)dateTime = (*(long*)dateTime / 864000000000L * 86400L + aValue) * 10000000L;
+		*(long*)dateTime = (*(long*)dateTime / TicksPerDay * 86400L + aValue) * 10000000L;
 	}
 	/// <summary>
 	/// Keeps whole seconds and sets the fraction to aValue × TicksPer. The caller must keep the
@@ -114,7 +114,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe global::tsDateTime.SDateTime* AssignTime(global::tsDateTime.SDateTime* dateTime, int* aTime)
 	{
-		*(long*)dateTime = (*(long*)dateTime / 864000000000L * 86400L + *aTime) * 10000000L;
+		*(long*)dateTime = (*(long*)dateTime / TicksPerDay * 86400L + *aTime) * 10000000L;
 		return dateTime;
 	}
 	/// <summary>
@@ -122,7 +122,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe global::tsDateTime.SDateTime* AssignDate(global::tsDateTime.SDateTime* dateTime, int* aDate)
 	{
-		*(long*)dateTime = (*aDate + 693593L) * 864000000000L + *(long*)dateTime % 864000000000L;
+		*(long*)dateTime = (*aDate + 693593L) * TicksPerDay + *(long*)dateTime % TicksPerDay;
 		return dateTime;
 	}
 	/// <summary>
@@ -137,17 +137,17 @@ internal partial class Module1
 	internal static unsafe int GetDateValue(global::tsDateTime.SDateTime* dateTime)
 	{
 		long ticks = *(long*)dateTime - 599264352000000000L;
-		return (int)(ticks / 864000000000L);
+		return (int)(ticks / TicksPerDay);
 	}
 	internal static unsafe int GetTimeValue(global::tsDateTime.SDateTime* dateTime)
 	{
 		long ticks = *(long*)dateTime;
-		return (int)(ticks % 864000000000L / 10000000L);
+		return (int)(ticks % TicksPerDay / 10000000L);
 	}
 	internal static unsafe int GetSecondsOfDay(global::tsDateTime.SDateTime* dateTime)
 	{
 		long ticks = *(long*)dateTime;
-		return (int)(ticks % 864000000000L / 10000000L);
+		return (int)(ticks % TicksPerDay / 10000000L);
 	}
 	/// <summary>
 	/// Milliseconds within the second, 0..999.
