@@ -66,9 +66,9 @@ internal partial class Module1
         for (int offset = 4; offset <= 52; offset += 24)
         {
             std.hj* fields = (std.hj*)((nint)fieldsHelper + offset);
-            while (!csw(fields))
+            while (!IsDequeEmpty(fields))
             {
-                csx(fields);
+                DequePopBack(fields);
             }
         }
         *(sbyte*)fieldsHelper = 0;
@@ -179,7 +179,7 @@ internal partial class Module1
     internal static unsafe bool LookupLoadRequest(ts.gh* a, int* Key, boost.gl* Result, [MarshalAs(UnmanagedType.U1)] bool aRemove)
     {
         int guard;
-        coa((ts.iz*)&guard, (ts.CCriticalSection*)a);
+        InitializeCriticalSectionLock((ts.iz*)&guard, (ts.CCriticalSection*)a);
         try
         {
             int tree = (int)a + 28;
@@ -192,14 +192,14 @@ internal partial class Module1
             if (aRemove)
             {
                 TreeErase(tree, node, 24);
-                cig((boost.gl*)(node + 16));
+                DestroyLoadRequestSharedPtr((boost.gl*)(node + 16));
                 delete(node);
             }
             return true;
         }
         finally
         {
-            cob((ts.iz*)&guard);
+            DestroyCriticalSectionLock((ts.iz*)&guard);
         }
     }
 

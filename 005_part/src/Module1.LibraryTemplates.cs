@@ -236,7 +236,7 @@ internal partial class Module1
         return 0;
     }
 
-    internal static unsafe ts.iz* coa(ts.iz* a, ts.CCriticalSection* pObj)
+    internal static unsafe ts.iz* InitializeCriticalSectionLock(ts.iz* a, ts.CCriticalSection* pObj)
     {
         *(int*)a = (int)pObj;
         // A null section is stored as is and not entered; the matching release checks the stored
@@ -249,7 +249,7 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe void cob(ts.iz* a)
+    internal static unsafe void DestroyCriticalSectionLock(ts.iz* a)
     {
         uint section = (uint)(*(int*)a);
         // The lock is left only when one was entered, and the critical section sits 4 bytes into
@@ -343,7 +343,7 @@ internal partial class Module1
 
     internal static unsafe void cou(std.jj* a)
     {
-        cig((boost.gl*)((nint)a + 4));
+        DestroyLoadRequestSharedPtr((boost.gl*)((nint)a + 4));
     }
 
     internal static unsafe void cow(ascii_export_helper.CtsStorageListener* a)
@@ -362,7 +362,7 @@ internal partial class Module1
 
     internal static unsafe void coy(std.jk* a)
     {
-        cig((boost.gl*)((nint)a + 4));
+        DestroyLoadRequestSharedPtr((boost.gl*)((nint)a + 4));
     }
 
     internal static unsafe ATL.gt* coz(ATL.gt* a, char* pszSrc)
@@ -1030,18 +1030,18 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe uint csv(std.hj* a)
+    internal static unsafe uint GetDequeMaxSize(std.hj* a)
     {
         return 1073741823u;
     }
 
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool csw(std.hj* a)
+    internal static unsafe bool IsDequeEmpty(std.hj* a)
     {
         return ((*(int*)((nint)a + 16) != 0 ? 1 : 0) == 0 ? 1 : 0) != 0;
     }
 
-    internal static unsafe void csx(std.hj* a)
+    internal static unsafe void DequePopBack(std.hj* a)
     {
         // The count at offset 16 is never decremented below zero; when it reaches zero the value
         // at offset 12 is reset to 0.
@@ -1149,7 +1149,7 @@ internal partial class Module1
             _Rootnode = (std.km._Node*)(*(int*)ptr);
             std.jj* value = (std.jj*)((nint)ptr + 12);
             // The payload's member at offset 4 is destroyed before the node memory is released.
-            cig((boost.gl*)((nint)value + 4));
+            DestroyLoadRequestSharedPtr((boost.gl*)((nint)value + 4));
             delete((void*)ptr);
         }
     }

@@ -404,7 +404,7 @@ internal partial class Module1
 	}
 	internal static unsafe void DestroyPortfolioCache(global::ascii_export_helper.CPortfolioCache* cache)
 	{
-		global::Module1.cln((global::std.hg*)cache);
+		global::Module1.DestroySymbolInfoMap((global::std.hg*)cache);
 	}
 	internal static unsafe void DestroyTickFormat(global::ascii_export_helper.CTickFormat* format)
 	{
@@ -424,11 +424,11 @@ internal partial class Module1
 	}
 	internal static unsafe void DestroyContainerGi(global::std.gi* container)
 	{
-		global::Module1.cmu((global::std.ho*)container);
+		global::Module1.DestroyLoadRequestMap((global::std.ho*)container);
 	}
 	internal static unsafe void DestroyContainerGj(global::std.gj* container)
 	{
-		global::Module1.cln((global::std.hg*)container);
+		global::Module1.DestroySymbolInfoMap((global::std.hg*)container);
 	}
 	[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static unsafe bool InitializeExport(global::ascii_export_helper.CExport* export, global::ITS_tsStorage.ItsStorage* dataStorage, global::ITS_qmStorage.IqmStorage* qmStorage, global::ascii_export_helper.IExportEvents* _export_events)
@@ -469,16 +469,16 @@ internal partial class Module1
 	internal static unsafe void DestroyBindListGm(global::boost._bi.gm* list)
 	{
 		global::boost._bi.gn* ptr = (global::boost._bi.gn*)((byte*)list + 8);
-		global::Module1.cip((global::boost._bi.go*)ptr);
+		global::Module1.DestroyBoundBstr((global::boost._bi.go*)ptr);
 	}
 	internal static unsafe void DestroyBindValueGn(global::boost._bi.gn* value)
 	{
-		global::Module1.cip((global::boost._bi.go*)value);
+		global::Module1.DestroyBoundBstr((global::boost._bi.go*)value);
 	}
 	internal static unsafe void DestroyBindListGp(global::boost._bi.gp* list)
 	{
 		global::boost._bi.gr* ptr = (global::boost._bi.gr*)((byte*)list + 4);
-		global::Module1.cig((global::boost.gl*)ptr);
+		global::Module1.DestroyLoadRequestSharedPtr((global::boost.gl*)ptr);
 	}
 	internal static unsafe void DestroyBindVariant(global::boost._bi.gq* value)
 	{
@@ -486,7 +486,7 @@ internal partial class Module1
 	}
 	internal static unsafe void DestroyBindValueGr(global::boost._bi.gr* value)
 	{
-		global::Module1.cig((global::boost.gl*)value);
+		global::Module1.DestroyLoadRequestSharedPtr((global::boost.gl*)value);
 	}
 	internal static unsafe void SetExportTickFormatFlag(global::ascii_export_helper.CExport* export, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool bVal)
 	{
@@ -536,9 +536,9 @@ internal partial class Module1
 	}
 	internal static unsafe void DestroyExportFieldHelper(global::ascii_export_helper.CExportFieldHelper* helper)
 	{
-		global::Module1.cqy((global::std.hj*)((byte*)helper + 4));
-		global::Module1.cqy((global::std.hj*)((byte*)helper + 28));
-		global::Module1.cqy((global::std.hj*)((byte*)helper + 52));
+		global::Module1.DestroyIntDeque((global::std.hj*)((byte*)helper + 4));
+		global::Module1.DestroyIntDeque((global::std.hj*)((byte*)helper + 28));
+		global::Module1.DestroyIntDeque((global::std.hj*)((byte*)helper + 52));
 	}
 	/// <summary>
 	/// The field helper is applied only when its first byte is nonzero. When it is zero, all three
@@ -857,7 +857,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void InitializeConversion(global::std.WideFileBuffer* buffer, global::std.locale* _Loc)
 	{
-		global::std.ju* ptr = global::Module1.cxf(_Loc);
+		global::std.ju* ptr = global::Module1.UseCodecvtFacet(_Loc);
 		if (global::Module1.feh((global::std.codecvt_base*)ptr))
 		{
 			*(int*)((byte*)buffer + 68) = 0;
@@ -908,7 +908,7 @@ internal partial class Module1
 	}
 	internal static unsafe void DestroyDeque(global::std.hj* deque)
 	{
-		global::Module1.cqy(deque);
+		global::Module1.DestroyIntDeque(deque);
 	}
 	internal static unsafe global::ATL.gg* InitializeStoragePtr(global::ATL.gg* storage)
 	{

@@ -122,7 +122,7 @@ internal partial class Module1
         _Ios_base_dtor(a);
     }
 
-    internal static unsafe std.ju* cxf(std.locale* _Loc)
+    internal static unsafe std.ju* UseCodecvtFacet(std.locale* _Loc)
     {
         return use_facet_codecvt(_Loc);
     }
@@ -330,10 +330,10 @@ internal partial class Module1
     internal static unsafe void eib(uint data) => dth(data);
 
     /// <summary>A bound _bstr_t's destructor.</summary>
-    internal static unsafe void cip(boost._bi.go* a) => dti((_bstr_t*)a);
+    internal static unsafe void DestroyBoundBstr(boost._bi.go* a) => dti((_bstr_t*)a);
 
     /// <summary>shared_ptr's destructor: 001's (csx).</summary>
-    internal static unsafe void cig(boost.gl* a) => csx((boost.bz*)a);
+    internal static unsafe void DestroyLoadRequestSharedPtr(boost.gl* a) => csx((boost.bz*)a);
 
     // deque<CustomDataFields>
     private static unsafe int* DequeAt(std.hj* a, uint _Pos)
@@ -373,7 +373,7 @@ internal partial class Module1
     private static unsafe void DequeGrowMap(std.hj* a, uint _Count)
     {
         uint mapSize = *(uint*)((nint)a + 8);
-        uint limit = csv(a) / 4;
+        uint limit = GetDequeMaxSize(a) / 4;
         if (limit - mapSize < _Count)
         {
             Xlen("deque<T>");
@@ -431,11 +431,11 @@ internal partial class Module1
     }
 
     /// <summary>deque's destructor: empties it, frees the blocks, the map and the container proxy.</summary>
-    internal static unsafe void cqy(std.hj* a)
+    internal static unsafe void DestroyIntDeque(std.hj* a)
     {
-        while (!csw(a))
+        while (!IsDequeEmpty(a))
         {
-            csx(a);
+            DequePopBack(a);
         }
         int* map = (int*)*(int*)((nint)a + 4);
         for (uint block = *(uint*)((nint)a + 8); block > 0;)
@@ -617,7 +617,7 @@ internal partial class Module1
     private static readonly unsafe Action<int> DestroySymbolPair = node => DestroySymbolNode((std.gd*)(node + 12));
 
     /// <summary>map&lt;int, SymbolInfo&gt;'s destructor.</summary>
-    internal static unsafe void cln(std.hg* a)
+    internal static unsafe void DestroySymbolInfoMap(std.hg* a)
     {
         int head = *(int*)((nint)a + 4);
         if (head != 0)
@@ -630,7 +630,7 @@ internal partial class Module1
     }
 
     /// <summary>map&lt;int, shared_ptr&lt;LoadRequestInfo&gt;&gt;'s destructor.</summary>
-    internal static unsafe void cmu(std.ho* a)
+    internal static unsafe void DestroyLoadRequestMap(std.ho* a)
     {
         int head = *(int*)((nint)a + 4);
         if (head != 0)
