@@ -647,7 +647,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool eoz(tsDateTime.EDayOfWeek* X, tsDateTime.EDayOfWeek* XMin, tsDateTime.EDayOfWeek* XMax)
+    internal static unsafe bool IsDayOfWeekInRange(tsDateTime.EDayOfWeek* X, tsDateTime.EDayOfWeek* XMin, tsDateTime.EDayOfWeek* XMax)
     {
         int num = *(int*)X;
         int num2;
@@ -858,7 +858,7 @@ internal partial class Module1
         return (ascii_export_helper.CField**)((IntPtr)memmove(_Dest, _First, num) + (int)num);
     }
 
-    internal static unsafe int epq(char* psz, uint sizeInXChar)
+    internal static unsafe int StringLengthN(char* psz, uint sizeInXChar)
     {
         // A null string counts as length 0. Otherwise the scan stops at sizeInXChar characters
         // even when no terminator is found.
