@@ -17,22 +17,22 @@ internal partial class Module1
 	}
 	internal static global::tsDateTime.EDayOfWeek GetDayOfWeek(int aDays)
 	{
-		return global::Module1.cwg(aDays);
+		return global::Module1.DayOfWeekFromDays(aDays);
 	}
 	[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static unsafe bool ConvertDaysToDate(int aDays, global::tsDateTime.TDate* aDate, int* aDaysFromJan1)
 	{
-		return global::Module1.cwh(aDays, aDate, aDaysFromJan1);
+		return global::Module1.DaysToDate(aDays, aDate, aDaysFromJan1);
 	}
 	[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static unsafe bool ConvertDaysToDateChecked(int aDays, global::tsDateTime.TDate* aDate, int* aDaysFromJan1)
 	{
-		return global::Module1.cwi(aDays, aDate, aDaysFromJan1);
+		return global::Module1.DaysToDateChecked(aDays, aDate, aDaysFromJan1);
 	}
 	[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static unsafe bool ConvertDateToDays(global::tsDateTime.TDate* aDate, int* aDays)
 	{
-		return global::Module1.cwj(aDate, aDays);
+		return global::Module1.DateToDays(aDate, aDays);
 	}
 	[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static bool IsLeapYear(int aYear)
@@ -54,7 +54,7 @@ internal partial class Module1
 	internal static unsafe long GetTimeOfDayTicks(global::tsDateTime.SDateTime* dateTime, long* @from)
 	{
 		long ticks = *@from;
-		return ticks % 864000000000L;
+		return ticks % TicksPerDay;
 	}
 	/// <summary>
 	/// Subtracting 599,264,352,000,000,000 ticks (693,593 days × 864,000,000,000) makes day value 0
@@ -64,7 +64,7 @@ internal partial class Module1
 	internal static unsafe int GetDate(global::tsDateTime.SDateTime* dateTime)
 	{
 		long ticks = *(long*)dateTime - 599264352000000000L;
-		return (int)(ticks / 864000000000L);
+		return (int)(ticks / TicksPerDay);
 	}
 	/// <summary>
 	/// Replaces the day part and keeps the tick offset within the day, including fractions. With
@@ -72,7 +72,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void SetDate(global::tsDateTime.SDateTime* dateTime, int aValue)
 	{
-		*(long*)dateTime = (aValue + 693593L) * 864000000000L + *(long*)dateTime % 864000000000L;
+		*(long*)dateTime = (aValue + 693593L) * TicksPerDay + *(long*)dateTime % TicksPerDay;
 	}
 	/// <summary>
 	/// Whole seconds since midnight, in the range 0..86399. Fractions are truncated.
@@ -80,7 +80,7 @@ internal partial class Module1
 	internal static unsafe int GetTime(global::tsDateTime.SDateTime* dateTime)
 	{
 		long ticks = *(long*)dateTime;
-		return (int)(ticks % 864000000000L / 10000000L);
+		return (int)(ticks % TicksPerDay / 10000000L);
 	}
 	/// <summary>
 	/// Rebuilds the value as whole days in seconds plus aValue seconds. Any sub-second fraction is
@@ -88,7 +88,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void SetTime(global::tsDateTime.SDateTime* dateTime, int aValue)
 	{
-		*(long*)dateTime = (*(long*)dateTime / 864000000000L * 86400L + aValue) * 10000000L;
+		*(long*)dateTime = (*(long*)dateTime / TicksPerDay * 86400L + aValue) * 10000000L;
 	}
 	/// <summary>
 	/// Keeps whole seconds and sets the fraction to aValue × TicksPer. The caller must keep the
@@ -114,7 +114,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe global::tsDateTime.SDateTime* AssignTime(global::tsDateTime.SDateTime* dateTime, int* aTime)
 	{
-		*(long*)dateTime = (*(long*)dateTime / 864000000000L * 86400L + *aTime) * 10000000L;
+		*(long*)dateTime = (*(long*)dateTime / TicksPerDay * 86400L + *aTime) * 10000000L;
 		return dateTime;
 	}
 	/// <summary>
@@ -122,7 +122,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe global::tsDateTime.SDateTime* AssignDate(global::tsDateTime.SDateTime* dateTime, int* aDate)
 	{
-		*(long*)dateTime = (*aDate + 693593L) * 864000000000L + *(long*)dateTime % 864000000000L;
+		*(long*)dateTime = (*aDate + 693593L) * TicksPerDay + *(long*)dateTime % TicksPerDay;
 		return dateTime;
 	}
 	/// <summary>
@@ -137,17 +137,17 @@ internal partial class Module1
 	internal static unsafe int GetDateValue(global::tsDateTime.SDateTime* dateTime)
 	{
 		long ticks = *(long*)dateTime - 599264352000000000L;
-		return (int)(ticks / 864000000000L);
+		return (int)(ticks / TicksPerDay);
 	}
 	internal static unsafe int GetTimeValue(global::tsDateTime.SDateTime* dateTime)
 	{
 		long ticks = *(long*)dateTime;
-		return (int)(ticks % 864000000000L / 10000000L);
+		return (int)(ticks % TicksPerDay / 10000000L);
 	}
 	internal static unsafe int GetSecondsOfDay(global::tsDateTime.SDateTime* dateTime)
 	{
 		long ticks = *(long*)dateTime;
-		return (int)(ticks % 864000000000L / 10000000L);
+		return (int)(ticks % TicksPerDay / 10000000L);
 	}
 	/// <summary>
 	/// Milliseconds within the second, 0..999.
@@ -181,11 +181,11 @@ internal partial class Module1
 	[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static unsafe bool ParseTimeZoneInformation(char* strTZI, global::_TIME_ZONE_INFORMATION* tzi)
 	{
-		return global::Module1.cen(strTZI, tzi);
+		return global::Module1.ParseTziText(strTZI, tzi);
 	}
 	internal static unsafe global::tsDateTime.TimeZoneInformation* AssignTimeZoneInformation(global::tsDateTime.TimeZoneInformation* timeZone, global::_TIME_ZONE_INFORMATION* aValue)
 	{
-		global::Module1.ceq(timeZone, aValue);
+		global::Module1.PackTimeZoneInformation(timeZone, aValue);
 		return timeZone;
 	}
 	/// <summary>
@@ -248,7 +248,7 @@ internal partial class Module1
 	}
 	internal static unsafe int GetFieldAsLong(global::fz* table, global::tagTSFIELDID fieldId)
 	{
-		return global::Module1.cwp(table, fieldId);
+		return global::Module1.InvokeGetFieldAsLong(table, fieldId);
 	}
 	internal static unsafe void DestroyNoncopyable(global::boost.noncopyable_.noncopyable* instance)
 	{
@@ -341,7 +341,7 @@ internal partial class Module1
 	}
 	internal static unsafe void DestroySymbolEntry(global::std.gc* entry)
 	{
-		global::Module1.cgv((global::ascii_export_helper.SymbolInfo*)((byte*)entry + 4));
+		global::Module1.DestroySymbolInfo((global::ascii_export_helper.SymbolInfo*)((byte*)entry + 4));
 	}
 	/// <summary>
 	/// Copies the leading int, seven _bstr_t slots at offsets 4..28, and two ints at 32 and 36,
@@ -381,7 +381,7 @@ internal partial class Module1
 	}
 	internal static unsafe void DestroySymbolNode(global::std.gd* entry)
 	{
-		global::Module1.cgv((global::ascii_export_helper.SymbolInfo*)((byte*)entry + 4));
+		global::Module1.DestroySymbolInfo((global::ascii_export_helper.SymbolInfo*)((byte*)entry + 4));
 	}
 	/// <summary>
 	/// Pre-increments the counter at offset 104, so the first id returned is one more than the
@@ -404,19 +404,19 @@ internal partial class Module1
 	}
 	internal static unsafe void DestroyPortfolioCache(global::ascii_export_helper.CPortfolioCache* cache)
 	{
-		global::Module1.cln((global::std.hg*)cache);
+		global::Module1.DestroySymbolInfoMap((global::std.hg*)cache);
 	}
 	internal static unsafe void DestroyTickFormat(global::ascii_export_helper.CTickFormat* format)
 	{
-		global::Module1.eng((global::ascii_export_helper.CFormat*)format);
+		global::Module1.DestroyExportFormat((global::ascii_export_helper.CFormat*)format);
 	}
 	internal static unsafe void DestroyMinuteFormat(global::ascii_export_helper.CMinuteFormat* format)
 	{
-		global::Module1.eng((global::ascii_export_helper.CFormat*)format);
+		global::Module1.DestroyExportFormat((global::ascii_export_helper.CFormat*)format);
 	}
 	internal static unsafe void DestroyDayFormat(global::ascii_export_helper.CDayFormat* format)
 	{
-		global::Module1.eng((global::ascii_export_helper.CFormat*)format);
+		global::Module1.DestroyExportFormat((global::ascii_export_helper.CFormat*)format);
 	}
 	internal static unsafe void DestroyActiveObjectThread(global::LocalRPC.CActiveObject_thread* thread)
 	{
@@ -424,11 +424,11 @@ internal partial class Module1
 	}
 	internal static unsafe void DestroyContainerGi(global::std.gi* container)
 	{
-		global::Module1.cmu((global::std.ho*)container);
+		global::Module1.DestroyLoadRequestMap((global::std.ho*)container);
 	}
 	internal static unsafe void DestroyContainerGj(global::std.gj* container)
 	{
-		global::Module1.cln((global::std.hg*)container);
+		global::Module1.DestroySymbolInfoMap((global::std.hg*)container);
 	}
 	[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static unsafe bool InitializeExport(global::ascii_export_helper.CExport* export, global::ITS_tsStorage.ItsStorage* dataStorage, global::ITS_qmStorage.IqmStorage* qmStorage, global::ascii_export_helper.IExportEvents* _export_events)
@@ -443,7 +443,7 @@ internal partial class Module1
 			global::Module1.AtlComPtrAssign((global::IUnknown**)ptr, (global::IUnknown*)dataStorage);
 		}
 		*(int*)((byte*)export + 8) = (int)_export_events;
-		return global::Module1.cgx((global::ascii_export_helper.CPortfolioCache*)((byte*)export + 72), qmStorage);
+		return global::Module1.SetPortfolioCacheStorage((global::ascii_export_helper.CPortfolioCache*)((byte*)export + 72), qmStorage);
 	}
 	/// <summary>
 	/// Resolution 1, 2 and 4 select the tick, minute and day format blocks, which are 100 bytes
@@ -469,16 +469,16 @@ internal partial class Module1
 	internal static unsafe void DestroyBindListGm(global::boost._bi.gm* list)
 	{
 		global::boost._bi.gn* ptr = (global::boost._bi.gn*)((byte*)list + 8);
-		global::Module1.cip((global::boost._bi.go*)ptr);
+		global::Module1.DestroyBoundBstr((global::boost._bi.go*)ptr);
 	}
 	internal static unsafe void DestroyBindValueGn(global::boost._bi.gn* value)
 	{
-		global::Module1.cip((global::boost._bi.go*)value);
+		global::Module1.DestroyBoundBstr((global::boost._bi.go*)value);
 	}
 	internal static unsafe void DestroyBindListGp(global::boost._bi.gp* list)
 	{
 		global::boost._bi.gr* ptr = (global::boost._bi.gr*)((byte*)list + 4);
-		global::Module1.cig((global::boost.gl*)ptr);
+		global::Module1.DestroyLoadRequestSharedPtr((global::boost.gl*)ptr);
 	}
 	internal static unsafe void DestroyBindVariant(global::boost._bi.gq* value)
 	{
@@ -486,7 +486,7 @@ internal partial class Module1
 	}
 	internal static unsafe void DestroyBindValueGr(global::boost._bi.gr* value)
 	{
-		global::Module1.cig((global::boost.gl*)value);
+		global::Module1.DestroyLoadRequestSharedPtr((global::boost.gl*)value);
 	}
 	internal static unsafe void SetExportTickFormatFlag(global::ascii_export_helper.CExport* export, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool bVal)
 	{
@@ -536,9 +536,9 @@ internal partial class Module1
 	}
 	internal static unsafe void DestroyExportFieldHelper(global::ascii_export_helper.CExportFieldHelper* helper)
 	{
-		global::Module1.cqy((global::std.hj*)((byte*)helper + 4));
-		global::Module1.cqy((global::std.hj*)((byte*)helper + 28));
-		global::Module1.cqy((global::std.hj*)((byte*)helper + 52));
+		global::Module1.DestroyIntDeque((global::std.hj*)((byte*)helper + 4));
+		global::Module1.DestroyIntDeque((global::std.hj*)((byte*)helper + 28));
+		global::Module1.DestroyIntDeque((global::std.hj*)((byte*)helper + 52));
 	}
 	/// <summary>
 	/// The field helper is applied only when its first byte is nonzero. When it is zero, all three
@@ -548,9 +548,9 @@ internal partial class Module1
 	{
 		if (*(byte*)helper != 0)
 		{
-			global::Module1.cjm(helper, tickFormat);
-			global::Module1.cjm(helper, minuteFormat);
-			global::Module1.cjm(helper, dayFormat);
+			global::Module1.ApplyCustomFieldsToFormat(helper, tickFormat);
+			global::Module1.ApplyCustomFieldsToFormat(helper, minuteFormat);
+			global::Module1.ApplyCustomFieldsToFormat(helper, dayFormat);
 		}
 	}
 	internal static unsafe void DestroyDequeIterator(global::std.gs* iterator)
@@ -765,7 +765,7 @@ internal partial class Module1
 	{
 		return *(int*)((byte*)stream + 88) != 0;
 	}
-	internal static unsafe void LockFile(global::std.he* buffer)
+	internal static unsafe void LockFile(global::std.WideFileBuffer* buffer)
 	{
 		uint file = (uint)(*(int*)((byte*)buffer + 84));
 		if (file != 0u)
@@ -773,7 +773,7 @@ internal partial class Module1
 			global::Module1._lock_file(file);
 		}
 	}
-	internal static unsafe void UnlockFile(global::std.he* buffer)
+	internal static unsafe void UnlockFile(global::std.WideFileBuffer* buffer)
 	{
 		uint file = (uint)(*(int*)((byte*)buffer + 84));
 		if (file != 0u)
@@ -786,7 +786,7 @@ internal partial class Module1
 	/// conversion at offset 68. As a last step it stores the char in the one-slot put-back area at
 	/// offset 72. This returns 65535 (WEOF) when the slot is already in use.
 	/// </summary>
-	internal static unsafe ushort WideFileBufferPutBack(global::std.he* buffer, ushort _Meta)
+	internal static unsafe ushort WideFileBufferPutBack(global::std.WideFileBuffer* buffer, ushort _Meta)
 	{
 		global::std.hf* streamBuffer = (global::std.hf*)buffer;
 		if (global::Module1.few(streamBuffer) != null && (uint)global::Module1.fdc(streamBuffer) < (uint)global::Module1.few(streamBuffer))
@@ -807,11 +807,11 @@ internal partial class Module1
 					return _Meta;
 				}
 			}
-			global::std.he* putBackBuffer = (global::std.he*)((byte*)buffer + 72);
+			global::std.WideFileBuffer* putBackBuffer = (global::std.WideFileBuffer*)((byte*)buffer + 72);
 			if ((uint)global::Module1.few(streamBuffer) != (uint)putBackBuffer)
 			{
 				*(ushort*)putBackBuffer = _Meta;
-				global::Module1.cql(buffer);
+				global::Module1.SetWideFileBufferBack(buffer);
 				return _Meta;
 			}
 			return 65535;
@@ -823,7 +823,7 @@ internal partial class Module1
 	/// buffering. The size is doubled because _Count is given in wide chars. The file handle is
 	/// saved around fdq, which resets buffer state, and then put back.
 	/// </summary>
-	internal static unsafe global::std.hf* SetFileBuffer(global::std.he* buffer, char* _Buffer, long _Count)
+	internal static unsafe global::std.hf* SetFileBuffer(global::std.WideFileBuffer* buffer, char* _Buffer, long _Count)
 	{
 		uint file = (uint)(*(int*)((byte*)buffer + 84));
 		if (file != 0u)
@@ -855,9 +855,9 @@ internal partial class Module1
 	/// When the facet is a no-conversion facet, offset 68 stays null so chars pass through
 	/// unconverted. Otherwise the facet is kept and the buffer is reset for the new conversion.
 	/// </summary>
-	internal static unsafe void InitializeConversion(global::std.he* buffer, global::std.locale* _Loc)
+	internal static unsafe void InitializeConversion(global::std.WideFileBuffer* buffer, global::std.locale* _Loc)
 	{
-		global::std.ju* ptr = global::Module1.cxf(_Loc);
+		global::std.ju* ptr = global::Module1.UseCodecvtFacet(_Loc);
 		if (global::Module1.feh((global::std.codecvt_base*)ptr))
 		{
 			*(int*)((byte*)buffer + 68) = 0;
@@ -908,7 +908,7 @@ internal partial class Module1
 	}
 	internal static unsafe void DestroyDeque(global::std.hj* deque)
 	{
-		global::Module1.cqy(deque);
+		global::Module1.DestroyIntDeque(deque);
 	}
 	internal static unsafe global::ATL.gg* InitializeStoragePtr(global::ATL.gg* storage)
 	{

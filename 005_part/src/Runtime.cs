@@ -91,7 +91,7 @@ internal partial class Module1
     /// a conversion write only clears the flag at +74.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool cqi(std.he* a)
+    internal static unsafe bool EndWideFileBufferWrite(std.WideFileBuffer* a)
     {
         if (*(int*)((nint)a + 68) != 0)
         {
@@ -106,14 +106,14 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void cjt(std.fx* a)
     {
-        std.he* buffer = (std.he*)((nint)a - 88);
+        std.WideFileBuffer* buffer = (std.WideFileBuffer*)((nint)a - 88);
         if (*(int*)((nint)buffer + 84) != 0)
         {
-            cqk(buffer);
+            ResetWideFileBufferBack(buffer);
         }
         if (*(byte*)((nint)buffer + 80) != 0)
         {
-            quarevia(buffer);
+            CloseWideFileBuffer(buffer);
         }
     }
 
@@ -122,7 +122,7 @@ internal partial class Module1
         _Ios_base_dtor(a);
     }
 
-    internal static unsafe std.ju* cxf(std.locale* _Loc)
+    internal static unsafe std.ju* UseCodecvtFacet(std.locale* _Loc)
     {
         return use_facet_codecvt(_Loc);
     }
@@ -208,12 +208,12 @@ internal partial class Module1
     }
 
     /// <summary>vector&lt;CField*&gt;::_Reserve: its 4-byte elements grow as vector&lt;int&gt;'s.</summary>
-    internal static unsafe void eod(std.vy* a, uint _Count) => cpo((std.ha*)a, _Count);
+    internal static unsafe void ReserveExportFieldVector(std.ExportFieldVector* a, uint _Count) => cpo((std.ha*)a, _Count);
 
     /// <summary>vector&lt;SymbolInfo&gt;::_Reserve: elements are copied, then the old ones destroyed.</summary>
-    internal static unsafe void crh(std.hm* a, uint _Count)
+    internal static unsafe void ReserveSymbolInfoVector(std.SymbolInfoVector* a, uint _Count)
     {
-        uint size = cmi(a);
+        uint size = GetSymbolInfoVectorSize(a);
         if (cte(a) - size < _Count)
         {
             if (ctg(a) - size < _Count)
@@ -225,7 +225,7 @@ internal partial class Module1
             ascii_export_helper.SymbolInfo* storage = (ascii_export_helper.SymbolInfo*)AllocateArray(capacity, 40);
             for (uint i = 0; i < size; i++)
             {
-                cgm((ascii_export_helper.SymbolInfo*)((nint)storage + i * 40), (ascii_export_helper.SymbolInfo*)(vector[0] + i * 40));
+                CopyConstructSymbolInfo((ascii_export_helper.SymbolInfo*)((nint)storage + i * 40), (ascii_export_helper.SymbolInfo*)(vector[0] + i * 40));
             }
             if (vector[0] != 0)
             {
@@ -330,10 +330,10 @@ internal partial class Module1
     internal static unsafe void eib(uint data) => dth(data);
 
     /// <summary>A bound _bstr_t's destructor.</summary>
-    internal static unsafe void cip(boost._bi.go* a) => dti((_bstr_t*)a);
+    internal static unsafe void DestroyBoundBstr(boost._bi.go* a) => dti((_bstr_t*)a);
 
     /// <summary>shared_ptr's destructor: 001's (csx).</summary>
-    internal static unsafe void cig(boost.gl* a) => csx((boost.bz*)a);
+    internal static unsafe void DestroyLoadRequestSharedPtr(boost.gl* a) => csx((boost.bz*)a);
 
     // deque<CustomDataFields>
     private static unsafe int* DequeAt(std.hj* a, uint _Pos)
@@ -373,7 +373,7 @@ internal partial class Module1
     private static unsafe void DequeGrowMap(std.hj* a, uint _Count)
     {
         uint mapSize = *(uint*)((nint)a + 8);
-        uint limit = csv(a) / 4;
+        uint limit = GetDequeMaxSize(a) / 4;
         if (limit - mapSize < _Count)
         {
             Xlen("deque<T>");
@@ -431,11 +431,11 @@ internal partial class Module1
     }
 
     /// <summary>deque's destructor: empties it, frees the blocks, the map and the container proxy.</summary>
-    internal static unsafe void cqy(std.hj* a)
+    internal static unsafe void DestroyIntDeque(std.hj* a)
     {
-        while (!csw(a))
+        while (!IsDequeEmpty(a))
         {
-            csx(a);
+            DequePopBack(a);
         }
         int* map = (int*)*(int*)((nint)a + 4);
         for (uint block = *(uint*)((nint)a + 8); block > 0;)
@@ -617,7 +617,7 @@ internal partial class Module1
     private static readonly unsafe Action<int> DestroySymbolPair = node => DestroySymbolNode((std.gd*)(node + 12));
 
     /// <summary>map&lt;int, SymbolInfo&gt;'s destructor.</summary>
-    internal static unsafe void cln(std.hg* a)
+    internal static unsafe void DestroySymbolInfoMap(std.hg* a)
     {
         int head = *(int*)((nint)a + 4);
         if (head != 0)
@@ -630,7 +630,7 @@ internal partial class Module1
     }
 
     /// <summary>map&lt;int, shared_ptr&lt;LoadRequestInfo&gt;&gt;'s destructor.</summary>
-    internal static unsafe void cmu(std.ho* a)
+    internal static unsafe void DestroyLoadRequestMap(std.ho* a)
     {
         int head = *(int*)((nint)a + 4);
         if (head != 0)

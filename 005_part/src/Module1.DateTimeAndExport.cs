@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 internal partial class Module1
 {
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool eln(tsDateTime.SDateTime* self, tsDateTime.SDateTime* dt)
+    internal static unsafe bool IsDateTimeBefore(tsDateTime.SDateTime* self, tsDateTime.SDateTime* dt)
     {
         int num;
         if (*(long*)self < *(long*)dt)
@@ -20,7 +20,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool elo(tsDateTime.SDateTime* self, tsDateTime.SDateTime* dt)
+    internal static unsafe bool IsDateTimeAtOrAfter(tsDateTime.SDateTime* self, tsDateTime.SDateTime* dt)
     {
         int num;
         if (*(long*)self >= *(long*)dt)
@@ -35,7 +35,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool elq(tsDateTime.SDateTime* self)
+    internal static unsafe bool IsValidDateTime(tsDateTime.SDateTime* self)
     {
         long num = *(long*)self;
         int num2;
@@ -56,7 +56,7 @@ internal partial class Module1
     /// Prefix increment: the season is advanced in place and the same pointer is returned. Nothing
     /// checks that the result is still a valid season.
     /// </summary>
-    internal static unsafe tsDateTime.ESeason* els(tsDateTime.ESeason* aSeason)
+    internal static unsafe tsDateTime.ESeason* IncrementSeason(tsDateTime.ESeason* aSeason)
     {
         *(int*)aSeason = *(int*)aSeason + 1;
         return aSeason;
@@ -66,7 +66,7 @@ internal partial class Module1
     /// Postfix form: returns the season as it was before the increment. The int parameter only
     /// selects this overload.
     /// </summary>
-    internal static unsafe tsDateTime.ESeason els(tsDateTime.ESeason* aSeason, int unused)
+    internal static unsafe tsDateTime.ESeason IncrementSeason(tsDateTime.ESeason* aSeason, int unused)
     {
         int num = *(int*)aSeason;
         int num2 = num;
@@ -74,7 +74,7 @@ internal partial class Module1
         return (tsDateTime.ESeason)num2;
     }
 
-    internal static unsafe tsDateTime.ESeason elt(tsDateTime.SDateTime* aValue, tsDateTime.SDateTime* aWinterDate, tsDateTime.SDateTime* aSummerDate)
+    internal static unsafe tsDateTime.ESeason GetSeasonFromTransitions(tsDateTime.SDateTime* aValue, tsDateTime.SDateTime* aWinterDate, tsDateTime.SDateTime* aSummerDate)
     {
         tsDateTime.ESeason result;
         long num;
@@ -117,10 +117,10 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool elu(tsDateTime.STZI* aValue)
+    internal static unsafe bool HasSummerTime(tsDateTime.STZI* aValue)
     {
         int num;
-        // Same validity test that elw applies before it computes any transition dates.
+        // Same validity test that GetTransitionDates applies before it computes any transition dates.
         if (*(sbyte*)((IntPtr)aValue + 13) == 0 || *(short*)aValue == 0)
         {
             num = 0;
@@ -133,7 +133,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool elw(tsDateTime.STZI* aTimeZoneInformation, int aYear, tsDateTime.SDateTime* aWinterDate, tsDateTime.SDateTime* aSummerDate)
+    internal static unsafe bool GetTransitionDates(tsDateTime.STZI* aTimeZoneInformation, int aYear, tsDateTime.SDateTime* aWinterDate, tsDateTime.SDateTime* aSummerDate)
     {
         sbyte b = *(sbyte*)((IntPtr)aTimeZoneInformation + 13);
         short num;
@@ -146,56 +146,56 @@ internal partial class Module1
             num2 = *(short*)((IntPtr)aTimeZoneInformation + 4);
             if (num2 != 0)
             {
-                // A non-zero year field means the transition is a fixed date, so elk builds it
-                // directly. The trailing 0 is elk's milliseconds.
-                elk(aSummerDate, *(sbyte*)((IntPtr)aTimeZoneInformation + 10), b, num2, *(sbyte*)((IntPtr)aTimeZoneInformation + 12), *(sbyte*)((IntPtr)aTimeZoneInformation + 6), *(sbyte*)((IntPtr)aTimeZoneInformation + 14), 0u);
+                // A non-zero year field means the transition is a fixed date, so SetDateTimeFromParts builds it
+                // directly. The trailing 0 is SetDateTimeFromParts's milliseconds.
+                SetDateTimeFromParts(aSummerDate, *(sbyte*)((IntPtr)aTimeZoneInformation + 10), b, num2, *(sbyte*)((IntPtr)aTimeZoneInformation + 12), *(sbyte*)((IntPtr)aTimeZoneInformation + 6), *(sbyte*)((IntPtr)aTimeZoneInformation + 14), 0u);
             }
             else
             {
                 // When the year field at offset 4 is zero, the transition date is worked out from
                 // the other fields for the requested year instead of being taken as a fixed date.
-                int num4 = elv(aYear, b, *(sbyte*)((IntPtr)aTimeZoneInformation + 10), (tsDateTime.EDayOfWeek)(*(sbyte*)((IntPtr)aTimeZoneInformation + 11)), true);
-                *(long*)aSummerDate = (num4 + 693593L) * 864000000000L + *(long*)aSummerDate % 864000000000L;
+                int num4 = GetNthDayOfWeekInMonth(aYear, b, *(sbyte*)((IntPtr)aTimeZoneInformation + 10), (tsDateTime.EDayOfWeek)(*(sbyte*)((IntPtr)aTimeZoneInformation + 11)), true);
+                *(long*)aSummerDate = (num4 + 693593L) * TicksPerDay + *(long*)aSummerDate % TicksPerDay;
                 sbyte b2 = *(sbyte*)((IntPtr)aTimeZoneInformation + 14);
                 sbyte b3 = *(sbyte*)((IntPtr)aTimeZoneInformation + 6);
-                int num5 = cdl(*(sbyte*)((IntPtr)aTimeZoneInformation + 12), b3, b2);
+                int num5 = ToSecondsOfDay(*(sbyte*)((IntPtr)aTimeZoneInformation + 12), b3, b2);
                 long* intPtr = (long*)aSummerDate;
-                *intPtr = (*(long*)aSummerDate / 864000000000L * 86400L + num5) * 10000000L;
+                *intPtr = (*(long*)aSummerDate / TicksPerDay * 86400L + num5) * 10000000L;
             }
             // The winter transition mirrors the summer one, with every field read 14 bytes further
             // into the record.
             num = *(short*)((IntPtr)aTimeZoneInformation + 18);
             if (num != 0)
             {
-                elk(aWinterDate, *(sbyte*)((IntPtr)aTimeZoneInformation + 24), *(sbyte*)((IntPtr)aTimeZoneInformation + 27), num, *(sbyte*)((IntPtr)aTimeZoneInformation + 26), *(sbyte*)((IntPtr)aTimeZoneInformation + 20), *(sbyte*)((IntPtr)aTimeZoneInformation + 28), 0u);
+                SetDateTimeFromParts(aWinterDate, *(sbyte*)((IntPtr)aTimeZoneInformation + 24), *(sbyte*)((IntPtr)aTimeZoneInformation + 27), num, *(sbyte*)((IntPtr)aTimeZoneInformation + 26), *(sbyte*)((IntPtr)aTimeZoneInformation + 20), *(sbyte*)((IntPtr)aTimeZoneInformation + 28), 0u);
             }
             else
             {
-                int num6 = elv(aYear, *(sbyte*)((IntPtr)aTimeZoneInformation + 27), *(sbyte*)((IntPtr)aTimeZoneInformation + 24), (tsDateTime.EDayOfWeek)(*(sbyte*)((IntPtr)aTimeZoneInformation + 25)), true);
-                *(long*)aWinterDate = (num6 + 693593L) * 864000000000L + *(long*)aWinterDate % 864000000000L;
+                int num6 = GetNthDayOfWeekInMonth(aYear, *(sbyte*)((IntPtr)aTimeZoneInformation + 27), *(sbyte*)((IntPtr)aTimeZoneInformation + 24), (tsDateTime.EDayOfWeek)(*(sbyte*)((IntPtr)aTimeZoneInformation + 25)), true);
+                *(long*)aWinterDate = (num6 + 693593L) * TicksPerDay + *(long*)aWinterDate % TicksPerDay;
                 sbyte b4 = *(sbyte*)((IntPtr)aTimeZoneInformation + 28);
                 sbyte b5 = *(sbyte*)((IntPtr)aTimeZoneInformation + 20);
-                int num7 = cdl(*(sbyte*)((IntPtr)aTimeZoneInformation + 26), b5, b4);
+                int num7 = ToSecondsOfDay(*(sbyte*)((IntPtr)aTimeZoneInformation + 26), b5, b4);
                 long* intPtr2 = (long*)aWinterDate;
-                *intPtr2 = (*(long*)aWinterDate / 864000000000L * 86400L + num7) * 10000000L;
+                *intPtr2 = (*(long*)aWinterDate / TicksPerDay * 86400L + num7) * 10000000L;
             }
         }
         return result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool elx(tsDateTime.TimeZoneInformation* self)
+    internal static unsafe bool IsTimeZoneSet(tsDateTime.TimeZoneInformation* self)
     {
         return *(byte*)((IntPtr)self + 30) != 0;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool ely(tsDateTime.TimeZoneInformation* self, int aYear, tsDateTime.SDateTime* aWinterDate, tsDateTime.SDateTime* aSummerDate)
+    internal static unsafe bool GetTransitionDates(tsDateTime.TimeZoneInformation* self, int aYear, tsDateTime.SDateTime* aWinterDate, tsDateTime.SDateTime* aSummerDate)
     {
-        return elw((tsDateTime.STZI*)self, aYear, aWinterDate, aSummerDate);
+        return GetTransitionDates((tsDateTime.STZI*)self, aYear, aWinterDate, aSummerDate);
     }
 
-    internal static unsafe int ema(tsDateTime.TimeZoneInformation* self, tsDateTime.ESeason aSeason)
+    internal static unsafe int GetSeasonBias(tsDateTime.TimeZoneInformation* self, tsDateTime.ESeason aSeason)
     {
         short num;
         if (tsDateTime.ESeason.sWinter == aSeason)
@@ -211,7 +211,7 @@ internal partial class Module1
         return (int)(*(short*)((IntPtr)self + 2)) + (int)num;
     }
 
-    internal static unsafe void emb(tsDateTime.DateTimeConvertor* self)
+    internal static unsafe void FillConvertorOffsetTable(tsDateTime.DateTimeConvertor* self)
     {
         // The offset table is built only when the flags at offsets 30 and 62 are both set.
         // Otherwise the table is left as it was.
@@ -223,11 +223,11 @@ internal partial class Module1
                 tsDateTime.ESeason eSeason2 = tsDateTime.ESeason.sWinter;
                 // The table holds 2x2 ints starting at offset 64, one per (source season,
                 // destination season). Each row is 8 bytes and each entry 4 bytes, so the layout
-                // has to stay the same as the index math in emc.
+                // has to stay the same as the index math in GetConvertorOffset.
                 int num = (int)eSeason * 8;
                 do
                 {
-                    int num2 = ema((tsDateTime.TimeZoneInformation*)self, eSeason);
+                    int num2 = GetSeasonBias((tsDateTime.TimeZoneInformation*)self, eSeason);
                     short num3;
                     if (tsDateTime.ESeason.sWinter == eSeason2)
                     {
@@ -246,40 +246,40 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int emc(tsDateTime.DateTimeConvertor* self, tsDateTime.ESeason aSrcSeason, tsDateTime.ESeason aDstSeason)
+    internal static unsafe int GetConvertorOffset(tsDateTime.DateTimeConvertor* self, tsDateTime.ESeason aSrcSeason, tsDateTime.ESeason aDstSeason)
     {
-        // (src * 2 + dst + 16) * 4 is byte offset 64 + 8*src + 4*dst, the same slot emb wrote for
+        // (src * 2 + dst + 16) * 4 is byte offset 64 + 8*src + 4*dst, the same slot FillConvertorOffsetTable wrote for
         // that pair.
         return *(int*)((IntPtr)self + ((int)aSrcSeason * 2 + (int)aDstSeason + 16) * 4);
     }
 
-    internal static unsafe char* emj(ascii_export_helper.CField* self)
+    internal static unsafe char* GetExportFieldName(ascii_export_helper.CField* self)
     {
         return (char*)(*(int*)((IntPtr)self + 8));
     }
 
-    internal static unsafe void* emk(ascii_export_helper.CField* self, byte* pData)
+    internal static unsafe void* GetExportFieldData(ascii_export_helper.CField* self, byte* pData)
     {
         return (void*)(pData + *(int*)((IntPtr)self + 4));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool emt(ascii_export_helper.CFormat* self)
+    internal static unsafe bool GetTickFormatFlag(ascii_export_helper.CFormat* self)
     {
         return *(byte*)((IntPtr)self + 98) != 0;
     }
 
-    internal static unsafe int emu(ascii_export_helper.SymbolInfo* self)
+    internal static unsafe int GetSymbolPriceScale(ascii_export_helper.SymbolInfo* self)
     {
         return *(int*)((IntPtr)self + 36);
     }
 
-    internal static unsafe void* eni(ascii_export_helper.CField* self, uint flags)
+    internal static unsafe void* DeleteExportField(ascii_export_helper.CField* self, uint flags)
     {
-        emi(self);
+        DestroyExportField(self);
         if ((flags & 1u) != 0u)
         {
-            // The object is always cleaned up by emi, but its memory is released only when bit 0
+            // The object is always cleaned up by DestroyExportField, but its memory is released only when bit 0
             // of flags is set. The pointer is returned either way and must not be used once it has
             // been deleted.
             delete((void*)self);
@@ -287,11 +287,11 @@ internal partial class Module1
         return (void*)self;
     }
 
-    internal static unsafe tsDateTime.SDateTime* enm(ascii_export_helper.CFormat* self, tsDateTime.SDateTime* result, tsDateTime.SDateTime* Value)
+    internal static unsafe tsDateTime.SDateTime* ConvertFormatDateTime(ascii_export_helper.CFormat* self, tsDateTime.SDateTime* result, tsDateTime.SDateTime* Value)
     {
         // The conversion is delegated to the date-time convertor that is embedded at offset 16 of
         // the format.
-        emg((tsDateTime.DateTimeConvertor*)((IntPtr)self + 16), result, Value);
+        ConvertBetweenTimeZones((tsDateTime.DateTimeConvertor*)((IntPtr)self + 16), result, Value);
         return result;
     }
 
@@ -322,7 +322,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.vy* ens(std.vy* self)
+    internal static unsafe std.ExportFieldVector* InitializeExportFieldVector(std.ExportFieldVector* self)
     {
         *(int*)self = 0;
         *(int*)((IntPtr)self + 4) = 0;
@@ -330,7 +330,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void ent(std.vy* self)
+    internal static unsafe void DestroyExportFieldVector(std.ExportFieldVector* self)
     {
         // The buffer is freed only when begin is non-null. All three pointers are zeroed
         // afterwards in either case, so calling this twice does nothing more.
@@ -344,23 +344,23 @@ internal partial class Module1
         *(int*)((IntPtr)self + 8) = 0;
     }
 
-    internal static unsafe uint enu(std.vy* self)
+    internal static unsafe uint GetExportFieldVectorSize(std.ExportFieldVector* self)
     {
         // Element count is (end - begin) / 4, because each slot holds a 4-byte pointer.
         return (uint)(*(int*)((IntPtr)self + 4) - *(int*)self) / 4u;
     }
 
-    internal static unsafe ascii_export_helper.CField** env(std.vy* self, uint _Pos)
+    internal static unsafe ascii_export_helper.CField** GetExportFieldAt(std.ExportFieldVector* self, uint _Pos)
     {
         return (ascii_export_helper.CField**)((int)(_Pos * 4u) + *(int*)self);
     }
 
-    internal static unsafe ascii_export_helper.CField** fil(std.vy* self, uint _Pos)
+    internal static unsafe ascii_export_helper.CField** GetExportFieldAtConst(std.ExportFieldVector* self, uint _Pos)
     {
         return (ascii_export_helper.CField**)((int)(_Pos * 4u) + *(int*)self);
     }
 
-    internal static unsafe void enw(std.vy* self, ascii_export_helper.CField** _Val)
+    internal static unsafe void PushBackExportField(std.ExportFieldVector* self, ascii_export_helper.CField** _Val)
     {
         uint num = (uint)(*(int*)((IntPtr)self + 4));
         ascii_export_helper.CField** ptr;
@@ -385,7 +385,7 @@ internal partial class Module1
             // equals the capacity pointer.
             if (num == (uint)(*(int*)((IntPtr)self + 8)))
             {
-                eod(self, 1u);
+                ReserveExportFieldVector(self, 1u);
             }
             ptr = (ascii_export_helper.CField**)(value * 4 + *(int*)self);
             pVoid = (void*)(*(int*)((IntPtr)self + 4));
@@ -418,7 +418,7 @@ internal partial class Module1
         {
             if (num == (uint)(*(int*)((IntPtr)self + 8)))
             {
-                eod(self, 1u);
+                ReserveExportFieldVector(self, 1u);
             }
             pVoid = (void*)(*(int*)((IntPtr)self + 4));
             ptr3 = (ascii_export_helper.CField**)pVoid;
@@ -471,20 +471,20 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.wb* enz(std.vy* self, std.wb* result)
+    internal static unsafe std.wb* enz(std.ExportFieldVector* self, std.wb* result)
     {
         *(int*)result = *(int*)self;
         return result;
     }
 
-    internal static unsafe std.wb* eoa(std.vy* self, std.wb* result)
+    internal static unsafe std.wb* eoa(std.ExportFieldVector* self, std.wb* result)
     {
         *(int*)result = *(int*)((IntPtr)self + 4);
         return result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool eoc(std.vy* self, ascii_export_helper.CField** _Ptr)
+    internal static unsafe bool IsInsideExportFieldVector(std.ExportFieldVector* self, ascii_export_helper.CField** _Ptr)
     {
         int num;
         // Half-open test: true for pointers from begin up to, but not including, end.
@@ -499,7 +499,7 @@ internal partial class Module1
         return (byte)num != 0;
     }
 
-    internal static unsafe void eoe(std.vy* self)
+    internal static unsafe void TidyExportFieldVector(std.ExportFieldVector* self)
     {
         if (*(int*)self != 0)
         {
@@ -511,11 +511,11 @@ internal partial class Module1
         *(int*)((IntPtr)self + 8) = 0;
     }
 
-    internal static unsafe void eof(std.vy* self, ascii_export_helper.CField** first, ascii_export_helper.CField** last)
+    internal static unsafe void eof(std.ExportFieldVector* self, ascii_export_helper.CField** first, ascii_export_helper.CField** last)
     {
     }
 
-    internal static unsafe std.wc* eog(std.wc* self, std.vz* _Al)
+    internal static unsafe std.wc* eog(std.wc* self, std.ExportFieldAllocator* _Al)
     {
         *(int*)self = 0;
         *(int*)((IntPtr)self + 4) = 0;
@@ -527,13 +527,13 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe std.vz* eoi(std.vz* self)
+    internal static unsafe std.ExportFieldAllocator* eoi(std.ExportFieldAllocator* self)
     {
         return self;
     }
 
     [SpecialName]
-    internal static unsafe std.vz* eoi(std.vz* self, std.vz* other)
+    internal static unsafe std.ExportFieldAllocator* eoi(std.ExportFieldAllocator* self, std.ExportFieldAllocator* other)
     {
         return self;
     }
@@ -562,22 +562,22 @@ internal partial class Module1
         csg(self, pszSrc, num);
     }
 
-    internal static unsafe uint eol(std.vy* self)
+    internal static unsafe uint eol(std.ExportFieldVector* self)
     {
         // Capacity counts slots up to the capacity pointer at offset 8, not up to the end pointer.
         return (uint)(*(int*)((IntPtr)self + 8) - *(int*)self) / 4u;
     }
 
-    internal static unsafe uint eon(std.vy* self)
+    internal static unsafe uint eon(std.ExportFieldVector* self)
     {
         return 1073741823u;
     }
 
-    internal static unsafe void eoo(std.vy* self, ascii_export_helper.CField** _First, ascii_export_helper.CField** _Last)
+    internal static unsafe void eoo(std.ExportFieldVector* self, ascii_export_helper.CField** _First, ascii_export_helper.CField** _Last)
     {
     }
 
-    internal static unsafe uint eop(std.vy* self, uint _Count)
+    internal static unsafe uint eop(std.ExportFieldVector* self, uint _Count)
     {
         uint num = (uint)(*(int*)((IntPtr)self + 8) - *(int*)self) / 4u;
         uint num2 = num / 2u;
@@ -601,7 +601,7 @@ internal partial class Module1
         return num4;
     }
 
-    internal static unsafe void eor(std.vz* self, ascii_export_helper.CField** _Ptr, uint count)
+    internal static unsafe void eor(std.ExportFieldAllocator* self, ascii_export_helper.CField** _Ptr, uint count)
     {
         delete(_Ptr);
     }
@@ -620,12 +620,12 @@ internal partial class Module1
         return (byte)((*(int*)self == *(int*)_Right) ? 1 : 0) == 0;
     }
 
-    internal static unsafe ascii_export_helper.CField** eou(std.vz* self, uint _Count)
+    internal static unsafe ascii_export_helper.CField** eou(std.ExportFieldAllocator* self, uint _Count)
     {
         return epg(_Count, (ascii_export_helper.CField**)0);
     }
 
-    internal static unsafe uint eov(std.vz* self)
+    internal static unsafe uint eov(std.ExportFieldAllocator* self)
     {
         return 1073741823u;
     }
@@ -647,7 +647,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool eoz(tsDateTime.EDayOfWeek* X, tsDateTime.EDayOfWeek* XMin, tsDateTime.EDayOfWeek* XMax)
+    internal static unsafe bool IsDayOfWeekInRange(tsDateTime.EDayOfWeek* X, tsDateTime.EDayOfWeek* XMin, tsDateTime.EDayOfWeek* XMax)
     {
         int num = *(int*)X;
         int num2;
@@ -667,7 +667,7 @@ internal partial class Module1
         return _Val;
     }
 
-    internal static unsafe void epb(std.vz* _Alval, ascii_export_helper.CField** _Pdest, ascii_export_helper.CField** _Src)
+    internal static unsafe void epb(std.ExportFieldAllocator* _Alval, ascii_export_helper.CField** _Pdest, ascii_export_helper.CField** _Src)
     {
         ascii_export_helper.CField** ptr = _Pdest;
         bool flag = false;
@@ -692,7 +692,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void epc(std.vz* _Alval, ascii_export_helper.CField** _Pdest, ascii_export_helper.CField** _Src)
+    internal static unsafe void epc(std.ExportFieldAllocator* _Alval, ascii_export_helper.CField** _Pdest, ascii_export_helper.CField** _Src)
     {
         void* pVoid = _Pdest;
         ascii_export_helper.CField** ptr = _Pdest;
@@ -727,17 +727,17 @@ internal partial class Module1
         return (ascii_export_helper.CField**)((int)num + (int)_Dest);
     }
 
-    internal static unsafe ascii_export_helper.CField** epe(std.vy* self, ascii_export_helper.CField** _First, ascii_export_helper.CField** _Last, ascii_export_helper.CField** _Ptr)
+    internal static unsafe ascii_export_helper.CField** epe(std.ExportFieldVector* self, ascii_export_helper.CField** _First, ascii_export_helper.CField** _Last, ascii_export_helper.CField** _Ptr)
     {
         uint num = (uint)(_Last - _First) * 4u;
         return (ascii_export_helper.CField**)((IntPtr)memmove(_Ptr, _First, num) + (int)num);
     }
 
-    internal static unsafe void epf(ascii_export_helper.CField** _First, ascii_export_helper.CField** _Last, std.vz* _Al)
+    internal static unsafe void epf(ascii_export_helper.CField** _First, ascii_export_helper.CField** _Last, std.ExportFieldAllocator* _Al)
     {
     }
 
-    internal static unsafe void eph(std.vz* self, ascii_export_helper.CField** _Ptr, ascii_export_helper.CField** _Val)
+    internal static unsafe void eph(std.ExportFieldAllocator* self, ascii_export_helper.CField** _Ptr, ascii_export_helper.CField** _Val)
     {
         void* pVoid = _Ptr;
         ascii_export_helper.CField** ptr = _Ptr;
@@ -768,7 +768,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void epj(std.vz* self, ascii_export_helper.CField** _Ptr, ascii_export_helper.CField** _Val)
+    internal static unsafe void epj(std.ExportFieldAllocator* self, ascii_export_helper.CField** _Ptr, ascii_export_helper.CField** _Val)
     {
         ascii_export_helper.CField** ptr = _Ptr;
         bool flag = false;
@@ -811,13 +811,13 @@ internal partial class Module1
         return (ascii_export_helper.CField**)((int)num + (int)_Dest);
     }
 
-    internal static unsafe ascii_export_helper.CField** epm(ascii_export_helper.CField** _First, ascii_export_helper.CField** _Last, ascii_export_helper.CField** _Dest, std.vz* _Al)
+    internal static unsafe ascii_export_helper.CField** epm(ascii_export_helper.CField** _First, ascii_export_helper.CField** _Last, ascii_export_helper.CField** _Dest, std.ExportFieldAllocator* _Al)
     {
         uint num = (uint)(_Last - _First) * 4u;
         return (ascii_export_helper.CField**)((IntPtr)memmove(_Dest, _First, num) + (int)num);
     }
 
-    internal static unsafe void epf(ascii_export_helper.CField** _First, ascii_export_helper.CField** _Last, std.vz* _Al, std._Scalar_ptr_iterator_tag tag)
+    internal static unsafe void epf(ascii_export_helper.CField** _First, ascii_export_helper.CField** _Last, std.ExportFieldAllocator* _Al, std._Scalar_ptr_iterator_tag tag)
     {
     }
 
@@ -852,13 +852,13 @@ internal partial class Module1
         return default(ascii_export_helper.CField**);
     }
 
-    internal static unsafe ascii_export_helper.CField** epp(ascii_export_helper.CField** _First, ascii_export_helper.CField** _Last, ascii_export_helper.CField** _Dest, std.vz* allocator, ascii_export_helper.CField** valueTag, std._Scalar_ptr_iterator_tag tag)
+    internal static unsafe ascii_export_helper.CField** epp(ascii_export_helper.CField** _First, ascii_export_helper.CField** _Last, ascii_export_helper.CField** _Dest, std.ExportFieldAllocator* allocator, ascii_export_helper.CField** valueTag, std._Scalar_ptr_iterator_tag tag)
     {
         uint num = (uint)(_Last - _First) * 4u;
         return (ascii_export_helper.CField**)((IntPtr)memmove(_Dest, _First, num) + (int)num);
     }
 
-    internal static unsafe int epq(char* psz, uint sizeInXChar)
+    internal static unsafe int StringLengthN(char* psz, uint sizeInXChar)
     {
         // A null string counts as length 0. Otherwise the scan stops at sizeInXChar characters
         // even when no terminator is found.
@@ -895,47 +895,47 @@ internal partial class Module1
         return 0;
     }
 
-    internal static unsafe tsDateTime.SDateTime* cea(tsDateTime.SDateTime* self, long* aDate)
+    internal static unsafe tsDateTime.SDateTime* InitializeDateTimeFromTicks(tsDateTime.SDateTime* self, long* aDate)
     {
         *(long*)self = *aDate;
         return self;
     }
 
-    internal static unsafe tsDateTime.SDateTime* cea(tsDateTime.SDateTime* self, int aDate, int aTime)
+    internal static unsafe tsDateTime.SDateTime* InitializeDateTimeFromDayAndTime(tsDateTime.SDateTime* self, int aDate, int aTime)
     {
-        *(long*)self = (aDate + 693593L) * 864000000000L;
-        *(long*)self = (*(long*)self / 864000000000L * 86400L + aTime) * 10000000L;
+        *(long*)self = (aDate + 693593L) * TicksPerDay;
+        *(long*)self = (*(long*)self / TicksPerDay * 86400L + aTime) * 10000000L;
         return self;
     }
 
-    internal static unsafe void epy(tsDateTime.SDateTime* self)
+    internal static unsafe void ClampDateTime(tsDateTime.SDateTime* self)
     {
         long num = *(long*)self;
         // The day index is measured from the lower constant. Days 0 and 1 are clamped up to the
         // range start, and days past 65380 are clamped down to the range end. The time of day is
         // kept in both cases.
-        int num2 = (int)((num - 599264352000000000L) / 864000000000L);
+        int num2 = (int)((num - 599264352000000000L) / TicksPerDay);
         if (num2 < 2)
         {
-            *(long*)self = num % 864000000000L + 599266080000000000L;
+            *(long*)self = num % TicksPerDay + 599266080000000000L;
         }
         else if (num2 > 65380)
         {
-            *(long*)self = num % 864000000000L + 655752672000000000L;
+            *(long*)self = num % TicksPerDay + 655752672000000000L;
         }
     }
 
-    internal static unsafe void epz(tsDateTime.SDateTimeInterval* self, tsDateTime.SDateTime* aStart, tsDateTime.SDateTime* aEnd)
+    internal static unsafe void SetDateTimeInterval(tsDateTime.SDateTimeInterval* self, tsDateTime.SDateTime* aStart, tsDateTime.SDateTime* aEnd)
     {
         *(long*)self = *(long*)aStart;
         *(long*)((IntPtr)self + 8) = *(long*)aEnd;
     }
 
-    internal static unsafe tsDateTime.SDateTimeInterval* eqb(tsDateTime.SDateTimeInterval* self, tsDateTime.SDateTime* start, tsDateTime.SDateTime* end)
+    internal static unsafe tsDateTime.SDateTimeInterval* InitializeDateTimeInterval(tsDateTime.SDateTimeInterval* self, tsDateTime.SDateTime* start, tsDateTime.SDateTime* end)
     {
         *(long*)self = 599266080000000000L;
         *(long*)((IntPtr)self + 8) = 599266080000000000L;
-        eqa(self, start, end);
+        SetDateTimeIntervalOrdered(self, start, end);
         return self;
     }
 
@@ -943,18 +943,18 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void eqh(ascii_export_helper.CExportFieldHelper* self)
+    internal static unsafe void EnableFieldHelper(ascii_export_helper.CExportFieldHelper* self)
     {
         *(sbyte*)self = 1;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool eqi(ascii_export_helper.CExport* self, int SymbolId, ascii_export_helper.SymbolInfo* si)
+    internal static unsafe bool FindExportSymbol(ascii_export_helper.CExport* self, int SymbolId, ascii_export_helper.SymbolInfo* si)
     {
-        return cha((ascii_export_helper.CPortfolioCache*)((IntPtr)self + 72), SymbolId, si);
+        return FindCachedSymbol((ascii_export_helper.CPortfolioCache*)((IntPtr)self + 72), SymbolId, si);
     }
 
-    internal static unsafe ascii_export_helper.CExportFieldHelper* eqj(ascii_export_helper.CExport* self)
+    internal static unsafe ascii_export_helper.CExportFieldHelper* GetExportFieldHelper(ascii_export_helper.CExport* self)
     {
         return (ascii_export_helper.CExportFieldHelper*)((IntPtr)self + 448);
     }
@@ -967,25 +967,25 @@ internal partial class Module1
     {
         // The completion notification with a file name sets the event at offset 4. The other
         // notifications use the event at offset 8.
-        eqg((ATL.CEvent*)((IntPtr)self + 4));
+        SetAtlEvent((ATL.CEvent*)((IntPtr)self + 4));
     }
 
     internal static unsafe void eqn(ascii_export_helper.DummyEventsCompleteWaiter* self)
     {
-        eqg((ATL.CEvent*)((IntPtr)self + 8));
+        SetAtlEvent((ATL.CEvent*)((IntPtr)self + 8));
     }
 
     internal static unsafe void eqo(ascii_export_helper.DummyEventsCompleteWaiter* self)
     {
-        eqf((ATL.CEvent*)((IntPtr)self + 8));
+        ResetAtlEvent((ATL.CEvent*)((IntPtr)self + 8));
     }
 
-    internal static unsafe ATL.CEvent* eqp(ascii_export_helper.DummyEventsCompleteWaiter* self)
+    internal static unsafe ATL.CEvent* GetWaiterCompleteEvent(ascii_export_helper.DummyEventsCompleteWaiter* self)
     {
         return (ATL.CEvent*)((IntPtr)self + 8);
     }
 
-    internal static unsafe void eqr(ATL.CEvent* self)
+    internal static unsafe void CloseAtlEvent(ATL.CEvent* self)
     {
         uint num = (uint)(*(int*)self);
         if (num != 0u)
@@ -1007,7 +1007,7 @@ internal partial class Module1
     internal static unsafe void fill_custom_fields(ascii_export_helper.CExportFieldHelper* fieldsHelper, ASCIIExportSсhedulerLib.TaskSettings settings)
     {
         // The helper is reset first, so fields from an earlier task do not carry over.
-        cjh(fieldsHelper);
+        ClearFieldHelper(fieldsHelper);
         System.Collections.Generic.List<ASCIIExportSсhedulerLib.DataFields> fieldsTick = settings.FieldsTick;
         if (fieldsTick != null && fieldsTick.Count > 0)
         {
@@ -1020,7 +1020,7 @@ internal partial class Module1
                     ASCIIExportSсhedulerLib.DataFields current = enumerator.Current;
                     // Tick, minute and day fields go through separate adders, so each list fills
                     // its own resolution.
-                    cji(fieldsHelper, current);
+                    AddTickField(fieldsHelper, current);
                 }
                 while (enumerator.MoveNext());
             }
@@ -1035,7 +1035,7 @@ internal partial class Module1
                 do
                 {
                     ASCIIExportSсhedulerLib.DataFields current2 = enumerator2.Current;
-                    cjj(fieldsHelper, current2);
+                    AddMinuteField(fieldsHelper, current2);
                 }
                 while (enumerator2.MoveNext());
             }
@@ -1050,7 +1050,7 @@ internal partial class Module1
                 do
                 {
                     ASCIIExportSсhedulerLib.DataFields current3 = enumerator3.Current;
-                    cjk(fieldsHelper, current3);
+                    AddDayField(fieldsHelper, current3);
                 }
                 while (enumerator3.MoveNext());
             }
