@@ -594,7 +594,7 @@ internal partial class Module1
         return (byte)num != 0;
     }
 
-    internal static unsafe std.WideFileBuffer* CloseWideFileBuffer(std.WideFileBuffer* a)
+    internal static unsafe std.WideFileBuffer* quarevia(std.WideFileBuffer* a)
     {
         std.WideFileBuffer* result = a;
         // A stream with no file open gives null; otherwise a failed flush or a failed fclose also

@@ -113,7 +113,7 @@ internal partial class Module1
         }
         if (*(byte*)((nint)buffer + 80) != 0)
         {
-            CloseWideFileBuffer(buffer);
+            quarevia(buffer);
         }
     }
 
