@@ -53,13 +53,11 @@ namespace Cube.TORMENEXLib
 			// of 1024 bytes gives 4 MB of queue data.
 			if (BlockSize < 128u || BlockSize > 1048576u)
 			{
-				string text = string.Format("參數必須介於 {0} - {1}", 128, 1048576);
-				throw new ArgumentOutOfRangeException("BlockSize", text);
+				throw new ArgumentOutOfRangeException("BlockSize", string.Format("參數必須介於 {0} - {1}", 128, 1048576));
 			}
 			if (BlockCount < 128u || BlockCount > 1048576u)
 			{
-				string text2 = string.Format("參數必須介於 {0} - {1}", 128, 1048576);
-				throw new ArgumentOutOfRangeException("BlockCount", text2);
+				throw new ArgumentOutOfRangeException("BlockCount", string.Format("參數必須介於 {0} - {1}", 128, 1048576));
 			}
 			IntPtr intPtr = Marshal.StringToCoTaskMemAnsi(Name);
 			bool result;
