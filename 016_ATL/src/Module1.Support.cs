@@ -73,11 +73,11 @@ internal partial class Module1 {
     internal static unsafe void gdc(std.exception* exception) => fgt(exception);
 
     // The symbol list's 8-byte entries, ordered by the position in their first int.
-    internal static unsafe void dsa(ForexBoard.CFXTSymbolList.TSymbolInfo* _Dest, ForexBoard.CFXTSymbolList.TSymbolInfo* _Src) {
+    internal static unsafe void SymbolSortCopyEntry(ForexBoard.CFXTSymbolList.TSymbolInfo* _Dest, ForexBoard.CFXTSymbolList.TSymbolInfo* _Src) {
         *(long*)_Dest = *(long*)_Src;
     }
 
-    internal static unsafe void dtp(ForexBoard.CFXTSymbolList.TSymbolInfo* _Left, ForexBoard.CFXTSymbolList.TSymbolInfo* _Right) {
+    internal static unsafe void SymbolSortSwap(ForexBoard.CFXTSymbolList.TSymbolInfo* _Left, ForexBoard.CFXTSymbolList.TSymbolInfo* _Right) {
         long entry = *(long*)_Left;
         *(long*)_Left = *(long*)_Right;
         *(long*)_Right = entry;
@@ -86,22 +86,22 @@ internal partial class Module1 {
     /// <summary>
     /// Push-heap: moves _Val up from _Hole past parents of lower position, not above _Top.
     /// </summary>
-    internal static unsafe void dtu(ForexBoard.CFXTSymbolList.TSymbolInfo* _First, int _Hole, int _Top, ForexBoard.CFXTSymbolList.TSymbolInfo* _Val, ForexBoard.CFXTSymbolList.lessPosition _Pred) {
+    internal static unsafe void SymbolSortPushHeap(ForexBoard.CFXTSymbolList.TSymbolInfo* _First, int _Hole, int _Top, ForexBoard.CFXTSymbolList.TSymbolInfo* _Val, ForexBoard.CFXTSymbolList.lessPosition _Pred) {
         for (int parent = (_Hole - 1) / 2; _Top < _Hole && *(int*)((byte*)_First + parent * 8) < *(int*)_Val; parent = (_Hole - 1) / 2) {
-            dsa((ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_First + _Hole * 8), (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_First + parent * 8));
+            SymbolSortCopyEntry((ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_First + _Hole * 8), (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_First + parent * 8));
             _Hole = parent;
         }
-        dsa((ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_First + _Hole * 8), _Val);
+        SymbolSortCopyEntry((ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_First + _Hole * 8), _Val);
     }
 
     /// <summary>
     /// Pop-heap: the top entry goes to the last slot and the last entry sifts down from the top.
     /// </summary>
-    internal static unsafe void dtv(ForexBoard.CFXTSymbolList.TSymbolInfo* _First, ForexBoard.CFXTSymbolList.TSymbolInfo* _Last, ForexBoard.CFXTSymbolList.lessPosition _Pred, int __unnamed003) {
+    internal static unsafe void SymbolSortPopHeap(ForexBoard.CFXTSymbolList.TSymbolInfo* _First, ForexBoard.CFXTSymbolList.TSymbolInfo* _Last, ForexBoard.CFXTSymbolList.lessPosition _Pred, int __unnamed003) {
         ForexBoard.CFXTSymbolList.TSymbolInfo* last = (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_Last - 8);
         long value = *(long*)last;
-        dsa(last, _First);
-        dtq(_First, 0, (int)(((byte*)last - (byte*)_First) >> 3), (ForexBoard.CFXTSymbolList.TSymbolInfo*)&value, _Pred);
+        SymbolSortCopyEntry(last, _First);
+        SymbolSortAdjustHeap(_First, 0, (int)(((byte*)last - (byte*)_First) >> 3), (ForexBoard.CFXTSymbolList.TSymbolInfo*)&value, _Pred);
     }
 
     // The list of std.lt nodes holds the same (key, _bstr_t) pairs as the appearance map.

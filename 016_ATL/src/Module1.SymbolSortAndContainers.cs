@@ -53,7 +53,7 @@ internal partial class Module1
 		delete(_Ptr);
 	}
 
-	internal static unsafe std.nf* dsv(std.nf* result, ForexBoard.CFXTSymbolList.TSymbolInfo* _First, ForexBoard.CFXTSymbolList.TSymbolInfo* _Last, ForexBoard.CFXTSymbolList.lessPosition _Pred)
+	internal static unsafe std.nf* SymbolSortPartition(std.nf* result, ForexBoard.CFXTSymbolList.TSymbolInfo* _First, ForexBoard.CFXTSymbolList.TSymbolInfo* _Last, ForexBoard.CFXTSymbolList.lessPosition _Pred)
 	{
 		// Splits [_First, _Last) of 8-byte entries into less, equal and greater runs by the
 		// leading int (the position) and returns the equal run's bounds. The pivot index is half
@@ -61,7 +61,7 @@ internal partial class Module1
 		ForexBoard.CFXTSymbolList.TSymbolInfo* mid = (ForexBoard.CFXTSymbolList.TSymbolInfo*)((((nint)_Last - (nint)_First) >> 3) / 2 * 8 + (nint)_First);
 		// Orders first, middle and last entries so the pivot at mid is a median estimate; _Last is
 		// one past the end, so the last entry sits 8 bytes before it.
-		dtf(_First, mid, (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_Last - 8), _Pred);
+		SymbolSortMedian(_First, mid, (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_Last - 8), _Pred);
 		ForexBoard.CFXTSymbolList.TSymbolInfo* equalFirst = mid;
 		ForexBoard.CFXTSymbolList.TSymbolInfo* equalLast = (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)mid + 8);
 		// Widens the equal run leftward over neighbours with the same position as the pivot.
@@ -106,7 +106,7 @@ internal partial class Module1
 					}
 					ForexBoard.CFXTSymbolList.TSymbolInfo* swapTarget = equalLast;
 					equalLast = (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)equalLast + 8);
-					dtp(swapTarget, greaterFirst);
+					SymbolSortSwap(swapTarget, greaterFirst);
 				}
 			}
 			for (; _First < lessLast; lessLast = (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)lessLast - 8))
@@ -121,7 +121,7 @@ internal partial class Module1
 						break;
 					}
 					equalFirst = (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)equalFirst - 8);
-					dtp(equalFirst, (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)lessLast - 8));
+					SymbolSortSwap(equalFirst, (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)lessLast - 8));
 				}
 			}
 			// Left side is exhausted: if the right is too, partitioning is complete; otherwise the
@@ -135,14 +135,14 @@ internal partial class Module1
 				}
 				if (equalLast != greaterFirst)
 				{
-					dtp(equalFirst, equalLast);
+					SymbolSortSwap(equalFirst, equalLast);
 				}
 				equalLast = (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)equalLast + 8);
 				ForexBoard.CFXTSymbolList.TSymbolInfo* greater = greaterFirst;
 				ForexBoard.CFXTSymbolList.TSymbolInfo* first = equalFirst;
 				equalFirst = (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)equalFirst + 8);
 				greaterFirst = (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)greaterFirst + 8);
-				dtp(first, greater);
+				SymbolSortSwap(first, greater);
 			}
 			else if (greaterFirst == _Last)
 			{
@@ -150,15 +150,15 @@ internal partial class Module1
 				equalFirst = (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)equalFirst - 8);
 				if (lessLast != equalFirst)
 				{
-					dtp(lessLast, equalFirst);
+					SymbolSortSwap(lessLast, equalFirst);
 				}
 				equalLast = (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)equalLast - 8);
-				dtg(equalFirst, equalLast);
+				SymbolSortIterSwap(equalFirst, equalLast);
 			}
 			else
 			{
 				lessLast = (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)lessLast - 8);
-				dtg(greaterFirst, lessLast);
+				SymbolSortIterSwap(greaterFirst, lessLast);
 				greaterFirst = (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)greaterFirst + 8);
 			}
 		}
@@ -243,7 +243,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dtf(ForexBoard.CFXTSymbolList.TSymbolInfo* _First, ForexBoard.CFXTSymbolList.TSymbolInfo* _Mid, ForexBoard.CFXTSymbolList.TSymbolInfo* _Last, ForexBoard.CFXTSymbolList.lessPosition _Pred)
+	internal static unsafe void SymbolSortMedian(ForexBoard.CFXTSymbolList.TSymbolInfo* _First, ForexBoard.CFXTSymbolList.TSymbolInfo* _Mid, ForexBoard.CFXTSymbolList.TSymbolInfo* _Last, ForexBoard.CFXTSymbolList.lessPosition _Pred)
 	{
 		// For more than 40 entries a ninther is used: medians of three triples spaced step apart,
 		// then the median of those, e.g. 81 entries give step 10 and offsets of 80 and 160 bytes.
@@ -253,30 +253,30 @@ internal partial class Module1
 			uint step = (uint)((count + 1) / 8);
 			int doubleStep = (int)step * 16;
 			ForexBoard.CFXTSymbolList.TSymbolInfo* ptr = (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_First + (int)(step * 8u));
-			dto(_First, ptr, (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_First + doubleStep), _Pred);
-			dto((ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_Mid - (int)(step * 8u)), _Mid, (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_Mid + (int)(step * 8u)), _Pred);
+			SymbolSortMedianOfThree(_First, ptr, (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_First + doubleStep), _Pred);
+			SymbolSortMedianOfThree((ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_Mid - (int)(step * 8u)), _Mid, (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_Mid + (int)(step * 8u)), _Pred);
 			ForexBoard.CFXTSymbolList.TSymbolInfo* ptr2 = (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_Last - (int)(step * 8u));
-			dto((ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_Last - doubleStep), ptr2, _Last, _Pred);
-			dto(ptr, _Mid, ptr2, _Pred);
+			SymbolSortMedianOfThree((ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_Last - doubleStep), ptr2, _Last, _Pred);
+			SymbolSortMedianOfThree(ptr, _Mid, ptr2, _Pred);
 		}
 		else
 		{
-			dto(_First, _Mid, _Last, _Pred);
+			SymbolSortMedianOfThree(_First, _Mid, _Last, _Pred);
 		}
 	}
 
-	internal static unsafe void dtg(ForexBoard.CFXTSymbolList.TSymbolInfo* _Left, ForexBoard.CFXTSymbolList.TSymbolInfo* _Right)
+	internal static unsafe void SymbolSortIterSwap(ForexBoard.CFXTSymbolList.TSymbolInfo* _Left, ForexBoard.CFXTSymbolList.TSymbolInfo* _Right)
 	{
-		dtp(_Left, _Right);
+		SymbolSortSwap(_Left, _Right);
 	}
 
-	internal static unsafe void dti(ForexBoard.CFXTSymbolList.TSymbolInfo* _First, ForexBoard.CFXTSymbolList.TSymbolInfo* _Last, ForexBoard.CFXTSymbolList.lessPosition _Pred)
+	internal static unsafe void SymbolSortHeap(ForexBoard.CFXTSymbolList.TSymbolInfo* _First, ForexBoard.CFXTSymbolList.TSymbolInfo* _Last, ForexBoard.CFXTSymbolList.lessPosition _Pred)
 	{
 		// Pops the heap one entry at a time, shrinking the range by 8 bytes each round until one
 		// entry is left.
 		for (int byteCount = (int)((byte*)_Last - (byte*)_First); 8 < (byteCount & -8); byteCount -= 8)
 		{
-			dtv(_First, _Last, _Pred, 0);
+			SymbolSortPopHeap(_First, _Last, _Pred, 0);
 			_Last = (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_Last - 8);
 		}
 	}
@@ -284,19 +284,19 @@ internal partial class Module1
 	/// <summary>
 	/// Sorts three entries by position with at most three swaps so _Mid ends up holding the median.
 	/// </summary>
-	internal static unsafe void dto(ForexBoard.CFXTSymbolList.TSymbolInfo* _First, ForexBoard.CFXTSymbolList.TSymbolInfo* _Mid, ForexBoard.CFXTSymbolList.TSymbolInfo* _Last, ForexBoard.CFXTSymbolList.lessPosition _Pred)
+	internal static unsafe void SymbolSortMedianOfThree(ForexBoard.CFXTSymbolList.TSymbolInfo* _First, ForexBoard.CFXTSymbolList.TSymbolInfo* _Mid, ForexBoard.CFXTSymbolList.TSymbolInfo* _Last, ForexBoard.CFXTSymbolList.lessPosition _Pred)
 	{
 		if (*(int*)_Mid < *(int*)_First)
 		{
-			dtp(_Mid, _First);
+			SymbolSortSwap(_Mid, _First);
 		}
 		if (*(int*)_Last < *(int*)_Mid)
 		{
-			dtp(_Last, _Mid);
+			SymbolSortSwap(_Last, _Mid);
 		}
 		if (*(int*)_Mid < *(int*)_First)
 		{
-			dtp(_Mid, _First);
+			SymbolSortSwap(_Mid, _First);
 		}
 	}
 
@@ -304,7 +304,7 @@ internal partial class Module1
 	/// Sift-down for a heap: the hole moves to the larger child until it reaches _Bottom, then the
 	/// value is pushed back up from there.
 	/// </summary>
-	internal static unsafe void dtq(ForexBoard.CFXTSymbolList.TSymbolInfo* _First, int _Hole, int _Bottom, ForexBoard.CFXTSymbolList.TSymbolInfo* _Val, ForexBoard.CFXTSymbolList.lessPosition _Pred)
+	internal static unsafe void SymbolSortAdjustHeap(ForexBoard.CFXTSymbolList.TSymbolInfo* _First, int _Hole, int _Bottom, ForexBoard.CFXTSymbolList.TSymbolInfo* _Val, ForexBoard.CFXTSymbolList.lessPosition _Pred)
 	{
 		int top = _Hole;
 		int child;
@@ -316,17 +316,17 @@ internal partial class Module1
 			{
 				child--;
 			}
-			dsa((ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_First + _Hole * 8), (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_First + child * 8));
+			SymbolSortCopyEntry((ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_First + _Hole * 8), (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_First + child * 8));
 			_Hole = child;
 		}
 		// An index equal to _Bottom means only a left child exists at _Bottom - 1, which still has
 		// to be moved up.
 		if (child == _Bottom)
 		{
-			dsa((ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_First + _Hole * 8), (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_First + _Bottom * 8 - 8));
+			SymbolSortCopyEntry((ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_First + _Hole * 8), (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_First + _Bottom * 8 - 8));
 			_Hole = _Bottom - 1;
 		}
-		dtu(_First, _Hole, top, _Val, _Pred);
+		SymbolSortPushHeap(_First, _Hole, top, _Val, _Pred);
 	}
 
 	internal static unsafe bool dvk(boost.foreach_detail_.auto_any_base* self)
