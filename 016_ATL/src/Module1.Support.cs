@@ -17,12 +17,12 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe uint BstrDataRelease(_bstr_t.Data_t* data) => dth(data);
 
-    internal static unsafe uint dip(uint data) => dth(data);
+    internal static unsafe uint BstrDataRelease(uint data) => dth(data);
 
     /// <summary>
     /// Orders two _bstr_t: the same data is equal, a null one sorts first, else their text is compared.
     /// </summary>
-    internal static unsafe int dvq(_bstr_t* self, _bstr_t* str) => exv(self, str);
+    internal static unsafe int CompareBstr(_bstr_t* self, _bstr_t* str) => exv(self, str);
 
     /// <summary>
     /// Assigns a copy of a wide string: 001's operator=(const wchar_t*) (cys).
@@ -51,13 +51,13 @@ internal partial class Module1 {
     /// vector&lt;_bstr_t&gt; reserve: a _bstr_t is one 4-byte pointer to its shared data, so the
     /// elements move bit for bit as vector&lt;int&gt;'s do (005's cpo).
     /// </summary>
-    internal static unsafe void dwn(std.nt* self, uint _Count) => cpo((std.ha*)self, _Count);
+    internal static unsafe void BstrVectorReserve(std.nt* self, uint _Count) => cpo((std.ha*)self, _Count);
 
     // ---- std::wstring (std.ib): 001's assign (ewd) ----
 
-    internal static unsafe std.ib* ddg(std.ib* self, char* _Ptr, uint _Count) => (std.ib*)ewd((std.oe*)self, _Ptr, _Count);
+    internal static unsafe std.ib* AssignWideString(std.ib* self, char* _Ptr, uint _Count) => (std.ib*)ewd((std.oe*)self, _Ptr, _Count);
 
-    internal static unsafe std.ib* ddg(std.ib* self, std.ib* _Right, uint _Roff, uint _Count) => (std.ib*)ewd((std.oe*)self, (std.oe*)_Right, _Roff, _Count);
+    internal static unsafe std.ib* AssignWideString(std.ib* self, std.ib* _Right, uint _Roff, uint _Count) => (std.ib*)ewd((std.oe*)self, (std.oe*)_Right, _Roff, _Count);
 
     // ---- std containers ----
 
@@ -344,7 +344,7 @@ internal partial class Module1 {
             Symbol = Text(20), DataFeed = Text(24), Exchange = Text(28), From = DateTime.Today, To = DateTime.Now,
         };
         ForexBoard.CFXTSymbol.CManagedListener listener = GetListener((cl*)(16 + (byte*)symbol));
-        dwb((ForexBoard.CDatabaseWrapper*)dataBase).BeginLoadData(request, listener.OnDataLoaderResult, null);
+        DatabaseGetDataLoader((ForexBoard.CDatabaseWrapper*)dataBase).BeginLoadData(request, listener.OnDataLoaderResult, null);
         return 0;
     }
 
@@ -385,13 +385,13 @@ internal partial class Module1 {
         if (dir == null || dir->m_wstr == null || !Directory.Exists(new string(dir->m_wstr))) {
             return HResults.E_FAIL;
         }
-        dwi((std.nt*)profiles);
+        BstrVectorTidy((std.nt*)profiles);
         foreach (string file in Directory.GetFiles(new string(dir->m_wstr))) {
             _bstr_t name = default(_bstr_t);
             fixed (char* text = Path.GetFileNameWithoutExtension(file)) {
                 BstrAssign(&name, text);
             }
-            dwj((std.nt*)profiles, &name);
+            BstrVectorPushBack((std.nt*)profiles, &name);
             BstrDataRelease(name.m_Data);
         }
         return ProfilesGetList(profiles, List);

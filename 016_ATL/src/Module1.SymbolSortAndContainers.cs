@@ -28,7 +28,7 @@ internal partial class Module1
 		uint idMapFile = (uint)(*(int*)self);
 		if (idMapFile != 0)
 		{
-			dip(idMapFile);
+			BstrDataRelease(idMapFile);
 			*(int*)self = 0;
 		}
 	}
@@ -334,16 +334,16 @@ internal partial class Module1
 		return false;
 	}
 
-	internal static unsafe std.ib* dvm(std.ib* self, std.ib* _Right)
+	internal static unsafe std.ib* CopyAssignWideString(std.ib* self, std.ib* _Right)
 	{
-		return ddg(self, _Right, 0, unchecked((uint)-1));
+		return AssignWideString(self, _Right, 0, unchecked((uint)-1));
 	}
 
 	/// <summary>
 	/// Move-assignment of a wide string with a small buffer: capacity at offset 20 below 8 means
 	/// the text lives inline, otherwise offset 0 holds a heap pointer that is taken over.
 	/// </summary>
-	internal static unsafe std.ib* ddg(std.ib* self, std.ib* _Right)
+	internal static unsafe std.ib* AssignWideString(std.ib* self, std.ib* _Right)
 	{
 		// Self-assignment is skipped, since clearing self first would also wipe the source.
 		if (self != _Right)
@@ -367,20 +367,20 @@ internal partial class Module1
 			}
 			*(int*)((nint)self + 16) = *(int*)((nint)_Right + 16);
 			*(int*)((nint)self + 20) = *(int*)((nint)_Right + 20);
-			ddk(_Right);
+			TidyWideString(_Right);
 		}
 		return self;
 	}
 
-	internal static unsafe std.ib* ghm(std.ib* self, std.ib* _Right)
+	internal static unsafe std.ib* MoveAssignWideString(std.ib* self, std.ib* _Right)
 	{
-		return ddg(self, _Right);
+		return AssignWideString(self, _Right);
 	}
 
 	/// <summary>
 	/// Sets the empty state: inline capacity 7, length 0, terminated buffer.
 	/// </summary>
-	internal static unsafe std.ib* ddk(std.ib* self)
+	internal static unsafe std.ib* TidyWideString(std.ib* self)
 	{
 		*(int*)((nint)self + 20) = 7;
 		*(int*)((nint)self + 16) = 0;
@@ -431,19 +431,19 @@ internal partial class Module1
 
 	internal static unsafe bool dvr(_bstr_t* self, _bstr_t* str)
 	{
-		return dvq(self, str) == 0;
+		return CompareBstr(self, str) == 0;
 	}
 
 	/// <summary>
 	/// Drops the old string reference and wraps s in a new data block with reference count 1 and no
 	/// narrow copy.
 	/// </summary>
-	internal static unsafe void dvs(_bstr_t* self, char* s)
+	internal static unsafe void AttachBstr(_bstr_t* self, char* s)
 	{
 		uint curr_a = (uint)(*(int*)self);
 		if (curr_a != 0)
 		{
-			dip(curr_a);
+			BstrDataRelease(curr_a);
 			*(int*)self = 0;
 		}
 		_bstr_t.Data_t* new_data_t = (_bstr_t.Data_t*)@new(12u);
@@ -483,9 +483,9 @@ internal partial class Module1
 	/// Returns the address of the internal wide pointer, now null, so a callee can fill it in as an
 	/// output argument.
 	/// </summary>
-	internal static unsafe char** dvt(_bstr_t* self)
+	internal static unsafe char** GetBstrAddress(_bstr_t* self)
 	{
-		dvs(self, null);
+		AttachBstr(self, null);
 		return *(char***)self;
 	}
 
@@ -493,7 +493,7 @@ internal partial class Module1
 	/// Creates the data loader on first use and stores it in the GC handle at offset 8; later calls
 	/// return the same instance.
 	/// </summary>
-	internal static unsafe ZendeDor.IDataLoader dwb(ForexBoard.CDatabaseWrapper* self)
+	internal static unsafe ZendeDor.IDataLoader DatabaseGetDataLoader(ForexBoard.CDatabaseWrapper* self)
 	{
 		GCHandle handle = (GCHandle)new IntPtr(*(int*)((nint)self + 8));
 		if (object.ReferenceEquals(handle.Target, null))
@@ -528,7 +528,7 @@ internal partial class Module1
 	/// Walks the circular list from its sentinel and unlinks every node holding the given callback,
 	/// so duplicates are all removed and the count drops for each.
 	/// </summary>
-	internal static unsafe void dwh(std.nw* self, ForexBoard.IDatabaseCallback** _Val_arg)
+	internal static unsafe void CallbackListRemove(std.nw* self, ForexBoard.IDatabaseCallback** _Val_arg)
 	{
 		ForexBoard.IDatabaseCallback* curr__Val_arg = *_Val_arg;
 		std.ob._Node* curr__Mynode = *(std.ob._Node**)self;
@@ -557,7 +557,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dwi(std.nt* self)
+	internal static unsafe void BstrVectorTidy(std.nt* self)
 	{
 		if (*(int*)self != 0)
 		{
@@ -575,7 +575,7 @@ internal partial class Module1
 	/// Appends a copy of _Val. When _Val points inside this vector, its index is saved first
 	/// because growing may move the storage and leave _Val dangling.
 	/// </summary>
-	internal static unsafe void dwj(std.nt* self, _bstr_t* _Val)
+	internal static unsafe void BstrVectorPushBack(std.nt* self, _bstr_t* _Val)
 	{
 		bool conditional_triggered;
 		int _Val_2;
@@ -593,7 +593,7 @@ internal partial class Module1
 			nint _Ptr = ((nint)_Val - *(int*)self) >> 2;
 			if ((int)_Mylast == *(int*)((nint)self + 8))
 			{
-				dwn(self, 1u);
+				BstrVectorReserve(self, 1u);
 			}
 			_bstr_t* source = (_bstr_t*)(_Ptr * 4 + *(int*)self);
 			_bstr_t* data_Mylast = *(_bstr_t**)((nint)self + 4);
@@ -625,7 +625,7 @@ internal partial class Module1
 		}
 		if ((int)_Mylast == *(int*)((nint)self + 8))
 		{
-			dwn(self, 1u);
+			BstrVectorReserve(self, 1u);
 		}
 		_bstr_t* data_mylast_orig = *(_bstr_t**)((nint)self + 4);
 		bool exception_cleanup_success = false;
@@ -677,7 +677,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same append as dwj, with the same guard for a value taken from the vector itself.
+	/// Same append as BstrVectorPushBack, with the same guard for a value taken from the vector itself.
 	/// </summary>
 	internal static unsafe void ghn(std.nt* self, _bstr_t* _Val)
 	{
@@ -697,7 +697,7 @@ internal partial class Module1
 			nint _Ptr = ((nint)_Val - *(int*)self) >> 2;
 			if ((int)_Mylast == *(int*)((nint)self + 8))
 			{
-				dwn(self, 1u);
+				BstrVectorReserve(self, 1u);
 			}
 			_bstr_t* source = (_bstr_t*)(_Ptr * 4 + *(int*)self);
 			_bstr_t* data_Mylast = *(_bstr_t**)((nint)self + 4);
@@ -727,7 +727,7 @@ internal partial class Module1
 		}
 		if ((int)_Mylast == *(int*)((nint)self + 8))
 		{
-			dwn(self, 1u);
+			BstrVectorReserve(self, 1u);
 		}
 		_bstr_t* data_mylast_orig = *(_bstr_t**)((nint)self + 4);
 		bool exception_cleanup_success = false;

@@ -14,7 +14,7 @@ internal partial class Module1 {
         // is read back, so self-assignment is skipped.
         if ((nint)nameField != (nint)Name) {
             if ((oldData = (uint)*(int*)nameField) != 0U) {
-                dip(oldData);
+                BstrDataRelease(oldData);
                 *(int*)nameField = 0;
             }
             newName = *(int*)Name;
@@ -28,7 +28,7 @@ internal partial class Module1 {
         dataFeedField = (_bstr_t*)(24 + (byte*)symbol);
         if ((nint)dataFeedField != (nint)DataFeed) {
             if ((oldData = (uint)*(int*)dataFeedField) != 0U) {
-                dip(oldData);
+                BstrDataRelease(oldData);
                 *(int*)dataFeedField = 0;
             }
             newDataFeed = *(int*)DataFeed;
@@ -40,7 +40,7 @@ internal partial class Module1 {
         exchangeField = (_bstr_t*)(28 + (byte*)symbol);
         if ((nint)exchangeField != (nint)Exchange) {
             if ((oldData = (uint)*(int*)exchangeField) != 0U) {
-                dip(oldData);
+                BstrDataRelease(oldData);
                 *(int*)exchangeField = 0;
             }
             newExchange = *(int*)Exchange;
@@ -449,7 +449,7 @@ internal partial class Module1 {
         if ((nint)target != (nint)s) {
             uint oldData;
             if ((oldData = (uint)*(int*)target) != 0U) {
-                dip(oldData);
+                BstrDataRelease(oldData);
                 *(int*)target = 0;
             }
             int newData;
@@ -515,7 +515,7 @@ internal partial class Module1 {
             } while (*end != '\0');
         }
         length = (uint)(int)(end - _Ptr);
-        ddg(str, _Ptr, length);
+        AssignWideString(str, _Ptr, length);
         return str;
     }
 
@@ -552,7 +552,7 @@ internal partial class Module1 {
     internal static unsafe void DestroyFormatter(BugSlayerUtil.Formatter* formatter) {
         uint data;
         if ((data = (uint)*(int*)formatter) != 0U) {
-            dip(data);
+            BstrDataRelease(data);
             *(int*)formatter = 0;
         }
     }

@@ -10,7 +10,7 @@ namespace FXTBackEnd
     {
         /// <summary>
         /// Sifts the hole at _Hole down toward the larger child until it reaches _Bottom, then fhg
-        /// bubbles _Val back up from there; the pair keeps a max-heap ordered by dvq. Slots hold
+        /// bubbles _Val back up from there; the pair keeps a max-heap ordered by CompareBstr. Slots hold
         /// reference-counted _bstr_t data pointers, so every move releases the old occupant and
         /// adds a reference to the new one.
         /// </summary>
@@ -25,7 +25,7 @@ namespace FXTBackEnd
                 {
                     // Takes the left child when the right one orders below it, so the larger child
                     // moves up and the heap stays ordered.
-                    if (dvq(_First + child, _First + child - 1) < 0)
+                    if (CompareBstr(_First + child, _First + child - 1) < 0)
                     {
                         child--;
                     }
@@ -88,7 +88,7 @@ namespace FXTBackEnd
                     uint holeData = (uint)*(int*)(_First + _Hole);
                     if (holeData != 0)
                     {
-                        dip(holeData);
+                        BstrDataRelease(holeData);
                         *(int*)(_First + _Hole) = 0;
                     }
 
@@ -118,14 +118,14 @@ namespace FXTBackEnd
             int parent = (_Hole - 1) / 2;
             if (_Top < _Hole)
             {
-                while (dvq(_First + parent, _Val) < 0)
+                while (CompareBstr(_First + parent, _Val) < 0)
                 {
                     if (_First + _Hole != _First + parent)
                     {
                         uint holeData = (uint)*(int*)(_First + _Hole);
                         if (holeData != 0)
                         {
-                            dip(holeData);
+                            BstrDataRelease(holeData);
                             *(int*)(_First + _Hole) = 0;
                         }
 
@@ -428,7 +428,7 @@ namespace FXTBackEnd
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
         internal static unsafe bool fiy(_bstr_t* _This, _bstr_t* str)
         {
-            return dvq(_This, str) != 0;
+            return CompareBstr(_This, str) != 0;
         }
 
         internal static unsafe ATL.CWindow* fiz(ATL.CWindow* _This, ATL.CWindow* retstr, int nID)
@@ -846,7 +846,7 @@ namespace FXTBackEnd
             num = (uint)((int*)ptr)[0];
             if (num != 0)
             {
-                dip(num);
+                BstrDataRelease(num);
                 ((int*)ptr)[0] = 0;
             }
         }
@@ -858,7 +858,7 @@ namespace FXTBackEnd
             num = (uint)((int*)ptr)[0];
             if (num != 0)
             {
-                dip(num);
+                BstrDataRelease(num);
                 ((int*)ptr)[0] = 0;
             }
         }
