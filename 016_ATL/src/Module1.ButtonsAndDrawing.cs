@@ -428,7 +428,7 @@ internal partial class Module1
 
 	internal static unsafe int ScaleY(DPIAware.ScaleHelper* scale, int nValue)
 	{
-		elc(scale);
+		InitDpi(scale);
 		// A DPI of -1 on either axis means scaling is unknown, and the value is returned unscaled.
 		// MulDiv rounds: at 120 DPI, 7 becomes 9; at 144 DPI, 10 becomes 15.
 		return ((((*(int*)scale != -1) && (*(int*)((nuint)scale + (nuint)4) != -1))) ? MulDiv(nValue, *(int*)((nuint)scale + (nuint)4), 96) : nValue);
@@ -531,7 +531,7 @@ internal partial class Module1
 
 	internal static unsafe uint GetScalePercent(DPIAware.ScaleHelper* scale)
 	{
-		// 120 DPI gives 125 percent, and unknown DPI reports 100. Unlike ScaleX and ScaleY, elc is
+		// 120 DPI gives 125 percent, and unknown DPI reports 100. Unlike ScaleX and ScaleY, InitDpi is
 		// not called first.
 		return ((((*(int*)scale != -1) && (*(int*)((nuint)scale + (nuint)4) != -1))) ? ((uint)MulDiv(*(int*)((nuint)scale + (nuint)4), 100, 96)) : 100u);
 	}
@@ -544,7 +544,7 @@ internal partial class Module1
 
 	internal static unsafe int ScaleX(DPIAware.ScaleHelper* scale, int nValue)
 	{
-		elc(scale);
+		InitDpi(scale);
 		int dpiX = *(int*)scale;
 		// Same rule as ScaleY, but scales by the horizontal DPI at offset 0.
 		return ((((dpiX != -1) && (*(int*)((nuint)scale + (nuint)4) != -1))) ? MulDiv(nValue, dpiX, 96) : nValue);

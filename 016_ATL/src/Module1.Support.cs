@@ -174,12 +174,12 @@ internal partial class Module1 {
     /// items and frees the array (begin at 8, end at 12, flags at 20, BitOwn = 2); the owner at 4
     /// is released.
     /// </summary>
-    internal static unsafe void czd(ATL.cq* enumerator) => ComEnumDestruct(enumerator, 4);
+    internal static unsafe void DestroyUnknownEnumerator(ATL.cq* enumerator) => ComEnumDestruct(enumerator, 4);
 
     /// <summary>
     /// The same for 8-byte items (CONNECTDATA: the sink's interface, then its cookie).
     /// </summary>
-    internal static unsafe void dab(ATL.dg* enumerator) => ComEnumDestruct(enumerator, 8);
+    internal static unsafe void DestroyConnectionEnumerator(ATL.dg* enumerator) => ComEnumDestruct(enumerator, 8);
 
     static unsafe void ComEnumDestruct(void* enumerator, int itemSize) {
         if ((*(int*)((nint)enumerator + 20) & 2) != 0) {
@@ -198,7 +198,7 @@ internal partial class Module1 {
     /// <summary>
     /// The connection point's destructor: frees its array of sinks, which follows the vtable.
     /// </summary>
-    internal static unsafe void cyb(connection_point_helper.cn* events) {
+    internal static unsafe void DestroyConnectionPoint(connection_point_helper.cn* events) {
         DestroyUnknownArray((ATL.CComDynamicUnkArray*)((nint)events + 4));
     }
 
@@ -206,7 +206,7 @@ internal partial class Module1 {
     /// CAtlModule's Term: runs and frees the registered termination functions (at 12: function,
     /// argument, next), deletes the critical section at 16 and clears cbSize (4) so it runs once.
     /// </summary>
-    internal static unsafe void dya(ATL.CAtlModule* self) {
+    internal static unsafe void AtlModuleTerm(ATL.CAtlModule* self) {
         if (*(int*)((nint)self + 4) == 0) {
             return;
         }
@@ -222,20 +222,20 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// The module's process-wide objects, which the exit functions that dzb and dzi register
+    /// The module's process-wide objects, which the exit functions that RegisterAtlModuleExit and RegisterScaleHelperExit register
     /// destroy: the ATL module and the DPI scale helper.
     /// </summary>
     internal static unsafe ATL.CAtlModule* _AtlModule;
     internal static unsafe DPIAware.ScaleHelper* s_scaleHelper;
 
-    internal static unsafe void dza() {
+    internal static unsafe void DestroyAtlModuleAtExit() {
         if (_AtlModule != null) {
-            dyb(_AtlModule);
+            AtlModuleDestruct(_AtlModule);
         }
     }
 
-    internal static unsafe void dzj() {
-        dys(s_scaleHelper);
+    internal static unsafe void DestroyScaleHelperAtExit() {
+        DestroyScaleHelper(s_scaleHelper);
         s_scaleHelper = null;
     }
 
@@ -287,7 +287,7 @@ internal partial class Module1 {
     /// CComCreator2's first half: creates a symbol with its managed listener in the GC handle at 16
     /// and hands it out; there is no outer object here.
     /// </summary>
-    internal static unsafe int cxu(void* pv, _GUID* riid, void** ppv) {
+    internal static unsafe int CreateSymbolInstance(void* pv, _GUID* riid, void** ppv) {
         if (ppv == null) {
             return HResults.E_POINTER;
         }
@@ -308,7 +308,7 @@ internal partial class Module1 {
     /// <summary>
     /// The aggregated half: the symbol cannot be aggregated (CLASS_E_NOAGGREGATION).
     /// </summary>
-    internal static unsafe int cxv(void* pv, _GUID* riid, void** ppv) {
+    internal static unsafe int CreateAggregatedSymbolInstance(void* pv, _GUID* riid, void** ppv) {
         if (ppv == null) {
             return HResults.E_POINTER;
         }
@@ -319,12 +319,12 @@ internal partial class Module1 {
     /// <summary>
     /// The symbol's destructor: lets go of its three strings and frees the listener's handle.
     /// </summary>
-    internal static unsafe void cys(ForexBoard.CFXTSymbol* symbol) {
+    internal static unsafe void SymbolDestruct(ForexBoard.CFXTSymbol* symbol) {
         for (int offset = 20; offset <= 28; offset += 4) {
             dti((_bstr_t*)(offset + (byte*)symbol));
         }
         if (*(int*)(16 + (byte*)symbol) != 0) {
-            dwe((nu*)(16 + (byte*)symbol));
+            FreeListener((nu*)(16 + (byte*)symbol));
         }
     }
 
@@ -332,7 +332,7 @@ internal partial class Module1 {
     /// Loads the symbol's status line (name, data feed and exchange as set) through the database's
     /// data loader; each result goes to the symbol's listener and on to OnDataLoaderResult.
     /// </summary>
-    internal static unsafe int cvs(ForexBoard.CFXTSymbol* symbol, ForexBoard.IDatabase* dataBase) {
+    internal static unsafe int LoadSymbolData(ForexBoard.CFXTSymbol* symbol, ForexBoard.IDatabase* dataBase) {
         if (dataBase == null) {
             return HResults.E_POINTER;
         }
@@ -351,7 +351,7 @@ internal partial class Module1 {
     /// <summary>
     /// Tells the listener whose GC handle is given that one of the symbol's values changed.
     /// </summary>
-    internal static unsafe void cwh(int listener, ForexBoard.eSymbolDataChanged what, double value) {
+    internal static unsafe void NotifySymbolDataChanged(int listener, ForexBoard.eSymbolDataChanged what, double value) {
         var handle = (GCHandle)new IntPtr(listener);
         (handle.Target as ForexBoard.CFXTSymbol.CManagedListener)?.OnDataChanged(what, value);
     }
@@ -554,7 +554,7 @@ internal partial class Module1 {
     /// <summary>
     /// Reads the screen's DPI (at 0 and 4) while either is still unknown (-1).
     /// </summary>
-    internal static unsafe void elc(DPIAware.ScaleHelper* scale) {
+    internal static unsafe void InitDpi(DPIAware.ScaleHelper* scale) {
         if (*(int*)scale == -1 || *(int*)((byte*)scale + 4) == -1) {
             HDC__* dc = GetDC(0);
             if (dc != null) {

@@ -508,7 +508,7 @@ internal partial class Module1
 
 	[System.Security.SecurityCritical]
 	[System.Diagnostics.DebuggerStepThrough]
-	internal static unsafe void dwe(nu* self)
+	internal static unsafe void FreeListener(nu* self)
 	{
 		GCHandle handle = (GCHandle)new IntPtr(*(int*)self);
 		handle.Free();
@@ -960,15 +960,15 @@ internal partial class Module1
 
 	internal static unsafe void dxt(ATL.og* self)
 	{
-		dya((ATL.CAtlModule*)self);
+		AtlModuleTerm((ATL.CAtlModule*)self);
 	}
 
-	internal static unsafe int dxv(ATL.CAtlModule* self)
+	internal static unsafe int AtlModuleUnlock(ATL.CAtlModule* self)
 	{
 		return InterlockedDecrement((int*)((nint)self + 8));
 	}
 
-	internal static unsafe int dxw(ATL.CAtlModule* self)
+	internal static unsafe int AtlModuleLock(ATL.CAtlModule* self)
 	{
 		return InterlockedIncrement((int*)((nint)self + 8));
 	}
@@ -977,7 +977,7 @@ internal partial class Module1
 	/// Returns the character offset of the file name, just past the last '/', ':' or backslash,
 	/// e.g. "C:\a\b.txt" gives 5. CharNextW keeps multi-unit characters together.
 	/// </summary>
-	internal static unsafe uint dxy(char* lpszPathName)
+	internal static unsafe uint FileNameOffset(char* lpszPathName)
 	{
 		if (lpszPathName == null)
 		{
@@ -1006,12 +1006,12 @@ internal partial class Module1
 		return (uint)((byte*)ptr - (byte*)lpszPathName >> 1);
 	}
 
-	internal static unsafe void dyb(ATL.CAtlModule* self)
+	internal static unsafe void AtlModuleDestruct(ATL.CAtlModule* self)
 	{
-		dya(self);
+		AtlModuleTerm(self);
 	}
 
-	internal static unsafe int dyc(ATL.CAtlModule* self)
+	internal static unsafe int AtlModuleGetLockCount(ATL.CAtlModule* self)
 	{
 		return *(int*)((nint)self + 8);
 	}
@@ -1051,7 +1051,7 @@ internal partial class Module1
 	/// <summary>
 	/// Frees the library handle held at offset 24 before deleting the helper itself.
 	/// </summary>
-	internal static unsafe void dys(DPIAware.ScaleHelper* x)
+	internal static unsafe void DestroyScaleHelper(DPIAware.ScaleHelper* x)
 	{
 		if (x != null)
 		{
@@ -1068,7 +1068,7 @@ internal partial class Module1
 	/// Converts the stored DPI into a percentage, e.g. 144 DPI gives 150; 100 is used when either
 	/// value is -1.
 	/// </summary>
-	internal static unsafe uint dyw(DPIAware.ScaleHelper* self)
+	internal static unsafe uint GetScalePercentX(DPIAware.ScaleHelper* self)
 	{
 		var _Val = *(int*)self;
 		int result;
@@ -1083,27 +1083,27 @@ internal partial class Module1
 		return (uint)result;
 	}
 
-	internal static unsafe void dzb()
+	internal static unsafe void RegisterAtlModuleExit()
 	{
-		_atexit_m((delegate*<void>)(&dza));
+		_atexit_m((delegate*<void>)(&DestroyAtlModuleAtExit));
 	}
 
-	internal static unsafe void dzi()
+	internal static unsafe void RegisterScaleHelperExit()
 	{
-		_atexit_m((delegate*<void>)(&dzj));
+		_atexit_m((delegate*<void>)(&DestroyScaleHelperAtExit));
 	}
 
-	internal static unsafe int dzm(WTL.CRect* self)
+	internal static unsafe int RectWidth(WTL.CRect* self)
 	{
 		return *(int*)((nint)self + 8) - *(int*)self;
 	}
 
-	internal static unsafe int dzn(WTL.CRect* self)
+	internal static unsafe int RectHeight(WTL.CRect* self)
 	{
 		return *(int*)((nint)self + 12) - *(int*)((nint)self + 4);
 	}
 
-	internal static unsafe tagRECT* dzo(WTL.CRect* self)
+	internal static unsafe tagRECT* RectAsTagRect(WTL.CRect* self)
 	{
 		return (tagRECT*)self;
 	}
@@ -1112,7 +1112,7 @@ internal partial class Module1
 	/// The target is initialised before VariantCopy because VariantCopy clears the destination
 	/// first; a failing HRESULT is raised as a COM error.
 	/// </summary>
-	internal static unsafe _variant_t* dhh(_variant_t* self, _variant_t* varSrc)
+	internal static unsafe _variant_t* VariantCopyConstruct(_variant_t* self, _variant_t* varSrc)
 	{
 		VariantInit((tagVARIANT*)self);
 		var result = VariantCopy((tagVARIANT*)self, (tagVARIANT*)varSrc);
@@ -1123,7 +1123,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe void dzt(std.runtime_error* self)
+	internal static unsafe void RuntimeErrorDestruct(std.runtime_error* self)
 	{
 		gdc((std.exception*)self);
 	}

@@ -55,9 +55,9 @@ internal partial class Module1 {
         *(byte*)(56 + (byte*)symbol) = 0;
         *(double*)(80 + (byte*)symbol) = 0.0;
         *(double*)(72 + (byte*)symbol) = 0.0;
-        // The ISO filter flag and the cached ask and bid are reset before cvs runs, so a reload
+        // The ISO filter flag and the cached ask and bid are reset before LoadSymbolData runs, so a reload
         // never keeps quotes from the previous settings.
-        return cvs(symbol, dataBase);
+        return LoadSymbolData(symbol, dataBase);
     }
 
     internal static unsafe void SetPriceParams(ForexBoard.CFXTSymbol* symbol, double PriceScale, double MinMove) {
@@ -166,24 +166,24 @@ internal partial class Module1 {
             if (statusLine.Ask.HasValue) {
                 // Each present field goes to the listener handle at offset 16. Only ask and bid
                 // are also cached, at 72 and 80, and only after the notification.
-                cwh(*(int*)(16 + (byte*)symbol), ForexBoard.eSymbolDataChanged.Ask, statusLine.Ask.Value);
+                NotifySymbolDataChanged(*(int*)(16 + (byte*)symbol), ForexBoard.eSymbolDataChanged.Ask, statusLine.Ask.Value);
                 *(double*)(72 + (byte*)symbol) = statusLine.Ask.Value;
             }
             if (statusLine.Bid.HasValue) {
-                cwh(*(int*)(16 + (byte*)symbol), ForexBoard.eSymbolDataChanged.Bid, statusLine.Bid.Value);
+                NotifySymbolDataChanged(*(int*)(16 + (byte*)symbol), ForexBoard.eSymbolDataChanged.Bid, statusLine.Bid.Value);
                 *(double*)(80 + (byte*)symbol) = statusLine.Bid.Value;
             }
             if (statusLine.High.HasValue) {
-                cwh(*(int*)(16 + (byte*)symbol), ForexBoard.eSymbolDataChanged.High, statusLine.High.Value);
+                NotifySymbolDataChanged(*(int*)(16 + (byte*)symbol), ForexBoard.eSymbolDataChanged.High, statusLine.High.Value);
             }
             if (statusLine.Low.HasValue) {
-                cwh(*(int*)(16 + (byte*)symbol), ForexBoard.eSymbolDataChanged.Low, statusLine.Low.Value);
+                NotifySymbolDataChanged(*(int*)(16 + (byte*)symbol), ForexBoard.eSymbolDataChanged.Low, statusLine.Low.Value);
             }
             if (statusLine.Date.HasValue) {
                 date = statusLine.Date.Value;
                 // The date is forwarded as an OLE Automation date double, while the other fields
                 // pass through unchanged.
-                cwh(*(int*)(16 + (byte*)symbol), ForexBoard.eSymbolDataChanged.Date, date.ToOADate());
+                NotifySymbolDataChanged(*(int*)(16 + (byte*)symbol), ForexBoard.eSymbolDataChanged.Date, date.ToOADate());
             }
         }
     }
@@ -239,10 +239,10 @@ internal partial class Module1 {
     internal static unsafe int QueryInterfaceHelper(void* pv, _GUID* riid, void** ppv) {
         int hr;
         if (pv == null) {
-            hr = cxu(null, riid, ppv);
+            hr = CreateSymbolInstance(null, riid, ppv);
         }
         else {
-            hr = cxv(pv, riid, ppv);
+            hr = CreateAggregatedSymbolInstance(pv, riid, ppv);
         }
         return hr;
     }
@@ -294,11 +294,11 @@ internal partial class Module1 {
     }
 
     internal static unsafe void DestroyEnumerator(ATL.ct* enumerator) {
-        czd((ATL.cq*)enumerator);
+        DestroyUnknownEnumerator((ATL.cq*)enumerator);
     }
 
     internal static unsafe void DestroyEvents(ForexBoard.CFXTSymbol.CEventsImpl* events) {
-        cyb((connection_point_helper.cn*)events);
+        DestroyConnectionPoint((connection_point_helper.cn*)events);
     }
 
     internal static unsafe uint InternalAddRef(ATL.cu* obj) {
@@ -312,7 +312,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void DestroySymbol(ATL.cw* obj) {
-        cys((ForexBoard.CFXTSymbol*)obj);
+        SymbolDestruct((ForexBoard.CFXTSymbol*)obj);
     }
 
     [System.Security.SecurityCritical]
@@ -357,7 +357,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void DestroyEnumerator(ATL.df* enumerator) {
-        dab((ATL.dg*)enumerator);
+        DestroyConnectionEnumerator((ATL.dg*)enumerator);
     }
 
     internal static unsafe int SkipEnumerator(ATL.dg* enumerator, uint celt) {
