@@ -24,7 +24,7 @@ internal partial class Module1
 
 	internal static unsafe void CheckedMemcpy(void* _S1, uint _S1max, void* _S2, uint _N)
 	{
-		// memcpy_s error codes become HRESULTs passed to dgg. 80 (STRUNCATE) counts as success, 12
+		// memcpy_s error codes become HRESULTs passed to AtlThrow. 80 (STRUNCATE) counts as success, 12
 		// (ENOMEM) becomes E_OUTOFMEMORY, 22 and 34 (EINVAL, ERANGE) become E_INVALIDARG, and
 		// anything else becomes E_FAIL.
 		switch (memcpy_s(_S1, _S1max, _S2, _N))
@@ -33,14 +33,14 @@ internal partial class Module1
 		case 80:
 			break;
 		case 12:
-			dgg(-2147024882);
+			AtlThrow(-2147024882);
 			break;
 		case 22:
 		case 34:
-			dgg(-2147024809);
+			AtlThrow(-2147024809);
 			break;
 		default:
-			dgg(-2147467259);
+			AtlThrow(-2147467259);
 			break;
 		}
 	}
@@ -66,14 +66,14 @@ internal partial class Module1
 			case 80:
 				break;
 			case 12:
-				dgg(-2147024882);
+				AtlThrow(-2147024882);
 				break;
 			case 22:
 			case 34:
-				dgg(-2147024809);
+				AtlThrow(-2147024809);
 				break;
 			default:
-				dgg(-2147467259);
+				AtlThrow(-2147467259);
 				break;
 			}
 			*(short*)variant = 0;
@@ -776,7 +776,7 @@ internal partial class Module1
 		uint code = (uint)(*(int*)((nuint)thunk + (nuint)12));
 		if (code != 0)
 		{
-			gdh(code);
+			FreeStdCallThunk(code);
 		}
 	}
 
@@ -786,7 +786,7 @@ internal partial class Module1
 		uint code = (uint)(*(int*)((nuint)thunk + (nuint)12));
 		if (code != 0)
 		{
-			gdh(code);
+			FreeStdCallThunk(code);
 		}
 	}
 
@@ -796,7 +796,7 @@ internal partial class Module1
 		uint code = (uint)(*(int*)((nuint)thunk + (nuint)12));
 		if (code != 0)
 		{
-			gdh(code);
+			FreeStdCallThunk(code);
 		}
 	}
 

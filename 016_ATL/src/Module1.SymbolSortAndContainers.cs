@@ -901,7 +901,7 @@ internal partial class Module1
 						var narrow_string = (uint)(*(int*)((nint)_Val + 4));
 						if (narrow_string != 0)
 						{
-							gdf(narrow_string);
+							DeleteArray(narrow_string);
 						}
 						delete(_Val);
 					}
@@ -938,7 +938,7 @@ internal partial class Module1
 							var narrow_string = (uint)(*(int*)((nint)_Dest_Derefed_Val + 4));
 							if (narrow_string != 0)
 							{
-								gdf(narrow_string);
+								DeleteArray(narrow_string);
 							}
 							delete(_Dest_Derefed_Val);
 						}

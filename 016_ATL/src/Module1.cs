@@ -416,7 +416,7 @@ internal partial class Module1 {
             function_return = tLeft + tRight;
             return function_return;
         }
-        dgg(-2147024362);
+        AtlThrow(-2147024362);
         return function_return;
     }
 
@@ -587,7 +587,7 @@ internal partial class Module1 {
         char* memory;
         memory = (char*)malloc(nBytes);
         if (memory == null) {
-            dgg(-2147024882);
+            AtlThrow(-2147024882);
         }
         *(int*)buffer = (int)memory;
     }
@@ -602,7 +602,7 @@ internal partial class Module1 {
             byteCount = (uint)requested;
         }
         else {
-            dgg(-2147024362);
+            AtlThrow(-2147024362);
         }
         // Up to 1024 bytes use the inline storage at buffer+4 and larger sizes go to the heap.
         // Example: 512 chars are 1024 bytes and stay inline, while 513 chars go to the heap.
@@ -656,26 +656,26 @@ internal partial class Module1 {
             }
             nSrcLength = (int)((end - pszSrc) + 1);
         }
-        // Result 80 is accepted like 0, and the other nonzero results raise an error through dgg.
+        // Result 80 is accepted like 0, and the other nonzero results raise an error through AtlThrow.
         switch (wmemcpy_s(pszDest, (uint)nDestLength, pszSrc, (uint)nSrcLength)) {
             case 0:
             case 80:
                 return;
             case 12:
-                dgg(-2147024882);
+                AtlThrow(-2147024882);
                 break;
             case 22:
             case 34:
-                dgg(-2147024809);
+                AtlThrow(-2147024809);
                 break;
             default:
-                dgg(-2147467259);
+                AtlThrow(-2147467259);
                 break;
         }
     }
 
     internal static void ThrowOutOfMemory() {
-        dgg(-2147024882);
+        AtlThrow(-2147024882);
     }
 
     internal static unsafe void GrowStringBuffer(ATL.ii* str, int nLength) {
@@ -707,7 +707,7 @@ internal partial class Module1 {
     internal static unsafe char* PrepareStringBuffer(ATL.ii* str, int nMinBufferLength) {
         ATL.CStringData* data;
         if (nMinBufferLength < 0) {
-            dgg(-2147024809);
+            AtlThrow(-2147024809);
         }
         // The string header sits 16 bytes before the character pointer.
         data = (ATL.CStringData*)(*(int*)str - 16);
@@ -772,7 +772,7 @@ internal partial class Module1 {
         byte* memory;
         memory = (byte*)malloc(nBytes);
         if (memory == null) {
-            dgg(-2147024882);
+            AtlThrow(-2147024882);
         }
         *(int*)buffer = (int)memory;
     }
@@ -798,7 +798,7 @@ internal partial class Module1 {
             byteCount = (uint)requested;
         }
         else {
-            dgg(-2147024362);
+            AtlThrow(-2147024362);
         }
         if (byteCount > 1024U) {
             AllocateByteBufferOnHeap(buffer, byteCount);
@@ -855,15 +855,15 @@ internal partial class Module1 {
             case 80:
                 return result;
             case 12:
-                dgg(-2147024882);
-                dgg(-2147024809);
+                AtlThrow(-2147024882);
+                AtlThrow(-2147024809);
                 return result;
             case 22:
             case 34:
-                dgg(-2147024809);
+                AtlThrow(-2147024809);
                 return result;
             default:
-                dgg(-2147467259);
+                AtlThrow(-2147467259);
                 return 0;
         }
     }

@@ -52,7 +52,7 @@ namespace FXTBackEnd
                                 uint narrowText = (uint)*(int*)((int)data + 4);
                                 if (narrowText != 0)
                                 {
-                                    gdf(narrowText);
+                                    DeleteArray(narrowText);
                                 }
 
                                 delete((void*)data);
@@ -168,7 +168,7 @@ namespace FXTBackEnd
                         uint narrowText = (uint)*(int*)((int)data + 4);
                         if (narrowText != 0)
                         {
-                            gdf(narrowText);
+                            DeleteArray(narrowText);
                         }
 
                         delete((void*)data);
@@ -231,7 +231,7 @@ namespace FXTBackEnd
 
         /// <summary>
         /// Copies _N bytes into a buffer of _S1max bytes. Error 0 and 80 return quietly, and every
-        /// other error ends in dgg.
+        /// other error ends in AtlThrow.
         /// </summary>
         internal static unsafe void fhq(void* _S1, uint _S1max, void* _S2, uint _N)
         {
@@ -241,20 +241,20 @@ namespace FXTBackEnd
                 return;
             }
 
-            // Error 12 goes to dgg with an out-of-memory HRESULT, and 22 and 34 with an
-            // invalid-argument HRESULT. Any call that returns from dgg then falls through to the
+            // Error 12 goes to AtlThrow with an out-of-memory HRESULT, and 22 and 34 with an
+            // invalid-argument HRESULT. Any call that returns from AtlThrow then falls through to the
             // later calls.
             if (error == 12)
             {
-                dgg(-2147024882);
+                AtlThrow(-2147024882);
             }
 
             if (error == 12 || error == 22 || error == 34)
             {
-                dgg(-2147024809);
+                AtlThrow(-2147024809);
             }
 
-            dgg(-2147467259);
+            AtlThrow(-2147467259);
         }
 
         /// <summary>
@@ -293,7 +293,7 @@ namespace FXTBackEnd
             uint num = (uint)((int*)_This)[0];
             if (num != 0)
             {
-                gdf(num);
+                DeleteArray(num);
             }
 
             ((int*)_This)[0] = 0;
@@ -343,10 +343,10 @@ namespace FXTBackEnd
             {
                 uint data = (uint)((int*)_This)[0];
                 // A t that points into the current buffer would be left dangling by the
-                // reallocation, so such a call ends in dgg.
+                // reallocation, so such a call ends in AtlThrow.
                 if (!((uint)t < data) && !((uint)t >= (uint)(capacity * 4 + (int)data)))
                 {
-                    dgg(-2147467259);
+                    AtlThrow(-2147467259);
                 }
 
                 int newCapacity;
@@ -677,8 +677,8 @@ namespace FXTBackEnd
             char* ptr = *(char**)str2;
             if (ptr == null)
             {
-                // A null second string ends in dgg before the comparison.
-                dgg(-2147467259);
+                // A null second string ends in AtlThrow before the comparison.
+                AtlThrow(-2147467259);
             }
 
             return fvc(*(int*)str1, ptr) == 0;
@@ -689,7 +689,7 @@ namespace FXTBackEnd
         {
             if (psz2 == null)
             {
-                dgg(-2147467259);
+                AtlThrow(-2147467259);
             }
 
             return fvc(*(int*)str1, psz2) == 0;

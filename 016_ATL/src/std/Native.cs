@@ -171,7 +171,7 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe void DeleteArray(void* block) => free(block);
 
-    internal static unsafe void gdf(uint block) => DeleteArray((void*)block);
+    internal static unsafe void DeleteArray(uint block) => DeleteArray((void*)block);
 
     /// <summary>
     /// Raises a failed HRESULT as a COM error, as _com_raise_error does.
@@ -180,14 +180,12 @@ internal partial class Module1 {
 
     internal static void AtlThrow(int hr) => throw new COMException(null, hr);
 
-    internal static void dgg(int hr) => AtlThrow(hr);
-
     /// <summary>
     /// Frees a window-procedure thunk, which ATL takes from the process heap.
     /// </summary>
     internal static unsafe void FreeStdCallThunk(void* pThunk) => HeapFree(GetProcessHeap(), 0, pThunk);
 
-    internal static unsafe void gdh(uint pThunk) => FreeStdCallThunk((void*)pThunk);
+    internal static unsafe void FreeStdCallThunk(uint pThunk) => FreeStdCallThunk((void*)pThunk);
 
     /// <summary>
     /// Registers a function to run when the process exits, as the managed C++ runtime's _atexit_m
