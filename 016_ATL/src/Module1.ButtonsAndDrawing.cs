@@ -33,14 +33,14 @@ internal partial class Module1
 		case 80:
 			break;
 		case 12:
-			AtlThrow(-2147024882);
+			AtlThrow(HResults.E_OUTOFMEMORY);
 			break;
 		case 22:
 		case 34:
 			AtlThrow(-2147024809);
 			break;
 		default:
-			AtlThrow(-2147467259);
+			AtlThrow(HResults.E_FAIL);
 			break;
 		}
 	}
@@ -51,7 +51,7 @@ internal partial class Module1
 		if (pDest == null)
 		{
 			// E_POINTER for a null destination; the source is left untouched.
-			return -2147467261;
+			return HResults.E_POINTER;
 		}
 		// The destination is cleared first so whatever it held is released before being
 		// overwritten. If clearing fails, nothing is copied and that HRESULT is returned.
@@ -66,14 +66,14 @@ internal partial class Module1
 			case 80:
 				break;
 			case 12:
-				AtlThrow(-2147024882);
+				AtlThrow(HResults.E_OUTOFMEMORY);
 				break;
 			case 22:
 			case 34:
 				AtlThrow(-2147024809);
 				break;
 			default:
-				AtlThrow(-2147467259);
+				AtlThrow(HResults.E_FAIL);
 				break;
 			}
 			*(short*)variant = 0;

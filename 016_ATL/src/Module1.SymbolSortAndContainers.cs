@@ -475,7 +475,7 @@ internal partial class Module1
 		if (data_ptr == null)
 		{
 			// An allocation failure is reported as an out-of-memory COM error.
-			_com_issue_error(-2147024882);
+			_com_issue_error(HResults.E_OUTOFMEMORY);
 		}
 	}
 

@@ -78,7 +78,7 @@ internal partial class Module1 {
                 // new string, and a missing name yields null with a 0 return.
                 if ((copy = SysAllocStringByteLen((sbyte*)*(int*)data, SysStringByteLen((char*)bstr))) == null) {
                     // A failed allocation raises the same code ThrowOutOfMemory uses.
-                    _com_issue_error(-2147024882);
+                    _com_issue_error(HResults.E_OUTOFMEMORY);
                 }
                 result = copy;
             }
@@ -103,7 +103,7 @@ internal partial class Module1 {
             data = (_bstr_t.Data_t*)dataAddress;
             if ((bstr = (uint)*(int*)data) != 0U) {
                 if ((copy = SysAllocStringByteLen((sbyte*)*(int*)data, SysStringByteLen((char*)bstr))) == null) {
-                    _com_issue_error(-2147024882);
+                    _com_issue_error(HResults.E_OUTOFMEMORY);
                 }
                 result = copy;
             }
@@ -587,7 +587,7 @@ internal partial class Module1 {
         char* memory;
         memory = (char*)malloc(nBytes);
         if (memory == null) {
-            AtlThrow(-2147024882);
+            AtlThrow(HResults.E_OUTOFMEMORY);
         }
         *(int*)buffer = (int)memory;
     }
@@ -662,20 +662,20 @@ internal partial class Module1 {
             case 80:
                 return;
             case 12:
-                AtlThrow(-2147024882);
+                AtlThrow(HResults.E_OUTOFMEMORY);
                 break;
             case 22:
             case 34:
                 AtlThrow(-2147024809);
                 break;
             default:
-                AtlThrow(-2147467259);
+                AtlThrow(HResults.E_FAIL);
                 break;
         }
     }
 
     internal static void ThrowOutOfMemory() {
-        AtlThrow(-2147024882);
+        AtlThrow(HResults.E_OUTOFMEMORY);
     }
 
     internal static unsafe void GrowStringBuffer(ATL.ii* str, int nLength) {
@@ -772,7 +772,7 @@ internal partial class Module1 {
         byte* memory;
         memory = (byte*)malloc(nBytes);
         if (memory == null) {
-            AtlThrow(-2147024882);
+            AtlThrow(HResults.E_OUTOFMEMORY);
         }
         *(int*)buffer = (int)memory;
     }
@@ -855,7 +855,7 @@ internal partial class Module1 {
             case 80:
                 return result;
             case 12:
-                AtlThrow(-2147024882);
+                AtlThrow(HResults.E_OUTOFMEMORY);
                 AtlThrow(-2147024809);
                 return result;
             case 22:
@@ -863,7 +863,7 @@ internal partial class Module1 {
                 AtlThrow(-2147024809);
                 return result;
             default:
-                AtlThrow(-2147467259);
+                AtlThrow(HResults.E_FAIL);
                 return 0;
         }
     }

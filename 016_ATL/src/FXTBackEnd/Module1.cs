@@ -246,7 +246,7 @@ namespace FXTBackEnd
             // later calls.
             if (error == 12)
             {
-                AtlThrow(-2147024882);
+                AtlThrow(HResults.E_OUTOFMEMORY);
             }
 
             if (error == 12 || error == 22 || error == 34)
@@ -254,7 +254,7 @@ namespace FXTBackEnd
                 AtlThrow(-2147024809);
             }
 
-            AtlThrow(-2147467259);
+            AtlThrow(HResults.E_FAIL);
         }
 
         /// <summary>
@@ -346,7 +346,7 @@ namespace FXTBackEnd
                 // reallocation, so such a call ends in AtlThrow.
                 if (!((uint)t < data) && !((uint)t >= (uint)(capacity * 4 + (int)data)))
                 {
-                    AtlThrow(-2147467259);
+                    AtlThrow(HResults.E_FAIL);
                 }
 
                 int newCapacity;
@@ -678,7 +678,7 @@ namespace FXTBackEnd
             if (ptr == null)
             {
                 // A null second string ends in AtlThrow before the comparison.
-                AtlThrow(-2147467259);
+                AtlThrow(HResults.E_FAIL);
             }
 
             return fvc(*(int*)str1, ptr) == 0;
@@ -689,7 +689,7 @@ namespace FXTBackEnd
         {
             if (psz2 == null)
             {
-                AtlThrow(-2147467259);
+                AtlThrow(HResults.E_FAIL);
             }
 
             return fvc(*(int*)str1, psz2) == 0;
@@ -732,7 +732,7 @@ namespace FXTBackEnd
             uint num = (uint)((int*)_This)[0];
             if (num == 0)
             {
-                _com_issue_error(-2147467261);
+                _com_issue_error(HResults.E_POINTER);
             }
 
             return (ITS_TorleLio.IQtyCalculatorWnd*)num;
