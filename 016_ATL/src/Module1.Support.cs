@@ -579,14 +579,14 @@ internal partial class Module1 {
     /// <summary>
     /// The text is a number.
     /// </summary>
-    internal static unsafe bool fkv(WTLControls.NumberEditors.CNumberEditCtrl* editor) {
+    internal static unsafe bool NumberEditHasNumber(WTLControls.NumberEditors.CNumberEditCtrl* editor) {
         return NumberEditReadText(editor, out _);
     }
 
     /// <summary>
     /// Takes the text's number as the value; true when it is a number other than the value held.
     /// </summary>
-    internal static unsafe bool fkw(WTLControls.NumberEditors.CNumberEditCtrl* editor) {
+    internal static unsafe bool NumberEditTakeValue(WTLControls.NumberEditors.CNumberEditCtrl* editor) {
         if (!NumberEditReadText(editor, out double value) || value == *(double*)((byte*)editor + 64)) {
             return false;
         }
@@ -597,18 +597,18 @@ internal partial class Module1 {
     /// <summary>
     /// Shows the value given as the editor's text.
     /// </summary>
-    internal static unsafe void fkp(WTLControls.NumberEditors.CNumberEditCtrl* editor, double* value) {
+    internal static unsafe void NumberEditShowValue(WTLControls.NumberEditors.CNumberEditCtrl* editor, double* value) {
         fixed (char* text = value->ToString(CultureInfo.CurrentCulture)) {
             SetWindowTextW(*(int*)((byte*)editor + 4), text);
         }
     }
 
-    internal static unsafe void flg(WTLControls.NumberEditors.CNumberEditCtrl* editor) => FXTBackEnd.Module1.fle(editor);
+    internal static unsafe void NumberEditScrollToEnd(WTLControls.NumberEditors.CNumberEditCtrl* editor) => FXTBackEnd.Module1.NumberEditScrollToEnd(editor);
 
     /// <summary>
     /// The value-changed message: passed on to the parent window with the editor's id and window.
     /// </summary>
-    internal static unsafe int fla(WTLControls.NumberEditors.CNumberEditCtrl* editor, uint uMsg, uint wParam, int lParam, int* bHandled) {
+    internal static unsafe int NumberEditNotifyParent(WTLControls.NumberEditors.CNumberEditCtrl* editor, uint uMsg, uint wParam, int lParam, int* bHandled) {
         int hWnd = *(int*)((byte*)editor + 4);
         *bHandled = 1;
         return SendMessageW(GetParent(hWnd), uMsg, (uint)GetDlgCtrlID(hWnd), hWnd);
@@ -619,7 +619,7 @@ internal partial class Module1 {
     /// <summary>
     /// Recalculation after an editor's value changed: the dialog (window at 4) is drawn anew.
     /// </summary>
-    internal static unsafe void fnq(ForexBoard.COrderConfirmationDlg* dialog) {
+    internal static unsafe void OrderDialogRecalculate(ForexBoard.COrderConfirmationDlg* dialog) {
         InvalidateRect(*(int*)((byte*)dialog + 4), null, 1);
         UpdateWindow(*(int*)((byte*)dialog + 4));
     }
@@ -627,7 +627,7 @@ internal partial class Module1 {
     /// <summary>
     /// Creates the platform's property dialog in-process and keeps its dispatch interface.
     /// </summary>
-    internal static unsafe int fmx(CMCPropertyDialogWrap* wrap, ITS_MCPropDS.IMCPropertyDialog** dialog) {
+    internal static unsafe int CreatePropertyDialog(CMCPropertyDialogWrap* wrap, ITS_MCPropDS.IMCPropertyDialog** dialog) {
         Guid clsid = default(Guid);
         Guid iid = IID_IDispatch;
         int hr;
@@ -645,7 +645,7 @@ internal partial class Module1 {
     /// <summary>
     /// Cuts the string to nNewLength characters.
     /// </summary>
-    internal static unsafe void fpr(ATL.ii* str, int nNewLength) {
+    internal static unsafe void StringTruncate(ATL.ii* str, int nNewLength) {
         char* buffer = PrepareStringBuffer(str, nNewLength);
         *(int*)(*(int*)str - 12) = nNewLength;
         buffer[nNewLength] = '\0';

@@ -9,12 +9,12 @@ namespace FXTBackEnd
     internal unsafe partial class Module1
     {
         /// <summary>
-        /// Sifts the hole at _Hole down toward the larger child until it reaches _Bottom, then fhg
+        /// Sifts the hole at _Hole down toward the larger child until it reaches _Bottom, then BstrSortPushHeap
         /// bubbles _Val back up from there; the pair keeps a max-heap ordered by CompareBstr. Slots hold
         /// reference-counted _bstr_t data pointers, so every move releases the old occupant and
         /// adds a reference to the new one.
         /// </summary>
-        internal static unsafe void fhf(_bstr_t* _First, int _Hole, int _Bottom, _bstr_t* _Val)
+        internal static unsafe void BstrSortAdjustHeap(_bstr_t* _First, int _Hole, int _Bottom, _bstr_t* _Val)
         {
             int top = _Hole;
             // Right child of the hole. For _Hole 3 this is 8, and the left child is 7.
@@ -105,14 +105,14 @@ namespace FXTBackEnd
 
             // Starts the upward pass from top, so _Val never rises above the node where the sift
             // began.
-            fhg(_First, _Hole, top, _Val);
+            BstrSortPushHeap(_First, _Hole, top, _Val);
         }
 
         /// <summary>
         /// Moves _Val up from _Hole while its parent orders below it, stopping at _Top, then stores
         /// _Val in the final hole with its reference count adjusted.
         /// </summary>
-        internal static unsafe void fhg(_bstr_t* _First, int _Hole, int _Top, _bstr_t* _Val)
+        internal static unsafe void BstrSortPushHeap(_bstr_t* _First, int _Hole, int _Top, _bstr_t* _Val)
         {
             // Parent index in the heap. For _Hole 8 this is 3, and for _Hole 7 it is also 3.
             int parent = (_Hole - 1) / 2;
@@ -195,7 +195,7 @@ namespace FXTBackEnd
         /// status is also stored in the second field of _This as the last error, while success
         /// leaves that field unchanged.
         /// </summary>
-        internal static unsafe Gdiplus.Status fho(Gdiplus.Graphics* _This, Gdiplus.Image* image, int x, int y)
+        internal static unsafe Gdiplus.Status GraphicsDrawImage(Gdiplus.Graphics* _This, Gdiplus.Image* image, int x, int y)
         {
             Gdiplus.GpImage* nativeImage;
             if (image != null)
@@ -224,7 +224,7 @@ namespace FXTBackEnd
             return status;
         }
 
-        internal static unsafe int fhp(WTL.aj* _This, tagRECT* lpRect, uint nEdge, uint nFlags)
+        internal static unsafe int DcDrawEdge(WTL.aj* _This, tagRECT* lpRect, uint nEdge, uint nFlags)
         {
             return DrawEdge(*(int*)_This, lpRect, nEdge, nFlags);
         }
@@ -233,7 +233,7 @@ namespace FXTBackEnd
         /// Copies _N bytes into a buffer of _S1max bytes. Error 0 and 80 return quietly, and every
         /// other error ends in AtlThrow.
         /// </summary>
-        internal static unsafe void fhq(void* _S1, uint _S1max, void* _S2, uint _N)
+        internal static unsafe void CheckedMemmove(void* _S1, uint _S1max, void* _S2, uint _N)
         {
             int error = memmove_s(_S1, _S1max, _S2, _N);
             if (error == 0 || error == 80)
@@ -261,7 +261,7 @@ namespace FXTBackEnd
         /// Removes the entry at nIndex by shifting later entries down one slot and shrinking the
         /// count. Returns 0 and leaves the array alone when nIndex is outside 0 to count - 1.
         /// </summary>
-        internal static unsafe int fhr(ATL.pm* _This, int nIndex)
+        internal static unsafe int MenuArrayRemoveAt(ATL.pm* _This, int nIndex)
         {
             int result;
 
@@ -274,7 +274,7 @@ namespace FXTBackEnd
                     // from entries 2 to 4 move down one slot.
                     uint num = (uint)((((int*)_This)[1] - nIndex) * 4);
                     int num2 = nIndex * 4 + ((int*)_This)[0];
-                    fhq((void*)num2, num, (void*)(num2 + 4), num - 4);
+                    CheckedMemmove((void*)num2, num, (void*)(num2 + 4), num - 4);
                 }
 
                 ((int*)_This)[1] = ((int*)_This)[1] - 1;
@@ -307,7 +307,7 @@ namespace FXTBackEnd
         /// Stores the handle into the slot at nIndex. The slot memory must already be allocated,
         /// since nothing is constructed there beyond the plain copy.
         /// </summary>
-        internal static unsafe void fhz(ATL.pm* _This, int nIndex, HMENU__** t)
+        internal static unsafe void MenuArraySetAtIndex(ATL.pm* _This, int nIndex, HMENU__** t)
         {
             ATL.pm.Wrapper* ptr = (ATL.pm.Wrapper*)(nIndex * 4 + ((int*)_This)[0]);
             bool flag = false;
@@ -335,7 +335,7 @@ namespace FXTBackEnd
         /// Appends a menu handle and returns 1, or returns 0 when growth fails. The array is laid
         /// out as data pointer, count and capacity.
         /// </summary>
-        internal static unsafe int fia(ATL.pm* _This, HMENU__** t)
+        internal static unsafe int MenuArrayAdd(ATL.pm* _This, HMENU__** t)
         {
             int size = ((int*)_This)[1];
             int capacity = ((int*)_This)[2];
@@ -377,13 +377,13 @@ namespace FXTBackEnd
                 *(int*)_This = (int)newData;
             }
 
-            fhz(_This, ((int*)_This)[1], t);
+            MenuArraySetAtIndex(_This, ((int*)_This)[1], t);
             ((int*)_This)[1] = ((int*)_This)[1] + 1;
             return 1;
         }
 
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-        internal static unsafe bool fic(std.oy* _This, sbyte* _Ptr)
+        internal static unsafe bool NarrowStringIsInside(std.oy* _This, sbyte* _Ptr)
         {
             // True when _Ptr lies inside the string's current characters. The buffer is inline
             // while capacity, the sixth field, is below 16, and on the heap otherwise.
@@ -426,12 +426,12 @@ namespace FXTBackEnd
         }
 
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-        internal static unsafe bool fiy(_bstr_t* _This, _bstr_t* str)
+        internal static unsafe bool BstrNotEqual(_bstr_t* _This, _bstr_t* str)
         {
             return CompareBstr(_This, str) != 0;
         }
 
-        internal static unsafe ATL.CWindow* fiz(ATL.CWindow* _This, ATL.CWindow* retstr, int nID)
+        internal static unsafe ATL.CWindow* WindowGetDlgItem(ATL.CWindow* _This, ATL.CWindow* retstr, int nID)
         {
             *((int*)retstr) = (int)GetDlgItem(*(int*)_This, nID);
             return retstr;
@@ -450,7 +450,7 @@ namespace FXTBackEnd
             ((int*)_This)[2] = 0;
         }
 
-        internal static unsafe void fjh(MenuButton* _This)
+        internal static unsafe void MenuButtonDestruct(MenuButton* _This)
         {
             eno((CButtonST*)_This);
         }
@@ -482,12 +482,12 @@ namespace FXTBackEnd
                 return 0;
             }
 
-            if (fkv(_This))
+            if (NumberEditHasNumber(_This))
             {
-                fkw(_This);
+                NumberEditTakeValue(_This);
                 if (IsWindowVisible(((int*)_This)[1]) != 0)
                 {
-                    fla(_This, 0x401, 0, 0, _handled);
+                    NumberEditNotifyParent(_This, 0x401, 0, 0, _handled);
                 }
             }
 
@@ -502,25 +502,25 @@ namespace FXTBackEnd
             }
             else
             {
-                if (!fkv(_This))
+                if (!NumberEditHasNumber(_This))
                 {
-                    // This path runs only when fkv returns false. The double at int offset 0x10 is
-                    // passed to fkp, and the byte at 80 is cleared after flg.
-                    fkp(_This, (double*)((int*)_This + 0x10));
-                    flg(_This);
+                    // This path runs only when NumberEditHasNumber returns false. The double at int offset 0x10 is
+                    // passed to NumberEditShowValue, and the byte at 80 is cleared after NumberEditScrollToEnd.
+                    NumberEditShowValue(_This, (double*)((int*)_This + 0x10));
+                    NumberEditScrollToEnd(_This);
                     ((sbyte*)_This)[80] = 0;
                 }
                 else
                 {
                     SendMessageW(((int*)_This)[1], 0x1504, 0, 0);
-                    if (fkw(_This))
+                    if (NumberEditTakeValue(_This))
                     {
                         if (IsWindowVisible(((int*)_This)[1]) != 0)
                         {
-                            fla(_This, 0x401, 0, 0, _handled);
+                            NumberEditNotifyParent(_This, 0x401, 0, 0, _handled);
                         }
 
-                        flg(_This);
+                        NumberEditScrollToEnd(_This);
                         ((sbyte*)_This)[80] = 0;
                     }
                 }
@@ -533,7 +533,7 @@ namespace FXTBackEnd
         /// Selects all text and scrolls the caret into view, then collapses the selection and
         /// scrolls again, leaving the view scrolled to the text's end.
         /// </summary>
-        internal static unsafe void fle(WTLControls.NumberEditors.CNumberEditCtrl* _This)
+        internal static unsafe void NumberEditScrollToEnd(WTLControls.NumberEditors.CNumberEditCtrl* _This)
         {
             SendMessageW(((int*)_This)[1], 0xb1, 0, -1);
             SendMessageW(((int*)_This)[1], 0xb7, 0, 0);
@@ -596,15 +596,15 @@ namespace FXTBackEnd
         }
 
         /// <summary>
-        /// Creates the dialog interface through fmx only when the pointer at offset 4 is still
+        /// Creates the dialog interface through CreatePropertyDialog only when the pointer at offset 4 is still
         /// null. If it is already set, 0 is returned.
         /// </summary>
-        internal static unsafe int fmy(CMCPropertyDialogWrap* _This)
+        internal static unsafe int EnsurePropertyDialog(CMCPropertyDialogWrap* _This)
         {
             CMCPropertyDialogWrap* ptr = (CMCPropertyDialogWrap*)((int)_This + 4);
             if (*((int*)ptr) == 0)
             {
-                return fmx(_This, (ITS_MCPropDS.IMCPropertyDialog**)ptr);
+                return CreatePropertyDialog(_This, (ITS_MCPropDS.IMCPropertyDialog**)ptr);
             }
 
             return 0;
@@ -623,15 +623,15 @@ namespace FXTBackEnd
         internal static unsafe void fob(ForexBoard.COrderConfirmationDlg* _This, int _id, double* _NewData)
         {
             // _This points 32 bytes into the dialog object, so the object's start is recovered
-            // before calling fnq.
-            fnq((ForexBoard.COrderConfirmationDlg*)((int)_This - 32));
+            // before calling OrderDialogRecalculate.
+            OrderDialogRecalculate((ForexBoard.COrderConfirmationDlg*)((int)_This - 32));
         }
 
         /// <summary>
         /// Trims the trailing run of characters found in pszTargets, by truncating at the start of
         /// that run. A null or empty target set leaves the string unchanged.
         /// </summary>
-        internal static unsafe ATL.ij* fod(ATL.ij* _This, char* pszTargets)
+        internal static unsafe ATL.ij* StringTrimRight(ATL.ij* _This, char* pszTargets)
         {
             if ((pszTargets != null) && (*((ushort*)pszTargets) != 0))
             {
@@ -663,7 +663,7 @@ namespace FXTBackEnd
                     } while (num != 0);
                     if (ptr2 != null)
                     {
-                        fpr((ATL.ii*)_This, (int)(ptr2 - *(char**)_This));
+                        StringTruncate((ATL.ii*)_This, (int)(ptr2 - *(char**)_This));
                     }
                 }
             }
@@ -672,7 +672,7 @@ namespace FXTBackEnd
         }
 
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-        internal static unsafe bool fof(ATL.ij* str1, ATL.ij* str2)
+        internal static unsafe bool StringEquals(ATL.ij* str1, ATL.ij* str2)
         {
             char* ptr = *(char**)str2;
             if (ptr == null)
@@ -685,7 +685,7 @@ namespace FXTBackEnd
         }
 
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-        internal static unsafe bool fof(ATL.ij* str1, char* psz2)
+        internal static unsafe bool StringEquals(ATL.ij* str1, char* psz2)
         {
             if (psz2 == null)
             {
@@ -727,7 +727,7 @@ namespace FXTBackEnd
         /// Returns the wrapped interface pointer. A null pointer is reported through
         /// _com_issue_error with E_POINTER.
         /// </summary>
-        internal static unsafe ITS_TorleLio.IQtyCalculatorWnd* fot(vv* _This)
+        internal static unsafe ITS_TorleLio.IQtyCalculatorWnd* QtyCalculatorPtrDeref(vv* _This)
         {
             uint num = (uint)((int*)_This)[0];
             if (num == 0)
@@ -743,7 +743,7 @@ namespace FXTBackEnd
         /// Returns -1 at the start of the buffer, and also when the byte differs while bit 2 of the
         /// mode forbids writing.
         /// </summary>
-        internal static unsafe int fpa(std.vw* _This, int _Meta)
+        internal static unsafe int StringBufPbackfail(std.vw* _This, int _Meta)
         {
             if (gei((std.qa*)_This) != null && gei((std.qa*)_This) > gdt((std.qa*)_This))
             {
@@ -784,7 +784,7 @@ namespace FXTBackEnd
         /// clear, it is widened to the high-water mark in field 15, which is first raised to the
         /// put pointer when that is further along.
         /// </summary>
-        internal static unsafe int fpb(std.vw* _This)
+        internal static unsafe int StringBufUnderflow(std.vw* _This)
         {
             if (gei((std.qa*)_This) == null)
             {
@@ -817,7 +817,7 @@ namespace FXTBackEnd
         {
         }
 
-        internal static unsafe int fph(WTL.vy* _This, uint dwFlags, _SYSTEMTIME* lpSysTime)
+        internal static unsafe int DateTimePickerSetSystemTime(WTL.vy* _This, uint dwFlags, _SYSTEMTIME* lpSysTime)
         {
             return SendMessageW(*(int*)_This, 0x1002U, dwFlags, lpSysTime);
         }
@@ -868,7 +868,7 @@ namespace FXTBackEnd
         /// uint.MaxValue when they are absent. An empty pattern matches at _Off while _Off is at
         /// most the size.
         /// </summary>
-        internal static unsafe uint fpt(std.ib* _This, char* _Ptr, uint _Off, uint _Count)
+        internal static unsafe uint FindInWideString(std.ib* _This, char* _Ptr, uint _Off, uint _Count)
         {
             if ((_Count == 0) && (_Off <= (uint)((int*)_This)[4]))
             {
@@ -965,7 +965,7 @@ namespace FXTBackEnd
         /// Bit 2 of the state in field 17 is set when uMsg is 7, the focus-gain message, and
         /// cleared otherwise. The control is then repainted immediately.
         /// </summary>
-        internal static unsafe int fqb(WTL.vt* _This, uint uMsg, uint __unnamed001, int __unnamed002, int* bHandled)
+        internal static unsafe int ButtonExOnFocus(WTL.vt* _This, uint uMsg, uint __unnamed001, int __unnamed002, int* bHandled)
         {
             int num = uMsg == 7 ? 1 : 0;
             ((int*)_This)[17] = ((int*)_This)[17] ^ (((num << 1) ^ ((int*)_This)[17]) & 2);
@@ -980,7 +980,7 @@ namespace FXTBackEnd
         /// runs first. Mouse capture is then taken and the pressed bit 4 set, so the release is
         /// delivered to this window.
         /// </summary>
-        internal static unsafe int fqd(WTL.vt* _This, uint uMsg, uint wParam, int lParam, int* __unnamed003)
+        internal static unsafe int ButtonExOnLButtonDown(WTL.vt* _This, uint uMsg, uint wParam, int lParam, int* __unnamed003)
         {
             int num = 0;
             if ((((int*)_This)[9] & 1) == 0)
@@ -1023,7 +1023,7 @@ namespace FXTBackEnd
         /// Key 0x20, the space bar, presses the button like a click. Disabled controls return
         /// without passing the message on.
         /// </summary>
-        internal static unsafe int fqh(WTL.vt* _This, uint __unnamed000, uint wParam, int __unnamed002, int* bHandled)
+        internal static unsafe int ButtonExOnKeyDown(WTL.vt* _This, uint __unnamed000, uint wParam, int __unnamed002, int* bHandled)
         {
             if (wParam == 0x20)
             {
@@ -1045,7 +1045,7 @@ namespace FXTBackEnd
             return 1;
         }
 
-        internal static unsafe int fqi(WTL.vt* _This, uint __unnamed000, uint wParam, int __unnamed002, int* bHandled)
+        internal static unsafe int ButtonExOnKeyUp(WTL.vt* _This, uint __unnamed000, uint wParam, int __unnamed002, int* bHandled)
         {
             if (wParam == 0x20)
             {
@@ -1071,7 +1071,7 @@ namespace FXTBackEnd
         /// Frees the buffer only when it is owned, bit 1 of the mode, then clears all pointers and
         /// the high-water mark along with the owned bit.
         /// </summary>
-        internal static unsafe void fqm(std.vw* _This)
+        internal static unsafe void StringBufTidy(std.vw* _This)
         {
             if ((((int*)_This)[16] & 1) != 0)
             {
@@ -1105,13 +1105,13 @@ namespace FXTBackEnd
             delete(((int*)_This)[1]);
         }
 
-        internal static unsafe ITS_TradingPluginAPI.MTPA_OrdrCtgry* fqp(std.adm._Node* _Pnode)
+        internal static unsafe ITS_TradingPluginAPI.MTPA_OrdrCtgry* OrderCategoryNodeKey(std.adm._Node* _Pnode)
         {
             return (ITS_TradingPluginAPI.MTPA_OrdrCtgry*)((int)_Pnode + 12);
         }
 
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-        internal static unsafe bool fqq(std.acz* _This, ITS_TradingPluginAPI.MTPA_OrdrCtgry* _Left, ITS_TradingPluginAPI.MTPA_OrdrCtgry* _Right)
+        internal static unsafe bool OrderCategoryLess(std.acz* _This, ITS_TradingPluginAPI.MTPA_OrdrCtgry* _Left, ITS_TradingPluginAPI.MTPA_OrdrCtgry* _Right)
         {
             return *(int*)_Left < *(int*)_Right;
         }
@@ -1138,13 +1138,13 @@ namespace FXTBackEnd
             delete(((int*)_This)[1]);
         }
 
-        internal static unsafe ITS_TradingPluginAPI.MTPA_OrdrTimeInForce* fqv(std.ads._Node* _Pnode)
+        internal static unsafe ITS_TradingPluginAPI.MTPA_OrdrTimeInForce* TimeInForceNodeKey(std.ads._Node* _Pnode)
         {
             return (ITS_TradingPluginAPI.MTPA_OrdrTimeInForce*)((int)_Pnode + 12);
         }
 
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-        internal static unsafe bool fqw(std.ada* _This, ITS_TradingPluginAPI.MTPA_OrdrTimeInForce* _Left, ITS_TradingPluginAPI.MTPA_OrdrTimeInForce* _Right)
+        internal static unsafe bool TimeInForceLess(std.ada* _This, ITS_TradingPluginAPI.MTPA_OrdrTimeInForce* _Left, ITS_TradingPluginAPI.MTPA_OrdrTimeInForce* _Right)
         {
             return *(int*)_Left < *(int*)_Right;
         }
