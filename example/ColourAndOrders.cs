@@ -36,7 +36,7 @@ static partial class Program
         TimeSpan time = TimeSpan.ParseExact(a[7], @"hh\:mm\:ss", CultureInfo.InvariantCulture);
         int oleDay = (int)date.ToOADate(), seconds = (int)time.TotalSeconds;
         long ticks;
-        FXTBackEnd.Module1.fmf((tsDateTime.SDateTime*)&ticks, oleDay, seconds);
+        FXTBackEnd.Module1.SDateTimeFromDateAndTime((tsDateTime.SDateTime*)&ticks, oleDay, seconds);
         Console.WriteLine($"date/time {a[6]} {a[7]} = OLE day {oleDay} + {seconds} s = {ticks} ticks ({new DateTime(ticks):yyyy-MM-dd HH:mm:ss})");
     }
 

@@ -13,7 +13,7 @@ static unsafe class QuantityCalculator
         try
         {
             *(int*)(calculator + 232) = mode;
-            return FXTBackEnd.Module1.flp((WTLControls.NumberEditors.CQuantityCalc*)calculator);
+            return FXTBackEnd.Module1.QuantityMultiplier((WTLControls.NumberEditors.CQuantityCalc*)calculator);
         }
         finally
         {

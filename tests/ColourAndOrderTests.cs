@@ -25,7 +25,7 @@ public unsafe class ColourAndOrderTests
         Assert.Equal(500, placer.m_quantity);
 
         long ticks;
-        FXTBackEnd.Module1.fmf((tsDateTime.SDateTime*)&ticks, 45366, 14 * 3600 + 30 * 60);
+        FXTBackEnd.Module1.SDateTimeFromDateAndTime((tsDateTime.SDateTime*)&ticks, 45366, 14 * 3600 + 30 * 60);
         Assert.Equal(new DateTime(2024, 3, 15, 14, 30, 0).Ticks, ticks);
     }
 

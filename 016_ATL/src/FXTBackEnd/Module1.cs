@@ -544,7 +544,7 @@ namespace FXTBackEnd
         /// <summary>
         /// Returns 100 when the field at byte offset 232 is 2, and 1 otherwise.
         /// </summary>
-        internal static unsafe int flp(WTLControls.NumberEditors.CQuantityCalc* _This)
+        internal static unsafe int QuantityMultiplier(WTLControls.NumberEditors.CQuantityCalc* _This)
         {
             int num;
             if (2 != *(int*)((int)_This + 232))
@@ -571,7 +571,7 @@ namespace FXTBackEnd
         /// and aTime is in seconds. The result is in 100 ns ticks. For example aDate 1 and aTime 60
         /// give 693594 * 86400 + 60 seconds, then times 10^7.
         /// </summary>
-        internal static unsafe tsDateTime.SDateTime* fmf(tsDateTime.SDateTime* add, int aDate, int aTime)
+        internal static unsafe tsDateTime.SDateTime* SDateTimeFromDateAndTime(tsDateTime.SDateTime* add, int aDate, int aTime)
         {
             *((long*)add) = (aDate + 693593L) * 864000000000L;
             *((long*)add) = (((*((long*)add) / 864000000000L) * 0x15180L) + aTime) * 0x989680L;
