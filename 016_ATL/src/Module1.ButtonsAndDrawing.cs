@@ -244,7 +244,7 @@ internal partial class Module1
 			{
 				*(int*)((nuint)memDC + (nuint)28) = 0;
 			}
-			DcDeleteDC((WTL.aj*)memDC);
+			DcDeleteDC((WTL.DeviceContext*)memDC);
 			*(sbyte*)((nuint)memDC + (nuint)36) = 0;
 		}
 	}
@@ -578,7 +578,7 @@ internal partial class Module1
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
-	internal static unsafe int DcFrameRect(WTL.aj* dc, tagRECT* lpRect, HBRUSH__* hBrush)
+	internal static unsafe int DcFrameRect(WTL.DeviceContext* dc, tagRECT* lpRect, HBRUSH__* hBrush)
 	{
 		return FrameRect(*(int*)dc, lpRect, hBrush);
 	}
@@ -590,18 +590,18 @@ internal partial class Module1
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
-	internal static unsafe int DcMoveTo(WTL.aj* dc, int x, int y, tagPOINT* lpPoint)
+	internal static unsafe int DcMoveTo(WTL.DeviceContext* dc, int x, int y, tagPOINT* lpPoint)
 	{
 		return MoveToEx(*(int*)dc, x, y, lpPoint);
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
-	internal static unsafe int DcLineTo(WTL.aj* dc, int x, int y)
+	internal static unsafe int DcLineTo(WTL.DeviceContext* dc, int x, int y)
 	{
 		return LineTo(*(int*)dc, x, y);
 	}
 
-	internal static unsafe HPEN__* DcSelectPen(WTL.aj* dc, HPEN__* hPen)
+	internal static unsafe HPEN__* DcSelectPen(WTL.DeviceContext* dc, HPEN__* hPen)
 	{
 		return (HPEN__*)SelectObject(*(int*)dc, hPen);
 	}
@@ -640,30 +640,30 @@ internal partial class Module1
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U4)]
-	internal static unsafe uint MemDcSetBkColor(WTL.pj* memDC, uint crColor)
+	internal static unsafe uint MemDcSetBkColor(WTL.MemoryDc* memDC, uint crColor)
 	{
 		return SetBkColor(*(int*)memDC, crColor);
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
-	internal static unsafe int MemDcBitBlt(WTL.pj* memDC, int x, int y, int nWidth, int nHeight, HDC__* hSrcDC, int xSrc, int ySrc, uint dwRop)
+	internal static unsafe int MemDcBitBlt(WTL.MemoryDc* memDC, int x, int y, int nWidth, int nHeight, HDC__* hSrcDC, int xSrc, int ySrc, uint dwRop)
 	{
 		return BitBlt(*(int*)memDC, x, y, nWidth, nHeight, hSrcDC, xSrc, ySrc, dwRop);
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
-	internal static unsafe int DcBitBlt(WTL.aj* dc, int x, int y, int nWidth, int nHeight, HDC__* hSrcDC, int xSrc, int ySrc, uint dwRop)
+	internal static unsafe int DcBitBlt(WTL.DeviceContext* dc, int x, int y, int nWidth, int nHeight, HDC__* hSrcDC, int xSrc, int ySrc, uint dwRop)
 	{
 		return BitBlt(*(int*)dc, x, y, nWidth, nHeight, hSrcDC, xSrc, ySrc, dwRop);
 	}
 
-	internal static unsafe HBITMAP__* DcSelectBitmap(WTL.aj* dc, HBITMAP__* hBitmap)
+	internal static unsafe HBITMAP__* DcSelectBitmap(WTL.DeviceContext* dc, HBITMAP__* hBitmap)
 	{
 		return (HBITMAP__*)SelectObject(*(int*)dc, hBitmap);
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
-	internal static unsafe int DcDeleteDC(WTL.aj* dc)
+	internal static unsafe int DcDeleteDC(WTL.DeviceContext* dc)
 	{
 		uint hDC = (uint)(*(int*)dc);
 		if (hDC == 0)
@@ -704,7 +704,7 @@ internal partial class Module1
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
-	internal static unsafe int DcSetBkMode(WTL.aj* dc, int nBkMode)
+	internal static unsafe int DcSetBkMode(WTL.DeviceContext* dc, int nBkMode)
 	{
 		return SetBkMode(*(int*)dc, nBkMode);
 	}
@@ -715,19 +715,19 @@ internal partial class Module1
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U4)]
-	internal static unsafe uint DcSetTextColor(WTL.aj* dc, uint crColor)
+	internal static unsafe uint DcSetTextColor(WTL.DeviceContext* dc, uint crColor)
 	{
 		return SetTextColor(*(int*)dc, crColor);
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U4)]
-	internal static unsafe uint DcSetBkColor(WTL.aj* dc, uint crColor)
+	internal static unsafe uint DcSetBkColor(WTL.DeviceContext* dc, uint crColor)
 	{
 		return SetBkColor(*(int*)dc, crColor);
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
-	internal static unsafe int DcDrawText(WTL.aj* dc, char* lpstrText, int cchText, tagRECT* lpRect, uint uFormat)
+	internal static unsafe int DcDrawText(WTL.DeviceContext* dc, char* lpstrText, int cchText, tagRECT* lpRect, uint uFormat)
 	{
 		return DrawTextW(*(int*)dc, lpstrText, cchText, lpRect, uFormat);
 	}
@@ -744,7 +744,7 @@ internal partial class Module1
 		InflateRect((tagRECT*)rect, -x, -y);
 	}
 
-	internal static unsafe void DcDrawFocusRect(WTL.aj* dc, tagRECT* lpRect)
+	internal static unsafe void DcDrawFocusRect(WTL.DeviceContext* dc, tagRECT* lpRect)
 	{
 		DrawFocusRect(*(int*)dc, lpRect);
 	}
@@ -800,12 +800,12 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe HDC__* MemDcGetHandle(WTL.pj* memDC)
+	internal static unsafe HDC__* MemDcGetHandle(WTL.MemoryDc* memDC)
 	{
 		return (HDC__*)(*(int*)memDC);
 	}
 
-	internal static unsafe HBITMAP__* MemDcSelectBitmap(WTL.pj* memDC, HBITMAP__* hBitmap)
+	internal static unsafe HBITMAP__* MemDcSelectBitmap(WTL.MemoryDc* memDC, HBITMAP__* hBitmap)
 	{
 		return (HBITMAP__*)SelectObject(*(int*)memDC, hBitmap);
 	}
@@ -830,12 +830,12 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe HDC__* DcGetHandle(WTL.aj* dc)
+	internal static unsafe HDC__* DcGetHandle(WTL.DeviceContext* dc)
 	{
 		return (HDC__*)(*(int*)dc);
 	}
 
-	internal static unsafe void DcDraw3dRect(WTL.aj* dc, tagRECT* lpRect, uint clrTopLeft, uint clrBottomRight)
+	internal static unsafe void DcDraw3dRect(WTL.DeviceContext* dc, tagRECT* lpRect, uint clrTopLeft, uint clrBottomRight)
 	{
 		int left = *(int*)lpRect;
 		int top = *(int*)((nuint)lpRect + (nuint)4);
@@ -846,13 +846,13 @@ internal partial class Module1
 		enz(dc, left, top, right - left, bottom - top, clrTopLeft, clrBottomRight);
 	}
 
-	internal static unsafe WTL.pj* MemDcAttach(WTL.pj* memDC, HDC__* hDC)
+	internal static unsafe WTL.MemoryDc* MemDcAttach(WTL.MemoryDc* memDC, HDC__* hDC)
 	{
 		*(int*)memDC = (int)hDC;
 		return memDC;
 	}
 
-	internal static unsafe void MemDcDestroy(WTL.pj* memDC)
+	internal static unsafe void MemDcDestroy(WTL.MemoryDc* memDC)
 	{
 		uint hDC = (uint)(*(int*)memDC);
 		if (hDC != 0)

@@ -537,7 +537,7 @@ internal partial class Module1 {
     /// Draw3dRect: the top and left edges in the first colour, the right and bottom ones in the
     /// second, each filled as a solid rectangle.
     /// </summary>
-    internal static unsafe void enz(WTL.aj* dc, int x, int y, int cx, int cy, uint clrTopLeft, uint clrBottomRight) {
+    internal static unsafe void enz(WTL.DeviceContext* dc, int x, int y, int cx, int cy, uint clrTopLeft, uint clrBottomRight) {
         int* edges = stackalloc int[16] {
             x, y, x + cx - 1, y + 1,
             x, y, x + 1, y + cy - 1,

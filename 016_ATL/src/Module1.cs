@@ -566,16 +566,16 @@ internal partial class Module1 {
         return RegSetValueExW(*(int*)key, pszValueName, 0U, dwType, (byte*)pszValue, (uint)(lstrlenW(pszValue) * 2 + 2));
     }
 
-    internal static unsafe ATL.ih* InitCharBuffer(ATL.ih* buffer) {
+    internal static unsafe ATL.CharTempBuffer* InitCharBuffer(ATL.CharTempBuffer* buffer) {
         *(int*)buffer = 0;
         return buffer;
     }
 
-    internal static unsafe void FreeCharBuffer(ATL.ih* buffer) {
+    internal static unsafe void FreeCharBuffer(ATL.CharTempBuffer* buffer) {
         free((void*)*(int*)buffer);
     }
 
-    internal static unsafe void DestroyCharBuffer(ATL.ih* buffer) {
+    internal static unsafe void DestroyCharBuffer(ATL.CharTempBuffer* buffer) {
         // A pointer equal to buffer+4 is the inline storage from AllocateCharBuffer and must not
         // be passed to free.
         if (!(*(int*)buffer == (int)(4 + (byte*)buffer))) {
@@ -583,7 +583,7 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe void AllocateCharBufferOnHeap(ATL.ih* buffer, uint nBytes) {
+    internal static unsafe void AllocateCharBufferOnHeap(ATL.CharTempBuffer* buffer, uint nBytes) {
         char* memory;
         memory = (char*)malloc(nBytes);
         if (memory == null) {
@@ -592,7 +592,7 @@ internal partial class Module1 {
         *(int*)buffer = (int)memory;
     }
 
-    internal static unsafe char* AllocateCharBuffer(ATL.ih* buffer, uint nElements) {
+    internal static unsafe char* AllocateCharBuffer(ATL.CharTempBuffer* buffer, uint nElements) {
         uint byteCount;
         ulong requested;
         byteCount = 0U;
@@ -634,7 +634,7 @@ internal partial class Module1 {
         return RegSetValueExW(*(int*)key, pszValueName, 0U, 7U, (byte*)pszValue, totalBytes);
     }
 
-    internal static unsafe char* GetCharBuffer(ATL.ih* buffer) {
+    internal static unsafe char* GetCharBuffer(ATL.CharTempBuffer* buffer) {
         return (char*)*(int*)buffer;
     }
 
@@ -744,16 +744,16 @@ internal partial class Module1 {
         *(int*)(8 + (byte*)block) = 0;
     }
 
-    internal static unsafe ATL.il* InitByteBuffer(ATL.il* buffer) {
+    internal static unsafe ATL.ByteTempBuffer* InitByteBuffer(ATL.ByteTempBuffer* buffer) {
         *(int*)buffer = 0;
         return buffer;
     }
 
-    internal static unsafe void FreeByteBuffer(ATL.il* buffer) {
+    internal static unsafe void FreeByteBuffer(ATL.ByteTempBuffer* buffer) {
         free((void*)*(int*)buffer);
     }
 
-    internal static unsafe void DestroyByteBuffer(ATL.il* buffer) {
+    internal static unsafe void DestroyByteBuffer(ATL.ByteTempBuffer* buffer) {
         if (!(*(int*)buffer == (int)(4 + (byte*)buffer))) {
             FreeByteBuffer(buffer);
         }
@@ -768,7 +768,7 @@ internal partial class Module1 {
         return (*(8 + entry) == 1) ? 1 : 0;
     }
 
-    internal static unsafe void AllocateByteBufferOnHeap(ATL.il* buffer, uint nBytes) {
+    internal static unsafe void AllocateByteBufferOnHeap(ATL.ByteTempBuffer* buffer, uint nBytes) {
         byte* memory;
         memory = (byte*)malloc(nBytes);
         if (memory == null) {
@@ -789,7 +789,7 @@ internal partial class Module1 {
         return 0;
     }
 
-    internal static unsafe byte* AllocateByteBuffer(ATL.il* buffer, uint nElements) {
+    internal static unsafe byte* AllocateByteBuffer(ATL.ByteTempBuffer* buffer, uint nElements) {
         uint byteCount;
         ulong requested;
         byteCount = 0U;
@@ -809,7 +809,7 @@ internal partial class Module1 {
         return (byte*)*(int*)buffer;
     }
 
-    internal static unsafe byte* GetByteBuffer(ATL.il* buffer) {
+    internal static unsafe byte* GetByteBuffer(ATL.ByteTempBuffer* buffer) {
         return (byte*)*(int*)buffer;
     }
 

@@ -224,7 +224,7 @@ namespace FXTBackEnd
             return status;
         }
 
-        internal static unsafe int DcDrawEdge(WTL.aj* _This, tagRECT* lpRect, uint nEdge, uint nFlags)
+        internal static unsafe int DcDrawEdge(WTL.DeviceContext* _This, tagRECT* lpRect, uint nEdge, uint nFlags)
         {
             return DrawEdge(*(int*)_This, lpRect, nEdge, nFlags);
         }
@@ -261,7 +261,7 @@ namespace FXTBackEnd
         /// Removes the entry at nIndex by shifting later entries down one slot and shrinking the
         /// count. Returns 0 and leaves the array alone when nIndex is outside 0 to count - 1.
         /// </summary>
-        internal static unsafe int MenuArrayRemoveAt(ATL.pm* _This, int nIndex)
+        internal static unsafe int MenuArrayRemoveAt(ATL.MenuHandleArray* _This, int nIndex)
         {
             int result;
 
@@ -307,9 +307,9 @@ namespace FXTBackEnd
         /// Stores the handle into the slot at nIndex. The slot memory must already be allocated,
         /// since nothing is constructed there beyond the plain copy.
         /// </summary>
-        internal static unsafe void MenuArraySetAtIndex(ATL.pm* _This, int nIndex, HMENU__** t)
+        internal static unsafe void MenuArraySetAtIndex(ATL.MenuHandleArray* _This, int nIndex, HMENU__** t)
         {
-            ATL.pm.Wrapper* ptr = (ATL.pm.Wrapper*)(nIndex * 4 + ((int*)_This)[0]);
+            ATL.MenuHandleArray.Wrapper* ptr = (ATL.MenuHandleArray.Wrapper*)(nIndex * 4 + ((int*)_This)[0]);
             bool flag = false;
             try
             {
@@ -335,7 +335,7 @@ namespace FXTBackEnd
         /// Appends a menu handle and returns 1, or returns 0 when growth fails. The array is laid
         /// out as data pointer, count and capacity.
         /// </summary>
-        internal static unsafe int MenuArrayAdd(ATL.pm* _This, HMENU__** t)
+        internal static unsafe int MenuArrayAdd(ATL.MenuHandleArray* _This, HMENU__** t)
         {
             int size = ((int*)_This)[1];
             int capacity = ((int*)_This)[2];
@@ -743,7 +743,7 @@ namespace FXTBackEnd
         /// Returns -1 at the start of the buffer, and also when the byte differs while bit 2 of the
         /// mode forbids writing.
         /// </summary>
-        internal static unsafe int StringBufPbackfail(std.vw* _This, int _Meta)
+        internal static unsafe int StringBufPbackfail(std.StringBuf* _This, int _Meta)
         {
             if (gei((std.qa*)_This) != null && gei((std.qa*)_This) > gdt((std.qa*)_This))
             {
@@ -784,7 +784,7 @@ namespace FXTBackEnd
         /// clear, it is widened to the high-water mark in field 15, which is first raised to the
         /// put pointer when that is further along.
         /// </summary>
-        internal static unsafe int StringBufUnderflow(std.vw* _This)
+        internal static unsafe int StringBufUnderflow(std.StringBuf* _This)
         {
             if (gei((std.qa*)_This) == null)
             {
@@ -1071,7 +1071,7 @@ namespace FXTBackEnd
         /// Frees the buffer only when it is owned, bit 1 of the mode, then clears all pointers and
         /// the high-water mark along with the owned bit.
         /// </summary>
-        internal static unsafe void StringBufTidy(std.vw* _This)
+        internal static unsafe void StringBufTidy(std.StringBuf* _This)
         {
             if ((((int*)_This)[16] & 1) != 0)
             {

@@ -25,17 +25,17 @@ namespace ATL {
     internal struct df {}
     internal struct dg {}
     internal struct hx {}
-    internal struct ih {}
+    internal struct CharTempBuffer {}
     internal struct ii {}
     internal struct ij {}
     internal struct ik {}
-    internal struct il {}
+    internal struct ByteTempBuffer {}
     internal struct og {}
     internal struct om {}
     internal struct pa {}
     internal struct pb {}
     internal struct pd {}
-    internal struct pm {
+    internal struct MenuHandleArray {
         internal struct Wrapper {}
     }
     internal struct qk {}

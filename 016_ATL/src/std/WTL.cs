@@ -1,12 +1,12 @@
 namespace WTL {
-    internal struct aj {}
+    internal struct DeviceContext {}
     internal struct CButtonEx {}
     internal struct CRect {}
     internal struct CStaticDataInitCriticalSectionLock {}
     internal struct ox {}
     internal struct ph {}
     internal struct pi {}
-    internal struct pj {}
+    internal struct MemoryDc {}
     internal struct pk {}
     internal struct pn {}
     internal struct vs {}

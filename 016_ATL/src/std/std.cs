@@ -72,7 +72,7 @@ namespace std {
     internal struct range_error {}
     internal struct runtime_error {}
     internal struct ux {}
-    internal struct vw {}
+    internal struct StringBuf {}
     internal struct wd {}
     internal struct wj {
         internal struct _Node {}
