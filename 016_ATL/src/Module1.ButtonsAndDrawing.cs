@@ -84,7 +84,7 @@ internal partial class Module1
 
 	internal static unsafe void RangeErrorDestroy(std.range_error* error)
 	{
-		gdc((std.exception*)error);
+		DestroyStdException((std.exception*)error);
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
@@ -505,7 +505,7 @@ internal partial class Module1
 
 	internal static unsafe void DrawRendererText(WTLControls.CButtonSTRendererEx* renderer, HDC__* hDC, HFONT__* hFont, tagRECT* rcDraw, char* pText, uint uState, uint clrText)
 	{
-		ekx(renderer, hDC, hFont, rcDraw, pText, uState, clrText, 0);
+		DrawRendererText(renderer, hDC, hFont, rcDraw, pText, uState, clrText, 0);
 	}
 
 	internal static unsafe uint ButtonGetStateFlags(CButtonST* button)
@@ -691,14 +691,14 @@ internal partial class Module1
 			}
 			*(bool*)((nuint)renderer + (nuint)12) = bAnimate;
 			// Bit 4 of itemState (offset 16 of DRAWITEMSTRUCT) is ODS_DISABLED. Disabled items go
-			// to emr, all others to eme.
+			// to RendererDrawDisabled, all others to RendererDrawNormal.
 			if ((((int)(*(uint*)((nuint)lpDIS + (nuint)16))) >> 2 & 1) != 0)
 			{
-				emr(renderer, lpDIS);
+				RendererDrawDisabled(renderer, lpDIS);
 			}
 			else
 			{
-				eme(renderer, lpDIS);
+				RendererDrawNormal(renderer, lpDIS);
 			}
 		}
 	}
@@ -763,10 +763,10 @@ internal partial class Module1
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
 	internal static unsafe int ButtonProcessWindowMessage(CButtonST* button, HWND__* hWnd, uint uMsg, uint wParam, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)] int lParam, int* lResult, uint dwMsgMapID)
 	{
-		// The handled flag at offset 36 is saved and restored around enh, so a nested message does
+		// The handled flag at offset 36 is saved and restored around ButtonMessageMap, so a nested message does
 		// not overwrite the flag of the message the caller is handling.
 		int savedHandled = *(int*)((nuint)button + (nuint)36);
-		int result = enh(button, hWnd, uMsg, wParam, lParam, lResult, dwMsgMapID);
+		int result = ButtonMessageMap(button, hWnd, uMsg, wParam, lParam, lResult, dwMsgMapID);
 		*(int*)((nuint)button + (nuint)36) = savedHandled;
 		return result;
 	}
@@ -819,7 +819,7 @@ internal partial class Module1
 		{
 			uMsg = 513u;
 		}
-		return enq(hWnd, uMsg, wParam, lParam);
+		return ButtonBaseWindowProc(hWnd, uMsg, wParam, lParam);
 	}
 
 	internal static unsafe void WindowImplOnFinalMessage(ATL.pb* window, HWND__* hWnd)
@@ -843,7 +843,7 @@ internal partial class Module1
 		int bottom = *(int*)((nuint)lpRect + (nuint)12);
 		// Converts the rectangle to a position plus width and height: (5, 5, 25, 15) becomes x 5,
 		// y 5, width 20, height 10.
-		enz(dc, left, top, right - left, bottom - top, clrTopLeft, clrBottomRight);
+		DcDraw3dRect(dc, left, top, right - left, bottom - top, clrTopLeft, clrBottomRight);
 	}
 
 	internal static unsafe WTL.MemoryDc* MemDcAttach(WTL.MemoryDc* memDC, HDC__* hDC)

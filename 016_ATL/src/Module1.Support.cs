@@ -35,14 +35,14 @@ internal partial class Module1 {
         _Right->m_Data = data;
     }
 
-    internal static unsafe _bstr_t* BstrUninitializedCopy(std.BstrVectorIterator _First, std.BstrVectorIterator _Last, _bstr_t* _Dest, std.BstrAllocator* _Al, std._Nonscalar_ptr_iterator_tag category) => dxe(_First._Ptr, _Last._Ptr, _Dest, (std.ly*)_Al, 0, category);
+    internal static unsafe _bstr_t* BstrUninitializedCopy(std.BstrVectorIterator _First, std.BstrVectorIterator _Last, _bstr_t* _Dest, std.BstrAllocator* _Al, std._Nonscalar_ptr_iterator_tag category) => BstrUninitializedCopy(_First._Ptr, _Last._Ptr, _Dest, (std.ly*)_Al, 0, category);
 
     /// <summary>
     /// Copies [_First, _Last) into raw storage at _Dest, each copy sharing its source's data.
     /// </summary>
-    internal static unsafe _bstr_t* dxe(_bstr_t* _First, _bstr_t* _Last, _bstr_t* _Dest, std.ly* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005) {
+    internal static unsafe _bstr_t* BstrUninitializedCopy(_bstr_t* _First, _bstr_t* _Last, _bstr_t* _Dest, std.ly* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005) {
         for (; _First != _Last; _First = (_bstr_t*)((byte*)_First + 4), _Dest = (_bstr_t*)((byte*)_Dest + 4)) {
-            dww(_Al, _Dest, _First);
+            BstrAllocatorConstruct(_Al, _Dest, _First);
         }
         return _Dest;
     }
@@ -65,12 +65,12 @@ internal partial class Module1 {
     /// The debug-iterator bookkeeping of _Container_base0, which keeps no iterators: nothing to
     /// orphan.
     /// </summary>
-    internal static unsafe void gct(std._Container_base0* container) => ffc(container);
+    internal static unsafe void OrphanAllIterators(std._Container_base0* container) => ffc(container);
 
     /// <summary>
     /// std::exception's destructor: frees the message when the exception owns it (flag at 8).
     /// </summary>
-    internal static unsafe void gdc(std.exception* exception) => fgt(exception);
+    internal static unsafe void DestroyStdException(std.exception* exception) => fgt(exception);
 
     // The symbol list's 8-byte entries, ordered by the position in their first int.
     internal static unsafe void SymbolSortCopyEntry(ForexBoard.CFXTSymbolList.TSymbolInfo* _Dest, ForexBoard.CFXTSymbolList.TSymbolInfo* _Src) {
@@ -117,7 +117,7 @@ internal partial class Module1 {
     /// Copies a symbol record; its name, the _bstr_t that SymbolFinder matches, leads it and is
     /// shared with one more reference.
     /// </summary>
-    internal static unsafe void dtt(ForexBoard.SymbolInfo* _Dest, ForexBoard.SymbolInfo* _Src) => ConstructBstr((_bstr_t*)_Dest, (_bstr_t*)_Src);
+    internal static unsafe void SymbolInfoCopyConstruct(ForexBoard.SymbolInfo* _Dest, ForexBoard.SymbolInfo* _Src) => ConstructBstr((_bstr_t*)_Dest, (_bstr_t*)_Src);
 
     internal static unsafe void dar(std.dh* vector) {
         if (*(int*)vector != 0) {
@@ -433,7 +433,7 @@ internal partial class Module1 {
     /// message becomes the current one (at 24) while the message map runs, and what the map does
     /// not handle goes to the original procedure.
     /// </summary>
-    internal static unsafe int enq(HWND__* hWnd, uint uMsg, uint wParam, int lParam) {
+    internal static unsafe int ButtonBaseWindowProc(HWND__* hWnd, uint uMsg, uint wParam, int lParam) {
         CButtonST* button = (CButtonST*)hWnd;
         int* message = stackalloc int[9];
         message[0] = *(int*)((byte*)button + 4);
@@ -456,7 +456,7 @@ internal partial class Module1 {
     /// The button's message map: each message it handles goes to its handler with the handled flag
     /// set, and the flag the handler leaves is the answer.
     /// </summary>
-    internal static unsafe int enh(CButtonST* button, HWND__* hWnd, uint uMsg, uint wParam, int lParam, int* lResult, uint dwMsgMapID) {
+    internal static unsafe int ButtonMessageMap(CButtonST* button, HWND__* hWnd, uint uMsg, uint wParam, int lParam, int* lResult, uint dwMsgMapID) {
         ButtonSetMsgHandled(button, 1);
         *lResult = 0;
         switch (uMsg) {
@@ -501,17 +501,17 @@ internal partial class Module1 {
         FillRect(hDC, rect, GetSysColorBrush(15));
         DrawEdge(hDC, rect, (state & 1) != 0 ? 10u : 5u, 15u);
         GetWindowTextW(hWnd, text, 256);
-        ekx((WTLControls.CButtonSTRendererEx*)renderer, (HDC__*)hDC, (HFONT__*)SendMessageW(hWnd, 0x31, 0, 0), rect, text, state, clrText, 0);
+        DrawRendererText((WTLControls.CButtonSTRendererEx*)renderer, (HDC__*)hDC, (HFONT__*)SendMessageW(hWnd, 0x31, 0, 0), rect, text, state, clrText, 0);
         if ((state & 0x10) != 0) {
             DrawFocusRect(hDC, rect);
         }
     }
 
-    internal static unsafe void eme(CButtonSTRenderer* renderer, tagDRAWITEMSTRUCT* lpDIS) {
+    internal static unsafe void RendererDrawNormal(CButtonSTRenderer* renderer, tagDRAWITEMSTRUCT* lpDIS) {
         RendererDrawButton(renderer, lpDIS, GetSysColor(18));
     }
 
-    internal static unsafe void emr(CButtonSTRenderer* renderer, tagDRAWITEMSTRUCT* lpDIS) {
+    internal static unsafe void RendererDrawDisabled(CButtonSTRenderer* renderer, tagDRAWITEMSTRUCT* lpDIS) {
         RendererDrawButton(renderer, lpDIS, GetSysColor(17));
     }
 
@@ -519,7 +519,7 @@ internal partial class Module1 {
     /// Draws text centred on one line in the font and colour given, over the background; the
     /// format flags given are added.
     /// </summary>
-    internal static unsafe void ekx(WTLControls.CButtonSTRendererEx* renderer, HDC__* hDC, HFONT__* hFont, tagRECT* rcDraw, char* pText, uint uState, uint clrText, int nFormat) {
+    internal static unsafe void DrawRendererText(WTLControls.CButtonSTRendererEx* renderer, HDC__* hDC, HFONT__* hFont, tagRECT* rcDraw, char* pText, uint uState, uint clrText, int nFormat) {
         if (pText == null) {
             return;
         }
@@ -537,7 +537,7 @@ internal partial class Module1 {
     /// Draw3dRect: the top and left edges in the first colour, the right and bottom ones in the
     /// second, each filled as a solid rectangle.
     /// </summary>
-    internal static unsafe void enz(WTL.DeviceContext* dc, int x, int y, int cx, int cy, uint clrTopLeft, uint clrBottomRight) {
+    internal static unsafe void DcDraw3dRect(WTL.DeviceContext* dc, int x, int y, int cx, int cy, uint clrTopLeft, uint clrBottomRight) {
         int* edges = stackalloc int[16] {
             x, y, x + cx - 1, y + 1,
             x, y, x + 1, y + cy - 1,

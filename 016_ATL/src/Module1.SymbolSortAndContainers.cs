@@ -561,9 +561,9 @@ internal partial class Module1
 	{
 		if (*(int*)self != 0)
 		{
-			gct((std._Container_base0*)self);
+			OrphanAllIterators((std._Container_base0*)self);
 			std._Nonscalar_ptr_iterator_tag _Result = default;
-			dxc(*(_bstr_t**)self, *(_bstr_t**)((nint)self + 4), (std.ly*)((nint)self + 12), _Result);
+			BstrRangeDestroy(*(_bstr_t**)self, *(_bstr_t**)((nint)self + 4), (std.ly*)((nint)self + 12), _Result);
 			delete(*(_bstr_t**)self);
 		}
 		*(int*)self = 0;
@@ -666,9 +666,9 @@ internal partial class Module1
 	{
 		if (*(int*)self != 0)
 		{
-			gct((std._Container_base0*)self);
+			OrphanAllIterators((std._Container_base0*)self);
 			std._Nonscalar_ptr_iterator_tag _Result = default;
-			dxc(*(_bstr_t**)self, *(_bstr_t**)((nint)self + 4), (std.ly*)((nint)self + 12), _Result);
+			BstrRangeDestroy(*(_bstr_t**)self, *(_bstr_t**)((nint)self + 4), (std.ly*)((nint)self + 12), _Result);
 			delete(*(_bstr_t**)self);
 		}
 		*(int*)self = 0;
@@ -764,7 +764,7 @@ internal partial class Module1
 		return *(int*)self != *(int*)_Right;
 	}
 
-	internal static unsafe void dww(std.ly* _Alval, _bstr_t* _Pdest, _bstr_t* _Src)
+	internal static unsafe void BstrAllocatorConstruct(std.ly* _Alval, _bstr_t* _Pdest, _bstr_t* _Src)
 	{
 		bool exception = false;
 		var curr_pdest = _Pdest;
@@ -828,7 +828,7 @@ internal partial class Module1
 				exception = true;
 				return;
 			}
-			dtt(_Pdest, _Src);
+			SymbolInfoCopyConstruct(_Pdest, _Src);
 			exception = true;
 		}
 		finally
@@ -871,17 +871,17 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe _bstr_t* dxa(std.nt* self, _bstr_t* _First, _bstr_t* _Last, _bstr_t* _Ptr)
+	internal static unsafe _bstr_t* BstrVectorUninitCopy(std.nt* self, _bstr_t* _First, _bstr_t* _Last, _bstr_t* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag _Result = default;
-		return dxe(_First, _Last, _Ptr, (std.ly*)((nint)self + 12), 0, _Result);
+		return BstrUninitializedCopy(_First, _Last, _Ptr, (std.ly*)((nint)self + 12), 0, _Result);
 	}
 
 	/// <summary>
 	/// Releases each element: when a reference count reaches zero the wide BSTR, the narrow copy
 	/// and the block are freed. Each slot is nulled afterwards.
 	/// </summary>
-	internal static unsafe void dxc(_bstr_t* _First, _bstr_t* _Last, std.ly* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
+	internal static unsafe void BstrRangeDestroy(_bstr_t* _First, _bstr_t* _Last, std.ly* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
 	{
 		if (_First != _Last)
 		{
@@ -916,7 +916,7 @@ internal partial class Module1
 	/// Copy-assigns [_First, _Last) onto _Dest, releasing each old target before sharing the
 	/// source's data; self-copies are skipped so data is never freed before it is re-referenced.
 	/// </summary>
-	internal static unsafe _bstr_t* dxd(_bstr_t* _First, _bstr_t* _Last, _bstr_t* _Dest, std._Nonscalar_ptr_iterator_tag __unnamed003)
+	internal static unsafe _bstr_t* BstrRangeCopy(_bstr_t* _First, _bstr_t* _Last, _bstr_t* _Dest, std._Nonscalar_ptr_iterator_tag __unnamed003)
 	{
 		if (_First != _Last)
 		{
@@ -1125,6 +1125,6 @@ internal partial class Module1
 
 	internal static unsafe void RuntimeErrorDestruct(std.runtime_error* self)
 	{
-		gdc((std.exception*)self);
+		DestroyStdException((std.exception*)self);
 	}
 }
