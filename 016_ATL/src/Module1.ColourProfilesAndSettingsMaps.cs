@@ -244,7 +244,7 @@ internal partial class Module1 {
     /// luminance, then saturation.
     /// </summary>
     internal static uint HlsToRgb(uint hls) {
-        float hue = (float)((float)((byte)hls * 360) / 255.0);
+        float hue = (float)((byte)hls * 360 / 255.0);
         byte luminanceByte = (byte)(hls >> 8);
         float luminance = (float)(luminanceByte / 255.0);
         float saturation = (float)((byte)(hls >> 16) / 255.0);

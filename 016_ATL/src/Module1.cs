@@ -514,7 +514,7 @@ internal partial class Module1 {
                 end++;
             } while (*end != '\0');
         }
-        length = (uint)(int)(end - _Ptr);
+        length = (uint)(end - _Ptr);
         AssignWideString(str, _Ptr, length);
         return str;
     }

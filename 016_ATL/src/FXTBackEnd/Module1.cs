@@ -933,12 +933,12 @@ namespace FXTBackEnd
                                 origin = (char*)_This;
                             }
 
-                            return (uint)(int)(match - origin);
+                            return (uint)(match - origin);
                         }
 
                         // Drops the candidates skipped so far together with the failed one, then
                         // resumes just after the failed match.
-                        remaining = (uint)(int)(-1 - (match - start) + (int)remaining);
+                        remaining = (uint)(-1 - (match - start) + (int)remaining);
                         start = match + 1;
                     }
                 }
