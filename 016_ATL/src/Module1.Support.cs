@@ -22,7 +22,7 @@ internal partial class Module1 {
     /// <summary>
     /// Orders two _bstr_t: the same data is equal, a null one sorts first, else their text is compared.
     /// </summary>
-    internal static unsafe int CompareBstr(_bstr_t* self, _bstr_t* str) => exv(self, str);
+    internal static unsafe int dvq(_bstr_t* self, _bstr_t* str) => exv(self, str);
 
     /// <summary>
     /// Assigns a copy of a wide string: 001's operator=(const wchar_t*) (cys).
