@@ -14,7 +14,7 @@ internal partial class Module1 {
         // is read back, so self-assignment is skipped.
         if ((nint)nameField != (nint)Name) {
             if ((oldData = (uint)*(int*)nameField) != 0U) {
-                dip(oldData);
+                BstrDataRelease(oldData);
                 *(int*)nameField = 0;
             }
             newName = *(int*)Name;
@@ -28,7 +28,7 @@ internal partial class Module1 {
         dataFeedField = (_bstr_t*)(24 + (byte*)symbol);
         if ((nint)dataFeedField != (nint)DataFeed) {
             if ((oldData = (uint)*(int*)dataFeedField) != 0U) {
-                dip(oldData);
+                BstrDataRelease(oldData);
                 *(int*)dataFeedField = 0;
             }
             newDataFeed = *(int*)DataFeed;
@@ -40,7 +40,7 @@ internal partial class Module1 {
         exchangeField = (_bstr_t*)(28 + (byte*)symbol);
         if ((nint)exchangeField != (nint)Exchange) {
             if ((oldData = (uint)*(int*)exchangeField) != 0U) {
-                dip(oldData);
+                BstrDataRelease(oldData);
                 *(int*)exchangeField = 0;
             }
             newExchange = *(int*)Exchange;
@@ -55,9 +55,9 @@ internal partial class Module1 {
         *(byte*)(56 + (byte*)symbol) = 0;
         *(double*)(80 + (byte*)symbol) = 0.0;
         *(double*)(72 + (byte*)symbol) = 0.0;
-        // The ISO filter flag and the cached ask and bid are reset before cvs runs, so a reload
+        // The ISO filter flag and the cached ask and bid are reset before LoadSymbolData runs, so a reload
         // never keeps quotes from the previous settings.
-        return cvs(symbol, dataBase);
+        return LoadSymbolData(symbol, dataBase);
     }
 
     internal static unsafe void SetPriceParams(ForexBoard.CFXTSymbol* symbol, double PriceScale, double MinMove) {
@@ -78,7 +78,7 @@ internal partial class Module1 {
                 // new string, and a missing name yields null with a 0 return.
                 if ((copy = SysAllocStringByteLen((sbyte*)*(int*)data, SysStringByteLen((char*)bstr))) == null) {
                     // A failed allocation raises the same code ThrowOutOfMemory uses.
-                    _com_issue_error(-2147024882);
+                    _com_issue_error(HResults.E_OUTOFMEMORY);
                 }
                 result = copy;
             }
@@ -103,7 +103,7 @@ internal partial class Module1 {
             data = (_bstr_t.Data_t*)dataAddress;
             if ((bstr = (uint)*(int*)data) != 0U) {
                 if ((copy = SysAllocStringByteLen((sbyte*)*(int*)data, SysStringByteLen((char*)bstr))) == null) {
-                    _com_issue_error(-2147024882);
+                    _com_issue_error(HResults.E_OUTOFMEMORY);
                 }
                 result = copy;
             }
@@ -166,24 +166,24 @@ internal partial class Module1 {
             if (statusLine.Ask.HasValue) {
                 // Each present field goes to the listener handle at offset 16. Only ask and bid
                 // are also cached, at 72 and 80, and only after the notification.
-                cwh(*(int*)(16 + (byte*)symbol), ForexBoard.eSymbolDataChanged.Ask, statusLine.Ask.Value);
+                NotifySymbolDataChanged(*(int*)(16 + (byte*)symbol), ForexBoard.eSymbolDataChanged.Ask, statusLine.Ask.Value);
                 *(double*)(72 + (byte*)symbol) = statusLine.Ask.Value;
             }
             if (statusLine.Bid.HasValue) {
-                cwh(*(int*)(16 + (byte*)symbol), ForexBoard.eSymbolDataChanged.Bid, statusLine.Bid.Value);
+                NotifySymbolDataChanged(*(int*)(16 + (byte*)symbol), ForexBoard.eSymbolDataChanged.Bid, statusLine.Bid.Value);
                 *(double*)(80 + (byte*)symbol) = statusLine.Bid.Value;
             }
             if (statusLine.High.HasValue) {
-                cwh(*(int*)(16 + (byte*)symbol), ForexBoard.eSymbolDataChanged.High, statusLine.High.Value);
+                NotifySymbolDataChanged(*(int*)(16 + (byte*)symbol), ForexBoard.eSymbolDataChanged.High, statusLine.High.Value);
             }
             if (statusLine.Low.HasValue) {
-                cwh(*(int*)(16 + (byte*)symbol), ForexBoard.eSymbolDataChanged.Low, statusLine.Low.Value);
+                NotifySymbolDataChanged(*(int*)(16 + (byte*)symbol), ForexBoard.eSymbolDataChanged.Low, statusLine.Low.Value);
             }
             if (statusLine.Date.HasValue) {
                 date = statusLine.Date.Value;
                 // The date is forwarded as an OLE Automation date double, while the other fields
                 // pass through unchanged.
-                cwh(*(int*)(16 + (byte*)symbol), ForexBoard.eSymbolDataChanged.Date, date.ToOADate());
+                NotifySymbolDataChanged(*(int*)(16 + (byte*)symbol), ForexBoard.eSymbolDataChanged.Date, date.ToOADate());
             }
         }
     }
@@ -239,10 +239,10 @@ internal partial class Module1 {
     internal static unsafe int QueryInterfaceHelper(void* pv, _GUID* riid, void** ppv) {
         int hr;
         if (pv == null) {
-            hr = cxu(null, riid, ppv);
+            hr = CreateSymbolInstance(null, riid, ppv);
         }
         else {
-            hr = cxv(pv, riid, ppv);
+            hr = CreateAggregatedSymbolInstance(pv, riid, ppv);
         }
         return hr;
     }
@@ -294,11 +294,11 @@ internal partial class Module1 {
     }
 
     internal static unsafe void DestroyEnumerator(ATL.ct* enumerator) {
-        czd((ATL.cq*)enumerator);
+        DestroyUnknownEnumerator((ATL.cq*)enumerator);
     }
 
     internal static unsafe void DestroyEvents(ForexBoard.CFXTSymbol.CEventsImpl* events) {
-        cyb((connection_point_helper.cn*)events);
+        DestroyConnectionPoint((connection_point_helper.cn*)events);
     }
 
     internal static unsafe uint InternalAddRef(ATL.cu* obj) {
@@ -312,7 +312,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void DestroySymbol(ATL.cw* obj) {
-        cys((ForexBoard.CFXTSymbol*)obj);
+        SymbolDestruct((ForexBoard.CFXTSymbol*)obj);
     }
 
     [System.Security.SecurityCritical]
@@ -357,7 +357,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void DestroyEnumerator(ATL.df* enumerator) {
-        dab((ATL.dg*)enumerator);
+        DestroyConnectionEnumerator((ATL.dg*)enumerator);
     }
 
     internal static unsafe int SkipEnumerator(ATL.dg* enumerator, uint celt) {
@@ -416,7 +416,7 @@ internal partial class Module1 {
             function_return = tLeft + tRight;
             return function_return;
         }
-        dgg(-2147024362);
+        AtlThrow(-2147024362);
         return function_return;
     }
 
@@ -449,7 +449,7 @@ internal partial class Module1 {
         if ((nint)target != (nint)s) {
             uint oldData;
             if ((oldData = (uint)*(int*)target) != 0U) {
-                dip(oldData);
+                BstrDataRelease(oldData);
                 *(int*)target = 0;
             }
             int newData;
@@ -514,8 +514,8 @@ internal partial class Module1 {
                 end++;
             } while (*end != '\0');
         }
-        length = (uint)(int)(end - _Ptr);
-        ddg(str, _Ptr, length);
+        length = (uint)(end - _Ptr);
+        AssignWideString(str, _Ptr, length);
         return str;
     }
 
@@ -552,7 +552,7 @@ internal partial class Module1 {
     internal static unsafe void DestroyFormatter(BugSlayerUtil.Formatter* formatter) {
         uint data;
         if ((data = (uint)*(int*)formatter) != 0U) {
-            dip(data);
+            BstrDataRelease(data);
             *(int*)formatter = 0;
         }
     }
@@ -566,16 +566,16 @@ internal partial class Module1 {
         return RegSetValueExW(*(int*)key, pszValueName, 0U, dwType, (byte*)pszValue, (uint)(lstrlenW(pszValue) * 2 + 2));
     }
 
-    internal static unsafe ATL.ih* InitCharBuffer(ATL.ih* buffer) {
+    internal static unsafe ATL.CharTempBuffer* InitCharBuffer(ATL.CharTempBuffer* buffer) {
         *(int*)buffer = 0;
         return buffer;
     }
 
-    internal static unsafe void FreeCharBuffer(ATL.ih* buffer) {
+    internal static unsafe void FreeCharBuffer(ATL.CharTempBuffer* buffer) {
         free((void*)*(int*)buffer);
     }
 
-    internal static unsafe void DestroyCharBuffer(ATL.ih* buffer) {
+    internal static unsafe void DestroyCharBuffer(ATL.CharTempBuffer* buffer) {
         // A pointer equal to buffer+4 is the inline storage from AllocateCharBuffer and must not
         // be passed to free.
         if (!(*(int*)buffer == (int)(4 + (byte*)buffer))) {
@@ -583,16 +583,16 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe void AllocateCharBufferOnHeap(ATL.ih* buffer, uint nBytes) {
+    internal static unsafe void AllocateCharBufferOnHeap(ATL.CharTempBuffer* buffer, uint nBytes) {
         char* memory;
         memory = (char*)malloc(nBytes);
         if (memory == null) {
-            dgg(-2147024882);
+            AtlThrow(HResults.E_OUTOFMEMORY);
         }
         *(int*)buffer = (int)memory;
     }
 
-    internal static unsafe char* AllocateCharBuffer(ATL.ih* buffer, uint nElements) {
+    internal static unsafe char* AllocateCharBuffer(ATL.CharTempBuffer* buffer, uint nElements) {
         uint byteCount;
         ulong requested;
         byteCount = 0U;
@@ -602,7 +602,7 @@ internal partial class Module1 {
             byteCount = (uint)requested;
         }
         else {
-            dgg(-2147024362);
+            AtlThrow(-2147024362);
         }
         // Up to 1024 bytes use the inline storage at buffer+4 and larger sizes go to the heap.
         // Example: 512 chars are 1024 bytes and stay inline, while 513 chars go to the heap.
@@ -634,7 +634,7 @@ internal partial class Module1 {
         return RegSetValueExW(*(int*)key, pszValueName, 0U, 7U, (byte*)pszValue, totalBytes);
     }
 
-    internal static unsafe char* GetCharBuffer(ATL.ih* buffer) {
+    internal static unsafe char* GetCharBuffer(ATL.CharTempBuffer* buffer) {
         return (char*)*(int*)buffer;
     }
 
@@ -656,26 +656,26 @@ internal partial class Module1 {
             }
             nSrcLength = (int)((end - pszSrc) + 1);
         }
-        // Result 80 is accepted like 0, and the other nonzero results raise an error through dgg.
+        // Result 80 is accepted like 0, and the other nonzero results raise an error through AtlThrow.
         switch (wmemcpy_s(pszDest, (uint)nDestLength, pszSrc, (uint)nSrcLength)) {
             case 0:
             case 80:
                 return;
             case 12:
-                dgg(-2147024882);
+                AtlThrow(HResults.E_OUTOFMEMORY);
                 break;
             case 22:
             case 34:
-                dgg(-2147024809);
+                AtlThrow(-2147024809);
                 break;
             default:
-                dgg(-2147467259);
+                AtlThrow(HResults.E_FAIL);
                 break;
         }
     }
 
     internal static void ThrowOutOfMemory() {
-        dgg(-2147024882);
+        AtlThrow(HResults.E_OUTOFMEMORY);
     }
 
     internal static unsafe void GrowStringBuffer(ATL.ii* str, int nLength) {
@@ -707,7 +707,7 @@ internal partial class Module1 {
     internal static unsafe char* PrepareStringBuffer(ATL.ii* str, int nMinBufferLength) {
         ATL.CStringData* data;
         if (nMinBufferLength < 0) {
-            dgg(-2147024809);
+            AtlThrow(-2147024809);
         }
         // The string header sits 16 bytes before the character pointer.
         data = (ATL.CStringData*)(*(int*)str - 16);
@@ -744,16 +744,16 @@ internal partial class Module1 {
         *(int*)(8 + (byte*)block) = 0;
     }
 
-    internal static unsafe ATL.il* InitByteBuffer(ATL.il* buffer) {
+    internal static unsafe ATL.ByteTempBuffer* InitByteBuffer(ATL.ByteTempBuffer* buffer) {
         *(int*)buffer = 0;
         return buffer;
     }
 
-    internal static unsafe void FreeByteBuffer(ATL.il* buffer) {
+    internal static unsafe void FreeByteBuffer(ATL.ByteTempBuffer* buffer) {
         free((void*)*(int*)buffer);
     }
 
-    internal static unsafe void DestroyByteBuffer(ATL.il* buffer) {
+    internal static unsafe void DestroyByteBuffer(ATL.ByteTempBuffer* buffer) {
         if (!(*(int*)buffer == (int)(4 + (byte*)buffer))) {
             FreeByteBuffer(buffer);
         }
@@ -768,11 +768,11 @@ internal partial class Module1 {
         return (*(8 + entry) == 1) ? 1 : 0;
     }
 
-    internal static unsafe void AllocateByteBufferOnHeap(ATL.il* buffer, uint nBytes) {
+    internal static unsafe void AllocateByteBufferOnHeap(ATL.ByteTempBuffer* buffer, uint nBytes) {
         byte* memory;
         memory = (byte*)malloc(nBytes);
         if (memory == null) {
-            dgg(-2147024882);
+            AtlThrow(HResults.E_OUTOFMEMORY);
         }
         *(int*)buffer = (int)memory;
     }
@@ -789,7 +789,7 @@ internal partial class Module1 {
         return 0;
     }
 
-    internal static unsafe byte* AllocateByteBuffer(ATL.il* buffer, uint nElements) {
+    internal static unsafe byte* AllocateByteBuffer(ATL.ByteTempBuffer* buffer, uint nElements) {
         uint byteCount;
         ulong requested;
         byteCount = 0U;
@@ -798,7 +798,7 @@ internal partial class Module1 {
             byteCount = (uint)requested;
         }
         else {
-            dgg(-2147024362);
+            AtlThrow(-2147024362);
         }
         if (byteCount > 1024U) {
             AllocateByteBufferOnHeap(buffer, byteCount);
@@ -809,7 +809,7 @@ internal partial class Module1 {
         return (byte*)*(int*)buffer;
     }
 
-    internal static unsafe byte* GetByteBuffer(ATL.il* buffer) {
+    internal static unsafe byte* GetByteBuffer(ATL.ByteTempBuffer* buffer) {
         return (byte*)*(int*)buffer;
     }
 
@@ -855,15 +855,15 @@ internal partial class Module1 {
             case 80:
                 return result;
             case 12:
-                dgg(-2147024882);
-                dgg(-2147024809);
+                AtlThrow(HResults.E_OUTOFMEMORY);
+                AtlThrow(-2147024809);
                 return result;
             case 22:
             case 34:
-                dgg(-2147024809);
+                AtlThrow(-2147024809);
                 return result;
             default:
-                dgg(-2147467259);
+                AtlThrow(HResults.E_FAIL);
                 return 0;
         }
     }

@@ -24,7 +24,7 @@ internal partial class Module1
 
 	internal static unsafe void CheckedMemcpy(void* _S1, uint _S1max, void* _S2, uint _N)
 	{
-		// memcpy_s error codes become HRESULTs passed to dgg. 80 (STRUNCATE) counts as success, 12
+		// memcpy_s error codes become HRESULTs passed to AtlThrow. 80 (STRUNCATE) counts as success, 12
 		// (ENOMEM) becomes E_OUTOFMEMORY, 22 and 34 (EINVAL, ERANGE) become E_INVALIDARG, and
 		// anything else becomes E_FAIL.
 		switch (memcpy_s(_S1, _S1max, _S2, _N))
@@ -33,14 +33,14 @@ internal partial class Module1
 		case 80:
 			break;
 		case 12:
-			dgg(-2147024882);
+			AtlThrow(HResults.E_OUTOFMEMORY);
 			break;
 		case 22:
 		case 34:
-			dgg(-2147024809);
+			AtlThrow(-2147024809);
 			break;
 		default:
-			dgg(-2147467259);
+			AtlThrow(HResults.E_FAIL);
 			break;
 		}
 	}
@@ -51,7 +51,7 @@ internal partial class Module1
 		if (pDest == null)
 		{
 			// E_POINTER for a null destination; the source is left untouched.
-			return -2147467261;
+			return HResults.E_POINTER;
 		}
 		// The destination is cleared first so whatever it held is released before being
 		// overwritten. If clearing fails, nothing is copied and that HRESULT is returned.
@@ -66,14 +66,14 @@ internal partial class Module1
 			case 80:
 				break;
 			case 12:
-				dgg(-2147024882);
+				AtlThrow(HResults.E_OUTOFMEMORY);
 				break;
 			case 22:
 			case 34:
-				dgg(-2147024809);
+				AtlThrow(-2147024809);
 				break;
 			default:
-				dgg(-2147467259);
+				AtlThrow(HResults.E_FAIL);
 				break;
 			}
 			*(short*)variant = 0;
@@ -84,7 +84,7 @@ internal partial class Module1
 
 	internal static unsafe void RangeErrorDestroy(std.range_error* error)
 	{
-		gdc((std.exception*)error);
+		DestroyStdException((std.exception*)error);
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
@@ -244,7 +244,7 @@ internal partial class Module1
 			{
 				*(int*)((nuint)memDC + (nuint)28) = 0;
 			}
-			DcDeleteDC((WTL.aj*)memDC);
+			DcDeleteDC((WTL.DeviceContext*)memDC);
 			*(sbyte*)((nuint)memDC + (nuint)36) = 0;
 		}
 	}
@@ -428,7 +428,7 @@ internal partial class Module1
 
 	internal static unsafe int ScaleY(DPIAware.ScaleHelper* scale, int nValue)
 	{
-		elc(scale);
+		InitDpi(scale);
 		// A DPI of -1 on either axis means scaling is unknown, and the value is returned unscaled.
 		// MulDiv rounds: at 120 DPI, 7 becomes 9; at 144 DPI, 10 becomes 15.
 		return ((((*(int*)scale != -1) && (*(int*)((nuint)scale + (nuint)4) != -1))) ? MulDiv(nValue, *(int*)((nuint)scale + (nuint)4), 96) : nValue);
@@ -505,7 +505,7 @@ internal partial class Module1
 
 	internal static unsafe void DrawRendererText(WTLControls.CButtonSTRendererEx* renderer, HDC__* hDC, HFONT__* hFont, tagRECT* rcDraw, char* pText, uint uState, uint clrText)
 	{
-		ekx(renderer, hDC, hFont, rcDraw, pText, uState, clrText, 0);
+		DrawRendererText(renderer, hDC, hFont, rcDraw, pText, uState, clrText, 0);
 	}
 
 	internal static unsafe uint ButtonGetStateFlags(CButtonST* button)
@@ -531,7 +531,7 @@ internal partial class Module1
 
 	internal static unsafe uint GetScalePercent(DPIAware.ScaleHelper* scale)
 	{
-		// 120 DPI gives 125 percent, and unknown DPI reports 100. Unlike ScaleX and ScaleY, elc is
+		// 120 DPI gives 125 percent, and unknown DPI reports 100. Unlike ScaleX and ScaleY, InitDpi is
 		// not called first.
 		return ((((*(int*)scale != -1) && (*(int*)((nuint)scale + (nuint)4) != -1))) ? ((uint)MulDiv(*(int*)((nuint)scale + (nuint)4), 100, 96)) : 100u);
 	}
@@ -544,7 +544,7 @@ internal partial class Module1
 
 	internal static unsafe int ScaleX(DPIAware.ScaleHelper* scale, int nValue)
 	{
-		elc(scale);
+		InitDpi(scale);
 		int dpiX = *(int*)scale;
 		// Same rule as ScaleY, but scales by the horizontal DPI at offset 0.
 		return ((((dpiX != -1) && (*(int*)((nuint)scale + (nuint)4) != -1))) ? MulDiv(nValue, dpiX, 96) : nValue);
@@ -578,7 +578,7 @@ internal partial class Module1
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
-	internal static unsafe int DcFrameRect(WTL.aj* dc, tagRECT* lpRect, HBRUSH__* hBrush)
+	internal static unsafe int DcFrameRect(WTL.DeviceContext* dc, tagRECT* lpRect, HBRUSH__* hBrush)
 	{
 		return FrameRect(*(int*)dc, lpRect, hBrush);
 	}
@@ -590,18 +590,18 @@ internal partial class Module1
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
-	internal static unsafe int DcMoveTo(WTL.aj* dc, int x, int y, tagPOINT* lpPoint)
+	internal static unsafe int DcMoveTo(WTL.DeviceContext* dc, int x, int y, tagPOINT* lpPoint)
 	{
 		return MoveToEx(*(int*)dc, x, y, lpPoint);
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
-	internal static unsafe int DcLineTo(WTL.aj* dc, int x, int y)
+	internal static unsafe int DcLineTo(WTL.DeviceContext* dc, int x, int y)
 	{
 		return LineTo(*(int*)dc, x, y);
 	}
 
-	internal static unsafe HPEN__* DcSelectPen(WTL.aj* dc, HPEN__* hPen)
+	internal static unsafe HPEN__* DcSelectPen(WTL.DeviceContext* dc, HPEN__* hPen)
 	{
 		return (HPEN__*)SelectObject(*(int*)dc, hPen);
 	}
@@ -640,30 +640,30 @@ internal partial class Module1
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U4)]
-	internal static unsafe uint MemDcSetBkColor(WTL.pj* memDC, uint crColor)
+	internal static unsafe uint MemDcSetBkColor(WTL.MemoryDc* memDC, uint crColor)
 	{
 		return SetBkColor(*(int*)memDC, crColor);
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
-	internal static unsafe int MemDcBitBlt(WTL.pj* memDC, int x, int y, int nWidth, int nHeight, HDC__* hSrcDC, int xSrc, int ySrc, uint dwRop)
+	internal static unsafe int MemDcBitBlt(WTL.MemoryDc* memDC, int x, int y, int nWidth, int nHeight, HDC__* hSrcDC, int xSrc, int ySrc, uint dwRop)
 	{
 		return BitBlt(*(int*)memDC, x, y, nWidth, nHeight, hSrcDC, xSrc, ySrc, dwRop);
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
-	internal static unsafe int DcBitBlt(WTL.aj* dc, int x, int y, int nWidth, int nHeight, HDC__* hSrcDC, int xSrc, int ySrc, uint dwRop)
+	internal static unsafe int DcBitBlt(WTL.DeviceContext* dc, int x, int y, int nWidth, int nHeight, HDC__* hSrcDC, int xSrc, int ySrc, uint dwRop)
 	{
 		return BitBlt(*(int*)dc, x, y, nWidth, nHeight, hSrcDC, xSrc, ySrc, dwRop);
 	}
 
-	internal static unsafe HBITMAP__* DcSelectBitmap(WTL.aj* dc, HBITMAP__* hBitmap)
+	internal static unsafe HBITMAP__* DcSelectBitmap(WTL.DeviceContext* dc, HBITMAP__* hBitmap)
 	{
 		return (HBITMAP__*)SelectObject(*(int*)dc, hBitmap);
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
-	internal static unsafe int DcDeleteDC(WTL.aj* dc)
+	internal static unsafe int DcDeleteDC(WTL.DeviceContext* dc)
 	{
 		uint hDC = (uint)(*(int*)dc);
 		if (hDC == 0)
@@ -691,20 +691,20 @@ internal partial class Module1
 			}
 			*(bool*)((nuint)renderer + (nuint)12) = bAnimate;
 			// Bit 4 of itemState (offset 16 of DRAWITEMSTRUCT) is ODS_DISABLED. Disabled items go
-			// to emr, all others to eme.
+			// to RendererDrawDisabled, all others to RendererDrawNormal.
 			if ((((int)(*(uint*)((nuint)lpDIS + (nuint)16))) >> 2 & 1) != 0)
 			{
-				emr(renderer, lpDIS);
+				RendererDrawDisabled(renderer, lpDIS);
 			}
 			else
 			{
-				eme(renderer, lpDIS);
+				RendererDrawNormal(renderer, lpDIS);
 			}
 		}
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
-	internal static unsafe int DcSetBkMode(WTL.aj* dc, int nBkMode)
+	internal static unsafe int DcSetBkMode(WTL.DeviceContext* dc, int nBkMode)
 	{
 		return SetBkMode(*(int*)dc, nBkMode);
 	}
@@ -715,19 +715,19 @@ internal partial class Module1
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U4)]
-	internal static unsafe uint DcSetTextColor(WTL.aj* dc, uint crColor)
+	internal static unsafe uint DcSetTextColor(WTL.DeviceContext* dc, uint crColor)
 	{
 		return SetTextColor(*(int*)dc, crColor);
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U4)]
-	internal static unsafe uint DcSetBkColor(WTL.aj* dc, uint crColor)
+	internal static unsafe uint DcSetBkColor(WTL.DeviceContext* dc, uint crColor)
 	{
 		return SetBkColor(*(int*)dc, crColor);
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
-	internal static unsafe int DcDrawText(WTL.aj* dc, char* lpstrText, int cchText, tagRECT* lpRect, uint uFormat)
+	internal static unsafe int DcDrawText(WTL.DeviceContext* dc, char* lpstrText, int cchText, tagRECT* lpRect, uint uFormat)
 	{
 		return DrawTextW(*(int*)dc, lpstrText, cchText, lpRect, uFormat);
 	}
@@ -744,7 +744,7 @@ internal partial class Module1
 		InflateRect((tagRECT*)rect, -x, -y);
 	}
 
-	internal static unsafe void DcDrawFocusRect(WTL.aj* dc, tagRECT* lpRect)
+	internal static unsafe void DcDrawFocusRect(WTL.DeviceContext* dc, tagRECT* lpRect)
 	{
 		DrawFocusRect(*(int*)dc, lpRect);
 	}
@@ -763,10 +763,10 @@ internal partial class Module1
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
 	internal static unsafe int ButtonProcessWindowMessage(CButtonST* button, HWND__* hWnd, uint uMsg, uint wParam, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)] int lParam, int* lResult, uint dwMsgMapID)
 	{
-		// The handled flag at offset 36 is saved and restored around enh, so a nested message does
+		// The handled flag at offset 36 is saved and restored around ButtonMessageMap, so a nested message does
 		// not overwrite the flag of the message the caller is handling.
 		int savedHandled = *(int*)((nuint)button + (nuint)36);
-		int result = enh(button, hWnd, uMsg, wParam, lParam, lResult, dwMsgMapID);
+		int result = ButtonMessageMap(button, hWnd, uMsg, wParam, lParam, lResult, dwMsgMapID);
 		*(int*)((nuint)button + (nuint)36) = savedHandled;
 		return result;
 	}
@@ -776,7 +776,7 @@ internal partial class Module1
 		uint code = (uint)(*(int*)((nuint)thunk + (nuint)12));
 		if (code != 0)
 		{
-			gdh(code);
+			FreeStdCallThunk(code);
 		}
 	}
 
@@ -786,7 +786,7 @@ internal partial class Module1
 		uint code = (uint)(*(int*)((nuint)thunk + (nuint)12));
 		if (code != 0)
 		{
-			gdh(code);
+			FreeStdCallThunk(code);
 		}
 	}
 
@@ -796,16 +796,16 @@ internal partial class Module1
 		uint code = (uint)(*(int*)((nuint)thunk + (nuint)12));
 		if (code != 0)
 		{
-			gdh(code);
+			FreeStdCallThunk(code);
 		}
 	}
 
-	internal static unsafe HDC__* MemDcGetHandle(WTL.pj* memDC)
+	internal static unsafe HDC__* MemDcGetHandle(WTL.MemoryDc* memDC)
 	{
 		return (HDC__*)(*(int*)memDC);
 	}
 
-	internal static unsafe HBITMAP__* MemDcSelectBitmap(WTL.pj* memDC, HBITMAP__* hBitmap)
+	internal static unsafe HBITMAP__* MemDcSelectBitmap(WTL.MemoryDc* memDC, HBITMAP__* hBitmap)
 	{
 		return (HBITMAP__*)SelectObject(*(int*)memDC, hBitmap);
 	}
@@ -819,7 +819,7 @@ internal partial class Module1
 		{
 			uMsg = 513u;
 		}
-		return enq(hWnd, uMsg, wParam, lParam);
+		return ButtonBaseWindowProc(hWnd, uMsg, wParam, lParam);
 	}
 
 	internal static unsafe void WindowImplOnFinalMessage(ATL.pb* window, HWND__* hWnd)
@@ -830,12 +830,12 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe HDC__* DcGetHandle(WTL.aj* dc)
+	internal static unsafe HDC__* DcGetHandle(WTL.DeviceContext* dc)
 	{
 		return (HDC__*)(*(int*)dc);
 	}
 
-	internal static unsafe void DcDraw3dRect(WTL.aj* dc, tagRECT* lpRect, uint clrTopLeft, uint clrBottomRight)
+	internal static unsafe void DcDraw3dRect(WTL.DeviceContext* dc, tagRECT* lpRect, uint clrTopLeft, uint clrBottomRight)
 	{
 		int left = *(int*)lpRect;
 		int top = *(int*)((nuint)lpRect + (nuint)4);
@@ -843,16 +843,16 @@ internal partial class Module1
 		int bottom = *(int*)((nuint)lpRect + (nuint)12);
 		// Converts the rectangle to a position plus width and height: (5, 5, 25, 15) becomes x 5,
 		// y 5, width 20, height 10.
-		enz(dc, left, top, right - left, bottom - top, clrTopLeft, clrBottomRight);
+		DcDraw3dRect(dc, left, top, right - left, bottom - top, clrTopLeft, clrBottomRight);
 	}
 
-	internal static unsafe WTL.pj* MemDcAttach(WTL.pj* memDC, HDC__* hDC)
+	internal static unsafe WTL.MemoryDc* MemDcAttach(WTL.MemoryDc* memDC, HDC__* hDC)
 	{
 		*(int*)memDC = (int)hDC;
 		return memDC;
 	}
 
-	internal static unsafe void MemDcDestroy(WTL.pj* memDC)
+	internal static unsafe void MemDcDestroy(WTL.MemoryDc* memDC)
 	{
 		uint hDC = (uint)(*(int*)memDC);
 		if (hDC != 0)

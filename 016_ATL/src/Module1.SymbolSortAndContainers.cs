@@ -28,7 +28,7 @@ internal partial class Module1
 		uint idMapFile = (uint)(*(int*)self);
 		if (idMapFile != 0)
 		{
-			dip(idMapFile);
+			BstrDataRelease(idMapFile);
 			*(int*)self = 0;
 		}
 	}
@@ -53,7 +53,7 @@ internal partial class Module1
 		delete(_Ptr);
 	}
 
-	internal static unsafe std.nf* dsv(std.nf* result, ForexBoard.CFXTSymbolList.TSymbolInfo* _First, ForexBoard.CFXTSymbolList.TSymbolInfo* _Last, ForexBoard.CFXTSymbolList.lessPosition _Pred)
+	internal static unsafe std.nf* SymbolSortPartition(std.nf* result, ForexBoard.CFXTSymbolList.TSymbolInfo* _First, ForexBoard.CFXTSymbolList.TSymbolInfo* _Last, ForexBoard.CFXTSymbolList.lessPosition _Pred)
 	{
 		// Splits [_First, _Last) of 8-byte entries into less, equal and greater runs by the
 		// leading int (the position) and returns the equal run's bounds. The pivot index is half
@@ -61,7 +61,7 @@ internal partial class Module1
 		ForexBoard.CFXTSymbolList.TSymbolInfo* mid = (ForexBoard.CFXTSymbolList.TSymbolInfo*)((((nint)_Last - (nint)_First) >> 3) / 2 * 8 + (nint)_First);
 		// Orders first, middle and last entries so the pivot at mid is a median estimate; _Last is
 		// one past the end, so the last entry sits 8 bytes before it.
-		dtf(_First, mid, (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_Last - 8), _Pred);
+		SymbolSortMedian(_First, mid, (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_Last - 8), _Pred);
 		ForexBoard.CFXTSymbolList.TSymbolInfo* equalFirst = mid;
 		ForexBoard.CFXTSymbolList.TSymbolInfo* equalLast = (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)mid + 8);
 		// Widens the equal run leftward over neighbours with the same position as the pivot.
@@ -106,7 +106,7 @@ internal partial class Module1
 					}
 					ForexBoard.CFXTSymbolList.TSymbolInfo* swapTarget = equalLast;
 					equalLast = (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)equalLast + 8);
-					dtp(swapTarget, greaterFirst);
+					SymbolSortSwap(swapTarget, greaterFirst);
 				}
 			}
 			for (; _First < lessLast; lessLast = (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)lessLast - 8))
@@ -121,7 +121,7 @@ internal partial class Module1
 						break;
 					}
 					equalFirst = (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)equalFirst - 8);
-					dtp(equalFirst, (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)lessLast - 8));
+					SymbolSortSwap(equalFirst, (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)lessLast - 8));
 				}
 			}
 			// Left side is exhausted: if the right is too, partitioning is complete; otherwise the
@@ -135,14 +135,14 @@ internal partial class Module1
 				}
 				if (equalLast != greaterFirst)
 				{
-					dtp(equalFirst, equalLast);
+					SymbolSortSwap(equalFirst, equalLast);
 				}
 				equalLast = (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)equalLast + 8);
 				ForexBoard.CFXTSymbolList.TSymbolInfo* greater = greaterFirst;
 				ForexBoard.CFXTSymbolList.TSymbolInfo* first = equalFirst;
 				equalFirst = (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)equalFirst + 8);
 				greaterFirst = (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)greaterFirst + 8);
-				dtp(first, greater);
+				SymbolSortSwap(first, greater);
 			}
 			else if (greaterFirst == _Last)
 			{
@@ -150,15 +150,15 @@ internal partial class Module1
 				equalFirst = (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)equalFirst - 8);
 				if (lessLast != equalFirst)
 				{
-					dtp(lessLast, equalFirst);
+					SymbolSortSwap(lessLast, equalFirst);
 				}
 				equalLast = (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)equalLast - 8);
-				dtg(equalFirst, equalLast);
+				SymbolSortIterSwap(equalFirst, equalLast);
 			}
 			else
 			{
 				lessLast = (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)lessLast - 8);
-				dtg(greaterFirst, lessLast);
+				SymbolSortIterSwap(greaterFirst, lessLast);
 				greaterFirst = (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)greaterFirst + 8);
 			}
 		}
@@ -243,7 +243,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dtf(ForexBoard.CFXTSymbolList.TSymbolInfo* _First, ForexBoard.CFXTSymbolList.TSymbolInfo* _Mid, ForexBoard.CFXTSymbolList.TSymbolInfo* _Last, ForexBoard.CFXTSymbolList.lessPosition _Pred)
+	internal static unsafe void SymbolSortMedian(ForexBoard.CFXTSymbolList.TSymbolInfo* _First, ForexBoard.CFXTSymbolList.TSymbolInfo* _Mid, ForexBoard.CFXTSymbolList.TSymbolInfo* _Last, ForexBoard.CFXTSymbolList.lessPosition _Pred)
 	{
 		// For more than 40 entries a ninther is used: medians of three triples spaced step apart,
 		// then the median of those, e.g. 81 entries give step 10 and offsets of 80 and 160 bytes.
@@ -253,30 +253,30 @@ internal partial class Module1
 			uint step = (uint)((count + 1) / 8);
 			int doubleStep = (int)step * 16;
 			ForexBoard.CFXTSymbolList.TSymbolInfo* ptr = (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_First + (int)(step * 8u));
-			dto(_First, ptr, (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_First + doubleStep), _Pred);
-			dto((ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_Mid - (int)(step * 8u)), _Mid, (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_Mid + (int)(step * 8u)), _Pred);
+			SymbolSortMedianOfThree(_First, ptr, (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_First + doubleStep), _Pred);
+			SymbolSortMedianOfThree((ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_Mid - (int)(step * 8u)), _Mid, (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_Mid + (int)(step * 8u)), _Pred);
 			ForexBoard.CFXTSymbolList.TSymbolInfo* ptr2 = (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_Last - (int)(step * 8u));
-			dto((ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_Last - doubleStep), ptr2, _Last, _Pred);
-			dto(ptr, _Mid, ptr2, _Pred);
+			SymbolSortMedianOfThree((ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_Last - doubleStep), ptr2, _Last, _Pred);
+			SymbolSortMedianOfThree(ptr, _Mid, ptr2, _Pred);
 		}
 		else
 		{
-			dto(_First, _Mid, _Last, _Pred);
+			SymbolSortMedianOfThree(_First, _Mid, _Last, _Pred);
 		}
 	}
 
-	internal static unsafe void dtg(ForexBoard.CFXTSymbolList.TSymbolInfo* _Left, ForexBoard.CFXTSymbolList.TSymbolInfo* _Right)
+	internal static unsafe void SymbolSortIterSwap(ForexBoard.CFXTSymbolList.TSymbolInfo* _Left, ForexBoard.CFXTSymbolList.TSymbolInfo* _Right)
 	{
-		dtp(_Left, _Right);
+		SymbolSortSwap(_Left, _Right);
 	}
 
-	internal static unsafe void dti(ForexBoard.CFXTSymbolList.TSymbolInfo* _First, ForexBoard.CFXTSymbolList.TSymbolInfo* _Last, ForexBoard.CFXTSymbolList.lessPosition _Pred)
+	internal static unsafe void SymbolSortHeap(ForexBoard.CFXTSymbolList.TSymbolInfo* _First, ForexBoard.CFXTSymbolList.TSymbolInfo* _Last, ForexBoard.CFXTSymbolList.lessPosition _Pred)
 	{
 		// Pops the heap one entry at a time, shrinking the range by 8 bytes each round until one
 		// entry is left.
 		for (int byteCount = (int)((byte*)_Last - (byte*)_First); 8 < (byteCount & -8); byteCount -= 8)
 		{
-			dtv(_First, _Last, _Pred, 0);
+			SymbolSortPopHeap(_First, _Last, _Pred, 0);
 			_Last = (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_Last - 8);
 		}
 	}
@@ -284,19 +284,19 @@ internal partial class Module1
 	/// <summary>
 	/// Sorts three entries by position with at most three swaps so _Mid ends up holding the median.
 	/// </summary>
-	internal static unsafe void dto(ForexBoard.CFXTSymbolList.TSymbolInfo* _First, ForexBoard.CFXTSymbolList.TSymbolInfo* _Mid, ForexBoard.CFXTSymbolList.TSymbolInfo* _Last, ForexBoard.CFXTSymbolList.lessPosition _Pred)
+	internal static unsafe void SymbolSortMedianOfThree(ForexBoard.CFXTSymbolList.TSymbolInfo* _First, ForexBoard.CFXTSymbolList.TSymbolInfo* _Mid, ForexBoard.CFXTSymbolList.TSymbolInfo* _Last, ForexBoard.CFXTSymbolList.lessPosition _Pred)
 	{
 		if (*(int*)_Mid < *(int*)_First)
 		{
-			dtp(_Mid, _First);
+			SymbolSortSwap(_Mid, _First);
 		}
 		if (*(int*)_Last < *(int*)_Mid)
 		{
-			dtp(_Last, _Mid);
+			SymbolSortSwap(_Last, _Mid);
 		}
 		if (*(int*)_Mid < *(int*)_First)
 		{
-			dtp(_Mid, _First);
+			SymbolSortSwap(_Mid, _First);
 		}
 	}
 
@@ -304,7 +304,7 @@ internal partial class Module1
 	/// Sift-down for a heap: the hole moves to the larger child until it reaches _Bottom, then the
 	/// value is pushed back up from there.
 	/// </summary>
-	internal static unsafe void dtq(ForexBoard.CFXTSymbolList.TSymbolInfo* _First, int _Hole, int _Bottom, ForexBoard.CFXTSymbolList.TSymbolInfo* _Val, ForexBoard.CFXTSymbolList.lessPosition _Pred)
+	internal static unsafe void SymbolSortAdjustHeap(ForexBoard.CFXTSymbolList.TSymbolInfo* _First, int _Hole, int _Bottom, ForexBoard.CFXTSymbolList.TSymbolInfo* _Val, ForexBoard.CFXTSymbolList.lessPosition _Pred)
 	{
 		int top = _Hole;
 		int child;
@@ -316,17 +316,17 @@ internal partial class Module1
 			{
 				child--;
 			}
-			dsa((ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_First + _Hole * 8), (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_First + child * 8));
+			SymbolSortCopyEntry((ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_First + _Hole * 8), (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_First + child * 8));
 			_Hole = child;
 		}
 		// An index equal to _Bottom means only a left child exists at _Bottom - 1, which still has
 		// to be moved up.
 		if (child == _Bottom)
 		{
-			dsa((ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_First + _Hole * 8), (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_First + _Bottom * 8 - 8));
+			SymbolSortCopyEntry((ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_First + _Hole * 8), (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_First + _Bottom * 8 - 8));
 			_Hole = _Bottom - 1;
 		}
-		dtu(_First, _Hole, top, _Val, _Pred);
+		SymbolSortPushHeap(_First, _Hole, top, _Val, _Pred);
 	}
 
 	internal static unsafe bool dvk(boost.foreach_detail_.auto_any_base* self)
@@ -334,16 +334,16 @@ internal partial class Module1
 		return false;
 	}
 
-	internal static unsafe std.ib* dvm(std.ib* self, std.ib* _Right)
+	internal static unsafe std.ib* CopyAssignWideString(std.ib* self, std.ib* _Right)
 	{
-		return ddg(self, _Right, 0, unchecked((uint)-1));
+		return AssignWideString(self, _Right, 0, unchecked((uint)-1));
 	}
 
 	/// <summary>
 	/// Move-assignment of a wide string with a small buffer: capacity at offset 20 below 8 means
 	/// the text lives inline, otherwise offset 0 holds a heap pointer that is taken over.
 	/// </summary>
-	internal static unsafe std.ib* ddg(std.ib* self, std.ib* _Right)
+	internal static unsafe std.ib* AssignWideString(std.ib* self, std.ib* _Right)
 	{
 		// Self-assignment is skipped, since clearing self first would also wipe the source.
 		if (self != _Right)
@@ -367,20 +367,20 @@ internal partial class Module1
 			}
 			*(int*)((nint)self + 16) = *(int*)((nint)_Right + 16);
 			*(int*)((nint)self + 20) = *(int*)((nint)_Right + 20);
-			ddk(_Right);
+			TidyWideString(_Right);
 		}
 		return self;
 	}
 
-	internal static unsafe std.ib* ghm(std.ib* self, std.ib* _Right)
+	internal static unsafe std.ib* MoveAssignWideString(std.ib* self, std.ib* _Right)
 	{
-		return ddg(self, _Right);
+		return AssignWideString(self, _Right);
 	}
 
 	/// <summary>
 	/// Sets the empty state: inline capacity 7, length 0, terminated buffer.
 	/// </summary>
-	internal static unsafe std.ib* ddk(std.ib* self)
+	internal static unsafe std.ib* TidyWideString(std.ib* self)
 	{
 		*(int*)((nint)self + 20) = 7;
 		*(int*)((nint)self + 16) = 0;
@@ -438,12 +438,12 @@ internal partial class Module1
 	/// Drops the old string reference and wraps s in a new data block with reference count 1 and no
 	/// narrow copy.
 	/// </summary>
-	internal static unsafe void dvs(_bstr_t* self, char* s)
+	internal static unsafe void AttachBstr(_bstr_t* self, char* s)
 	{
 		uint curr_a = (uint)(*(int*)self);
 		if (curr_a != 0)
 		{
-			dip(curr_a);
+			BstrDataRelease(curr_a);
 			*(int*)self = 0;
 		}
 		_bstr_t.Data_t* new_data_t = (_bstr_t.Data_t*)@new(12u);
@@ -475,7 +475,7 @@ internal partial class Module1
 		if (data_ptr == null)
 		{
 			// An allocation failure is reported as an out-of-memory COM error.
-			_com_issue_error(-2147024882);
+			_com_issue_error(HResults.E_OUTOFMEMORY);
 		}
 	}
 
@@ -483,9 +483,9 @@ internal partial class Module1
 	/// Returns the address of the internal wide pointer, now null, so a callee can fill it in as an
 	/// output argument.
 	/// </summary>
-	internal static unsafe char** dvt(_bstr_t* self)
+	internal static unsafe char** GetBstrAddress(_bstr_t* self)
 	{
-		dvs(self, null);
+		AttachBstr(self, null);
 		return *(char***)self;
 	}
 
@@ -493,7 +493,7 @@ internal partial class Module1
 	/// Creates the data loader on first use and stores it in the GC handle at offset 8; later calls
 	/// return the same instance.
 	/// </summary>
-	internal static unsafe ZendeDor.IDataLoader dwb(ForexBoard.CDatabaseWrapper* self)
+	internal static unsafe ZendeDor.IDataLoader DatabaseGetDataLoader(ForexBoard.CDatabaseWrapper* self)
 	{
 		GCHandle handle = (GCHandle)new IntPtr(*(int*)((nint)self + 8));
 		if (object.ReferenceEquals(handle.Target, null))
@@ -508,7 +508,7 @@ internal partial class Module1
 
 	[System.Security.SecurityCritical]
 	[System.Diagnostics.DebuggerStepThrough]
-	internal static unsafe void dwe(nu* self)
+	internal static unsafe void FreeListener(nu* self)
 	{
 		GCHandle handle = (GCHandle)new IntPtr(*(int*)self);
 		handle.Free();
@@ -528,7 +528,7 @@ internal partial class Module1
 	/// Walks the circular list from its sentinel and unlinks every node holding the given callback,
 	/// so duplicates are all removed and the count drops for each.
 	/// </summary>
-	internal static unsafe void dwh(std.nw* self, ForexBoard.IDatabaseCallback** _Val_arg)
+	internal static unsafe void CallbackListRemove(std.nw* self, ForexBoard.IDatabaseCallback** _Val_arg)
 	{
 		ForexBoard.IDatabaseCallback* curr__Val_arg = *_Val_arg;
 		std.ob._Node* curr__Mynode = *(std.ob._Node**)self;
@@ -557,13 +557,13 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dwi(std.nt* self)
+	internal static unsafe void BstrVectorTidy(std.nt* self)
 	{
 		if (*(int*)self != 0)
 		{
-			gct((std._Container_base0*)self);
+			OrphanAllIterators((std._Container_base0*)self);
 			std._Nonscalar_ptr_iterator_tag _Result = default;
-			dxc(*(_bstr_t**)self, *(_bstr_t**)((nint)self + 4), (std.ly*)((nint)self + 12), _Result);
+			BstrRangeDestroy(*(_bstr_t**)self, *(_bstr_t**)((nint)self + 4), (std.ly*)((nint)self + 12), _Result);
 			delete(*(_bstr_t**)self);
 		}
 		*(int*)self = 0;
@@ -575,7 +575,7 @@ internal partial class Module1
 	/// Appends a copy of _Val. When _Val points inside this vector, its index is saved first
 	/// because growing may move the storage and leave _Val dangling.
 	/// </summary>
-	internal static unsafe void dwj(std.nt* self, _bstr_t* _Val)
+	internal static unsafe void BstrVectorPushBack(std.nt* self, _bstr_t* _Val)
 	{
 		bool conditional_triggered;
 		int _Val_2;
@@ -593,7 +593,7 @@ internal partial class Module1
 			nint _Ptr = ((nint)_Val - *(int*)self) >> 2;
 			if ((int)_Mylast == *(int*)((nint)self + 8))
 			{
-				dwn(self, 1u);
+				BstrVectorReserve(self, 1u);
 			}
 			_bstr_t* source = (_bstr_t*)(_Ptr * 4 + *(int*)self);
 			_bstr_t* data_Mylast = *(_bstr_t**)((nint)self + 4);
@@ -625,7 +625,7 @@ internal partial class Module1
 		}
 		if ((int)_Mylast == *(int*)((nint)self + 8))
 		{
-			dwn(self, 1u);
+			BstrVectorReserve(self, 1u);
 		}
 		_bstr_t* data_mylast_orig = *(_bstr_t**)((nint)self + 4);
 		bool exception_cleanup_success = false;
@@ -666,9 +666,9 @@ internal partial class Module1
 	{
 		if (*(int*)self != 0)
 		{
-			gct((std._Container_base0*)self);
+			OrphanAllIterators((std._Container_base0*)self);
 			std._Nonscalar_ptr_iterator_tag _Result = default;
-			dxc(*(_bstr_t**)self, *(_bstr_t**)((nint)self + 4), (std.ly*)((nint)self + 12), _Result);
+			BstrRangeDestroy(*(_bstr_t**)self, *(_bstr_t**)((nint)self + 4), (std.ly*)((nint)self + 12), _Result);
 			delete(*(_bstr_t**)self);
 		}
 		*(int*)self = 0;
@@ -677,7 +677,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same append as dwj, with the same guard for a value taken from the vector itself.
+	/// Same append as BstrVectorPushBack, with the same guard for a value taken from the vector itself.
 	/// </summary>
 	internal static unsafe void ghn(std.nt* self, _bstr_t* _Val)
 	{
@@ -697,7 +697,7 @@ internal partial class Module1
 			nint _Ptr = ((nint)_Val - *(int*)self) >> 2;
 			if ((int)_Mylast == *(int*)((nint)self + 8))
 			{
-				dwn(self, 1u);
+				BstrVectorReserve(self, 1u);
 			}
 			_bstr_t* source = (_bstr_t*)(_Ptr * 4 + *(int*)self);
 			_bstr_t* data_Mylast = *(_bstr_t**)((nint)self + 4);
@@ -727,7 +727,7 @@ internal partial class Module1
 		}
 		if ((int)_Mylast == *(int*)((nint)self + 8))
 		{
-			dwn(self, 1u);
+			BstrVectorReserve(self, 1u);
 		}
 		_bstr_t* data_mylast_orig = *(_bstr_t**)((nint)self + 4);
 		bool exception_cleanup_success = false;
@@ -764,7 +764,7 @@ internal partial class Module1
 		return *(int*)self != *(int*)_Right;
 	}
 
-	internal static unsafe void dww(std.ly* _Alval, _bstr_t* _Pdest, _bstr_t* _Src)
+	internal static unsafe void BstrAllocatorConstruct(std.ly* _Alval, _bstr_t* _Pdest, _bstr_t* _Src)
 	{
 		bool exception = false;
 		var curr_pdest = _Pdest;
@@ -828,7 +828,7 @@ internal partial class Module1
 				exception = true;
 				return;
 			}
-			dtt(_Pdest, _Src);
+			SymbolInfoCopyConstruct(_Pdest, _Src);
 			exception = true;
 		}
 		finally
@@ -871,17 +871,17 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe _bstr_t* dxa(std.nt* self, _bstr_t* _First, _bstr_t* _Last, _bstr_t* _Ptr)
+	internal static unsafe _bstr_t* BstrVectorUninitCopy(std.nt* self, _bstr_t* _First, _bstr_t* _Last, _bstr_t* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag _Result = default;
-		return dxe(_First, _Last, _Ptr, (std.ly*)((nint)self + 12), 0, _Result);
+		return BstrUninitializedCopy(_First, _Last, _Ptr, (std.ly*)((nint)self + 12), 0, _Result);
 	}
 
 	/// <summary>
 	/// Releases each element: when a reference count reaches zero the wide BSTR, the narrow copy
 	/// and the block are freed. Each slot is nulled afterwards.
 	/// </summary>
-	internal static unsafe void dxc(_bstr_t* _First, _bstr_t* _Last, std.ly* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
+	internal static unsafe void BstrRangeDestroy(_bstr_t* _First, _bstr_t* _Last, std.ly* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
 	{
 		if (_First != _Last)
 		{
@@ -901,7 +901,7 @@ internal partial class Module1
 						var narrow_string = (uint)(*(int*)((nint)_Val + 4));
 						if (narrow_string != 0)
 						{
-							gdf(narrow_string);
+							DeleteArray(narrow_string);
 						}
 						delete(_Val);
 					}
@@ -916,7 +916,7 @@ internal partial class Module1
 	/// Copy-assigns [_First, _Last) onto _Dest, releasing each old target before sharing the
 	/// source's data; self-copies are skipped so data is never freed before it is re-referenced.
 	/// </summary>
-	internal static unsafe _bstr_t* dxd(_bstr_t* _First, _bstr_t* _Last, _bstr_t* _Dest, std._Nonscalar_ptr_iterator_tag __unnamed003)
+	internal static unsafe _bstr_t* BstrRangeCopy(_bstr_t* _First, _bstr_t* _Last, _bstr_t* _Dest, std._Nonscalar_ptr_iterator_tag __unnamed003)
 	{
 		if (_First != _Last)
 		{
@@ -938,7 +938,7 @@ internal partial class Module1
 							var narrow_string = (uint)(*(int*)((nint)_Dest_Derefed_Val + 4));
 							if (narrow_string != 0)
 							{
-								gdf(narrow_string);
+								DeleteArray(narrow_string);
 							}
 							delete(_Dest_Derefed_Val);
 						}
@@ -960,15 +960,15 @@ internal partial class Module1
 
 	internal static unsafe void dxt(ATL.og* self)
 	{
-		dya((ATL.CAtlModule*)self);
+		AtlModuleTerm((ATL.CAtlModule*)self);
 	}
 
-	internal static unsafe int dxv(ATL.CAtlModule* self)
+	internal static unsafe int AtlModuleUnlock(ATL.CAtlModule* self)
 	{
 		return InterlockedDecrement((int*)((nint)self + 8));
 	}
 
-	internal static unsafe int dxw(ATL.CAtlModule* self)
+	internal static unsafe int AtlModuleLock(ATL.CAtlModule* self)
 	{
 		return InterlockedIncrement((int*)((nint)self + 8));
 	}
@@ -977,7 +977,7 @@ internal partial class Module1
 	/// Returns the character offset of the file name, just past the last '/', ':' or backslash,
 	/// e.g. "C:\a\b.txt" gives 5. CharNextW keeps multi-unit characters together.
 	/// </summary>
-	internal static unsafe uint dxy(char* lpszPathName)
+	internal static unsafe uint FileNameOffset(char* lpszPathName)
 	{
 		if (lpszPathName == null)
 		{
@@ -1006,12 +1006,12 @@ internal partial class Module1
 		return (uint)((byte*)ptr - (byte*)lpszPathName >> 1);
 	}
 
-	internal static unsafe void dyb(ATL.CAtlModule* self)
+	internal static unsafe void AtlModuleDestruct(ATL.CAtlModule* self)
 	{
-		dya(self);
+		AtlModuleTerm(self);
 	}
 
-	internal static unsafe int dyc(ATL.CAtlModule* self)
+	internal static unsafe int AtlModuleGetLockCount(ATL.CAtlModule* self)
 	{
 		return *(int*)((nint)self + 8);
 	}
@@ -1051,7 +1051,7 @@ internal partial class Module1
 	/// <summary>
 	/// Frees the library handle held at offset 24 before deleting the helper itself.
 	/// </summary>
-	internal static unsafe void dys(DPIAware.ScaleHelper* x)
+	internal static unsafe void DestroyScaleHelper(DPIAware.ScaleHelper* x)
 	{
 		if (x != null)
 		{
@@ -1068,7 +1068,7 @@ internal partial class Module1
 	/// Converts the stored DPI into a percentage, e.g. 144 DPI gives 150; 100 is used when either
 	/// value is -1.
 	/// </summary>
-	internal static unsafe uint dyw(DPIAware.ScaleHelper* self)
+	internal static unsafe uint GetScalePercentX(DPIAware.ScaleHelper* self)
 	{
 		var _Val = *(int*)self;
 		int result;
@@ -1083,27 +1083,27 @@ internal partial class Module1
 		return (uint)result;
 	}
 
-	internal static unsafe void dzb()
+	internal static unsafe void RegisterAtlModuleExit()
 	{
-		_atexit_m((delegate*<void>)(&dza));
+		_atexit_m((delegate*<void>)(&DestroyAtlModuleAtExit));
 	}
 
-	internal static unsafe void dzi()
+	internal static unsafe void RegisterScaleHelperExit()
 	{
-		_atexit_m((delegate*<void>)(&dzj));
+		_atexit_m((delegate*<void>)(&DestroyScaleHelperAtExit));
 	}
 
-	internal static unsafe int dzm(WTL.CRect* self)
+	internal static unsafe int RectWidth(WTL.CRect* self)
 	{
 		return *(int*)((nint)self + 8) - *(int*)self;
 	}
 
-	internal static unsafe int dzn(WTL.CRect* self)
+	internal static unsafe int RectHeight(WTL.CRect* self)
 	{
 		return *(int*)((nint)self + 12) - *(int*)((nint)self + 4);
 	}
 
-	internal static unsafe tagRECT* dzo(WTL.CRect* self)
+	internal static unsafe tagRECT* RectAsTagRect(WTL.CRect* self)
 	{
 		return (tagRECT*)self;
 	}
@@ -1112,7 +1112,7 @@ internal partial class Module1
 	/// The target is initialised before VariantCopy because VariantCopy clears the destination
 	/// first; a failing HRESULT is raised as a COM error.
 	/// </summary>
-	internal static unsafe _variant_t* dhh(_variant_t* self, _variant_t* varSrc)
+	internal static unsafe _variant_t* VariantCopyConstruct(_variant_t* self, _variant_t* varSrc)
 	{
 		VariantInit((tagVARIANT*)self);
 		var result = VariantCopy((tagVARIANT*)self, (tagVARIANT*)varSrc);
@@ -1123,8 +1123,8 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe void dzt(std.runtime_error* self)
+	internal static unsafe void RuntimeErrorDestruct(std.runtime_error* self)
 	{
-		gdc((std.exception*)self);
+		DestroyStdException((std.exception*)self);
 	}
 }

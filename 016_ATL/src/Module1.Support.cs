@@ -17,7 +17,7 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe uint BstrDataRelease(_bstr_t.Data_t* data) => dth(data);
 
-    internal static unsafe uint dip(uint data) => dth(data);
+    internal static unsafe uint BstrDataRelease(uint data) => dth(data);
 
     /// <summary>
     /// Orders two _bstr_t: the same data is equal, a null one sorts first, else their text is compared.
@@ -35,14 +35,14 @@ internal partial class Module1 {
         _Right->m_Data = data;
     }
 
-    internal static unsafe _bstr_t* BstrUninitializedCopy(std.BstrVectorIterator _First, std.BstrVectorIterator _Last, _bstr_t* _Dest, std.BstrAllocator* _Al, std._Nonscalar_ptr_iterator_tag category) => dxe(_First._Ptr, _Last._Ptr, _Dest, (std.ly*)_Al, 0, category);
+    internal static unsafe _bstr_t* BstrUninitializedCopy(std.BstrVectorIterator _First, std.BstrVectorIterator _Last, _bstr_t* _Dest, std.BstrAllocator* _Al, std._Nonscalar_ptr_iterator_tag category) => BstrUninitializedCopy(_First._Ptr, _Last._Ptr, _Dest, (std.ly*)_Al, 0, category);
 
     /// <summary>
     /// Copies [_First, _Last) into raw storage at _Dest, each copy sharing its source's data.
     /// </summary>
-    internal static unsafe _bstr_t* dxe(_bstr_t* _First, _bstr_t* _Last, _bstr_t* _Dest, std.ly* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005) {
+    internal static unsafe _bstr_t* BstrUninitializedCopy(_bstr_t* _First, _bstr_t* _Last, _bstr_t* _Dest, std.ly* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005) {
         for (; _First != _Last; _First = (_bstr_t*)((byte*)_First + 4), _Dest = (_bstr_t*)((byte*)_Dest + 4)) {
-            dww(_Al, _Dest, _First);
+            BstrAllocatorConstruct(_Al, _Dest, _First);
         }
         return _Dest;
     }
@@ -51,13 +51,13 @@ internal partial class Module1 {
     /// vector&lt;_bstr_t&gt; reserve: a _bstr_t is one 4-byte pointer to its shared data, so the
     /// elements move bit for bit as vector&lt;int&gt;'s do (005's cpo).
     /// </summary>
-    internal static unsafe void dwn(std.nt* self, uint _Count) => cpo((std.ha*)self, _Count);
+    internal static unsafe void BstrVectorReserve(std.nt* self, uint _Count) => cpo((std.ha*)self, _Count);
 
     // ---- std::wstring (std.ib): 001's assign (ewd) ----
 
-    internal static unsafe std.ib* ddg(std.ib* self, char* _Ptr, uint _Count) => (std.ib*)ewd((std.oe*)self, _Ptr, _Count);
+    internal static unsafe std.ib* AssignWideString(std.ib* self, char* _Ptr, uint _Count) => (std.ib*)ewd((std.oe*)self, _Ptr, _Count);
 
-    internal static unsafe std.ib* ddg(std.ib* self, std.ib* _Right, uint _Roff, uint _Count) => (std.ib*)ewd((std.oe*)self, (std.oe*)_Right, _Roff, _Count);
+    internal static unsafe std.ib* AssignWideString(std.ib* self, std.ib* _Right, uint _Roff, uint _Count) => (std.ib*)ewd((std.oe*)self, (std.oe*)_Right, _Roff, _Count);
 
     // ---- std containers ----
 
@@ -65,19 +65,19 @@ internal partial class Module1 {
     /// The debug-iterator bookkeeping of _Container_base0, which keeps no iterators: nothing to
     /// orphan.
     /// </summary>
-    internal static unsafe void gct(std._Container_base0* container) => ffc(container);
+    internal static unsafe void OrphanAllIterators(std._Container_base0* container) => ffc(container);
 
     /// <summary>
     /// std::exception's destructor: frees the message when the exception owns it (flag at 8).
     /// </summary>
-    internal static unsafe void gdc(std.exception* exception) => fgt(exception);
+    internal static unsafe void DestroyStdException(std.exception* exception) => fgt(exception);
 
     // The symbol list's 8-byte entries, ordered by the position in their first int.
-    internal static unsafe void dsa(ForexBoard.CFXTSymbolList.TSymbolInfo* _Dest, ForexBoard.CFXTSymbolList.TSymbolInfo* _Src) {
+    internal static unsafe void SymbolSortCopyEntry(ForexBoard.CFXTSymbolList.TSymbolInfo* _Dest, ForexBoard.CFXTSymbolList.TSymbolInfo* _Src) {
         *(long*)_Dest = *(long*)_Src;
     }
 
-    internal static unsafe void dtp(ForexBoard.CFXTSymbolList.TSymbolInfo* _Left, ForexBoard.CFXTSymbolList.TSymbolInfo* _Right) {
+    internal static unsafe void SymbolSortSwap(ForexBoard.CFXTSymbolList.TSymbolInfo* _Left, ForexBoard.CFXTSymbolList.TSymbolInfo* _Right) {
         long entry = *(long*)_Left;
         *(long*)_Left = *(long*)_Right;
         *(long*)_Right = entry;
@@ -86,22 +86,22 @@ internal partial class Module1 {
     /// <summary>
     /// Push-heap: moves _Val up from _Hole past parents of lower position, not above _Top.
     /// </summary>
-    internal static unsafe void dtu(ForexBoard.CFXTSymbolList.TSymbolInfo* _First, int _Hole, int _Top, ForexBoard.CFXTSymbolList.TSymbolInfo* _Val, ForexBoard.CFXTSymbolList.lessPosition _Pred) {
+    internal static unsafe void SymbolSortPushHeap(ForexBoard.CFXTSymbolList.TSymbolInfo* _First, int _Hole, int _Top, ForexBoard.CFXTSymbolList.TSymbolInfo* _Val, ForexBoard.CFXTSymbolList.lessPosition _Pred) {
         for (int parent = (_Hole - 1) / 2; _Top < _Hole && *(int*)((byte*)_First + parent * 8) < *(int*)_Val; parent = (_Hole - 1) / 2) {
-            dsa((ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_First + _Hole * 8), (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_First + parent * 8));
+            SymbolSortCopyEntry((ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_First + _Hole * 8), (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_First + parent * 8));
             _Hole = parent;
         }
-        dsa((ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_First + _Hole * 8), _Val);
+        SymbolSortCopyEntry((ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_First + _Hole * 8), _Val);
     }
 
     /// <summary>
     /// Pop-heap: the top entry goes to the last slot and the last entry sifts down from the top.
     /// </summary>
-    internal static unsafe void dtv(ForexBoard.CFXTSymbolList.TSymbolInfo* _First, ForexBoard.CFXTSymbolList.TSymbolInfo* _Last, ForexBoard.CFXTSymbolList.lessPosition _Pred, int __unnamed003) {
+    internal static unsafe void SymbolSortPopHeap(ForexBoard.CFXTSymbolList.TSymbolInfo* _First, ForexBoard.CFXTSymbolList.TSymbolInfo* _Last, ForexBoard.CFXTSymbolList.lessPosition _Pred, int __unnamed003) {
         ForexBoard.CFXTSymbolList.TSymbolInfo* last = (ForexBoard.CFXTSymbolList.TSymbolInfo*)((byte*)_Last - 8);
         long value = *(long*)last;
-        dsa(last, _First);
-        dtq(_First, 0, (int)(((byte*)last - (byte*)_First) >> 3), (ForexBoard.CFXTSymbolList.TSymbolInfo*)&value, _Pred);
+        SymbolSortCopyEntry(last, _First);
+        SymbolSortAdjustHeap(_First, 0, (int)(((byte*)last - (byte*)_First) >> 3), (ForexBoard.CFXTSymbolList.TSymbolInfo*)&value, _Pred);
     }
 
     // The list of std.lt nodes holds the same (key, _bstr_t) pairs as the appearance map.
@@ -117,7 +117,7 @@ internal partial class Module1 {
     /// Copies a symbol record; its name, the _bstr_t that SymbolFinder matches, leads it and is
     /// shared with one more reference.
     /// </summary>
-    internal static unsafe void dtt(ForexBoard.SymbolInfo* _Dest, ForexBoard.SymbolInfo* _Src) => ConstructBstr((_bstr_t*)_Dest, (_bstr_t*)_Src);
+    internal static unsafe void SymbolInfoCopyConstruct(ForexBoard.SymbolInfo* _Dest, ForexBoard.SymbolInfo* _Src) => ConstructBstr((_bstr_t*)_Dest, (_bstr_t*)_Src);
 
     internal static unsafe void dar(std.dh* vector) {
         if (*(int*)vector != 0) {
@@ -174,12 +174,12 @@ internal partial class Module1 {
     /// items and frees the array (begin at 8, end at 12, flags at 20, BitOwn = 2); the owner at 4
     /// is released.
     /// </summary>
-    internal static unsafe void czd(ATL.cq* enumerator) => ComEnumDestruct(enumerator, 4);
+    internal static unsafe void DestroyUnknownEnumerator(ATL.cq* enumerator) => ComEnumDestruct(enumerator, 4);
 
     /// <summary>
     /// The same for 8-byte items (CONNECTDATA: the sink's interface, then its cookie).
     /// </summary>
-    internal static unsafe void dab(ATL.dg* enumerator) => ComEnumDestruct(enumerator, 8);
+    internal static unsafe void DestroyConnectionEnumerator(ATL.dg* enumerator) => ComEnumDestruct(enumerator, 8);
 
     static unsafe void ComEnumDestruct(void* enumerator, int itemSize) {
         if ((*(int*)((nint)enumerator + 20) & 2) != 0) {
@@ -198,7 +198,7 @@ internal partial class Module1 {
     /// <summary>
     /// The connection point's destructor: frees its array of sinks, which follows the vtable.
     /// </summary>
-    internal static unsafe void cyb(connection_point_helper.cn* events) {
+    internal static unsafe void DestroyConnectionPoint(connection_point_helper.cn* events) {
         DestroyUnknownArray((ATL.CComDynamicUnkArray*)((nint)events + 4));
     }
 
@@ -206,7 +206,7 @@ internal partial class Module1 {
     /// CAtlModule's Term: runs and frees the registered termination functions (at 12: function,
     /// argument, next), deletes the critical section at 16 and clears cbSize (4) so it runs once.
     /// </summary>
-    internal static unsafe void dya(ATL.CAtlModule* self) {
+    internal static unsafe void AtlModuleTerm(ATL.CAtlModule* self) {
         if (*(int*)((nint)self + 4) == 0) {
             return;
         }
@@ -222,20 +222,20 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// The module's process-wide objects, which the exit functions that dzb and dzi register
+    /// The module's process-wide objects, which the exit functions that RegisterAtlModuleExit and RegisterScaleHelperExit register
     /// destroy: the ATL module and the DPI scale helper.
     /// </summary>
     internal static unsafe ATL.CAtlModule* _AtlModule;
     internal static unsafe DPIAware.ScaleHelper* s_scaleHelper;
 
-    internal static unsafe void dza() {
+    internal static unsafe void DestroyAtlModuleAtExit() {
         if (_AtlModule != null) {
-            dyb(_AtlModule);
+            AtlModuleDestruct(_AtlModule);
         }
     }
 
-    internal static unsafe void dzj() {
-        dys(s_scaleHelper);
+    internal static unsafe void DestroyScaleHelperAtExit() {
+        DestroyScaleHelper(s_scaleHelper);
         s_scaleHelper = null;
     }
 
@@ -287,7 +287,7 @@ internal partial class Module1 {
     /// CComCreator2's first half: creates a symbol with its managed listener in the GC handle at 16
     /// and hands it out; there is no outer object here.
     /// </summary>
-    internal static unsafe int cxu(void* pv, _GUID* riid, void** ppv) {
+    internal static unsafe int CreateSymbolInstance(void* pv, _GUID* riid, void** ppv) {
         if (ppv == null) {
             return HResults.E_POINTER;
         }
@@ -308,7 +308,7 @@ internal partial class Module1 {
     /// <summary>
     /// The aggregated half: the symbol cannot be aggregated (CLASS_E_NOAGGREGATION).
     /// </summary>
-    internal static unsafe int cxv(void* pv, _GUID* riid, void** ppv) {
+    internal static unsafe int CreateAggregatedSymbolInstance(void* pv, _GUID* riid, void** ppv) {
         if (ppv == null) {
             return HResults.E_POINTER;
         }
@@ -319,12 +319,12 @@ internal partial class Module1 {
     /// <summary>
     /// The symbol's destructor: lets go of its three strings and frees the listener's handle.
     /// </summary>
-    internal static unsafe void cys(ForexBoard.CFXTSymbol* symbol) {
+    internal static unsafe void SymbolDestruct(ForexBoard.CFXTSymbol* symbol) {
         for (int offset = 20; offset <= 28; offset += 4) {
             dti((_bstr_t*)(offset + (byte*)symbol));
         }
         if (*(int*)(16 + (byte*)symbol) != 0) {
-            dwe((nu*)(16 + (byte*)symbol));
+            FreeListener((nu*)(16 + (byte*)symbol));
         }
     }
 
@@ -332,7 +332,7 @@ internal partial class Module1 {
     /// Loads the symbol's status line (name, data feed and exchange as set) through the database's
     /// data loader; each result goes to the symbol's listener and on to OnDataLoaderResult.
     /// </summary>
-    internal static unsafe int cvs(ForexBoard.CFXTSymbol* symbol, ForexBoard.IDatabase* dataBase) {
+    internal static unsafe int LoadSymbolData(ForexBoard.CFXTSymbol* symbol, ForexBoard.IDatabase* dataBase) {
         if (dataBase == null) {
             return HResults.E_POINTER;
         }
@@ -344,14 +344,14 @@ internal partial class Module1 {
             Symbol = Text(20), DataFeed = Text(24), Exchange = Text(28), From = DateTime.Today, To = DateTime.Now,
         };
         ForexBoard.CFXTSymbol.CManagedListener listener = GetListener((cl*)(16 + (byte*)symbol));
-        dwb((ForexBoard.CDatabaseWrapper*)dataBase).BeginLoadData(request, listener.OnDataLoaderResult, null);
+        DatabaseGetDataLoader((ForexBoard.CDatabaseWrapper*)dataBase).BeginLoadData(request, listener.OnDataLoaderResult, null);
         return 0;
     }
 
     /// <summary>
     /// Tells the listener whose GC handle is given that one of the symbol's values changed.
     /// </summary>
-    internal static unsafe void cwh(int listener, ForexBoard.eSymbolDataChanged what, double value) {
+    internal static unsafe void NotifySymbolDataChanged(int listener, ForexBoard.eSymbolDataChanged what, double value) {
         var handle = (GCHandle)new IntPtr(listener);
         (handle.Target as ForexBoard.CFXTSymbol.CManagedListener)?.OnDataChanged(what, value);
     }
@@ -385,13 +385,13 @@ internal partial class Module1 {
         if (dir == null || dir->m_wstr == null || !Directory.Exists(new string(dir->m_wstr))) {
             return HResults.E_FAIL;
         }
-        dwi((std.nt*)profiles);
+        BstrVectorTidy((std.nt*)profiles);
         foreach (string file in Directory.GetFiles(new string(dir->m_wstr))) {
             _bstr_t name = default(_bstr_t);
             fixed (char* text = Path.GetFileNameWithoutExtension(file)) {
                 BstrAssign(&name, text);
             }
-            dwj((std.nt*)profiles, &name);
+            BstrVectorPushBack((std.nt*)profiles, &name);
             BstrDataRelease(name.m_Data);
         }
         return ProfilesGetList(profiles, List);
@@ -433,7 +433,7 @@ internal partial class Module1 {
     /// message becomes the current one (at 24) while the message map runs, and what the map does
     /// not handle goes to the original procedure.
     /// </summary>
-    internal static unsafe int enq(HWND__* hWnd, uint uMsg, uint wParam, int lParam) {
+    internal static unsafe int ButtonBaseWindowProc(HWND__* hWnd, uint uMsg, uint wParam, int lParam) {
         CButtonST* button = (CButtonST*)hWnd;
         int* message = stackalloc int[9];
         message[0] = *(int*)((byte*)button + 4);
@@ -456,7 +456,7 @@ internal partial class Module1 {
     /// The button's message map: each message it handles goes to its handler with the handled flag
     /// set, and the flag the handler leaves is the answer.
     /// </summary>
-    internal static unsafe int enh(CButtonST* button, HWND__* hWnd, uint uMsg, uint wParam, int lParam, int* lResult, uint dwMsgMapID) {
+    internal static unsafe int ButtonMessageMap(CButtonST* button, HWND__* hWnd, uint uMsg, uint wParam, int lParam, int* lResult, uint dwMsgMapID) {
         ButtonSetMsgHandled(button, 1);
         *lResult = 0;
         switch (uMsg) {
@@ -501,17 +501,17 @@ internal partial class Module1 {
         FillRect(hDC, rect, GetSysColorBrush(15));
         DrawEdge(hDC, rect, (state & 1) != 0 ? 10u : 5u, 15u);
         GetWindowTextW(hWnd, text, 256);
-        ekx((WTLControls.CButtonSTRendererEx*)renderer, (HDC__*)hDC, (HFONT__*)SendMessageW(hWnd, 0x31, 0, 0), rect, text, state, clrText, 0);
+        DrawRendererText((WTLControls.CButtonSTRendererEx*)renderer, (HDC__*)hDC, (HFONT__*)SendMessageW(hWnd, 0x31, 0, 0), rect, text, state, clrText, 0);
         if ((state & 0x10) != 0) {
             DrawFocusRect(hDC, rect);
         }
     }
 
-    internal static unsafe void eme(CButtonSTRenderer* renderer, tagDRAWITEMSTRUCT* lpDIS) {
+    internal static unsafe void RendererDrawNormal(CButtonSTRenderer* renderer, tagDRAWITEMSTRUCT* lpDIS) {
         RendererDrawButton(renderer, lpDIS, GetSysColor(18));
     }
 
-    internal static unsafe void emr(CButtonSTRenderer* renderer, tagDRAWITEMSTRUCT* lpDIS) {
+    internal static unsafe void RendererDrawDisabled(CButtonSTRenderer* renderer, tagDRAWITEMSTRUCT* lpDIS) {
         RendererDrawButton(renderer, lpDIS, GetSysColor(17));
     }
 
@@ -519,7 +519,7 @@ internal partial class Module1 {
     /// Draws text centred on one line in the font and colour given, over the background; the
     /// format flags given are added.
     /// </summary>
-    internal static unsafe void ekx(WTLControls.CButtonSTRendererEx* renderer, HDC__* hDC, HFONT__* hFont, tagRECT* rcDraw, char* pText, uint uState, uint clrText, int nFormat) {
+    internal static unsafe void DrawRendererText(WTLControls.CButtonSTRendererEx* renderer, HDC__* hDC, HFONT__* hFont, tagRECT* rcDraw, char* pText, uint uState, uint clrText, int nFormat) {
         if (pText == null) {
             return;
         }
@@ -537,7 +537,7 @@ internal partial class Module1 {
     /// Draw3dRect: the top and left edges in the first colour, the right and bottom ones in the
     /// second, each filled as a solid rectangle.
     /// </summary>
-    internal static unsafe void enz(WTL.aj* dc, int x, int y, int cx, int cy, uint clrTopLeft, uint clrBottomRight) {
+    internal static unsafe void DcDraw3dRect(WTL.DeviceContext* dc, int x, int y, int cx, int cy, uint clrTopLeft, uint clrBottomRight) {
         int* edges = stackalloc int[16] {
             x, y, x + cx - 1, y + 1,
             x, y, x + 1, y + cy - 1,
@@ -554,7 +554,7 @@ internal partial class Module1 {
     /// <summary>
     /// Reads the screen's DPI (at 0 and 4) while either is still unknown (-1).
     /// </summary>
-    internal static unsafe void elc(DPIAware.ScaleHelper* scale) {
+    internal static unsafe void InitDpi(DPIAware.ScaleHelper* scale) {
         if (*(int*)scale == -1 || *(int*)((byte*)scale + 4) == -1) {
             HDC__* dc = GetDC(0);
             if (dc != null) {
@@ -579,14 +579,14 @@ internal partial class Module1 {
     /// <summary>
     /// The text is a number.
     /// </summary>
-    internal static unsafe bool fkv(WTLControls.NumberEditors.CNumberEditCtrl* editor) {
+    internal static unsafe bool NumberEditHasNumber(WTLControls.NumberEditors.CNumberEditCtrl* editor) {
         return NumberEditReadText(editor, out _);
     }
 
     /// <summary>
     /// Takes the text's number as the value; true when it is a number other than the value held.
     /// </summary>
-    internal static unsafe bool fkw(WTLControls.NumberEditors.CNumberEditCtrl* editor) {
+    internal static unsafe bool NumberEditTakeValue(WTLControls.NumberEditors.CNumberEditCtrl* editor) {
         if (!NumberEditReadText(editor, out double value) || value == *(double*)((byte*)editor + 64)) {
             return false;
         }
@@ -597,18 +597,18 @@ internal partial class Module1 {
     /// <summary>
     /// Shows the value given as the editor's text.
     /// </summary>
-    internal static unsafe void fkp(WTLControls.NumberEditors.CNumberEditCtrl* editor, double* value) {
+    internal static unsafe void NumberEditShowValue(WTLControls.NumberEditors.CNumberEditCtrl* editor, double* value) {
         fixed (char* text = value->ToString(CultureInfo.CurrentCulture)) {
             SetWindowTextW(*(int*)((byte*)editor + 4), text);
         }
     }
 
-    internal static unsafe void flg(WTLControls.NumberEditors.CNumberEditCtrl* editor) => FXTBackEnd.Module1.fle(editor);
+    internal static unsafe void NumberEditScrollToEnd(WTLControls.NumberEditors.CNumberEditCtrl* editor) => FXTBackEnd.Module1.NumberEditScrollToEnd(editor);
 
     /// <summary>
     /// The value-changed message: passed on to the parent window with the editor's id and window.
     /// </summary>
-    internal static unsafe int fla(WTLControls.NumberEditors.CNumberEditCtrl* editor, uint uMsg, uint wParam, int lParam, int* bHandled) {
+    internal static unsafe int NumberEditNotifyParent(WTLControls.NumberEditors.CNumberEditCtrl* editor, uint uMsg, uint wParam, int lParam, int* bHandled) {
         int hWnd = *(int*)((byte*)editor + 4);
         *bHandled = 1;
         return SendMessageW(GetParent(hWnd), uMsg, (uint)GetDlgCtrlID(hWnd), hWnd);
@@ -619,7 +619,7 @@ internal partial class Module1 {
     /// <summary>
     /// Recalculation after an editor's value changed: the dialog (window at 4) is drawn anew.
     /// </summary>
-    internal static unsafe void fnq(ForexBoard.COrderConfirmationDlg* dialog) {
+    internal static unsafe void OrderDialogRecalculate(ForexBoard.COrderConfirmationDlg* dialog) {
         InvalidateRect(*(int*)((byte*)dialog + 4), null, 1);
         UpdateWindow(*(int*)((byte*)dialog + 4));
     }
@@ -627,7 +627,7 @@ internal partial class Module1 {
     /// <summary>
     /// Creates the platform's property dialog in-process and keeps its dispatch interface.
     /// </summary>
-    internal static unsafe int fmx(CMCPropertyDialogWrap* wrap, ITS_MCPropDS.IMCPropertyDialog** dialog) {
+    internal static unsafe int CreatePropertyDialog(CMCPropertyDialogWrap* wrap, ITS_MCPropDS.IMCPropertyDialog** dialog) {
         Guid clsid = default(Guid);
         Guid iid = IID_IDispatch;
         int hr;
@@ -645,7 +645,7 @@ internal partial class Module1 {
     /// <summary>
     /// Cuts the string to nNewLength characters.
     /// </summary>
-    internal static unsafe void fpr(ATL.ii* str, int nNewLength) {
+    internal static unsafe void StringTruncate(ATL.ii* str, int nNewLength) {
         char* buffer = PrepareStringBuffer(str, nNewLength);
         *(int*)(*(int*)str - 12) = nNewLength;
         buffer[nNewLength] = '\0';
