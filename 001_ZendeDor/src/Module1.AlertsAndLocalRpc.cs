@@ -214,7 +214,7 @@ internal partial class Module1
     [SpecialName]
     internal static unsafe boost._bi.rz* ege(boost._bi.rz* self, boost._bi.rz* other)
     {
-        // Same order as in cyt: initialise the destination, then copy. A negative HRESULT throws
+        // Same order as in ConstructVariant: initialise the destination, then copy. A negative HRESULT throws
         // instead of returning a half-built value.
         VariantInit((tagVARIANT*)self);
         int hr = VariantCopy((tagVARIANT*)self, (tagVARIANT*)other);
@@ -281,7 +281,7 @@ internal partial class Module1
 
     internal static unsafe boost._bi.rz* ege(boost._bi.rz* self, _variant_t* t)
     {
-        // Initialised before copying for the same reason as in cyt. A negative HRESULT throws.
+        // Initialised before copying for the same reason as in ConstructVariant. A negative HRESULT throws.
         VariantInit((tagVARIANT*)self);
         int hr = VariantCopy((tagVARIANT*)self, (tagVARIANT*)t);
         if (hr < 0)
@@ -1213,7 +1213,7 @@ internal partial class Module1
     /// failing HRESULT is raised through _com_issue_error, so a return always means the copy
     /// succeeded.
     /// </summary>
-    internal static unsafe _variant_t* cyt(_variant_t* self, tagVARIANT* varSrc)
+    internal static unsafe _variant_t* ConstructVariant(_variant_t* self, tagVARIANT* varSrc)
     {
         VariantInit((tagVARIANT*)self);
         int hr = VariantCopy((tagVARIANT*)self, varSrc);

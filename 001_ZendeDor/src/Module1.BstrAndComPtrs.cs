@@ -326,7 +326,7 @@ internal partial class Module1
 	/// reference count at offset 8 (starts at 1). SysAllocString returns null for null input, so
 	/// E_OUTOFMEMORY is raised only when a non-null source could not be copied.
 	/// </summary>
-	internal unsafe static _bstr_t.Data_t* dag(_bstr_t.Data_t* A_0, char* A_1)
+	internal unsafe static _bstr_t.Data_t* ConstructBstrData(_bstr_t.Data_t* A_0, char* A_1)
 	{
 		*(int*)((long)A_0 + 4L) = 0;
 		*(int*)((long)A_0 + 8L) = 1;
@@ -343,7 +343,7 @@ internal partial class Module1
 	/// L_2 stays false only if construction throws. In that case the finally block frees the
 	/// 12-byte block so it does not leak. A null from new is reported afterwards as E_OUTOFMEMORY.
 	/// </summary>
-	internal unsafe static _bstr_t* czu(_bstr_t* A_0, char* A_1)
+	internal unsafe static _bstr_t* ConstructBstr(_bstr_t* A_0, char* A_1)
 	{
 		_bstr_t.Data_t* L_0 = default;
 		_bstr_t.Data_t* L_1 = ((_bstr_t.Data_t *)@new(12u));
@@ -438,7 +438,7 @@ internal partial class Module1
 	/// zero frees the BSTR, the block at offset 4 and the Data_t itself. The new count is returned,
 	/// so zero means the block is gone.
 	/// </summary>
-	internal unsafe static uint dth(_bstr_t.Data_t* A_0)
+	internal unsafe static uint ReleaseBstrData(_bstr_t.Data_t* A_0)
 	{
 		int L_0 = InterlockedDecrement((int *)((long)A_0 + 8L));
 		if (L_0 == 0 && A_0 != null)
@@ -463,12 +463,12 @@ internal partial class Module1
 	/// The slot is zeroed after the release, so a second call on the same _bstr_t does nothing
 	/// instead of decrementing the count again.
 	/// </summary>
-	internal unsafe static void dti(_bstr_t* A_0)
+	internal unsafe static void ReleaseBstr(_bstr_t* A_0)
 	{
 		uint L_0 = (uint)(*(int*)A_0);
 		if (L_0 != 0)
 		{
-			dth((_bstr_t.Data_t*)L_0);
+			ReleaseBstrData((_bstr_t.Data_t*)L_0);
 			*(int*)A_0 = 0;
 		}
 	}
@@ -478,12 +478,12 @@ internal partial class Module1
 		uint L_0 = (uint)(*(int*)A_0);
 		if (L_0 != 0)
 		{
-			dth((_bstr_t.Data_t*)L_0);
+			ReleaseBstrData((_bstr_t.Data_t*)L_0);
 			*(int*)A_0 = 0;
 		}
 	}
 
-	internal unsafe static _variant_t* cyt(_variant_t* A_0)
+	internal unsafe static _variant_t* ConstructVariant(_variant_t* A_0)
 	{
 		VariantInit((tagVARIANT*)A_0);
 		return A_0;
@@ -492,7 +492,7 @@ internal partial class Module1
 	/// <summary>
 	/// vt 19 is VT_UI4, and the payload sits at offset 8 of the VARIANT.
 	/// </summary>
-	internal unsafe static _variant_t* cyt(_variant_t* A_0, uint A_1)
+	internal unsafe static _variant_t* ConstructVariant(_variant_t* A_0, uint A_1)
 	{
 		*(short*)A_0 = 19;
 		*(int*)((long)A_0 + 8L) = (int)A_1;
@@ -502,7 +502,7 @@ internal partial class Module1
 	/// <summary>
 	/// vt 11 is VT_BOOL. VARIANT_TRUE is -1, and ~(-1) is 0, VARIANT_FALSE.
 	/// </summary>
-	internal unsafe static _variant_t* cyt(_variant_t* A_0, [MarshalAs(UnmanagedType.U1)] bool A_1)
+	internal unsafe static _variant_t* ConstructVariant(_variant_t* A_0, [MarshalAs(UnmanagedType.U1)] bool A_1)
 	{
 		*(short*)A_0 = 11;
 		short L_1 = (short)(A_1 ? (-1) : ~(-1));
@@ -513,7 +513,7 @@ internal partial class Module1
 	/// <summary>
 	/// vt 8 is VT_BSTR. A null source gives a null BSTR without error.
 	/// </summary>
-	internal unsafe static _variant_t* cyt(_variant_t* A_0, char* A_1)
+	internal unsafe static _variant_t* ConstructVariant(_variant_t* A_0, char* A_1)
 	{
 		*(short*)A_0 = 8;
 		char* L_0 = SysAllocString(A_1);
@@ -1285,13 +1285,13 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Strict ordering: true only when exv reports A_1 before A_2, so equal keys compare false both
+	/// Strict ordering: true only when CompareBstr reports A_1 before A_2, so equal keys compare false both
 	/// ways.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool ech(std.lb* A_0, _bstr_t* A_1, _bstr_t* A_2)
 	{
-		return (byte)((exv(A_1, A_2) < 0) ? 1 : 0) != 0;
+		return (byte)((CompareBstr(A_1, A_2) < 0) ? 1 : 0) != 0;
 	}
 
 	internal unsafe static std.rf* eci(std.rf* A_0, _bstr_t* A_1, _variant_t* A_2)

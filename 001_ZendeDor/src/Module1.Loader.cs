@@ -110,13 +110,13 @@ internal partial class Module1
 
     internal static unsafe bool fvm(by_df_and_name* self, raw_symbol_info* rsi)
     {
-        return exv((_bstr_t*)self, (_bstr_t*)rsi) == 0 && exv((_bstr_t*)((byte*)self + 4), (_bstr_t*)((byte*)rsi + 4)) == 0;
+        return CompareBstr((_bstr_t*)self, (_bstr_t*)rsi) == 0 && CompareBstr((_bstr_t*)((byte*)self + 4), (_bstr_t*)((byte*)rsi + 4)) == 0;
     }
 
     internal static unsafe void fvq(by_df_and_name* self)
     {
-        dti((_bstr_t*)((byte*)self + 4));
-        dti((_bstr_t*)self);
+        ReleaseBstr((_bstr_t*)((byte*)self + 4));
+        ReleaseBstr((_bstr_t*)self);
     }
 
     /// <summary>The copy constructor: the values are copied and the strings shared.</summary>
@@ -133,7 +133,7 @@ internal partial class Module1
     {
         for (int i = SymbolStrings.Length - 1; i >= 0; i--)
         {
-            dti((_bstr_t*)((byte*)self + SymbolStrings[i]));
+            ReleaseBstr((_bstr_t*)((byte*)self + SymbolStrings[i]));
         }
     }
 

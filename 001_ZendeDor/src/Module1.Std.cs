@@ -14,7 +14,7 @@ internal partial class Module1
 
     static readonly unsafe TreeKeyLess UIntKeyLess = (l, r) => *(uint*)l < *(uint*)r;
     static readonly unsafe TreeKeyLess IntKeyLess = (l, r) => *(int*)l < *(int*)r;
-    static readonly unsafe TreeKeyLess BstrKeyLess = (l, r) => exv((_bstr_t*)l, (_bstr_t*)r) < 0;
+    static readonly unsafe TreeKeyLess BstrKeyLess = (l, r) => CompareBstr((_bstr_t*)l, (_bstr_t*)r) < 0;
 
     /// <summary>Iterator ++: the next node in key order, or the head after the last one.</summary>
     static unsafe void TreeNext(int* it, int nil)
@@ -408,7 +408,7 @@ internal partial class Module1
     }
 
     // std::map<_bstr_t, _variant_t> (sa, the alert's fields): key at 16, variant at 24, colour at 40, 48-byte nodes.
-    static readonly unsafe Action<int> DestroyBstrVariantPair = node => { dti((_bstr_t*)(node + 16)); VariantClear((tagVARIANT*)(node + 24)); };
+    static readonly unsafe Action<int> DestroyBstrVariantPair = node => { ReleaseBstr((_bstr_t*)(node + 16)); VariantClear((tagVARIANT*)(node + 24)); };
 
     internal static unsafe int edk(std.sa* self, _bstr_t* _Keyval) => TreeFind(self, _Keyval, 16, BstrKeyLess);
     internal static unsafe std.sf* ecu(std.sf* self) { TreeNext((int*)self, 41); return self; }
@@ -747,8 +747,7 @@ internal partial class Module1
     internal static unsafe void hmc(std.zd* self) => _Ios_base_dtor((std.jo*)self);
 
     // _bstr_t (comsupp): the Data_t block keeps the BSTR at 0, an ANSI copy at 4 and the count at 8.
-    internal static unsafe _bstr_t* czu(_bstr_t* A_0, sbyte* A_1) => ConstructBstr(A_0, A_1);
-    internal static unsafe uint dth(uint A_0) => dth((_bstr_t.Data_t*)A_0);
+    internal static unsafe uint ReleaseBstrData(uint A_0) => ReleaseBstrData((_bstr_t.Data_t*)A_0);
 
     /// <summary>operator=(const wchar_t*): unless s is already this string's text, a new block holds a copy of s.</summary>
     internal static unsafe _bstr_t* cys(_bstr_t* self, char* s)
@@ -756,14 +755,14 @@ internal partial class Module1
         int data = *(int*)self;
         if (s == null || data == 0 || (char*)*(int*)data != s)
         {
-            dti(self);
-            czu(self, s);
+            ReleaseBstr(self);
+            ConstructBstr(self, s);
         }
         return self;
     }
 
     /// <summary>compare: the same block or two nulls are equal, a null sorts first, else BstrData_Compare.</summary>
-    internal static unsafe int exv(_bstr_t* self, _bstr_t* str)
+    internal static unsafe int CompareBstr(_bstr_t* self, _bstr_t* str)
     {
         _bstr_t.Data_t* left = (_bstr_t.Data_t*)*(int*)self, right = (_bstr_t.Data_t*)*(int*)str;
         if (left == right)
@@ -778,7 +777,7 @@ internal partial class Module1
     }
 
     /// <summary>Data_t(s1, s2): a block whose BSTR is s1's text followed by s2's.</summary>
-    internal static unsafe _bstr_t.Data_t* dag(_bstr_t.Data_t* A_0, _bstr_t* s1, _bstr_t* s2)
+    internal static unsafe _bstr_t.Data_t* ConstructBstrData(_bstr_t.Data_t* A_0, _bstr_t* s1, _bstr_t* s2)
     {
         _bstr_t.Data_t* first = (_bstr_t.Data_t*)*(int*)s1, second = (_bstr_t.Data_t*)*(int*)s2;
         uint length1 = first != null ? GetBstrLength(first) : 0u, length2 = second != null ? GetBstrLength(second) : 0u;

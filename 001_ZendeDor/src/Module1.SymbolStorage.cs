@@ -16,9 +16,9 @@ internal partial class Module1
 	internal static unsafe bool MatchesDataFeedNameCategoryAndExchange(by_df_and_name_and_cat_and_exchange* self, raw_symbol_info* rsi)
 	{
 		// All three must match: the base data-feed-and-name test, the int at self+8 against
-		// rsi+60, and the string at self+12 against rsi+36 (exv must return 0). The cheaper checks
-		// come first, so exv runs only when they pass.
-		return fvm((by_df_and_name*)self, rsi) && *(int*)((long)self + 8) == *(int*)((long)rsi + 60) && (exv((_bstr_t*)((long)self + 12), (_bstr_t*)((long)rsi + 36)) == 0);
+		// rsi+60, and the string at self+12 against rsi+36 (CompareBstr must return 0). The cheaper checks
+		// come first, so CompareBstr runs only when they pass.
+		return fvm((by_df_and_name*)self, rsi) && *(int*)((long)self + 8) == *(int*)((long)rsi + 60) && (CompareBstr((_bstr_t*)((long)self + 12), (_bstr_t*)((long)rsi + 36)) == 0);
 	}
 
 	internal static unsafe void DestroyByDataFeedNameAndCategory(by_df_and_name_and_category* self)
@@ -567,7 +567,7 @@ internal partial class Module1
 		uint data = (uint)(*(int*)bstr);
 		if (data != 0u)
 		{
-			dth(data);
+			ReleaseBstrData(data);
 			*(int*)bstr = 0;
 		}
 	}
@@ -578,7 +578,7 @@ internal partial class Module1
 		uint data = (uint)(*(int*)bstr);
 		if (data != 0u)
 		{
-			dth(data);
+			ReleaseBstrData(data);
 			*(int*)bstr = 0;
 		}
 	}
@@ -589,7 +589,7 @@ internal partial class Module1
 		uint data = (uint)(*(int*)bstr);
 		if (data != 0u)
 		{
-			dth(data);
+			ReleaseBstrData(data);
 			*(int*)bstr = 0;
 		}
 	}
@@ -600,7 +600,7 @@ internal partial class Module1
 		uint data = (uint)(*(int*)bstr);
 		if (data != 0u)
 		{
-			dth(data);
+			ReleaseBstrData(data);
 			*(int*)bstr = 0;
 		}
 	}

@@ -1244,7 +1244,7 @@ internal partial class Module1
 	/// Writes the type tag 22 as a short at offset 0 and the int at offset 8. Bytes 2 to 7 and
 	/// anything after offset 12 are not written.
 	/// </summary>
-	internal static unsafe _variant_t* cyt(_variant_t* self, int iSrc)
+	internal static unsafe _variant_t* ConstructVariant(_variant_t* self, int iSrc)
 	{
 		*(short*)self = 22;
 		*(int*)((IntPtr)((void*)self) + 8) = iSrc;

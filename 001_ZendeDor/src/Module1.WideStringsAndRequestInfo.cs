@@ -74,7 +74,7 @@ internal partial class Module1
 
 	internal static unsafe BugSlayerUtil.Formatter* Formatter_Construct(BugSlayerUtil.Formatter* A_0, sbyte* A_1)
 	{
-		Module1.czu((_bstr_t*)A_0, A_1);
+		Module1.ConstructBstr((_bstr_t*)A_0, A_1);
 		return A_0;
 	}
 
@@ -92,7 +92,7 @@ internal partial class Module1
 		{
 			pwszMsg = (char*)A_1;
 		}
-		Module1.czu((_bstr_t*)A_0, pwszMsg);
+		Module1.ConstructBstr((_bstr_t*)A_0, pwszMsg);
 		return A_0;
 	}
 
@@ -478,7 +478,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool Bstr_Less(_bstr_t* A_0, _bstr_t* str)
 	{
-		return Module1.exv(A_0, str) < 0;
+		return Module1.CompareBstr(A_0, str) < 0;
 	}
 
 	internal static unsafe boost.detail.weak_count* WeakCount_Construct(boost.detail.weak_count* A_0)
@@ -553,12 +553,12 @@ internal partial class Module1
 
 	internal static unsafe void Formatter_Destroy(BugSlayerUtil.Formatter* A_0)
 	{
-		// The handle is zeroed after dth, so a second destroy does nothing. A zero handle is never
-		// passed to dth.
+		// The handle is zeroed after ReleaseBstrData, so a second destroy does nothing. A zero handle is never
+		// passed to ReleaseBstrData.
 		uint num = (uint)(*(int*)A_0);
 		if (num != 0U)
 		{
-			Module1.dth(num);
+			Module1.ReleaseBstrData(num);
 			*(int*)A_0 = 0;
 		}
 	}

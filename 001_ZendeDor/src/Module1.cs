@@ -624,7 +624,7 @@ internal partial class Module1
         _bstr_t.Data_t* old = *(_bstr_t.Data_t**)bstr;
         if (old != null)
         {
-            dth(old);
+            ReleaseBstrData(old);
             *(_bstr_t.Data_t**)bstr = null;
         }
         _bstr_t.Data_t* data = (_bstr_t.Data_t*)@new(12u);
@@ -750,7 +750,7 @@ internal partial class Module1
         {
             try
             {
-                result = dag(data, bstr, s);
+                result = ConstructBstrData(data, bstr, s);
             }
             catch
             {
@@ -762,12 +762,12 @@ internal partial class Module1
         {
             _com_issue_error(-2147024882);
         }
-        // The old data is released only after the new data is built, because dag reads the current
+        // The old data is released only after the new data is built, because ConstructBstrData reads the current
         // contents of bstr. If it were released first, the append would read freed memory.
         _bstr_t.Data_t* old = *(_bstr_t.Data_t**)bstr;
         if (old != null)
         {
-            dth(old);
+            ReleaseBstrData(old);
             *(_bstr_t.Data_t**)bstr = null;
         }
         *(_bstr_t.Data_t**)bstr = result;

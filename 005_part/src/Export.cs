@@ -56,7 +56,7 @@ internal partial class Module1
     {
         for (int offset = 28; offset >= 4; offset -= 4)
         {
-            dti((_bstr_t*)((nint)symbol + offset));
+            ReleaseBstr((_bstr_t*)((nint)symbol + offset));
         }
     }
 

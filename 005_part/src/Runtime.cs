@@ -327,10 +327,10 @@ internal partial class Module1
     }
 
     /// <summary>_bstr_t's shared data: the last release frees both strings and the data.</summary>
-    internal static unsafe void eib(uint data) => dth(data);
+    internal static unsafe void eib(uint data) => ReleaseBstrData(data);
 
     /// <summary>A bound _bstr_t's destructor.</summary>
-    internal static unsafe void cip(boost._bi.go* a) => dti((_bstr_t*)a);
+    internal static unsafe void cip(boost._bi.go* a) => ReleaseBstr((_bstr_t*)a);
 
     /// <summary>shared_ptr's destructor: 001's (csx).</summary>
     internal static unsafe void cig(boost.gl* a) => csx((boost.bz*)a);

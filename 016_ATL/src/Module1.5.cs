@@ -15,14 +15,14 @@ internal partial class Module1 {
     /// Drops one reference to a _bstr_t's shared data; the last one frees the wide string, the
     /// narrow copy and the block. Returns the count left.
     /// </summary>
-    internal static unsafe uint BstrDataRelease(_bstr_t.Data_t* data) => dth(data);
+    internal static unsafe uint BstrDataRelease(_bstr_t.Data_t* data) => ReleaseBstrData(data);
 
-    internal static unsafe uint dip(uint data) => dth(data);
+    internal static unsafe uint dip(uint data) => ReleaseBstrData(data);
 
     /// <summary>
     /// Orders two _bstr_t: the same data is equal, a null one sorts first, else their text is compared.
     /// </summary>
-    internal static unsafe int dvq(_bstr_t* self, _bstr_t* str) => exv(self, str);
+    internal static unsafe int dvq(_bstr_t* self, _bstr_t* str) => CompareBstr(self, str);
 
     /// <summary>
     /// Assigns a copy of a wide string: 001's operator=(const wchar_t*) (cys).
@@ -321,7 +321,7 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe void cys(ForexBoard.CFXTSymbol* symbol) {
         for (int offset = 20; offset <= 28; offset += 4) {
-            dti((_bstr_t*)(offset + (byte*)symbol));
+            ReleaseBstr((_bstr_t*)(offset + (byte*)symbol));
         }
         if (*(int*)(16 + (byte*)symbol) != 0) {
             dwe((nu*)(16 + (byte*)symbol));
