@@ -277,11 +277,11 @@ internal partial class Module1
 	internal static unsafe ushort fdm(std.ys* a, ushort _Meta)
 	{
 		std.zc* buffer = (std.zc*)a;
-		if (hkx(buffer) != null && (uint)hkx(buffer) > (uint)hjw(buffer))
+		if (StreambufGptr(buffer) != null && (uint)StreambufGptr(buffer) > (uint)StreambufEback(buffer))
 		{
 			if (_Meta != 65535)
 			{
-				ushort* ptr = (ushort*)((long)hkx(buffer) - 2L);
+				ushort* ptr = (ushort*)((long)StreambufGptr(buffer) - 2L);
 				// With flag bit 2 set in +64, a character that differs from the one already before
 				// the position is refused.
 				if (_Meta != *ptr && (*(uint*)((long)a + 64L) & 2U) != 0U)
@@ -289,10 +289,10 @@ internal partial class Module1
 					return 65535;
 				}
 			}
-			hkr(buffer, -1);
+			StreambufGbump(buffer, -1);
 			if (_Meta != 65535)
 			{
-				*(ushort*)hkx(buffer) = _Meta;
+				*(ushort*)StreambufGptr(buffer) = _Meta;
 			}
 			int num;
 			if (_Meta != 65535)
@@ -314,25 +314,25 @@ internal partial class Module1
 	internal static unsafe ushort fdn(std.ys* a)
 	{
 		std.zc* buffer = (std.zc*)a;
-		if (hkx(buffer) == null)
+		if (StreambufGptr(buffer) == null)
 		{
 			return 65535;
 		}
-		if ((uint)hkx(buffer) < (uint)hjy(buffer))
+		if ((uint)StreambufGptr(buffer) < (uint)StreambufEgptr(buffer))
 		{
-			return *(ushort*)hkx(buffer);
+			return *(ushort*)StreambufGptr(buffer);
 		}
 		// When flag bit 4 is clear, the readable end is extended up to +60. +60 is first raised to
-		// hks so it never lags behind it.
-		if ((*(uint*)((long)a + 64L) & 4U) == 0U && hks(buffer) != null &&
-			((uint)hks(buffer) > (uint)hkx(buffer) || *(uint*)((long)a + 60L) > (uint)hkx(buffer)))
+		// StreambufPptr so it never lags behind it.
+		if ((*(uint*)((long)a + 64L) & 4U) == 0U && StreambufPptr(buffer) != null &&
+			((uint)StreambufPptr(buffer) > (uint)StreambufGptr(buffer) || *(uint*)((long)a + 60L) > (uint)StreambufGptr(buffer)))
 		{
-			if (*(uint*)((long)a + 60L) < (uint)hks(buffer))
+			if (*(uint*)((long)a + 60L) < (uint)StreambufPptr(buffer))
 			{
-				*(int*)((long)a + 60L) = (int)hks(buffer);
+				*(int*)((long)a + 60L) = (int)StreambufPptr(buffer);
 			}
-			hjz(buffer, hjw(buffer), hkx(buffer), (char*)*(int*)((long)a + 60L));
-			return *(ushort*)hkx(buffer);
+			StreambufSetg(buffer, StreambufEback(buffer), StreambufGptr(buffer), (char*)*(int*)((long)a + 60L));
+			return *(ushort*)StreambufGptr(buffer);
 		}
 		return 65535;
 	}
@@ -615,19 +615,19 @@ internal partial class Module1
 		// reset in every case.
 		if ((*(uint*)((long)a + 64L) & 1U) != 0U)
 		{
-			if (hks(buffer) != null)
+			if (StreambufPptr(buffer) != null)
 			{
-				hka(buffer);
+				StreambufEpptr(buffer);
 			}
 			else
 			{
-				hjy(buffer);
+				StreambufEgptr(buffer);
 			}
-			hjw(buffer);
-			delete((void*)hjw(buffer));
+			StreambufEback(buffer);
+			delete((void*)StreambufEback(buffer));
 		}
-		hjz(buffer, null, null, null);
-		hkb(buffer, null, null);
+		StreambufSetg(buffer, null, null, null);
+		StreambufSetp(buffer, null, null);
 		*(uint*)((long)a + 60L) = 0U;
 		*(uint*)((long)a + 64L) = *(uint*)((long)a + 64L) & 4294967294U;
 	}

@@ -714,27 +714,27 @@ internal partial class Module1
 
     // basic_streambuf<wchar_t>: the get area through the pointers held at +16 (first), +32 (next)
     // and +48 (count), the put area through +20, +36 and +52; basic_stringbuf adds +60 and +64.
-    internal static unsafe char* hjw(std.zc* self) => (char*)*Slot(self, 16);
-    internal static unsafe char* hkx(std.zc* self) => (char*)*Slot(self, 32);
-    internal static unsafe char* hjy(std.zc* self) => hkx(self) + *Slot(self, 48);
-    internal static unsafe char* hks(std.zc* self) => (char*)*Slot(self, 36);
-    internal static unsafe char* hka(std.zc* self) => hks(self) + *Slot(self, 52);
+    internal static unsafe char* StreambufEback(std.zc* self) => (char*)*Slot(self, 16);
+    internal static unsafe char* StreambufGptr(std.zc* self) => (char*)*Slot(self, 32);
+    internal static unsafe char* StreambufEgptr(std.zc* self) => StreambufGptr(self) + *Slot(self, 48);
+    internal static unsafe char* StreambufPptr(std.zc* self) => (char*)*Slot(self, 36);
+    internal static unsafe char* StreambufEpptr(std.zc* self) => StreambufPptr(self) + *Slot(self, 52);
 
-    internal static unsafe void hjz(std.zc* self, char* _First, char* _Next, char* _Last)
+    internal static unsafe void StreambufSetg(std.zc* self, char* _First, char* _Next, char* _Last)
     {
         *Slot(self, 16) = (int)_First;
         *Slot(self, 32) = (int)_Next;
         *Slot(self, 48) = (int)(_Last - _Next);
     }
 
-    internal static unsafe void hkb(std.zc* self, char* _First, char* _Last)
+    internal static unsafe void StreambufSetp(std.zc* self, char* _First, char* _Last)
     {
         *Slot(self, 20) = (int)_First;
         *Slot(self, 36) = (int)_First;
         *Slot(self, 52) = (int)(_Last - _First);
     }
 
-    internal static unsafe void hkr(std.zc* self, int _Off)
+    internal static unsafe void StreambufGbump(std.zc* self, int _Off)
     {
         *Slot(self, 48) -= _Off;
         *Slot(self, 32) += _Off * 2;

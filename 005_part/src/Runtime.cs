@@ -56,21 +56,21 @@ internal partial class Module1
         *Slot(a, 52) = (int)(_Last - _First);
     }
 
-    // basic_streambuf<wchar_t>: 001's (hjw ... hkr)
-    internal static unsafe char* fdc(std.hf* a) => hjw((std.zc*)a);
+    // basic_streambuf<wchar_t>: 001's (StreambufEback ... StreambufGbump)
+    internal static unsafe char* fdc(std.hf* a) => StreambufEback((std.zc*)a);
 
-    internal static unsafe char* few(std.hf* a) => hkx((std.zc*)a);
+    internal static unsafe char* few(std.hf* a) => StreambufGptr((std.zc*)a);
 
-    internal static unsafe char* fdd(std.hf* a) => hjy((std.zc*)a);
+    internal static unsafe char* fdd(std.hf* a) => StreambufEgptr((std.zc*)a);
 
     /// <summary>_Gndec: the get pointer steps back one character.</summary>
     internal static unsafe char* fdf(std.hf* a)
     {
-        hkr((std.zc*)a, -1);
-        return hkx((std.zc*)a);
+        StreambufGbump((std.zc*)a, -1);
+        return StreambufGptr((std.zc*)a);
     }
 
-    internal static unsafe void fdp(std.hf* a, char* _First, char* _Next, char* _Last) => hjz((std.zc*)a, _First, _Next, _Last);
+    internal static unsafe void fdp(std.hf* a, char* _First, char* _Next, char* _Last) => StreambufSetg((std.zc*)a, _First, _Next, _Last);
 
     /// <summary>Points the indirect pointers at the buffer's own fields and empties both areas.</summary>
     internal static unsafe void fdq(std.hf* a)
