@@ -255,7 +255,7 @@ internal partial class Module1
 				*(int*)((long)target + 20L) = 7;
 				*(int*)((long)target + 16L) = 0;
 				*(short*)target = 0;
-				ewd(target, source, 0U, uint.MaxValue);
+				WideString_Assign(target, source, 0U, uint.MaxValue);
 			}
 			constructed = true;
 		}
@@ -431,7 +431,7 @@ internal partial class Module1
 		*(int*)((long)a + 20L) = 15;
 		*(int*)((long)a + 16L) = 0;
 		*(sbyte*)a = 0;
-		exd(a, _Right, 0U, uint.MaxValue);
+		String_Assign(a, _Right, 0U, uint.MaxValue);
 		return a;
 	}
 	
@@ -440,7 +440,7 @@ internal partial class Module1
 		*(uint*)((long)a + 20L) = 7U;
 		*(uint*)((long)a + 16L) = 0U;
 		*(short*)a = 0;
-		ewd(a, _Ptr, _Count);
+		WideString_Assign(a, _Ptr, _Count);
 		return a;
 	}
 	
@@ -912,7 +912,7 @@ internal partial class Module1
 	{
 		std.oe* target = _Pdest;
 		bool constructed = false;
-		// If ewd throws, the finally block passes the slot to delete before the exception
+		// If WideString_Assign throws, the finally block passes the slot to delete before the exception
 		// continues.
 		try
 		{
@@ -921,7 +921,7 @@ internal partial class Module1
 				*(int*)((long)_Pdest + 20L) = 7;
 				*(int*)((long)_Pdest + 16L) = 0;
 				*(short*)_Pdest = 0;
-				ewd(_Pdest, _Src, 0U, uint.MaxValue);
+				WideString_Assign(_Pdest, _Src, 0U, uint.MaxValue);
 			}
 			constructed = true;
 		}
@@ -946,7 +946,7 @@ internal partial class Module1
 				*(int*)((long)_Pdest + 20L) = 7;
 				*(int*)((long)_Pdest + 16L) = 0;
 				*(short*)_Pdest = 0;
-				ewd(_Pdest, _Src, 0U, uint.MaxValue);
+				WideString_Assign(_Pdest, _Src, 0U, uint.MaxValue);
 			}
 			constructed = true;
 		}
@@ -1026,7 +1026,7 @@ internal partial class Module1
 				*(int*)((long)_Ptr + 20L) = 7;
 				*(int*)((long)_Ptr + 16L) = 0;
 				*(short*)_Ptr = 0;
-				ewd(_Ptr, _Val, 0U, uint.MaxValue);
+				WideString_Assign(_Ptr, _Val, 0U, uint.MaxValue);
 			}
 			constructed = true;
 		}
@@ -1103,7 +1103,7 @@ internal partial class Module1
 				*(int*)((long)_Ptr + 20L) = 7;
 				*(int*)((long)_Ptr + 16L) = 0;
 				*(short*)_Ptr = 0;
-				ewd(_Ptr, _Val, 0U, uint.MaxValue);
+				WideString_Assign(_Ptr, _Val, 0U, uint.MaxValue);
 			}
 			constructed = true;
 		}

@@ -688,25 +688,25 @@ internal partial class Module1
         return (*(uint*)(s + 20) > inline ? (byte*)*(int*)s : s) + _Off * unit;
     }
 
-    internal static unsafe std.oe* ewd(std.oe* self, char* _Ptr, uint _Count)
+    internal static unsafe std.oe* WideString_Assign(std.oe* self, char* _Ptr, uint _Count)
     {
         StringAssign(self, _Ptr, _Count, 2u, 7u);
         return self;
     }
 
-    internal static unsafe std.oe* ewd(std.oe* self, std.oe* _Right, uint _Off, uint _Count)
+    internal static unsafe std.oe* WideString_Assign(std.oe* self, std.oe* _Right, uint _Off, uint _Count)
     {
         StringAssign(self, StringPart(_Right, _Off, &_Count, 2u, 7u), _Count, 2u, 7u);
         return self;
     }
 
-    internal static unsafe std.ny* exd(std.ny* self, sbyte* _Ptr, uint _Count)
+    internal static unsafe std.ny* String_Assign(std.ny* self, sbyte* _Ptr, uint _Count)
     {
         StringAssign(self, _Ptr, _Count, 1u, 15u);
         return self;
     }
 
-    internal static unsafe std.ny* exd(std.ny* self, std.ny* _Right, uint _Off, uint _Count)
+    internal static unsafe std.ny* String_Assign(std.ny* self, std.ny* _Right, uint _Off, uint _Count)
     {
         StringAssign(self, StringPart(_Right, _Off, &_Count, 1u, 15u), _Count, 1u, 15u);
         return self;

@@ -196,7 +196,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The length is measured here and passed to ewd, so _Ptr must be null-terminated.
+	/// The length is measured here and passed to WideString_Assign, so _Ptr must be null-terminated.
 	/// </summary>
 	internal static unsafe std.oe* WideString_Assign(std.oe* A_0, char* _Ptr)
 	{
@@ -210,11 +210,11 @@ internal partial class Module1
 			while (*(short*)ptr != 0);
 		}
 		uint num = (uint)(int)(ptr - _Ptr);
-		return Module1.ewd(A_0, _Ptr, num);
+		return Module1.WideString_Assign(A_0, _Ptr, num);
 	}
 
 	/// <summary>
-	/// Starts in the empty inline state (capacity 7, size 0, terminator in place), so ewd sees a
+	/// Starts in the empty inline state (capacity 7, size 0, terminator in place), so WideString_Assign sees a
 	/// valid string before it copies into it.
 	/// </summary>
 	internal static unsafe std.oe* WideString_Construct(std.oe* A_0, char* _Ptr)
@@ -232,7 +232,7 @@ internal partial class Module1
 			while (*(short*)ptr != 0);
 		}
 		uint num = (uint)(int)(ptr - _Ptr);
-		Module1.ewd(A_0, _Ptr, num);
+		Module1.WideString_Assign(A_0, _Ptr, num);
 		return A_0;
 	}
 
@@ -410,7 +410,7 @@ internal partial class Module1
 			while (*ptr != 0);
 		}
 		int num = (int)(unchecked(ptr - _Ptr));
-		return Module1.exd(A_0, _Ptr, (uint)num);
+		return Module1.String_Assign(A_0, _Ptr, (uint)num);
 	}
 
 	internal static unsafe std.ny* String_Construct(std.ny* A_0, sbyte* _Ptr)
@@ -428,7 +428,7 @@ internal partial class Module1
 			while (*ptr != 0);
 		}
 		int length = (int)(unchecked(ptr - _Ptr));
-		Module1.exd(A_0, _Ptr, (uint)length);
+		Module1.String_Assign(A_0, _Ptr, (uint)length);
 		return A_0;
 	}
 

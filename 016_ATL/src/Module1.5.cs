@@ -53,11 +53,11 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe void dwn(std.nt* self, uint _Count) => cpo((std.ha*)self, _Count);
 
-    // ---- std::wstring (std.ib): 001's assign (ewd) ----
+    // ---- std::wstring (std.ib): 001's assign (WideString_Assign) ----
 
-    internal static unsafe std.ib* ddg(std.ib* self, char* _Ptr, uint _Count) => (std.ib*)ewd((std.oe*)self, _Ptr, _Count);
+    internal static unsafe std.ib* ddg(std.ib* self, char* _Ptr, uint _Count) => (std.ib*)WideString_Assign((std.oe*)self, _Ptr, _Count);
 
-    internal static unsafe std.ib* ddg(std.ib* self, std.ib* _Right, uint _Roff, uint _Count) => (std.ib*)ewd((std.oe*)self, (std.oe*)_Right, _Roff, _Count);
+    internal static unsafe std.ib* ddg(std.ib* self, std.ib* _Right, uint _Roff, uint _Count) => (std.ib*)WideString_Assign((std.oe*)self, (std.oe*)_Right, _Roff, _Count);
 
     // ---- std containers ----
 
