@@ -207,7 +207,7 @@ internal partial class Module1
     [SpecialName]
     internal static unsafe boost._bi.rj* egc(boost._bi.rj* self, boost._bi.rj* other)
     {
-        eca((std.sa*)self, (std.sa*)other);
+        AssignBstrVariantMap((std.sa*)self, (std.sa*)other);
         return self;
     }
 
@@ -240,7 +240,7 @@ internal partial class Module1
 
     internal static unsafe boost._bi.rj* egc(boost._bi.rj* self, ITS_MessageCenter.alerts_sender.CAlertObj* t)
     {
-        eca((std.sa*)self, (std.sa*)t);
+        AssignBstrVariantMap((std.sa*)self, (std.sa*)t);
         return self;
     }
 
@@ -590,7 +590,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe uint eme(LocalRPC.ud* self, uint _timeout, int _flags)
     {
-        return hjo((LocalRPC.details.CSyncTaskEvent*)((nint)self + 28), _timeout, _flags);
+        return SyncTaskEventWait((LocalRPC.details.CSyncTaskEvent*)((nint)self + 28), _timeout, _flags);
     }
 
     /// <summary>
@@ -609,7 +609,7 @@ internal partial class Module1
 
     internal static unsafe uint emj(LocalRPC.ug* self, uint _timeout, int _flags)
     {
-        return hjo((LocalRPC.details.CSyncTaskEvent*)((nint)self + 24), _timeout, _flags);
+        return SyncTaskEventWait((LocalRPC.details.CSyncTaskEvent*)((nint)self + 24), _timeout, _flags);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -625,7 +625,7 @@ internal partial class Module1
 
     internal static unsafe uint emo(LocalRPC.uj* self, uint _timeout, int _flags)
     {
-        return hjo((LocalRPC.details.CSyncTaskEvent*)((nint)self + 32), _timeout, _flags);
+        return SyncTaskEventWait((LocalRPC.details.CSyncTaskEvent*)((nint)self + 32), _timeout, _flags);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -641,7 +641,7 @@ internal partial class Module1
 
     internal static unsafe uint emt(LocalRPC.um* self, uint _timeout, int _flags)
     {
-        return hjo((LocalRPC.details.CSyncTaskEvent*)((nint)self + 20), _timeout, _flags);
+        return SyncTaskEventWait((LocalRPC.details.CSyncTaskEvent*)((nint)self + 20), _timeout, _flags);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]

@@ -746,42 +746,42 @@ internal partial class Module1
 	[SpecialName]
 	internal unsafe static ITS_MessageCenter.alerts_sender.CAlertObj* dxj(ITS_MessageCenter.alerts_sender.CAlertObj* A_0, ITS_MessageCenter.alerts_sender.CAlertObj* A_1)
 	{
-		eca((std.sa *)A_0, (std.sa *)A_1);
+		AssignBstrVariantMap((std.sa *)A_0, (std.sa *)A_1);
 		return A_0;
 	}
 
 	internal unsafe static void dxk(ITS_MessageCenter.alerts_sender.CAlertObj* A_0)
 	{
-		eae((std.sa *)A_0);
+		DestroyBstrVariantMap((std.sa *)A_0);
 	}
 
 	internal unsafe static void dxl(boost._bi.rg* A_0)
 	{
 		boost._bi.rh* L_0 = (boost._bi.rh *)((long)A_0 + 4L);
 		boost._bi.rj* L_1 = (boost._bi.rj *)((long)L_0 + 4L);
-		eae((std.sa *)L_1);
+		DestroyBstrVariantMap((std.sa *)L_1);
 	}
 
 	internal unsafe static void dxm(std.re* A_0)
 	{
-		eae((std.sa *)A_0);
+		DestroyBstrVariantMap((std.sa *)A_0);
 	}
 
 	internal unsafe static void dxn(boost._bi.rh* A_0)
 	{
 		boost._bi.rj* L_0 = (boost._bi.rj *)((long)A_0 + 4L);
-		eae((std.sa *)L_0);
+		DestroyBstrVariantMap((std.sa *)L_0);
 	}
 
 	internal unsafe static void dxo(boost._bi.ri* A_0)
 	{
 		boost._bi.rj* L_0 = (boost._bi.rj *)((long)A_0 + 4L);
-		eae((std.sa *)L_0);
+		DestroyBstrVariantMap((std.sa *)L_0);
 	}
 
 	internal unsafe static void dxp(boost._bi.rj* A_0)
 	{
-		eae((std.sa *)A_0);
+		DestroyBstrVariantMap((std.sa *)A_0);
 	}
 
 	/// <summary>
@@ -1049,7 +1049,7 @@ internal partial class Module1
 	[SpecialName]
 	internal unsafe static std.re* eac(std.re* A_0, std.re* A_1)
 	{
-		eca((std.sa *)A_0, (std.sa *)A_1);
+		AssignBstrVariantMap((std.sa *)A_0, (std.sa *)A_1);
 		return A_0;
 	}
 
@@ -1296,7 +1296,7 @@ internal partial class Module1
 
 	internal unsafe static std.rf* eci(std.rf* A_0, _bstr_t* A_1, _variant_t* A_2)
 	{
-		edt((std.rm*)A_0, A_1, A_2);
+		ConstructBstrVariantPair((std.rm*)A_0, A_1, A_2);
 		return A_0;
 	}
 

@@ -88,7 +88,7 @@ internal partial class Module1
     internal static unsafe void fwy(CSymbolStorageImpl* self) => TreeEraseAll((byte*)self + Adb, null);
 
     /// <summary>The id of the exchange named exchange, or 0 when the storage has none of that name.</summary>
-    internal static unsafe int fxl(CSymbolStorageImpl* self, string exchange)
+    internal static unsafe int GetExchangeId(CSymbolStorageImpl* self, string exchange)
     {
         int id = 0;
         TreeForEach((byte*)self + Acz, 21, node =>
@@ -230,7 +230,7 @@ internal partial class Module1
     }
 
     /// <summary>Waits on the sync-task event up to _timeout ms; the flags select nothing for this event.</summary>
-    internal static unsafe uint hjo(LocalRPC.details.CSyncTaskEvent* self, uint _timeout, int _flags)
+    internal static unsafe uint SyncTaskEventWait(LocalRPC.details.CSyncTaskEvent* self, uint _timeout, int _flags)
     {
         return WaitForSingleObject(*(int*)self, _timeout);
     }

@@ -289,13 +289,13 @@ internal partial class Module1
 
     internal static unsafe std.hs* dfv(std.hp* self, std.hs* result, std.bj _Where, std.hn._Node* _Newnode)
     {
-        TreeInsert(self, (int*)result, (int)_Newnode, 12, 32, UIntKeyLess, node => { dig((std.hy*)(node + 16)); delete((void*)node); });
+        TreeInsert(self, (int*)result, (int)_Newnode, 12, 32, UIntKeyLess, node => { DestroyUIntSet((std.hy*)(node + 16)); delete((void*)node); });
         return result;
     }
 
     internal static unsafe void deq(std.hp* self)
     {
-        TreeEraseAll(self, node => dig((std.hy*)(node + 16)));
+        TreeEraseAll(self, node => DestroyUIntSet((std.hy*)(node + 16)));
         dej((std.ho*)self);
     }
 
@@ -320,7 +320,7 @@ internal partial class Module1
     }
 
     /// <summary>The set's destructor: its nodes, then its head.</summary>
-    internal static unsafe void dig(std.hy* self)
+    internal static unsafe void DestroyUIntSet(std.hy* self)
     {
         std.ia* set = (std.ia*)self;
         dhy(set, *(std.ig._Node**)(*(int*)((byte*)set + 4) + 4));
@@ -351,7 +351,7 @@ internal partial class Module1
 
     /// <summary>
     /// The comparator half of swap: std::less holds nothing, so there is nothing to exchange (the
-    /// release-mode library compiles it to this empty call, like drr and hjd).
+    /// release-mode library compiles it to this empty call, like drr and ContainerBaseSwapAll).
     /// </summary>
     internal static unsafe void dhz(std.ia* self)
     {
@@ -429,16 +429,16 @@ internal partial class Module1
     }
 
     /// <summary>The pair's constructor: the key shares its string, the variant is copied.</summary>
-    internal static unsafe std.rm* edt(std.rm* self, _bstr_t* _Val1, _variant_t* _Val2)
+    internal static unsafe std.rm* ConstructBstrVariantPair(std.rm* self, _bstr_t* _Val1, _variant_t* _Val2)
     {
         ConstructBstr((_bstr_t*)self, _Val1);
         Variant_CopyConstruct((_variant_t*)((byte*)self + 8), _Val2);
         return self;
     }
 
-    internal static unsafe std.rm* eke(std.rm* self, _bstr_t* _Val1, _variant_t* _Val2) => edt(self, _Val1, _Val2);
-    internal static unsafe std.rm* esv(std.rm* self, _bstr_t* _Val1, _variant_t* _Val2) => edt(self, _Val1, _Val2);
-    internal static unsafe std.rm* hpn(std.rm* self, _bstr_t* _Val1, _variant_t* _Val2) => edt(self, _Val1, _Val2);
+    internal static unsafe std.rm* eke(std.rm* self, _bstr_t* _Val1, _variant_t* _Val2) => ConstructBstrVariantPair(self, _Val1, _Val2);
+    internal static unsafe std.rm* esv(std.rm* self, _bstr_t* _Val1, _variant_t* _Val2) => ConstructBstrVariantPair(self, _Val1, _Val2);
+    internal static unsafe std.rm* hpn(std.rm* self, _bstr_t* _Val1, _variant_t* _Val2) => ConstructBstrVariantPair(self, _Val1, _Val2);
 
     /// <summary>operator[]: the value of key, added as an empty variant when the key is new.</summary>
     internal static unsafe _variant_t* ead(std.re* self, _bstr_t* _Keyval)
@@ -454,14 +454,14 @@ internal partial class Module1
         return (_variant_t*)(node + 24);
     }
 
-    internal static unsafe void eae(std.sa* self)
+    internal static unsafe void DestroyBstrVariantMap(std.sa* self)
     {
         TreeEraseAll(self, DestroyBstrVariantPair);
         ece((std.sm*)self);
     }
 
     /// <summary>operator=: self's fields are dropped, then each of _Right's is copied in.</summary>
-    internal static unsafe std.sa* eca(std.sa* self, std.sa* _Right)
+    internal static unsafe std.sa* AssignBstrVariantMap(std.sa* self, std.sa* _Right)
     {
         if (self != _Right)
         {
@@ -551,7 +551,7 @@ internal partial class Module1
     /// _Container_base0 keeps no list of iterators, so swapping or orphaning them does nothing: the
     /// release-mode library compiles both to these empty calls, as drr and OrphanSymbolRange are.
     /// </summary>
-    internal static unsafe void hjd(std._Container_base0* self, std._Container_base0* _Right)
+    internal static unsafe void ContainerBaseSwapAll(std._Container_base0* self, std._Container_base0* _Right)
     {
     }
 

@@ -147,10 +147,10 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe int GetExchangeIdOrUndefined(CSymbolStorageImpl* self, string exchange)
 	{
-		int num = fxl(self, exchange);
+		int num = GetExchangeId(self, exchange);
 		if (0 == num)
 		{
-			num = fxl(self, "UNDEF");
+			num = GetExchangeId(self, "UNDEF");
 		}
 		return num;
 	}
@@ -357,14 +357,14 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// hjd swaps the container bases first, then begin, end and capacity are exchanged pair by
+	/// ContainerBaseSwapAll swaps the container bases first, then begin, end and capacity are exchanged pair by
 	/// pair.
 	/// </summary>
 	internal static unsafe void SwapSymbolVectors(std.adf* self, std.adf* _Right)
 	{
 		if (self != _Right)
 		{
-			hjd((std._Container_base0*)self, (std._Container_base0*)_Right);
+			ContainerBaseSwapAll((std._Container_base0*)self, (std._Container_base0*)_Right);
 			raw_symbol_info* ptr = (raw_symbol_info*)(*(int*)self);
 			*(int*)self = *(int*)_Right;
 			*(int*)_Right = (int)ptr;
@@ -385,7 +385,7 @@ internal partial class Module1
 	{
 		if (self != _Right)
 		{
-			hjd((std._Container_base0*)self, (std._Container_base0*)_Right);
+			ContainerBaseSwapAll((std._Container_base0*)self, (std._Container_base0*)_Right);
 			std.ady._Node* ptr = *(std.ady._Node**)((long)self + 4);
 			*(int*)((long)self + 4) = *(int*)((long)_Right + 4);
 			*(int*)((long)_Right + 4) = (int)ptr;
@@ -405,7 +405,7 @@ internal partial class Module1
 	{
 		if (self != _Right)
 		{
-			hjd((std._Container_base0*)self, (std._Container_base0*)_Right);
+			ContainerBaseSwapAll((std._Container_base0*)self, (std._Container_base0*)_Right);
 			std.aef._Node* ptr = *(std.aef._Node**)((long)self + 4);
 			*(int*)((long)self + 4) = *(int*)((long)_Right + 4);
 			*(int*)((long)_Right + 4) = (int)ptr;
@@ -419,7 +419,7 @@ internal partial class Module1
 	{
 		if (self != _Right)
 		{
-			hjd((std._Container_base0*)self, (std._Container_base0*)_Right);
+			ContainerBaseSwapAll((std._Container_base0*)self, (std._Container_base0*)_Right);
 			std.ael._Node* ptr = *(std.ael._Node**)((long)self + 4);
 			*(int*)((long)self + 4) = *(int*)((long)_Right + 4);
 			*(int*)((long)_Right + 4) = (int)ptr;
@@ -624,7 +624,7 @@ internal partial class Module1
 		if (self != _Right)
 		{
 			TidySymbolVector(self);
-			hjd((std._Container_base0*)self, (std._Container_base0*)_Right);
+			ContainerBaseSwapAll((std._Container_base0*)self, (std._Container_base0*)_Right);
 			*(int*)self = *(int*)_Right;
 			*(int*)((long)self + 4) = *(int*)((long)_Right + 4);
 			*(int*)((long)self + 8) = *(int*)((long)_Right + 8);
@@ -644,7 +644,7 @@ internal partial class Module1
 		if (self != _Right)
 		{
 			TidySymbolVector(self);
-			hjd((std._Container_base0*)self, (std._Container_base0*)_Right);
+			ContainerBaseSwapAll((std._Container_base0*)self, (std._Container_base0*)_Right);
 			*(int*)self = *(int*)_Right;
 			*(int*)((long)self + 4) = *(int*)((long)_Right + 4);
 			*(int*)((long)self + 8) = *(int*)((long)_Right + 8);
@@ -726,7 +726,7 @@ internal partial class Module1
 	{
 		if (self != _Right)
 		{
-			hjd((std._Container_base0*)self, (std._Container_base0*)_Right);
+			ContainerBaseSwapAll((std._Container_base0*)self, (std._Container_base0*)_Right);
 			std.ady._Node* ptr = *(std.ady._Node**)((long)self + 4);
 			*(int*)((long)self + 4) = *(int*)((long)_Right + 4);
 			*(int*)((long)_Right + 4) = (int)ptr;
@@ -772,7 +772,7 @@ internal partial class Module1
 	{
 		if (self != _Right)
 		{
-			hjd((std._Container_base0*)self, (std._Container_base0*)_Right);
+			ContainerBaseSwapAll((std._Container_base0*)self, (std._Container_base0*)_Right);
 			std.aef._Node* ptr = *(std.aef._Node**)((long)self + 4);
 			*(int*)((long)self + 4) = *(int*)((long)_Right + 4);
 			*(int*)((long)_Right + 4) = (int)ptr;
@@ -813,7 +813,7 @@ internal partial class Module1
 	{
 		if (self != _Right)
 		{
-			hjd((std._Container_base0*)self, (std._Container_base0*)_Right);
+			ContainerBaseSwapAll((std._Container_base0*)self, (std._Container_base0*)_Right);
 			std.ael._Node* ptr = *(std.ael._Node**)((long)self + 4);
 			*(int*)((long)self + 4) = *(int*)((long)_Right + 4);
 			*(int*)((long)_Right + 4) = (int)ptr;
@@ -960,7 +960,7 @@ internal partial class Module1
 		if (self != _Right)
 		{
 			TidySymbolVector(self);
-			hjd((std._Container_base0*)self, (std._Container_base0*)_Right);
+			ContainerBaseSwapAll((std._Container_base0*)self, (std._Container_base0*)_Right);
 			*(int*)self = *(int*)_Right;
 			*(int*)((long)self + 4) = *(int*)((long)_Right + 4);
 			*(int*)((long)self + 8) = *(int*)((long)_Right + 8);
@@ -1080,7 +1080,7 @@ internal partial class Module1
 		if (self != _Right)
 		{
 			gex(self);
-			hjd((std._Container_base0*)self, (std._Container_base0*)_Right);
+			ContainerBaseSwapAll((std._Container_base0*)self, (std._Container_base0*)_Right);
 			std.aef._Node* ptr = *(std.aef._Node**)((long)self + 4);
 			*(int*)((long)self + 4) = *(int*)((long)_Right + 4);
 			*(int*)((long)_Right + 4) = (int)ptr;

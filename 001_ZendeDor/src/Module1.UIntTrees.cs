@@ -223,7 +223,7 @@ internal partial class Module1
 
 	internal static unsafe void dfw(std.hu* self)
 	{
-		dig((std.hy*)((IntPtr)((void*)self) + 4));
+		DestroyUIntSet((std.hy*)((IntPtr)((void*)self) + 4));
 	}
 
 	/// <summary>
@@ -233,7 +233,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void* dfx(std.hu* self, uint flags)
 	{
-		dig((std.hy*)((IntPtr)((void*)self) + 4));
+		DestroyUIntSet((std.hy*)((IntPtr)((void*)self) + 4));
 		if ((flags & 1U) != 0U)
 		{
 			delete((void*)self);
@@ -243,17 +243,17 @@ internal partial class Module1
 
 	internal static unsafe void dfy(std.hu* _Ptr)
 	{
-		dig((std.hy*)((IntPtr)((void*)_Ptr) + 4));
+		DestroyUIntSet((std.hy*)((IntPtr)((void*)_Ptr) + 4));
 	}
 
 	internal static unsafe void dfz(std.hk* self, std.hu* _Ptr)
 	{
-		dig((std.hy*)((IntPtr)((void*)_Ptr) + 4));
+		DestroyUIntSet((std.hy*)((IntPtr)((void*)_Ptr) + 4));
 	}
 
 	internal static unsafe void dga(std.hk* _Alval, std.hu* _Pdest)
 	{
-		dig((std.hy*)((IntPtr)((void*)_Pdest) + 4));
+		DestroyUIntSet((std.hy*)((IntPtr)((void*)_Pdest) + 4));
 	}
 
 	internal static unsafe std.hs* dgc(std.hs* _Arg)
@@ -319,7 +319,7 @@ internal partial class Module1
 
 	internal static unsafe void dgq(std.hx* self)
 	{
-		dig((std.hy*)((IntPtr)((void*)self) + 4));
+		DestroyUIntSet((std.hy*)((IntPtr)((void*)self) + 4));
 	}
 
 	internal static unsafe std.hu* dgr(std.hu* self, std.hz* _Right)
@@ -491,7 +491,7 @@ internal partial class Module1
 
 	/// <summary>
 	/// Swapping a container with itself is a no-op. Otherwise the head pointer at offset 4 and the
-	/// count at offset 8 are exchanged, after dhz and hjd run on the pair. No nodes are copied, so
+	/// count at offset 8 are exchanged, after dhz and ContainerBaseSwapAll run on the pair. No nodes are copied, so
 	/// node pointers held elsewhere now belong to the other container.
 	/// </summary>
 	internal static unsafe void dhk(std.ia* self, std.ia* _Right)
@@ -499,7 +499,7 @@ internal partial class Module1
 		if ((void*)self != (void*)_Right)
 		{
 			dhz(self);
-			hjd((std._Container_base0*)((void*)self), (std._Container_base0*)((void*)_Right));
+			ContainerBaseSwapAll((std._Container_base0*)((void*)self), (std._Container_base0*)((void*)_Right));
 			std.ig._Node* pnode = (std.ig._Node*)(*(int*)((IntPtr)((void*)self) + 4));
 			*(int*)((IntPtr)((void*)self) + 4) = *(int*)((IntPtr)((void*)_Right) + 4);
 			*(int*)((IntPtr)((void*)_Right) + 4) = (int)pnode;
@@ -610,12 +610,12 @@ internal partial class Module1
 
 	internal static unsafe void dih(std.ih* self)
 	{
-		dig((std.hy*)((IntPtr)((void*)self) + 4));
+		DestroyUIntSet((std.hy*)((IntPtr)((void*)self) + 4));
 	}
 
 	internal static unsafe void dii(std.hz* self)
 	{
-		dig((std.hy*)((IntPtr)((void*)self) + 4));
+		DestroyUIntSet((std.hy*)((IntPtr)((void*)self) + 4));
 	}
 
 	internal static unsafe std.hu* dij(std.hn._Node* _Pnode)
