@@ -511,7 +511,7 @@ internal partial class Module1
     /// an error HRESULT. The result compares the held pointer with zero.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool ela(sc* self, int @null)
+    internal static unsafe bool ela(IAlertFactoryPtr* self, int @null)
     {
         if (@null != 0)
         {
@@ -524,7 +524,7 @@ internal partial class Module1
     /// Returns the held IDispatch pointer and never returns null. An empty pointer raises an error
     /// HRESULT instead.
     /// </summary>
-    internal static unsafe IDispatch* ele(ls* self)
+    internal static unsafe IDispatch* ele(IDispatchPtr* self)
     {
         var value = (IDispatch*)*(int*)self;
         if (value == null)
@@ -535,7 +535,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool elf(ls* self, int @null)
+    internal static unsafe bool elf(IDispatchPtr* self, int @null)
     {
         if (@null != 0)
         {
@@ -545,7 +545,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool elj(se* self, int @null)
+    internal static unsafe bool elj(IAlertObjectPtr* self, int @null)
     {
         if (@null != 0)
         {
@@ -697,7 +697,7 @@ internal partial class Module1
     /// Inverse of ela: true when the held pointer is zero.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool eol(sc* self, int @null)
+    internal static unsafe bool eol(IAlertFactoryPtr* self, int @null)
     {
         if (@null != 0)
         {
@@ -707,7 +707,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool eon(ls* self, int @null)
+    internal static unsafe bool eon(IDispatchPtr* self, int @null)
     {
         if (@null != 0)
         {
@@ -717,7 +717,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool eop(se* self, int @null)
+    internal static unsafe bool eop(IAlertObjectPtr* self, int @null)
     {
         if (@null != 0)
         {
@@ -814,7 +814,7 @@ internal partial class Module1
     /// Negative results throw, except one failure code that leaves the pointer empty without an
     /// error.
     /// </summary>
-    internal static unsafe bv* eqb(bv* self, ATL.up* p)
+    internal static unsafe IUnknownPtr* eqb(IUnknownPtr* self, ATL.up* p)
     {
         *(int*)self = 0;
         int hr = ery(self, p);

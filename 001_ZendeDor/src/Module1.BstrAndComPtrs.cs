@@ -540,7 +540,7 @@ internal partial class Module1
 		return (char**)A_0;
 	}
 
-	internal unsafe static ITS_BugSlayerUtil.IBugSlayer* dtz(go* A_0)
+	internal unsafe static ITS_BugSlayerUtil.IBugSlayer* dtz(IBugSlayerPtr* A_0)
 	{
 		uint L_0 = (uint)(*(int*)A_0);
 		if (L_0 == 0)
@@ -584,7 +584,7 @@ internal partial class Module1
 		*(bool *)((long)A_0 + 12L) = A_2;
 	}
 
-	internal unsafe static ITS_BugSlayerUtil.IBugSlayer* duj(go* A_0)
+	internal unsafe static ITS_BugSlayerUtil.IBugSlayer* duj(IBugSlayerPtr* A_0)
 	{
 		return (ITS_BugSlayerUtil.IBugSlayer*)(*(int*)A_0);
 	}
@@ -594,7 +594,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool dup(go* A_0)
+	internal unsafe static bool dup(IBugSlayerPtr* A_0)
 	{
 		return (byte)((*(int*)A_0 != 0) ? 1 : 0) != 0;
 	}
@@ -603,7 +603,7 @@ internal partial class Module1
 	/// Detaches the interface. The slot is cleared so the owner's destructor will not release it,
 	/// and the caller now holds the reference.
 	/// </summary>
-	internal unsafe static ITS_BugSlayerUtil.IBugSlayer* duq(go* A_0)
+	internal unsafe static ITS_BugSlayerUtil.IBugSlayer* duq(IBugSlayerPtr* A_0)
 	{
 		int L_0 = *(int*)A_0;
 		*(int*)A_0 = 0;
@@ -846,7 +846,7 @@ internal partial class Module1
 		dww(*(int*)A_0, A_1);
 	}
 
-	internal unsafe static void dya(ITS_MessageCenter.alerts_sender.CAlertGenerator* A_0, ls* A_1)
+	internal unsafe static void dya(ITS_MessageCenter.alerts_sender.CAlertGenerator* A_0, IDispatchPtr* A_1)
 	{
 		dww(*(int*)A_0, A_1);
 	}
@@ -940,7 +940,7 @@ internal partial class Module1
 		return A_0;
 	}
 
-	internal unsafe static cy* dzp(cy* A_0)
+	internal unsafe static IManagePriceSeriesPtr* dzp(IManagePriceSeriesPtr* A_0)
 	{
 		*(int*)A_0 = 0;
 		return A_0;
@@ -950,7 +950,7 @@ internal partial class Module1
 	/// E_NOINTERFACE is tolerated and leaves the pointer null. Any other failure throws. Callers
 	/// must therefore test dzs before use.
 	/// </summary>
-	internal unsafe static cy* dzp(cy* A_0, _GUID* A_1, IUnknown* A_2, uint A_3)
+	internal unsafe static IManagePriceSeriesPtr* dzp(IManagePriceSeriesPtr* A_0, _GUID* A_1, IUnknown* A_2, uint A_3)
 	{
 		*(int*)A_0 = 0;
 		int L_0 = ebx(A_0, A_1, A_2, A_3);
@@ -965,7 +965,7 @@ internal partial class Module1
 	/// Throws E_POINTER instead of returning null. dzy below returns the raw pointer without this
 	/// check.
 	/// </summary>
-	internal unsafe static IManagePriceSeries* dzr(cy* A_0)
+	internal unsafe static IManagePriceSeries* dzr(IManagePriceSeriesPtr* A_0)
 	{
 		uint L_0 = (uint)(*(int*)A_0);
 		if (L_0 == 0)
@@ -976,18 +976,18 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool dzs(cy* A_0)
+	internal unsafe static bool dzs(IManagePriceSeriesPtr* A_0)
 	{
 		return (byte)((*(int*)A_0 != 0) ? 1 : 0) != 0;
 	}
 
-	internal unsafe static cz* dvh(cz* A_0)
+	internal unsafe static ImcSeriesManagePtr* dvh(ImcSeriesManagePtr* A_0)
 	{
 		*(int*)A_0 = 0;
 		return A_0;
 	}
 
-	internal unsafe static ITS_mcdam.ImcSeriesManage* dzu(cz* A_0)
+	internal unsafe static ITS_mcdam.ImcSeriesManage* dzu(ImcSeriesManagePtr* A_0)
 	{
 		uint L_0 = (uint)(*(int*)A_0);
 		if (L_0 == 0)
@@ -998,24 +998,24 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool dzv(cz* A_0)
+	internal unsafe static bool dzv(ImcSeriesManagePtr* A_0)
 	{
 		return (byte)((*(int*)A_0 != 0) ? 1 : 0) != 0;
 	}
 
-	internal unsafe static da* dzw(da* A_0)
+	internal unsafe static IUserSinkPtr* dzw(IUserSinkPtr* A_0)
 	{
 		*(int*)A_0 = 0;
 		return A_0;
 	}
 
-	internal unsafe static IUserSink* dzy(da* A_0)
+	internal unsafe static IUserSink* dzy(IUserSinkPtr* A_0)
 	{
 		return (IUserSink*)(*(int*)A_0);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool dzz(da* A_0)
+	internal unsafe static bool dzz(IUserSinkPtr* A_0)
 	{
 		return (byte)((*(int*)A_0 != 0) ? 1 : 0) != 0;
 	}
@@ -1025,7 +1025,7 @@ internal partial class Module1
 	/// value is stored as an int, so the layout assumes 4-byte pointers. The handle must be freed
 	/// by whoever owns this slot.
 	/// </summary>
-	internal unsafe static db* eaa(db* A_0, ZendeDor.PLDataLoader.SendDataDelegate A_1)
+	internal unsafe static SendDataDelegateRoot* eaa(SendDataDelegateRoot* A_0, ZendeDor.PLDataLoader.SendDataDelegate A_1)
 	{
 		IntPtr L_0 = (IntPtr)GCHandle.Alloc(A_1);
 		*(int*)A_0 = (int)L_0.ToPointer();
@@ -1038,7 +1038,7 @@ internal partial class Module1
 	/// </summary>
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static db* eab(db* A_0, ZendeDor.PLDataLoader.SendDataDelegate A_1)
+	internal unsafe static SendDataDelegateRoot* eab(SendDataDelegateRoot* A_0, ZendeDor.PLDataLoader.SendDataDelegate A_1)
 	{
 		IntPtr L_0 = unchecked((IntPtr)(*(int*)A_0));
 		GCHandle L_1 = (GCHandle)L_0;
@@ -1059,13 +1059,13 @@ internal partial class Module1
 		return A_1;
 	}
 
-	internal unsafe static sb* eah(sb* A_0)
+	internal unsafe static IMessageCenterObjectPtr* eah(IMessageCenterObjectPtr* A_0)
 	{
 		*(int*)A_0 = 0;
 		return A_0;
 	}
 
-	internal unsafe static ITS_MessageCenter.IMessageCenterObject* eak(sb* A_0)
+	internal unsafe static ITS_MessageCenter.IMessageCenterObject* eak(IMessageCenterObjectPtr* A_0)
 	{
 		uint L_0 = (uint)(*(int*)A_0);
 		if (L_0 == 0)
@@ -1075,13 +1075,13 @@ internal partial class Module1
 		return (ITS_MessageCenter.IMessageCenterObject*)L_0;
 	}
 
-	internal unsafe static sc* eam(sc* A_0)
+	internal unsafe static IAlertFactoryPtr* eam(IAlertFactoryPtr* A_0)
 	{
 		*(int*)A_0 = 0;
 		return A_0;
 	}
 
-	internal unsafe static ITS_MessageCenter.IAlertFactory* eap(sc* A_0)
+	internal unsafe static ITS_MessageCenter.IAlertFactory* eap(IAlertFactoryPtr* A_0)
 	{
 		uint L_0 = (uint)(*(int*)A_0);
 		if (L_0 == 0)
@@ -1091,7 +1091,7 @@ internal partial class Module1
 		return (ITS_MessageCenter.IAlertFactory*)L_0;
 	}
 
-	internal unsafe static ITS_MessageCenter.IAlertFactory* eaq(sc* A_0)
+	internal unsafe static ITS_MessageCenter.IAlertFactory* eaq(IAlertFactoryPtr* A_0)
 	{
 		uint L_0 = (uint)(*(int*)A_0);
 		if (L_0 == 0)
@@ -1139,18 +1139,18 @@ internal partial class Module1
 		return (uint)L_0;
 	}
 
-	internal unsafe static ls* eax(ls* A_0)
+	internal unsafe static IDispatchPtr* eax(IDispatchPtr* A_0)
 	{
 		*(int*)A_0 = 0;
 		return A_0;
 	}
 
-	internal unsafe static IDispatch* eaz(ls* A_0)
+	internal unsafe static IDispatch* eaz(IDispatchPtr* A_0)
 	{
 		return (IDispatch*)(*(int*)A_0);
 	}
 
-	internal unsafe static ITS_AlertObject.IAlertObject* ebc(se* A_0)
+	internal unsafe static ITS_AlertObject.IAlertObject* ebc(IAlertObjectPtr* A_0)
 	{
 		uint L_0 = (uint)(*(int*)A_0);
 		if (L_0 == 0)
@@ -1210,12 +1210,12 @@ internal partial class Module1
 		return A_0;
 	}
 
-	internal unsafe static ITS_mcdam.ImcSeria* ebn(ro* A_0)
+	internal unsafe static ITS_mcdam.ImcSeria* ebn(ImcSeriaPtr* A_0)
 	{
 		return (ITS_mcdam.ImcSeria*)(*(int*)A_0);
 	}
 
-	internal unsafe static ITS_mcdam.ImcSeria* ebo(ro* A_0)
+	internal unsafe static ITS_mcdam.ImcSeria* ebo(ImcSeriaPtr* A_0)
 	{
 		uint L_0 = (uint)(*(int*)A_0);
 		if (L_0 == 0)
@@ -1225,12 +1225,12 @@ internal partial class Module1
 		return (ITS_mcdam.ImcSeria*)L_0;
 	}
 
-	internal unsafe static ITS_mcdam.IRequestInfo* ebr(rn* A_0)
+	internal unsafe static ITS_mcdam.IRequestInfo* ebr(IRequestInfoPtr* A_0)
 	{
 		return (ITS_mcdam.IRequestInfo*)(*(int*)A_0);
 	}
 
-	internal unsafe static bv* cth(bv* A_0)
+	internal unsafe static IUnknownPtr* cth(IUnknownPtr* A_0)
 	{
 		*(int*)A_0 = 0;
 		return A_0;

@@ -36,7 +36,7 @@ internal partial class Module1
     }
 
     // CRequestHandlerImpl: the state word is at +56 and the two kind flags at +64 and +65; the
-    // root (db) of its SendDataDelegate, which eaa fills, is assumed in the free word at +60.
+    // root (SendDataDelegateRoot) of its SendDataDelegate, which eaa fills, is assumed in the free word at +60.
     const int SendDataRoot = 60;
 
     static unsafe void SendHandlerData(CRequestHandlerImpl* handler, bool final)
@@ -60,7 +60,7 @@ internal partial class Module1
     /// <summary>The handler's destructor: the delegate's root is freed.</summary>
     internal static unsafe void cwt(CRequestHandlerImpl* A_0)
     {
-        db* root = (db*)((byte*)A_0 + SendDataRoot);
+        SendDataDelegateRoot* root = (SendDataDelegateRoot*)((byte*)A_0 + SendDataRoot);
         if (*(int*)root != 0)
         {
             FreeGCHandle(root);
@@ -138,8 +138,8 @@ internal partial class Module1
     }
 
     // CAlertGenerator::Impl: 20 bytes (dxs allocates them) of interface pointers, as eah, eam and
-    // eax build them: assumed the message center (sb) at 0, the alert factory (sc) at 4, the
-    // alert object (se) at 8 and the alert's IDispatch (ls) at 12; the count of sent alerts at 16.
+    // eax build them: assumed the message center (IMessageCenterObjectPtr) at 0, the alert factory (IAlertFactoryPtr) at 4, the
+    // alert object (IAlertObjectPtr) at 8 and the alert's IDispatch (IDispatchPtr) at 12; the count of sent alerts at 16.
     internal static unsafe ITS_MessageCenter.alerts_sender.CAlertGenerator.Impl* dws(ITS_MessageCenter.alerts_sender.CAlertGenerator.Impl* A_0)
     {
         for (int at = 0; at < 20; at += 4)
@@ -173,7 +173,7 @@ internal partial class Module1
     }
 
     /// <summary>Sends an alert given as an object: it becomes the alert held at 12, then is counted.</summary>
-    internal static unsafe void dww(int impl, ls* alert)
+    internal static unsafe void dww(int impl, IDispatchPtr* alert)
     {
         AtlComPtrAssign((IUnknown**)(impl + 12), *(IUnknown**)alert);
         *(int*)(impl + 16) += 1;

@@ -377,13 +377,13 @@ internal partial class Module1
 		return a;
 	}
 	
-	internal static unsafe rn* ebp(rn* a)
+	internal static unsafe IRequestInfoPtr* ebp(IRequestInfoPtr* a)
 	{
 		*(uint*)a = 0U;
 		return a;
 	}
 	
-	internal static unsafe ITS_mcdam.IRequestInfo* fdy(rn* a)
+	internal static unsafe ITS_mcdam.IRequestInfo* fdy(IRequestInfoPtr* a)
 	{
 		// Raises a COM error when no interface is held, rather than returning null.
 		uint num;
@@ -400,13 +400,13 @@ internal partial class Module1
 		return (uint)InterlockedIncrement((int*)((long)a + 8L));
 	}
 	
-	internal static unsafe yy* fed(yy* a)
+	internal static unsafe IRequestRTInfoPtr* fed(IRequestRTInfoPtr* a)
 	{
 		*(uint*)a = 0U;
 		return a;
 	}
 	
-	internal static unsafe ITS_mcdam.IRequestRTInfo* feg(yy* a)
+	internal static unsafe ITS_mcdam.IRequestRTInfo* feg(IRequestRTInfoPtr* a)
 	{
 		uint num;
 		if ((num = *(uint*)a) == 0U)

@@ -960,15 +960,15 @@ internal partial class Module1
         return hr;
     }
 
-    internal static unsafe int ebx(cy* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx, IID_IUnknown);
-    internal static unsafe int fzt(lh* self, _GUID* clsid, IUnknown* pOuter, uint ctx) =>
+    internal static unsafe int ebx(IManagePriceSeriesPtr* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx, IID_IUnknown);
+    internal static unsafe int fzt(ItsTablePtr* self, _GUID* clsid, IUnknown* pOuter, uint ctx) =>
         ComPtrCreate(self, clsid, pOuter, ctx, new Guid(IxteTo.GuidsDefinitions.GUIDS.UUID_DEFINE_ItsTable));
-    internal static unsafe int fzw(ll* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx, IID_IUnknown);
-    internal static unsafe int gbm(lo* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx, IID_IUnknown);
-    internal static unsafe int gbp(ado* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx, IID_IUnknown);
+    internal static unsafe int fzw(IqmStoragePtr* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx, IID_IUnknown);
+    internal static unsafe int gbm(ItsRequestPtr* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx, IID_IUnknown);
+    internal static unsafe int gbp(IqmExpirationDateCalculatorPtr* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx, IID_IUnknown);
 
     /// <summary>_com_ptr_t&lt;IUnknown&gt; from an ATL object: its IUnknown, through QueryInterface.</summary>
-    internal static unsafe int ery(bv* self, ATL.up* p)
+    internal static unsafe int ery(IUnknownPtr* self, ATL.up* p)
     {
         if (p == null)
         {

@@ -192,7 +192,7 @@ internal partial class Module1
 		return (uint)InterlockedDecrement((int*)self);
 	}
 
-	internal static unsafe lh* ConstructTablePtr(lh* self)
+	internal static unsafe ItsTablePtr* ConstructTablePtr(ItsTablePtr* self)
 	{
 		*(int*)self = 0;
 		return self;
@@ -202,7 +202,7 @@ internal partial class Module1
 	/// Negative results are raised through _com_issue_error, except -2147467262, which returns
 	/// normally. The pointer is zeroed before the call.
 	/// </summary>
-	internal static unsafe lh* ConstructTablePtr(lh* self, _GUID* clsid, IUnknown* pOuter, uint dwClsContext)
+	internal static unsafe ItsTablePtr* ConstructTablePtr(ItsTablePtr* self, _GUID* clsid, IUnknown* pOuter, uint dwClsContext)
 	{
 		*(int*)self = 0;
 		int num = fzt(self, clsid, pOuter, dwClsContext);
@@ -213,7 +213,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe ItsTable* GetTable(lh* self)
+	internal static unsafe ItsTable* GetTable(ItsTablePtr* self)
 	{
 		return (ItsTable*)(*(int*)self);
 	}
@@ -229,7 +229,7 @@ internal partial class Module1
 		return 0;
 	}
 
-	internal static unsafe ll* ConstructStoragePtr(ll* self, _GUID* clsid, IUnknown* pOuter, uint dwClsContext)
+	internal static unsafe IqmStoragePtr* ConstructStoragePtr(IqmStoragePtr* self, _GUID* clsid, IUnknown* pOuter, uint dwClsContext)
 	{
 		*(int*)self = 0;
 		int num = fzw(self, clsid, pOuter, dwClsContext);
@@ -244,7 +244,7 @@ internal partial class Module1
 	/// Unlike GetTable and GetRequest, this accessor raises an error instead of returning a null
 	/// interface.
 	/// </summary>
-	internal static unsafe IqmStorage* GetStorage(ll* self)
+	internal static unsafe IqmStorage* GetStorage(IqmStoragePtr* self)
 	{
 		uint num = (uint)(*(int*)self);
 		if (num == 0)
@@ -431,7 +431,7 @@ internal partial class Module1
 
 	[SecuritySafeCritical]
 	[DebuggerStepThrough]
-	internal unsafe static adk* ConstructCallbackRoot(adk* self)
+	internal unsafe static SymbolsStorageCallbackRoot* ConstructCallbackRoot(SymbolsStorageCallbackRoot* self)
 	{
 		// The handle starts with a null target and is filled later by AssignCallbackRoot. It is
 		// stored as a 32-bit int in the first field.
@@ -442,7 +442,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static void DestroyCallbackRoot(adk* self)
+	internal unsafe static void DestroyCallbackRoot(SymbolsStorageCallbackRoot* self)
 	{
 		// After this the field is 0, so the root must not be read or assigned again until it is
 		// rebuilt.
@@ -454,7 +454,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static adk* AssignCallbackRoot(adk* self, ISymbolsStorageCallback t)
+	internal unsafe static SymbolsStorageCallbackRoot* AssignCallbackRoot(SymbolsStorageCallbackRoot* self, ISymbolsStorageCallback t)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)self);
 		GCHandle val = (GCHandle)intPtr;
@@ -463,7 +463,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static ISymbolsStorageCallback GetCallbackRootTarget(adk* self)
+	internal unsafe static ISymbolsStorageCallback GetCallbackRootTarget(SymbolsStorageCallbackRoot* self)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)self);
 		GCHandle val = (GCHandle)intPtr;
@@ -490,7 +490,7 @@ internal partial class Module1
 		return (std.adm*)(*(int*)self + 12);
 	}
 
-	internal static unsafe IqmStorageNotify* GetStorageNotify(lr* self)
+	internal static unsafe IqmStorageNotify* GetStorageNotify(IqmStorageNotifyPtr* self)
 	{
 		uint num = (uint)(*(int*)self);
 		if (num == 0)
@@ -500,7 +500,7 @@ internal partial class Module1
 		return (IqmStorageNotify*)num;
 	}
 
-	internal static unsafe lo* ConstructRequestPtr(lo* self, _GUID* clsid, IUnknown* pOuter, uint dwClsContext)
+	internal static unsafe ItsRequestPtr* ConstructRequestPtr(ItsRequestPtr* self, _GUID* clsid, IUnknown* pOuter, uint dwClsContext)
 	{
 		*(int*)self = 0;
 		int num = gbm(self, clsid, pOuter, dwClsContext);
@@ -511,12 +511,12 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe ItsRequest* GetRequest(lo* self)
+	internal static unsafe ItsRequest* GetRequest(ItsRequestPtr* self)
 	{
 		return (ItsRequest*)(*(int*)self);
 	}
 
-	internal static unsafe ItsRequest* GetRequestChecked(lo* self)
+	internal static unsafe ItsRequest* GetRequestChecked(ItsRequestPtr* self)
 	{
 		uint num = (uint)(*(int*)self);
 		if (num == 0)
@@ -526,7 +526,7 @@ internal partial class Module1
 		return (ItsRequest*)num;
 	}
 
-	internal static unsafe IqmDictionary* GetDictionary(adn* self)
+	internal static unsafe IqmDictionary* GetDictionary(IqmDictionaryPtr* self)
 	{
 		uint num = (uint)(*(int*)self);
 		if (num == 0)
@@ -536,7 +536,7 @@ internal partial class Module1
 		return (IqmDictionary*)num;
 	}
 
-	internal static unsafe ado* ConstructExpirationCalculatorPtr(ado* self, _GUID* clsid, IUnknown* pOuter, uint dwClsContext)
+	internal static unsafe IqmExpirationDateCalculatorPtr* ConstructExpirationCalculatorPtr(IqmExpirationDateCalculatorPtr* self, _GUID* clsid, IUnknown* pOuter, uint dwClsContext)
 	{
 		*(int*)self = 0;
 		int num = gbp(self, clsid, pOuter, dwClsContext);
@@ -547,7 +547,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe IqmExpirationDateCalculator* GetExpirationCalculator(ado* self)
+	internal static unsafe IqmExpirationDateCalculator* GetExpirationCalculator(IqmExpirationDateCalculatorPtr* self)
 	{
 		uint num = (uint)(*(int*)self);
 		if (num == 0)

@@ -86,7 +86,7 @@ internal partial class Module1
         return *(ZendeDor.PLDataLoader.Native.CRequestHandlerImpl**)sharedPtr;
     }
 
-    internal static unsafe bool IsComPtrAssigned(bv* comPtr)
+    internal static unsafe bool IsComPtrAssigned(IUnknownPtr* comPtr)
     {
         return *(void**)comPtr != null;
     }
@@ -138,7 +138,7 @@ internal partial class Module1
         return *(ITS_DataSeriesBuffer.SBar**)buffer;
     }
 
-    internal static unsafe ITS_mcdam.IBufferGetPriceVolumes* GetBufferGetPriceVolumes(bx* comPtr)
+    internal static unsafe ITS_mcdam.IBufferGetPriceVolumes* GetBufferGetPriceVolumes(IBufferGetPriceVolumesPtr* comPtr)
     {
         ITS_mcdam.IBufferGetPriceVolumes* pointer = *(ITS_mcdam.IBufferGetPriceVolumes**)comPtr;
         if (pointer == null)
@@ -148,7 +148,7 @@ internal partial class Module1
         return pointer;
     }
 
-    internal static unsafe ITS_mcdam.ImcSeriaDataAccessTPO* GetSeriaDataAccessTPO(bw* comPtr)
+    internal static unsafe ITS_mcdam.ImcSeriaDataAccessTPO* GetSeriaDataAccessTPO(ImcSeriaDataAccessTPOPtr* comPtr)
     {
         ITS_mcdam.ImcSeriaDataAccessTPO* pointer = *(ITS_mcdam.ImcSeriaDataAccessTPO**)comPtr;
         if (pointer == null)
@@ -273,7 +273,7 @@ internal partial class Module1
         return _Src;
     }
 
-    internal static unsafe IUnknown* GetUnknown(bv* comPtr)
+    internal static unsafe IUnknown* GetUnknown(IUnknownPtr* comPtr)
     {
         IUnknown* pointer = *(IUnknown**)comPtr;
         if (pointer == null)
@@ -283,7 +283,7 @@ internal partial class Module1
         return pointer;
     }
 
-    internal static unsafe bool ComPtrNotEqualsNull(bv* comPtr, int nullValue)
+    internal static unsafe bool ComPtrNotEqualsNull(IUnknownPtr* comPtr, int nullValue)
     {
         // Comparison is only allowed against literal zero. Any other value raises a COM error
         // before the pointer is read.
@@ -320,7 +320,7 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe bool ComPtrEqualsNull(bv* comPtr, int nullValue)
+    internal static unsafe bool ComPtrEqualsNull(IUnknownPtr* comPtr, int nullValue)
     {
         if (nullValue != 0)
         {
@@ -359,7 +359,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void FreeGCHandle(db* root)
+    internal static unsafe void FreeGCHandle(SendDataDelegateRoot* root)
     {
         // The handle is stored as a 32-bit int. It is zeroed after Free so that the slot no longer
         // names a freed handle.
@@ -834,7 +834,7 @@ internal partial class Module1
         return bstr;
     }
 
-    internal static unsafe go* ConstructEmptyPointer(go* pointer)
+    internal static unsafe IBugSlayerPtr* ConstructEmptyPointer(IBugSlayerPtr* pointer)
     {
         *(int*)pointer = 0;
         return pointer;

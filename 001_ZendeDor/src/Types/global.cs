@@ -6,35 +6,35 @@ internal struct IManagePriceSeries {}
 internal struct ISinkOwner {}
 internal struct IUserSink {}
 internal struct _com_error {}
-internal struct adk {}
-internal struct adn {}
-internal struct ado {}
+internal struct SymbolsStorageCallbackRoot {}
+internal struct IqmDictionaryPtr {}
+internal struct IqmExpirationDateCalculatorPtr {}
 internal struct aem {}
-internal struct bv {}
-internal struct bw {}
-internal struct bx {}
-internal struct cy {}
-internal struct cz {}
-internal struct da {}
-internal struct db {}
-internal struct go {}
+internal struct IUnknownPtr {}
+internal struct ImcSeriaDataAccessTPOPtr {}
+internal struct IBufferGetPriceVolumesPtr {}
+internal struct IManagePriceSeriesPtr {}
+internal struct ImcSeriesManagePtr {}
+internal struct IUserSinkPtr {}
+internal struct SendDataDelegateRoot {}
+internal struct IBugSlayerPtr {}
 internal struct gp {
     internal struct Guard {}
 }
 internal struct lg {}
-internal struct lh {}
+internal struct ItsTablePtr {}
 internal struct li {}
-internal struct ll {}
-internal struct lo {}
-internal struct lr {}
-internal struct ls {}
-internal struct rn {}
-internal struct ro {}
-internal struct sb {}
-internal struct sc {}
-internal struct se {}
+internal struct IqmStoragePtr {}
+internal struct ItsRequestPtr {}
+internal struct IqmStorageNotifyPtr {}
+internal struct IDispatchPtr {}
+internal struct IRequestInfoPtr {}
+internal struct ImcSeriaPtr {}
+internal struct IMessageCenterObjectPtr {}
+internal struct IAlertFactoryPtr {}
+internal struct IAlertObjectPtr {}
 internal struct sink {}
-internal struct yy {}
+internal struct IRequestRTInfoPtr {}
 
 
 /// <summary>The COM side's resolution; EResolution is cast to it value for value.</summary>
