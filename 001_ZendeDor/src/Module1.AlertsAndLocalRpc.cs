@@ -736,7 +736,7 @@ internal partial class Module1
         if (p != null)
         {
             var pd = (boost._bi.rq*)((nint)p + 4);
-            csx((boost.bz*)pd);
+            SharedPtrDestroy((boost.bz*)pd);
             delete((void*)p);
         }
     }
@@ -781,7 +781,7 @@ internal partial class Module1
     internal static unsafe void* epq(boost._bi.rp* self, uint flags)
     {
         var pd = (boost._bi.rq*)((nint)self + 4);
-        csx((boost.bz*)pd);
+        SharedPtrDestroy((boost.bz*)pd);
         if ((flags & 1u) != 0)
         {
             delete((void*)self);

@@ -854,32 +854,32 @@ internal partial class Module1
 	internal unsafe static void dym(boost._bi.rp* A_0)
 	{
 		boost._bi.rq* L_0 = (boost._bi.rq *)((long)A_0 + 4L);
-		csx((boost.bz*)L_0);
+		SharedPtrDestroy((boost.bz*)L_0);
 	}
 
 	internal unsafe static void dyo(boost._bi.rq* A_0)
 	{
-		csx((boost.bz*)A_0);
+		SharedPtrDestroy((boost.bz*)A_0);
 	}
 
 	internal unsafe static void dyp(boost._bi.rr* A_0)
 	{
-		csx((boost.bz*)A_0);
+		SharedPtrDestroy((boost.bz*)A_0);
 	}
 
 	internal unsafe static void dyq(boost._bi.rs* A_0)
 	{
-		csx((boost.bz*)A_0);
+		SharedPtrDestroy((boost.bz*)A_0);
 	}
 
 	internal unsafe static void dyr(boost._bi.rt* A_0)
 	{
-		csx((boost.bz*)A_0);
+		SharedPtrDestroy((boost.bz*)A_0);
 	}
 
 	internal unsafe static void dys(boost._bi.ru* A_0)
 	{
-		csx((boost.bz*)A_0);
+		SharedPtrDestroy((boost.bz*)A_0);
 	}
 
 	internal unsafe static void dyu(boost._bi.rv* A_0)
@@ -895,7 +895,7 @@ internal partial class Module1
 
 	internal unsafe static void dyx(boost._bi.ry* A_0)
 	{
-		csx((boost.bz*)A_0);
+		SharedPtrDestroy((boost.bz*)A_0);
 	}
 
 	internal unsafe static void dyy(boost._bi.rz* A_0)

@@ -22,7 +22,7 @@ internal partial class Module1
     internal static bool avp = true, avq = true, avr = true;
 
     /// <summary>count_if over 96-byte bars: those whose date (the SDateTime at 0) is in the filter's range.</summary>
-    internal static unsafe int cvo(ITS_DataSeriesBuffer.SBar* _First, ITS_DataSeriesBuffer.SBar* _Last, ZendeDor.PLDataLoader.o.data_filter _Pred)
+    internal static unsafe int CountBarsInRange(ITS_DataSeriesBuffer.SBar* _First, ITS_DataSeriesBuffer.SBar* _Last, ZendeDor.PLDataLoader.o.data_filter _Pred)
     {
         int count = 0;
         for (byte* bar = (byte*)_First; bar != (byte*)_Last; bar += 96)
@@ -58,7 +58,7 @@ internal partial class Module1
     internal static unsafe void dzm(CRequestHandlerImpl* A_0, bool A_1) => SendHandlerData(A_0, A_1);
 
     /// <summary>The handler's destructor: the delegate's root is freed.</summary>
-    internal static unsafe void cwt(CRequestHandlerImpl* A_0)
+    internal static unsafe void DestroyRequestHandler(CRequestHandlerImpl* A_0)
     {
         SendDataDelegateRoot* root = (SendDataDelegateRoot*)((byte*)A_0 + SendDataRoot);
         if (*(int*)root != 0)
@@ -108,19 +108,19 @@ internal partial class Module1
     // assumed at 0 and 4 as in the filters; its other fields are plain values.
     static readonly int[] SymbolStrings = { 0, 4, 36 };
 
-    internal static unsafe bool fvm(by_df_and_name* self, raw_symbol_info* rsi)
+    internal static unsafe bool MatchesDataFeedAndName(by_df_and_name* self, raw_symbol_info* rsi)
     {
         return CompareBstr((_bstr_t*)self, (_bstr_t*)rsi) == 0 && CompareBstr((_bstr_t*)((byte*)self + 4), (_bstr_t*)((byte*)rsi + 4)) == 0;
     }
 
-    internal static unsafe void fvq(by_df_and_name* self)
+    internal static unsafe void DestroyByDataFeedAndName(by_df_and_name* self)
     {
         ReleaseBstr((_bstr_t*)((byte*)self + 4));
         ReleaseBstr((_bstr_t*)self);
     }
 
     /// <summary>The copy constructor: the values are copied and the strings shared.</summary>
-    internal static unsafe void fwz(raw_symbol_info* self, raw_symbol_info* _Right)
+    internal static unsafe void CopyConstructSymbolInfo(raw_symbol_info* self, raw_symbol_info* _Right)
     {
         memmove(self, _Right, 72u);
         foreach (int at in SymbolStrings)
@@ -129,7 +129,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void fxa(raw_symbol_info* self)
+    internal static unsafe void DestroySymbolInfo(raw_symbol_info* self)
     {
         for (int i = SymbolStrings.Length - 1; i >= 0; i--)
         {

@@ -580,7 +580,7 @@ internal partial class Module1
         }
         for (int from = first, to = buffer; from != last; from += 72, to += 72)
         {
-            fwz((raw_symbol_info*)to, (raw_symbol_info*)from);
+            CopyConstructSymbolInfo((raw_symbol_info*)to, (raw_symbol_info*)from);
         }
         if (first != 0)
         {
@@ -859,7 +859,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void csx(boost.bz* self)
+    internal static unsafe void SharedPtrDestroy(boost.bz* self)
     {
         int count = *(int*)((byte*)self + 4);
         if (count != 0)
@@ -869,7 +869,7 @@ internal partial class Module1
     }
 
     /// <summary>The bound arguments hold the shared_ptr first; the placeholders after it hold nothing.</summary>
-    internal static unsafe void dyw(boost._bi.rx* self) => csx((boost.bz*)self);
+    internal static unsafe void dyw(boost._bi.rx* self) => SharedPtrDestroy((boost.bz*)self);
     internal static unsafe void eio(boost._bi.rx* self, boost._bi.rx* other) => SharedPtrAssign(self, other);
     internal static unsafe void eip(boost._bi.rs* self, boost._bi.rs* other) => SharedPtrAssign(self, other);
 

@@ -18,12 +18,12 @@ internal partial class Module1
 		// All three must match: the base data-feed-and-name test, the int at self+8 against
 		// rsi+60, and the string at self+12 against rsi+36 (CompareBstr must return 0). The cheaper checks
 		// come first, so CompareBstr runs only when they pass.
-		return fvm((by_df_and_name*)self, rsi) && *(int*)((long)self + 8) == *(int*)((long)rsi + 60) && (CompareBstr((_bstr_t*)((long)self + 12), (_bstr_t*)((long)rsi + 36)) == 0);
+		return MatchesDataFeedAndName((by_df_and_name*)self, rsi) && *(int*)((long)self + 8) == *(int*)((long)rsi + 60) && (CompareBstr((_bstr_t*)((long)self + 12), (_bstr_t*)((long)rsi + 36)) == 0);
 	}
 
 	internal static unsafe void DestroyByDataFeedNameAndCategory(by_df_and_name_and_category* self)
 	{
-		fvq((by_df_and_name*)self);
+		DestroyByDataFeedAndName((by_df_and_name*)self);
 	}
 
 	/// <summary>
@@ -311,7 +311,7 @@ internal partial class Module1
 				}
 				else
 				{
-					fwz(ptr, source);
+					CopyConstructSymbolInfo(ptr, source);
 					flag = true;
 				}
 			}
@@ -341,7 +341,7 @@ internal partial class Module1
 				}
 				else
 				{
-					fwz(ptr, _Val);
+					CopyConstructSymbolInfo(ptr, _Val);
 					flag = true;
 				}
 			}
@@ -677,7 +677,7 @@ internal partial class Module1
 			{
 				do
 				{
-					fxa((raw_symbol_info*)num2);
+					DestroySymbolInfo((raw_symbol_info*)num2);
 					num2 += 72;
 				}
 				while (num2 != num);
@@ -994,7 +994,7 @@ internal partial class Module1
 		{
 			do
 			{
-				fxa(ptr);
+				DestroySymbolInfo(ptr);
 				ptr = (raw_symbol_info*)((long)ptr + 72);
 			}
 			while (ptr != _Last);

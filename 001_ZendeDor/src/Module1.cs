@@ -9,7 +9,7 @@ internal partial class Module1
 {
     internal static unsafe void* SharedPtrScalarDeletingDestructor(boost.bz* sharedPtr, uint flags)
     {
-        csx(sharedPtr);
+        SharedPtrDestroy(sharedPtr);
         // Bit 1 of flags decides whether memory is freed after destruction. Without it, only the
         // destructor runs and the same pointer is returned.
         if ((flags & 1u) != 0u)
@@ -257,7 +257,7 @@ internal partial class Module1
 
     internal static unsafe int CountBarsMatching(ITS_DataSeriesBuffer.SBar* _First, ITS_DataSeriesBuffer.SBar* _Last, ZendeDor.PLDataLoader.o.data_filter _Pred)
     {
-        return cvo(_First, _Last, _Pred);
+        return CountBarsInRange(_First, _Last, _Pred);
     }
 
     internal static unsafe void EnableSharedFromThis(boost.bz* ppx, ZendeDor.PLDataLoader.Native.CRequestHandlerImpl* py, boost.cq* pe)
@@ -310,7 +310,7 @@ internal partial class Module1
         ZendeDor.PLDataLoader.Native.CRequestHandlerImpl* handler = *(ZendeDor.PLDataLoader.Native.CRequestHandlerImpl**)((byte*)counted + 12);
         if (handler != null)
         {
-            cwt(handler);
+            DestroyRequestHandler(handler);
             delete((void*)handler);
         }
     }
@@ -342,14 +342,14 @@ internal partial class Module1
     {
         if (x != null)
         {
-            cwt(x);
+            DestroyRequestHandler(x);
             delete((void*)x);
         }
     }
 
     internal static unsafe void* RequestHandlerScalarDeletingDestructor(ZendeDor.PLDataLoader.Native.CRequestHandlerImpl* handler, uint flags)
     {
-        cwt(handler);
+        DestroyRequestHandler(handler);
         if ((flags & 1u) != 0u)
         {
             delete((void*)handler);

@@ -332,8 +332,8 @@ internal partial class Module1
     /// <summary>A bound _bstr_t's destructor.</summary>
     internal static unsafe void cip(boost._bi.go* a) => ReleaseBstr((_bstr_t*)a);
 
-    /// <summary>shared_ptr's destructor: 001's (csx).</summary>
-    internal static unsafe void cig(boost.gl* a) => csx((boost.bz*)a);
+    /// <summary>shared_ptr's destructor: 001's (SharedPtrDestroy).</summary>
+    internal static unsafe void cig(boost.gl* a) => SharedPtrDestroy((boost.bz*)a);
 
     // deque<CustomDataFields>
     private static unsafe int* DequeAt(std.hj* a, uint _Pos)
