@@ -1022,7 +1022,7 @@ internal partial class Module1
             impl = (ITS_MessageCenter.alerts_sender.CAlertGenerator.Impl*)*(int*)generator;
             if (impl != null)
             {
-                dwt(impl);
+                DestroyAlertGeneratorImpl(impl);
                 delete((void*)impl);
             }
             delete((void*)generator);
@@ -1083,7 +1083,7 @@ internal partial class Module1
             var impl = (ITS_MessageCenter.alerts_sender.CAlertGenerator.Impl*)*(int*)x;
             if (impl != null)
             {
-                dwt(impl);
+                DestroyAlertGeneratorImpl(impl);
                 delete((void*)impl);
             }
             delete((void*)x);
@@ -1116,7 +1116,7 @@ internal partial class Module1
         var p = (ITS_MessageCenter.alerts_sender.CAlertGenerator.Impl*)*(int*)self;
         if (p != null)
         {
-            dwt(p);
+            DestroyAlertGeneratorImpl(p);
             delete((void*)p);
         }
 

@@ -660,11 +660,11 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Bit 0 of A_1 decides whether the host block is deleted after dvq runs.
+	/// Bit 0 of A_1 decides whether the host block is deleted after DestroyDataLoaderHost runs.
 	/// </summary>
-	internal unsafe static void* dvo(ZendeDor.PLDataLoader.Native.CDataLoaderHost* A_0, uint A_1)
+	internal unsafe static void* DataLoaderHostScalarDeletingDestructor(ZendeDor.PLDataLoader.Native.CDataLoaderHost* A_0, uint A_1)
 	{
-		dvq(A_0);
+		DestroyDataLoaderHost(A_0);
 		if ((A_1 & 1) != 0)
 		{
 			delete((void *)A_0);
@@ -797,7 +797,7 @@ internal partial class Module1
 		{
 			if (L_0 != null)
 			{
-				L_1 = dws(L_0);
+				L_1 = ConstructAlertGeneratorImpl(L_0);
 				L_2 = true;
 			}
 			else
@@ -818,21 +818,21 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// A null Impl is skipped. Otherwise dwt cleans it up before its memory is freed.
+	/// A null Impl is skipped. Otherwise DestroyAlertGeneratorImpl cleans it up before its memory is freed.
 	/// </summary>
 	internal unsafe static void dxt(ITS_MessageCenter.alerts_sender.CAlertGenerator* A_0)
 	{
 		ITS_MessageCenter.alerts_sender.CAlertGenerator.Impl* L_0 = (ITS_MessageCenter.alerts_sender.CAlertGenerator.Impl*)(*(int*)A_0);
 		if (L_0 != null)
 		{
-			dwt(L_0);
+			DestroyAlertGeneratorImpl(L_0);
 			delete((void *)L_0);
 		}
 	}
 
 	internal unsafe static void* dxu(ITS_MessageCenter.alerts_sender.CAlertGenerator.Impl* A_0, uint A_1)
 	{
-		dwt(A_0);
+		DestroyAlertGeneratorImpl(A_0);
 		if ((A_1 & 1) != 0)
 		{
 			delete((void *)A_0);

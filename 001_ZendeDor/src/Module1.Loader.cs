@@ -68,10 +68,10 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The data-loader host's destructor: its CComAutoCriticalSection (the one dvp, beside dvo,
+    /// The data-loader host's destructor: its CComAutoCriticalSection (the one dvp, beside DataLoaderHostScalarDeletingDestructor,
     /// destroys) is deleted; assumed right after the vtable, at +4.
     /// </summary>
-    internal static unsafe void dvq(CDataLoaderHost* A_0)
+    internal static unsafe void DestroyDataLoaderHost(CDataLoaderHost* A_0)
     {
         DeleteCriticalSection((_RTL_CRITICAL_SECTION*)((byte*)A_0 + 4));
     }
@@ -140,7 +140,7 @@ internal partial class Module1
     // CAlertGenerator::Impl: 20 bytes (dxs allocates them) of interface pointers, as eah, eam and
     // eax build them: assumed the message center (IMessageCenterObjectPtr) at 0, the alert factory (IAlertFactoryPtr) at 4, the
     // alert object (IAlertObjectPtr) at 8 and the alert's IDispatch (IDispatchPtr) at 12; the count of sent alerts at 16.
-    internal static unsafe ITS_MessageCenter.alerts_sender.CAlertGenerator.Impl* dws(ITS_MessageCenter.alerts_sender.CAlertGenerator.Impl* A_0)
+    internal static unsafe ITS_MessageCenter.alerts_sender.CAlertGenerator.Impl* ConstructAlertGeneratorImpl(ITS_MessageCenter.alerts_sender.CAlertGenerator.Impl* A_0)
     {
         for (int at = 0; at < 20; at += 4)
         {
@@ -149,7 +149,7 @@ internal partial class Module1
         return A_0;
     }
 
-    internal static unsafe void dwt(ITS_MessageCenter.alerts_sender.CAlertGenerator.Impl* A_0)
+    internal static unsafe void DestroyAlertGeneratorImpl(ITS_MessageCenter.alerts_sender.CAlertGenerator.Impl* A_0)
     {
         for (int at = 0; at < 16; at += 4)
         {

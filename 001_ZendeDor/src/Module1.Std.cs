@@ -328,7 +328,7 @@ internal partial class Module1
     }
 
     /// <summary>The set's copy constructor: a head of its own, then a node for each of _Right's keys.</summary>
-    internal static unsafe void dhm(std.ia* self, std.ia* _Right)
+    internal static unsafe void CopyConstructUIntSet(std.ia* self, std.ia* _Right)
     {
         int head = (int)djv(1u, 0u);
         if (head == 0)

@@ -296,14 +296,14 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The first int is copied directly; the second member is built by dhm from _Val2, so this pair
+	/// The first int is copied directly; the second member is built by CopyConstructUIntSet from _Val2, so this pair
 	/// owns its own copy.
 	/// </summary>
 	internal static unsafe std.hx* dgn(std.hx* self, uint* _Val1, std.hy* _Val2)
 	{
 		*(int*)self = *(int*)_Val1;
 		std.hy* second = (std.hy*)((IntPtr)((void*)self) + 4);
-		dhm((std.ia*)((void*)second), (std.ia*)((void*)_Val2));
+		CopyConstructUIntSet((std.ia*)((void*)second), (std.ia*)((void*)_Val2));
 		return self;
 	}
 
@@ -326,12 +326,12 @@ internal partial class Module1
 	{
 		*(int*)self = *(int*)_Right;
 		std.hy* second = (std.hy*)((IntPtr)((void*)self) + 4);
-		dhm((std.ia*)((void*)second), (std.ia*)((IntPtr)((void*)_Right) + 4));
+		CopyConstructUIntSet((std.ia*)((void*)second), (std.ia*)((IntPtr)((void*)_Right) + 4));
 		return self;
 	}
 
 	/// <summary>
-	/// Copies the int key, then hands the member at offset 4 to dhm. A null destination does
+	/// Copies the int key, then hands the member at offset 4 to CopyConstructUIntSet. A null destination does
 	/// nothing and is not an error.
 	/// </summary>
 	internal static unsafe void dgs(std.hk* self, std.hu* _Ptr, std.hz* _Val)
@@ -339,7 +339,7 @@ internal partial class Module1
 		std.hu* ptr = _Ptr;
 		bool flag = false;
 		// flag is set only after the copy returns, so the finally block reaches the cleanup call
-		// only when dhm throws. That call is the empty two-argument delete below, so the storage
+		// only when CopyConstructUIntSet throws. That call is the empty two-argument delete below, so the storage
 		// is left as is.
 		try
 		{
@@ -351,7 +351,7 @@ internal partial class Module1
 			{
 				*(int*)_Ptr = *(int*)_Val;
 				std.hy* second = (std.hy*)((IntPtr)((void*)_Ptr) + 4);
-				dhm((std.ia*)((void*)second), (std.ia*)((IntPtr)((void*)_Val) + 4));
+				CopyConstructUIntSet((std.ia*)((void*)second), (std.ia*)((IntPtr)((void*)_Val) + 4));
 				flag = true;
 			}
 		}
@@ -382,7 +382,7 @@ internal partial class Module1
 			{
 				*(int*)_Pdest = *(int*)_Src;
 				std.hy* second = (std.hy*)((IntPtr)((void*)_Pdest) + 4);
-				dhm((std.ia*)((void*)second), (std.ia*)((IntPtr)((void*)_Src) + 4));
+				CopyConstructUIntSet((std.ia*)((void*)second), (std.ia*)((IntPtr)((void*)_Src) + 4));
 				flag = true;
 			}
 		}
@@ -516,7 +516,7 @@ internal partial class Module1
 
 	internal static unsafe std.hy* dhn(std.hy* self, std.hy* _Right)
 	{
-		dhm((std.ia*)((void*)self), (std.ia*)((void*)_Right));
+		CopyConstructUIntSet((std.ia*)((void*)self), (std.ia*)((void*)_Right));
 		return self;
 	}
 
@@ -524,7 +524,7 @@ internal partial class Module1
 	{
 		*(int*)self = *(int*)_Val1;
 		std.hy* second = (std.hy*)((IntPtr)((void*)self) + 4);
-		dhm((std.ia*)((void*)second), (std.ia*)((void*)_Val2));
+		CopyConstructUIntSet((std.ia*)((void*)second), (std.ia*)((void*)_Val2));
 		return self;
 	}
 
@@ -537,7 +537,7 @@ internal partial class Module1
 	{
 		*(int*)self = *(int*)_Val1;
 		std.hy* second = (std.hy*)((IntPtr)((void*)self) + 4);
-		dhm((std.ia*)((void*)second), (std.ia*)((void*)_Val2));
+		CopyConstructUIntSet((std.ia*)((void*)second), (std.ia*)((void*)_Val2));
 		return self;
 	}
 
