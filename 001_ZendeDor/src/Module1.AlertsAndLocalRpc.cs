@@ -515,7 +515,7 @@ internal partial class Module1
     {
         if (@null != 0)
         {
-            _com_issue_error(-2147467261);
+            _com_issue_error(HResults.E_POINTER);
         }
         return *(int*)self != 0;
     }
@@ -529,7 +529,7 @@ internal partial class Module1
         var value = (IDispatch*)*(int*)self;
         if (value == null)
         {
-            _com_issue_error(-2147467261);
+            _com_issue_error(HResults.E_POINTER);
         }
         return value;
     }
@@ -539,7 +539,7 @@ internal partial class Module1
     {
         if (@null != 0)
         {
-            _com_issue_error(-2147467261);
+            _com_issue_error(HResults.E_POINTER);
         }
         return *(int*)self != 0;
     }
@@ -549,7 +549,7 @@ internal partial class Module1
     {
         if (@null != 0)
         {
-            _com_issue_error(-2147467261);
+            _com_issue_error(HResults.E_POINTER);
         }
         return *(int*)self != 0;
     }
@@ -701,7 +701,7 @@ internal partial class Module1
     {
         if (@null != 0)
         {
-            _com_issue_error(-2147467261);
+            _com_issue_error(HResults.E_POINTER);
         }
         return *(int*)self == 0;
     }
@@ -711,7 +711,7 @@ internal partial class Module1
     {
         if (@null != 0)
         {
-            _com_issue_error(-2147467261);
+            _com_issue_error(HResults.E_POINTER);
         }
         return *(int*)self == 0;
     }
@@ -721,7 +721,7 @@ internal partial class Module1
     {
         if (@null != 0)
         {
-            _com_issue_error(-2147467261);
+            _com_issue_error(HResults.E_POINTER);
         }
         return *(int*)self == 0;
     }

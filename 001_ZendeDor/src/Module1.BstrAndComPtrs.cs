@@ -334,7 +334,7 @@ internal partial class Module1
 		*(int*)A_0 = (int)L_1;
 		if (L_1 == null && A_1 != null)
 		{
-			_com_issue_error(-2147024882);
+			_com_issue_error(HResults.E_OUTOFMEMORY);
 		}
 		return A_0;
 	}
@@ -358,7 +358,7 @@ internal partial class Module1
 				*(int*)L_1 = (int)L_4;
 				if (L_4 == null && A_1 != null)
 				{
-					_com_issue_error(-2147024882);
+					_com_issue_error(HResults.E_OUTOFMEMORY);
 				}
 				L_0 = L_1;
 				L_2 = true;
@@ -379,7 +379,7 @@ internal partial class Module1
 		*(int*)A_0 = (int)L_0;
 		if (L_0 == null)
 		{
-			_com_issue_error(-2147024882);
+			_com_issue_error(HResults.E_OUTOFMEMORY);
 		}
 		return A_0;
 	}
@@ -520,7 +520,7 @@ internal partial class Module1
 		*(int*)((long)A_0 + 8L) = (int)L_0;
 		if (L_0 == null && A_1 != null)
 		{
-			_com_issue_error(-2147024882);
+			_com_issue_error(HResults.E_OUTOFMEMORY);
 		}
 		return A_0;
 	}
@@ -546,7 +546,7 @@ internal partial class Module1
 		if (L_0 == 0)
 		{
 			// E_POINTER is raised for a null interface, so the returned pointer is never null.
-			_com_issue_error(-2147467261);
+			_com_issue_error(HResults.E_POINTER);
 		}
 		return (ITS_BugSlayerUtil.IBugSlayer*)L_0;
 	}
@@ -970,7 +970,7 @@ internal partial class Module1
 		uint L_0 = (uint)(*(int*)A_0);
 		if (L_0 == 0)
 		{
-			_com_issue_error(-2147467261);
+			_com_issue_error(HResults.E_POINTER);
 		}
 		return (IManagePriceSeries*)L_0;
 	}
@@ -992,7 +992,7 @@ internal partial class Module1
 		uint L_0 = (uint)(*(int*)A_0);
 		if (L_0 == 0)
 		{
-			_com_issue_error(-2147467261);
+			_com_issue_error(HResults.E_POINTER);
 		}
 		return (ITS_mcdam.ImcSeriesManage*)L_0;
 	}
@@ -1070,7 +1070,7 @@ internal partial class Module1
 		uint L_0 = (uint)(*(int*)A_0);
 		if (L_0 == 0)
 		{
-			_com_issue_error(-2147467261);
+			_com_issue_error(HResults.E_POINTER);
 		}
 		return (ITS_MessageCenter.IMessageCenterObject*)L_0;
 	}
@@ -1086,7 +1086,7 @@ internal partial class Module1
 		uint L_0 = (uint)(*(int*)A_0);
 		if (L_0 == 0)
 		{
-			_com_issue_error(-2147467261);
+			_com_issue_error(HResults.E_POINTER);
 		}
 		return (ITS_MessageCenter.IAlertFactory*)L_0;
 	}
@@ -1096,7 +1096,7 @@ internal partial class Module1
 		uint L_0 = (uint)(*(int*)A_0);
 		if (L_0 == 0)
 		{
-			_com_issue_error(-2147467261);
+			_com_issue_error(HResults.E_POINTER);
 		}
 		return (ITS_MessageCenter.IAlertFactory*)L_0;
 	}
@@ -1155,7 +1155,7 @@ internal partial class Module1
 		uint L_0 = (uint)(*(int*)A_0);
 		if (L_0 == 0)
 		{
-			_com_issue_error(-2147467261);
+			_com_issue_error(HResults.E_POINTER);
 		}
 		return (ITS_AlertObject.IAlertObject*)L_0;
 	}
@@ -1220,7 +1220,7 @@ internal partial class Module1
 		uint L_0 = (uint)(*(int*)A_0);
 		if (L_0 == 0)
 		{
-			_com_issue_error(-2147467261);
+			_com_issue_error(HResults.E_POINTER);
 		}
 		return (ITS_mcdam.ImcSeria*)L_0;
 	}

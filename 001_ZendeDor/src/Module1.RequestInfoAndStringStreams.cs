@@ -76,7 +76,7 @@ internal partial class Module1
 				if (result == null)
 				{
 					// Raises a COM error when the copy cannot be allocated.
-					_com_issue_error(-2147024882);
+					_com_issue_error(HResults.E_OUTOFMEMORY);
 				}
 			}
 		}
@@ -115,7 +115,7 @@ internal partial class Module1
 				result = SysAllocStringByteLen(*(int*)ptr, SysStringByteLen(wide));
 				if (result == null)
 				{
-					_com_issue_error(-2147024882);
+					_com_issue_error(HResults.E_OUTOFMEMORY);
 				}
 			}
 		}
@@ -389,7 +389,7 @@ internal partial class Module1
 		uint num;
 		if ((num = *(uint*)a) == 0U)
 		{
-			_com_issue_error(-2147467261);
+			_com_issue_error(HResults.E_POINTER);
 		}
 		return (ITS_mcdam.IRequestInfo*)num;
 	}
@@ -411,7 +411,7 @@ internal partial class Module1
 		uint num;
 		if ((num = *(uint*)a) == 0U)
 		{
-			_com_issue_error(-2147467261);
+			_com_issue_error(HResults.E_POINTER);
 		}
 		return (ITS_mcdam.IRequestRTInfo*)num;
 	}

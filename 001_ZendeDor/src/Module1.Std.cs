@@ -98,7 +98,7 @@ internal partial class Module1
         int node = (int)memory, head = *(int*)((byte*)tree + 4);
         if (node == 0)
         {
-            _com_issue_error(-2147024882);
+            _com_issue_error(HResults.E_OUTOFMEMORY);
         }
         *(int*)node = head;
         *(int*)(node + 4) = head;
@@ -333,7 +333,7 @@ internal partial class Module1
         int head = (int)djv(1u, 0u);
         if (head == 0)
         {
-            _com_issue_error(-2147024882);
+            _com_issue_error(HResults.E_OUTOFMEMORY);
         }
         *(int*)head = head;
         *(int*)(head + 4) = head;
@@ -570,13 +570,13 @@ internal partial class Module1
         }
         if (GetSymbolVectorMaxSize(self) - size < _Count)
         {
-            _com_issue_error(-2147024882);
+            _com_issue_error(HResults.E_OUTOFMEMORY);
         }
         uint capacity = CalculateSymbolVectorGrowth(self, size + _Count);
         int buffer = (int)@new(capacity * 72u), first = *(int*)self, last = *(int*)((byte*)self + 4);
         if (buffer == 0)
         {
-            _com_issue_error(-2147024882);
+            _com_issue_error(HResults.E_OUTOFMEMORY);
         }
         for (int from = first, to = buffer; from != last; from += 72, to += 72)
         {
@@ -602,13 +602,13 @@ internal partial class Module1
         }
         if (fgk(self) - size < _Count)
         {
-            _com_issue_error(-2147024882);
+            _com_issue_error(HResults.E_OUTOFMEMORY);
         }
         uint capacity = fgm(self, size + _Count);
         std.oe* buffer = fhx(capacity, null), first = (std.oe*)*(int*)self, last = (std.oe*)*(int*)((byte*)self + 4);
         if (buffer == null)
         {
-            _com_issue_error(-2147024882);
+            _com_issue_error(HResults.E_OUTOFMEMORY);
         }
         fht(self, first, last, buffer);
         if (first != null)
@@ -650,7 +650,7 @@ internal partial class Module1
             byte* grown = (byte*)@new((count + 1u) * unit);
             if (grown == null)
             {
-                _com_issue_error(-2147024882);
+                _com_issue_error(HResults.E_OUTOFMEMORY);
             }
             memmove(grown, text, count * unit);
             if (capacity > inline)
@@ -787,7 +787,7 @@ internal partial class Module1
         *(int*)A_0 = (int)text;
         if (text == null)
         {
-            _com_issue_error(-2147024882);
+            _com_issue_error(HResults.E_OUTOFMEMORY);
         }
         if (length1 != 0u)
         {
@@ -816,7 +816,7 @@ internal partial class Module1
             char* bstr = SysAllocStringLen(chars, (uint)text.Length);
             if (bstr == null)
             {
-                _com_issue_error(-2147024882);
+                _com_issue_error(HResults.E_OUTOFMEMORY);
             }
             return bstr;
         }
@@ -972,7 +972,7 @@ internal partial class Module1
     {
         if (p == null)
         {
-            return -2147467261;
+            return HResults.E_POINTER;
         }
         Guid unknown = IID_IUnknown;
         void* result = null;

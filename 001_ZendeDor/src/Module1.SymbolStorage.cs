@@ -223,7 +223,7 @@ internal partial class Module1
 		// A null out pointer yields -2147467261. Otherwise exactly one type info is reported.
 		if (pctinfo == null)
 		{
-			return -2147467261;
+			return HResults.E_POINTER;
 		}
 		*(int*)pctinfo = 1;
 		return 0;
@@ -249,7 +249,7 @@ internal partial class Module1
 		uint num = (uint)(*(int*)self);
 		if (num == 0)
 		{
-			_com_issue_error(-2147467261);
+			_com_issue_error(HResults.E_POINTER);
 		}
 		return (IqmStorage*)num;
 	}
@@ -495,7 +495,7 @@ internal partial class Module1
 		uint num = (uint)(*(int*)self);
 		if (num == 0)
 		{
-			_com_issue_error(-2147467261);
+			_com_issue_error(HResults.E_POINTER);
 		}
 		return (IqmStorageNotify*)num;
 	}
@@ -521,7 +521,7 @@ internal partial class Module1
 		uint num = (uint)(*(int*)self);
 		if (num == 0)
 		{
-			_com_issue_error(-2147467261);
+			_com_issue_error(HResults.E_POINTER);
 		}
 		return (ItsRequest*)num;
 	}
@@ -531,7 +531,7 @@ internal partial class Module1
 		uint num = (uint)(*(int*)self);
 		if (num == 0)
 		{
-			_com_issue_error(-2147467261);
+			_com_issue_error(HResults.E_POINTER);
 		}
 		return (IqmDictionary*)num;
 	}
@@ -552,7 +552,7 @@ internal partial class Module1
 		uint num = (uint)(*(int*)self);
 		if (num == 0)
 		{
-			_com_issue_error(-2147467261);
+			_com_issue_error(HResults.E_POINTER);
 		}
 		return (IqmExpirationDateCalculator*)num;
 	}

@@ -1292,11 +1292,11 @@ internal partial class Module1
 			// exception maps to -2147467259.
 			if (-1073741801 != exceptionCode)
 			{
-				num = -2147467259;
+				num = HResults.E_FAIL;
 			}
 			else
 			{
-				num = -2147024882;
+				num = HResults.E_OUTOFMEMORY;
 			}
 			result = num;
 		}

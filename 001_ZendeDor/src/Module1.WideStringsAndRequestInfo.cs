@@ -748,7 +748,7 @@ internal partial class Module1
 				ptr3 = Module1.SysAllocStringByteLen((sbyte*)*(int*)ptr, Module1.SysStringByteLen((char*)num));
 				if (ptr3 == null)
 				{
-					Module1._com_issue_error(-2147024882);
+					Module1._com_issue_error(HResults.E_OUTOFMEMORY);
 				}
 			}
 			else
@@ -784,7 +784,7 @@ internal partial class Module1
 				ptr3 = Module1.SysAllocStringByteLen((sbyte*)*(int*)ptr, Module1.SysStringByteLen((char*)num));
 				if (ptr3 == null)
 				{
-					Module1._com_issue_error(-2147024882);
+					Module1._com_issue_error(HResults.E_OUTOFMEMORY);
 				}
 			}
 			else
@@ -820,7 +820,7 @@ internal partial class Module1
 				ptr3 = Module1.SysAllocStringByteLen((sbyte*)*(int*)ptr, Module1.SysStringByteLen((char*)num));
 				if (ptr3 == null)
 				{
-					Module1._com_issue_error(-2147024882);
+					Module1._com_issue_error(HResults.E_OUTOFMEMORY);
 				}
 			}
 			else
@@ -856,7 +856,7 @@ internal partial class Module1
 				ptr3 = Module1.SysAllocStringByteLen((sbyte*)*(int*)ptr, Module1.SysStringByteLen((char*)num));
 				if (ptr3 == null)
 				{
-					Module1._com_issue_error(-2147024882);
+					Module1._com_issue_error(HResults.E_OUTOFMEMORY);
 				}
 			}
 			else
@@ -981,7 +981,7 @@ internal partial class Module1
 				ptr3 = Module1.SysAllocStringByteLen((sbyte*)*(int*)ptr, Module1.SysStringByteLen((char*)num));
 				if (ptr3 == null)
 				{
-					Module1._com_issue_error(-2147024882);
+					Module1._com_issue_error(HResults.E_OUTOFMEMORY);
 				}
 			}
 			else
@@ -1059,7 +1059,7 @@ internal partial class Module1
 		// Int96, Int120 and Int124 getters.
 		if (Value == null)
 		{
-			return -2147467261;
+			return HResults.E_POINTER;
 		}
 		*Value = *(int*)((byte*)A_0 + 92);
 		return 0;
@@ -1075,7 +1075,7 @@ internal partial class Module1
 	{
 		if (Value == null)
 		{
-			return -2147467261;
+			return HResults.E_POINTER;
 		}
 		*Value = *(int*)((byte*)A_0 + 96);
 		return 0;
@@ -1112,7 +1112,7 @@ internal partial class Module1
 				ptr3 = Module1.SysAllocStringByteLen((sbyte*)*(int*)ptr, Module1.SysStringByteLen((char*)num));
 				if (ptr3 == null)
 				{
-					Module1._com_issue_error(-2147024882);
+					Module1._com_issue_error(HResults.E_OUTOFMEMORY);
 				}
 			}
 			else
@@ -1148,7 +1148,7 @@ internal partial class Module1
 				ptr3 = Module1.SysAllocStringByteLen((sbyte*)*(int*)ptr, Module1.SysStringByteLen((char*)num));
 				if (ptr3 == null)
 				{
-					Module1._com_issue_error(-2147024882);
+					Module1._com_issue_error(HResults.E_OUTOFMEMORY);
 				}
 			}
 			else
@@ -1200,7 +1200,7 @@ internal partial class Module1
 				ptr3 = Module1.SysAllocStringByteLen((sbyte*)*(int*)ptr, Module1.SysStringByteLen((char*)num));
 				if (ptr3 == null)
 				{
-					Module1._com_issue_error(-2147024882);
+					Module1._com_issue_error(HResults.E_OUTOFMEMORY);
 				}
 			}
 			else
@@ -1225,7 +1225,7 @@ internal partial class Module1
 				ptr6 = Module1.SysAllocStringByteLen((sbyte*)*(int*)ptr4, Module1.SysStringByteLen((char*)num2));
 				if (ptr6 == null)
 				{
-					Module1._com_issue_error(-2147024882);
+					Module1._com_issue_error(HResults.E_OUTOFMEMORY);
 				}
 			}
 			else
@@ -1265,7 +1265,7 @@ internal partial class Module1
 	{
 		if (pVal == null)
 		{
-			return -2147467261;
+			return HResults.E_POINTER;
 		}
 		*pVal = *(int*)((byte*)A_0 + 120);
 		return 0;
@@ -1275,7 +1275,7 @@ internal partial class Module1
 	{
 		if (Value == null)
 		{
-			return -2147467261;
+			return HResults.E_POINTER;
 		}
 		*Value = *(int*)((byte*)A_0 + 124);
 		return 0;

@@ -98,7 +98,7 @@ internal partial class Module1
         // here.
         if (pointer == null)
         {
-            _com_issue_error(-2147467261);
+            _com_issue_error(HResults.E_POINTER);
         }
         return pointer;
     }
@@ -108,7 +108,7 @@ internal partial class Module1
         ITS_mcdam.IBufferGetData* pointer = *(ITS_mcdam.IBufferGetData**)comPtr;
         if (pointer == null)
         {
-            _com_issue_error(-2147467261);
+            _com_issue_error(HResults.E_POINTER);
         }
         return pointer;
     }
@@ -143,7 +143,7 @@ internal partial class Module1
         ITS_mcdam.IBufferGetPriceVolumes* pointer = *(ITS_mcdam.IBufferGetPriceVolumes**)comPtr;
         if (pointer == null)
         {
-            _com_issue_error(-2147467261);
+            _com_issue_error(HResults.E_POINTER);
         }
         return pointer;
     }
@@ -153,7 +153,7 @@ internal partial class Module1
         ITS_mcdam.ImcSeriaDataAccessTPO* pointer = *(ITS_mcdam.ImcSeriaDataAccessTPO**)comPtr;
         if (pointer == null)
         {
-            _com_issue_error(-2147467261);
+            _com_issue_error(HResults.E_POINTER);
         }
         return pointer;
     }
@@ -278,7 +278,7 @@ internal partial class Module1
         IUnknown* pointer = *(IUnknown**)comPtr;
         if (pointer == null)
         {
-            _com_issue_error(-2147467261);
+            _com_issue_error(HResults.E_POINTER);
         }
         return pointer;
     }
@@ -289,7 +289,7 @@ internal partial class Module1
         // before the pointer is read.
         if (nullValue != 0)
         {
-            _com_issue_error(-2147467261);
+            _com_issue_error(HResults.E_POINTER);
         }
         return *(void**)comPtr != null;
     }
@@ -298,7 +298,7 @@ internal partial class Module1
     {
         if (nullValue != 0)
         {
-            _com_issue_error(-2147467261);
+            _com_issue_error(HResults.E_POINTER);
         }
         return *(void**)comPtr != null;
     }
@@ -324,7 +324,7 @@ internal partial class Module1
     {
         if (nullValue != 0)
         {
-            _com_issue_error(-2147467261);
+            _com_issue_error(HResults.E_POINTER);
         }
         return *(void**)comPtr == null;
     }
@@ -333,7 +333,7 @@ internal partial class Module1
     {
         if (nullValue != 0)
         {
-            _com_issue_error(-2147467261);
+            _com_issue_error(HResults.E_POINTER);
         }
         return *(void**)comPtr == null;
     }
@@ -643,7 +643,7 @@ internal partial class Module1
         *(_bstr_t.Data_t**)bstr = data;
         if (data == null)
         {
-            _com_issue_error(-2147024882);
+            _com_issue_error(HResults.E_OUTOFMEMORY);
         }
         return bstr;
     }
@@ -760,7 +760,7 @@ internal partial class Module1
         }
         if (result == null)
         {
-            _com_issue_error(-2147024882);
+            _com_issue_error(HResults.E_OUTOFMEMORY);
         }
         // The old data is released only after the new data is built, because ConstructBstrData reads the current
         // contents of bstr. If it were released first, the append would read freed memory.
@@ -829,7 +829,7 @@ internal partial class Module1
         *(_bstr_t.Data_t**)bstr = data;
         if (data == null)
         {
-            _com_issue_error(-2147024882);
+            _com_issue_error(HResults.E_OUTOFMEMORY);
         }
         return bstr;
     }
