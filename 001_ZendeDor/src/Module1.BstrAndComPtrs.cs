@@ -75,13 +75,13 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool dqs(std.bt* A_0, std.bt* A_1)
 	{
-		return (byte)((*(int*)A_0 == *(int*)A_1) ? 1 : 0) != 0;
+		return *(int*)A_0 == *(int*)A_1;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool dqt(std.bt* A_0, std.bt* A_1)
 	{
-		return (byte)(((*(int*)A_0 != *(int*)A_1) ? true : false) ? 1 : 0) != 0;
+		return *(int*)A_0 != *(int*)A_1;
 	}
 
 	internal unsafe static std.jp._Node* dqu(std.jl* A_0)
@@ -429,8 +429,7 @@ internal partial class Module1
 		{
 			delete(A_0);
 		}
-		void * L_2 = A_0;
-		return L_2;
+		return A_0;
 	}
 
 	/// <summary>
@@ -596,7 +595,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool dup(IBugSlayerPtr* A_0)
 	{
-		return (byte)((*(int*)A_0 != 0) ? 1 : 0) != 0;
+		return *(int*)A_0 != 0;
 	}
 
 	/// <summary>
@@ -634,13 +633,13 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool dux(tsDateTime.SDateTime* A_0, tsDateTime.SDateTime* A_1)
 	{
-		return (byte)((*(long*)A_0 <= *(long*)A_1) ? 1 : 0) != 0;
+		return *(long*)A_0 <= *(long*)A_1;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool duy(tsDateTime.SDateTime* A_0, tsDateTime.SDateTime* A_1)
 	{
-		return (byte)((*(long*)A_0 >= *(long*)A_1) ? 1 : 0) != 0;
+		return *(long*)A_0 >= *(long*)A_1;
 	}
 
 	/// <summary>
@@ -669,8 +668,7 @@ internal partial class Module1
 		{
 			delete((void *)A_0);
 		}
-		void * L_2 = A_0;
-		return L_2;
+		return A_0;
 	}
 
 	/// <summary>
@@ -683,8 +681,7 @@ internal partial class Module1
 		{
 			delete((void *)A_0);
 		}
-		void * L_2 = A_0;
-		return L_2;
+		return A_0;
 	}
 
 	[SpecialName]
@@ -837,8 +834,7 @@ internal partial class Module1
 		{
 			delete((void *)A_0);
 		}
-		void * L_2 = A_0;
-		return L_2;
+		return A_0;
 	}
 
 	internal unsafe static void dya(ITS_MessageCenter.alerts_sender.CAlertGenerator* A_0, ITS_MessageCenter.alerts_sender.CAlertObj* A_1)
@@ -978,7 +974,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool dzs(IManagePriceSeriesPtr* A_0)
 	{
-		return (byte)((*(int*)A_0 != 0) ? 1 : 0) != 0;
+		return *(int*)A_0 != 0;
 	}
 
 	internal unsafe static ImcSeriesManagePtr* dvh(ImcSeriesManagePtr* A_0)
@@ -1000,7 +996,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool dzv(ImcSeriesManagePtr* A_0)
 	{
-		return (byte)((*(int*)A_0 != 0) ? 1 : 0) != 0;
+		return *(int*)A_0 != 0;
 	}
 
 	internal unsafe static IUserSinkPtr* dzw(IUserSinkPtr* A_0)
@@ -1017,7 +1013,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool dzz(IUserSinkPtr* A_0)
 	{
-		return (byte)((*(int*)A_0 != 0) ? 1 : 0) != 0;
+		return *(int*)A_0 != 0;
 	}
 
 	/// <summary>
@@ -1169,7 +1165,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool ebe(std.qr* A_0, std.qr* A_1)
 	{
-		return (byte)(((*(int*)A_0 != *(int*)A_1) ? true : false) ? 1 : 0) != 0;
+		return *(int*)A_0 != *(int*)A_1;
 	}
 
 	internal unsafe static std.rf* ebf(std.sf* A_0)
@@ -1185,7 +1181,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool ebh(boost.rk* A_0)
 	{
-		return (byte)((*(int*)A_0 == 0) ? 1 : 0) != 0;
+		return *(int*)A_0 == 0;
 	}
 
 	/// <summary>
@@ -1291,7 +1287,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool ech(std.lb* A_0, _bstr_t* A_1, _bstr_t* A_2)
 	{
-		return (byte)((CompareBstr(A_1, A_2) < 0) ? 1 : 0) != 0;
+		return CompareBstr(A_1, A_2) < 0;
 	}
 
 	internal unsafe static std.rf* eci(std.rf* A_0, _bstr_t* A_1, _variant_t* A_2)
@@ -1309,7 +1305,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool ecs(std.qr* A_0, std.qr* A_1)
 	{
-		return (byte)((*(int*)A_0 == *(int*)A_1) ? 1 : 0) != 0;
+		return *(int*)A_0 == *(int*)A_1;
 	}
 
 	internal unsafe static std.rf* ect(std.sf* A_0)
