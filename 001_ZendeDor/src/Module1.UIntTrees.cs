@@ -57,7 +57,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void dej(std.ho* self)
 	{
-		delete((void*)(*(int*)((IntPtr)((void*)self) + 4)));
+		delete((void*)(*(int*)((IntPtr)self + 4)));
 	}
 
 	/// <summary>
@@ -72,7 +72,7 @@ internal partial class Module1
 
 	internal static unsafe void der(std.hq* self)
 	{
-		deq((std.hp*)((void*)self));
+		deq((std.hp*)self);
 	}
 
 	/// <summary>
@@ -104,18 +104,18 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe uint dex(std.hp* self)
 	{
-		return (uint)(*(int*)((IntPtr)((void*)self) + 8));
+		return (uint)(*(int*)((IntPtr)self + 8));
 	}
 
 	internal static unsafe std.bj* deo(std.bj* self)
 	{
-		dez((std.ht*)((void*)self));
+		dez((std.ht*)self);
 		return self;
 	}
 
 	internal static unsafe std.hs* dfa(std.hp* self, std.hs* result)
 	{
-		*(int*)result = *(int*)((IntPtr)((void*)self) + 4);
+		*(int*)result = *(int*)((IntPtr)self + 4);
 		return result;
 	}
 
@@ -127,19 +127,19 @@ internal partial class Module1
 
 	internal static unsafe std.bj* dff(std.bj* self)
 	{
-		dfe((std.ht*)((void*)self));
+		dfe((std.ht*)self);
 		return self;
 	}
 
 	internal static unsafe std.hs* dfg(std.hs* self)
 	{
-		dfe((std.ht*)((void*)self));
+		dfe((std.ht*)self);
 		return self;
 	}
 
 	internal static unsafe uint* dfh(std.hu* _Val)
 	{
-		return (uint*)((void*)_Val);
+		return (uint*)_Val;
 	}
 
 	/// <summary>
@@ -148,7 +148,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe uint* dfi(std.hn._Node* _Pnode)
 	{
-		return (uint*)((IntPtr)((void*)_Pnode) + 12);
+		return (uint*)((IntPtr)_Pnode + 12);
 	}
 
 	internal static unsafe std.hn._Node* dfj(std.ht* self)
@@ -180,7 +180,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe std.hn._Node** dfp(std.hp* self)
 	{
-		return (std.hn._Node**)(*(int*)((IntPtr)((void*)self) + 4));
+		return (std.hn._Node**)(*(int*)((IntPtr)self + 4));
 	}
 
 	/// <summary>
@@ -189,7 +189,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe std.hn._Node** dfq(std.hp* self)
 	{
-		return (std.hn._Node**)(*(int*)((IntPtr)((void*)self) + 4) + 8);
+		return (std.hn._Node**)(*(int*)((IntPtr)self + 4) + 8);
 	}
 
 	/// <summary>
@@ -197,7 +197,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe std.hn._Node** dft(std.hp* self)
 	{
-		return (std.hn._Node**)(*(int*)((IntPtr)((void*)self) + 4) + 4);
+		return (std.hn._Node**)(*(int*)((IntPtr)self + 4) + 4);
 	}
 
 	/// <summary>
@@ -223,7 +223,7 @@ internal partial class Module1
 
 	internal static unsafe void dfw(std.hu* self)
 	{
-		DestroyUIntSet((std.hy*)((IntPtr)((void*)self) + 4));
+		DestroyUIntSet((std.hy*)((IntPtr)self + 4));
 	}
 
 	/// <summary>
@@ -233,7 +233,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void* dfx(std.hu* self, uint flags)
 	{
-		DestroyUIntSet((std.hy*)((IntPtr)((void*)self) + 4));
+		DestroyUIntSet((std.hy*)((IntPtr)self + 4));
 		if ((flags & 1U) != 0U)
 		{
 			delete((void*)self);
@@ -243,17 +243,17 @@ internal partial class Module1
 
 	internal static unsafe void dfy(std.hu* _Ptr)
 	{
-		DestroyUIntSet((std.hy*)((IntPtr)((void*)_Ptr) + 4));
+		DestroyUIntSet((std.hy*)((IntPtr)_Ptr + 4));
 	}
 
 	internal static unsafe void dfz(std.hk* self, std.hu* _Ptr)
 	{
-		DestroyUIntSet((std.hy*)((IntPtr)((void*)_Ptr) + 4));
+		DestroyUIntSet((std.hy*)((IntPtr)_Ptr + 4));
 	}
 
 	internal static unsafe void dga(std.hk* _Alval, std.hu* _Pdest)
 	{
-		DestroyUIntSet((std.hy*)((IntPtr)((void*)_Pdest) + 4));
+		DestroyUIntSet((std.hy*)((IntPtr)_Pdest + 4));
 	}
 
 	internal static unsafe std.hs* dgc(std.hs* _Arg)
@@ -268,17 +268,17 @@ internal partial class Module1
 
 	internal static unsafe std.hn._Node** dgh(std.hn._Node* _Pnode)
 	{
-		return (std.hn._Node**)((void*)_Pnode);
+		return (std.hn._Node**)_Pnode;
 	}
 
 	internal static unsafe std.hn._Node** dgi(std.hn._Node* _Pnode)
 	{
-		return (std.hn._Node**)((IntPtr)((void*)_Pnode) + 4);
+		return (std.hn._Node**)((IntPtr)_Pnode + 4);
 	}
 
 	internal static unsafe std.hn._Node** dgj(std.hn._Node* _Pnode)
 	{
-		return (std.hn._Node**)((IntPtr)((void*)_Pnode) + 8);
+		return (std.hn._Node**)((IntPtr)_Pnode + 8);
 	}
 
 	/// <summary>
@@ -287,12 +287,12 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe sbyte* dgk(std.hn._Node* _Pnode)
 	{
-		return (sbyte*)((IntPtr)((void*)_Pnode) + 32);
+		return (sbyte*)((IntPtr)_Pnode + 32);
 	}
 
 	internal static unsafe sbyte* dgl(std.hn._Node* _Pnode)
 	{
-		return (sbyte*)((IntPtr)((void*)_Pnode) + 33);
+		return (sbyte*)((IntPtr)_Pnode + 33);
 	}
 
 	/// <summary>
@@ -302,8 +302,8 @@ internal partial class Module1
 	internal static unsafe std.hx* dgn(std.hx* self, uint* _Val1, std.hy* _Val2)
 	{
 		*(int*)self = *(int*)_Val1;
-		std.hy* second = (std.hy*)((IntPtr)((void*)self) + 4);
-		CopyConstructUIntSet((std.ia*)((void*)second), (std.ia*)((void*)_Val2));
+		std.hy* second = (std.hy*)((IntPtr)self + 4);
+		CopyConstructUIntSet((std.ia*)second, (std.ia*)_Val2);
 		return self;
 	}
 
@@ -319,14 +319,14 @@ internal partial class Module1
 
 	internal static unsafe void dgq(std.hx* self)
 	{
-		DestroyUIntSet((std.hy*)((IntPtr)((void*)self) + 4));
+		DestroyUIntSet((std.hy*)((IntPtr)self + 4));
 	}
 
 	internal static unsafe std.hu* dgr(std.hu* self, std.hz* _Right)
 	{
 		*(int*)self = *(int*)_Right;
-		std.hy* second = (std.hy*)((IntPtr)((void*)self) + 4);
-		CopyConstructUIntSet((std.ia*)((void*)second), (std.ia*)((IntPtr)((void*)_Right) + 4));
+		std.hy* second = (std.hy*)((IntPtr)self + 4);
+		CopyConstructUIntSet((std.ia*)second, (std.ia*)((IntPtr)_Right + 4));
 		return self;
 	}
 
@@ -350,8 +350,8 @@ internal partial class Module1
 			else
 			{
 				*(int*)_Ptr = *(int*)_Val;
-				std.hy* second = (std.hy*)((IntPtr)((void*)_Ptr) + 4);
-				CopyConstructUIntSet((std.ia*)((void*)second), (std.ia*)((IntPtr)((void*)_Val) + 4));
+				std.hy* second = (std.hy*)((IntPtr)_Ptr + 4);
+				CopyConstructUIntSet((std.ia*)second, (std.ia*)((IntPtr)_Val + 4));
 				flag = true;
 			}
 		}
@@ -381,8 +381,8 @@ internal partial class Module1
 			else
 			{
 				*(int*)_Pdest = *(int*)_Src;
-				std.hy* second = (std.hy*)((IntPtr)((void*)_Pdest) + 4);
-				CopyConstructUIntSet((std.ia*)((void*)second), (std.ia*)((IntPtr)((void*)_Src) + 4));
+				std.hy* second = (std.hy*)((IntPtr)_Pdest + 4);
+				CopyConstructUIntSet((std.ia*)second, (std.ia*)((IntPtr)_Src + 4));
 				flag = true;
 			}
 		}
@@ -416,7 +416,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe std.hs* dgy(std.hp* self, std.hs* result, std.bj _Where, std.hz* _Val)
 	{
-		dfv(self, result, _Where, dgw((std.ho*)((void*)self), _Val));
+		dfv(self, result, _Where, dgw((std.ho*)self, _Val));
 		return result;
 	}
 
@@ -499,13 +499,13 @@ internal partial class Module1
 		if ((void*)self != (void*)_Right)
 		{
 			dhz(self);
-			ContainerBaseSwapAll((std._Container_base0*)((void*)self), (std._Container_base0*)((void*)_Right));
-			std.ig._Node* pnode = (std.ig._Node*)(*(int*)((IntPtr)((void*)self) + 4));
-			*(int*)((IntPtr)((void*)self) + 4) = *(int*)((IntPtr)((void*)_Right) + 4);
-			*(int*)((IntPtr)((void*)_Right) + 4) = (int)pnode;
-			uint num = (uint)(*(int*)((IntPtr)((void*)self) + 8));
-			*(int*)((IntPtr)((void*)self) + 8) = *(int*)((IntPtr)((void*)_Right) + 8);
-			*(int*)((IntPtr)((void*)_Right) + 8) = (int)num;
+			ContainerBaseSwapAll((std._Container_base0*)self, (std._Container_base0*)_Right);
+			std.ig._Node* pnode = (std.ig._Node*)(*(int*)((IntPtr)self + 4));
+			*(int*)((IntPtr)self + 4) = *(int*)((IntPtr)_Right + 4);
+			*(int*)((IntPtr)_Right + 4) = (int)pnode;
+			uint num = (uint)(*(int*)((IntPtr)self + 8));
+			*(int*)((IntPtr)self + 8) = *(int*)((IntPtr)_Right + 8);
+			*(int*)((IntPtr)_Right + 8) = (int)num;
 		}
 	}
 
@@ -516,15 +516,15 @@ internal partial class Module1
 
 	internal static unsafe std.hy* dhn(std.hy* self, std.hy* _Right)
 	{
-		CopyConstructUIntSet((std.ia*)((void*)self), (std.ia*)((void*)_Right));
+		CopyConstructUIntSet((std.ia*)self, (std.ia*)_Right);
 		return self;
 	}
 
 	internal static unsafe std.ih* dho(std.ih* self, uint* _Val1, std.hy* _Val2)
 	{
 		*(int*)self = *(int*)_Val1;
-		std.hy* second = (std.hy*)((IntPtr)((void*)self) + 4);
-		CopyConstructUIntSet((std.ia*)((void*)second), (std.ia*)((void*)_Val2));
+		std.hy* second = (std.hy*)((IntPtr)self + 4);
+		CopyConstructUIntSet((std.ia*)second, (std.ia*)_Val2);
 		return self;
 	}
 
@@ -536,8 +536,8 @@ internal partial class Module1
 	internal static unsafe std.hz* dhq(std.hz* self, uint* _Val1, std.hy* _Val2)
 	{
 		*(int*)self = *(int*)_Val1;
-		std.hy* second = (std.hy*)((IntPtr)((void*)self) + 4);
-		CopyConstructUIntSet((std.ia*)((void*)second), (std.ia*)((void*)_Val2));
+		std.hy* second = (std.hy*)((IntPtr)self + 4);
+		CopyConstructUIntSet((std.ia*)second, (std.ia*)_Val2);
 		return self;
 	}
 
@@ -575,7 +575,7 @@ internal partial class Module1
 
 	internal static unsafe void dhx(std.ik* self)
 	{
-		delete((void*)(*(int*)((IntPtr)((void*)self) + 4)));
+		delete((void*)(*(int*)((IntPtr)self + 4)));
 	}
 
 	/// <summary>
@@ -587,40 +587,40 @@ internal partial class Module1
 	{
 		std.ig._Node* pnode = _Rootnode;
 		// If the starting node already has the byte at 17 set, nothing is freed.
-		if (*(sbyte*)((IntPtr)((void*)_Rootnode) + 17) == 0)
+		if (*(sbyte*)((IntPtr)_Rootnode + 17) == 0)
 		{
 			do
 			{
-				dhy(self, (std.ig._Node*)(*(int*)((IntPtr)((void*)pnode) + 8)));
+				dhy(self, (std.ig._Node*)(*(int*)((IntPtr)pnode + 8)));
 				// The next node must be read before the current one is deleted; reading it
 				// afterwards would touch freed memory.
 				pnode = (std.ig._Node*)(*(int*)pnode);
 				delete((void*)_Rootnode);
 				_Rootnode = pnode;
 			}
-			while (*(sbyte*)((IntPtr)((void*)pnode) + 17) == 0);
+			while (*(sbyte*)((IntPtr)pnode + 17) == 0);
 		}
 	}
 
 	internal static unsafe std.bm* did(std.bm* self)
 	{
-		dic((std.il*)((void*)self));
+		dic((std.il*)self);
 		return self;
 	}
 
 	internal static unsafe void dih(std.ih* self)
 	{
-		DestroyUIntSet((std.hy*)((IntPtr)((void*)self) + 4));
+		DestroyUIntSet((std.hy*)((IntPtr)self + 4));
 	}
 
 	internal static unsafe void dii(std.hz* self)
 	{
-		DestroyUIntSet((std.hy*)((IntPtr)((void*)self) + 4));
+		DestroyUIntSet((std.hy*)((IntPtr)self + 4));
 	}
 
 	internal static unsafe std.hu* dij(std.hn._Node* _Pnode)
 	{
-		return (std.hu*)((IntPtr)((void*)_Pnode) + 12);
+		return (std.hu*)((IntPtr)_Pnode + 12);
 	}
 
 	/// <summary>
@@ -651,7 +651,7 @@ internal partial class Module1
 
 	internal static unsafe std.bm* dir(std.ia* self, std.bm* result)
 	{
-		*(int*)result = *(int*)((IntPtr)((void*)self) + 4);
+		*(int*)result = *(int*)((IntPtr)self + 4);
 		return result;
 	}
 
@@ -663,7 +663,7 @@ internal partial class Module1
 
 	internal static unsafe std.bm* diw(std.bm* self)
 	{
-		div((std.il*)((void*)self));
+		div((std.il*)self);
 		return self;
 	}
 
@@ -684,7 +684,7 @@ internal partial class Module1
 
 	internal static unsafe uint* diz(std.ig._Node* _Pnode)
 	{
-		return (uint*)((IntPtr)((void*)_Pnode) + 12);
+		return (uint*)((IntPtr)_Pnode + 12);
 	}
 
 	internal static unsafe std.ig._Node* dja(std.il* self)
@@ -712,17 +712,17 @@ internal partial class Module1
 
 	internal static unsafe std.ig._Node** djg(std.ia* self)
 	{
-		return (std.ig._Node**)(*(int*)((IntPtr)((void*)self) + 4));
+		return (std.ig._Node**)(*(int*)((IntPtr)self + 4));
 	}
 
 	internal static unsafe std.ig._Node** djh(std.ia* self)
 	{
-		return (std.ig._Node**)(*(int*)((IntPtr)((void*)self) + 4) + 8);
+		return (std.ig._Node**)(*(int*)((IntPtr)self + 4) + 8);
 	}
 
 	internal static unsafe std.ig._Node** djk(std.ia* self)
 	{
-		return (std.ig._Node**)(*(int*)((IntPtr)((void*)self) + 4) + 4);
+		return (std.ig._Node**)(*(int*)((IntPtr)self + 4) + 4);
 	}
 
 	internal static unsafe std.il* djl(std.il* self, std.ig._Node* _Pnode, std.ik* _Plist)
@@ -761,17 +761,17 @@ internal partial class Module1
 
 	internal static unsafe std.ig._Node** djx(std.ig._Node* _Pnode)
 	{
-		return (std.ig._Node**)((void*)_Pnode);
+		return (std.ig._Node**)_Pnode;
 	}
 
 	internal static unsafe std.ig._Node** djy(std.ig._Node* _Pnode)
 	{
-		return (std.ig._Node**)((IntPtr)((void*)_Pnode) + 4);
+		return (std.ig._Node**)((IntPtr)_Pnode + 4);
 	}
 
 	internal static unsafe std.ig._Node** djz(std.ig._Node* _Pnode)
 	{
-		return (std.ig._Node**)((IntPtr)((void*)_Pnode) + 8);
+		return (std.ig._Node**)((IntPtr)_Pnode + 8);
 	}
 
 	/// <summary>
@@ -780,12 +780,12 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe sbyte* dka(std.ig._Node* _Pnode)
 	{
-		return (sbyte*)((IntPtr)((void*)_Pnode) + 16);
+		return (sbyte*)((IntPtr)_Pnode + 16);
 	}
 
 	internal static unsafe sbyte* dkb(std.ig._Node* _Pnode)
 	{
-		return (sbyte*)((IntPtr)((void*)_Pnode) + 17);
+		return (sbyte*)((IntPtr)_Pnode + 17);
 	}
 
 	/// <summary>
@@ -849,7 +849,7 @@ internal partial class Module1
 
 	internal static unsafe uint* dkg(std.ig._Node* _Pnode)
 	{
-		return (uint*)((IntPtr)((void*)_Pnode) + 12);
+		return (uint*)((IntPtr)_Pnode + 12);
 	}
 
 	internal static unsafe void dkh(std.ij* self, std.ig._Node* _Ptr, uint _P1)
@@ -867,7 +867,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe std.io* dkk(std.ia* self, std.io* result, uint* _Val)
 	{
-		dju(self, result, dki((std.ik*)((void*)self), _Val), false);
+		dju(self, result, dki((std.ik*)self, _Val), false);
 		return result;
 	}
 
@@ -907,29 +907,29 @@ internal partial class Module1
 
 	internal static unsafe uint dkx(std.ir* self)
 	{
-		return (uint)(*(int*)((IntPtr)((void*)self) + 8));
+		return (uint)(*(int*)((IntPtr)self + 8));
 	}
 
 	internal static unsafe std.bs* dkz(std.bs* self)
 	{
-		dky((std.it*)((void*)self));
+		dky((std.it*)self);
 		return self;
 	}
 
 	internal static unsafe std.iq* dla(std.iq* self)
 	{
-		dky((std.it*)((void*)self));
+		dky((std.it*)self);
 		return self;
 	}
 
 	internal static unsafe uint* dlb(std.iu* _Val)
 	{
-		return (uint*)((void*)_Val);
+		return (uint*)_Val;
 	}
 
 	internal static unsafe uint* dlc(std.iv._Node* _Pnode)
 	{
-		return (uint*)((IntPtr)((void*)_Pnode) + 12);
+		return (uint*)((IntPtr)_Pnode + 12);
 	}
 
 	internal static unsafe std.iq* dle(std.iq* _Arg)
@@ -961,7 +961,7 @@ internal partial class Module1
 	internal static unsafe std.iu* dlq(std.iu* self, std.iu* _Right)
 	{
 		*(int*)self = *(int*)_Right;
-		*(int*)((IntPtr)((void*)self) + 4) = *(int*)((IntPtr)((void*)_Right) + 4);
+		*(int*)((IntPtr)self + 4) = *(int*)((IntPtr)_Right + 4);
 		return self;
 	}
 
@@ -981,7 +981,7 @@ internal partial class Module1
 			else
 			{
 				*(int*)_Ptr = *(int*)_Val;
-				*(int*)((IntPtr)((void*)_Ptr) + 4) = *(int*)((IntPtr)((void*)_Val) + 4);
+				*(int*)((IntPtr)_Ptr + 4) = *(int*)((IntPtr)_Val + 4);
 				flag = true;
 			}
 		}
@@ -1007,7 +1007,7 @@ internal partial class Module1
 			else
 			{
 				*(int*)_Pdest = *(int*)_Src;
-				*(int*)((IntPtr)((void*)_Pdest) + 4) = *(int*)((IntPtr)((void*)_Src) + 4);
+				*(int*)((IntPtr)_Pdest + 4) = *(int*)((IntPtr)_Src + 4);
 				flag = true;
 			}
 		}
@@ -1030,7 +1030,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe std.iq* dlv(std.ir* self, std.iq* result, std.bs _Where, std.iu* _Val)
 	{
-		dli(self, result, _Where, dlt((std.ix*)((void*)self), _Val));
+		dli(self, result, _Where, dlt((std.ix*)self, _Val));
 		return result;
 	}
 
@@ -1078,7 +1078,7 @@ internal partial class Module1
 
 	internal static unsafe void dmk(std.ix* self)
 	{
-		delete((void*)(*(int*)((IntPtr)((void*)self) + 4)));
+		delete((void*)(*(int*)((IntPtr)self + 4)));
 	}
 
 	/// <summary>
@@ -1088,17 +1088,17 @@ internal partial class Module1
 	internal static unsafe void dml(std.ir* self, std.iv._Node* _Rootnode)
 	{
 		std.iv._Node* pnode = _Rootnode;
-		if (*(sbyte*)((IntPtr)((void*)_Rootnode) + 21) == 0)
+		if (*(sbyte*)((IntPtr)_Rootnode + 21) == 0)
 		{
 			do
 			{
-				dml(self, (std.iv._Node*)(*(int*)((IntPtr)((void*)pnode) + 8)));
+				dml(self, (std.iv._Node*)(*(int*)((IntPtr)pnode + 8)));
 				// Read the successor first, because the current node is freed on the next line.
 				pnode = (std.iv._Node*)(*(int*)pnode);
 				delete((void*)_Rootnode);
 				_Rootnode = pnode;
 			}
-			while (*(sbyte*)((IntPtr)((void*)pnode) + 21) == 0);
+			while (*(sbyte*)((IntPtr)pnode + 21) == 0);
 		}
 	}
 
@@ -1121,12 +1121,12 @@ internal partial class Module1
 
 	internal static unsafe std.iv._Node** dmq(std.ir* self)
 	{
-		return (std.iv._Node**)(*(int*)((IntPtr)((void*)self) + 4) + 8);
+		return (std.iv._Node**)(*(int*)((IntPtr)self + 4) + 8);
 	}
 
 	internal static unsafe std.iv._Node** dmt(std.ir* self)
 	{
-		return (std.iv._Node**)(*(int*)((IntPtr)((void*)self) + 4) + 4);
+		return (std.iv._Node**)(*(int*)((IntPtr)self + 4) + 4);
 	}
 
 	/// <summary>
@@ -1134,7 +1134,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe sbyte* dmv(std.iv._Node* _Pnode)
 	{
-		return (sbyte*)((IntPtr)((void*)_Pnode) + 20);
+		return (sbyte*)((IntPtr)_Pnode + 20);
 	}
 
 	internal static unsafe void dmw(std.iu* _Ptr)
@@ -1156,7 +1156,7 @@ internal partial class Module1
 
 	internal static unsafe std.iu* dna(std.iv._Node* _Pnode)
 	{
-		return (std.iu*)((IntPtr)((void*)_Pnode) + 12);
+		return (std.iu*)((IntPtr)_Pnode + 12);
 	}
 
 	internal static unsafe void dnb(std.jf* self, std.iv._Node* _Ptr, uint _P1)
@@ -1166,28 +1166,28 @@ internal partial class Module1
 
 	internal static unsafe sbyte* dne(std.iv._Node* _Pnode)
 	{
-		return (sbyte*)((IntPtr)((void*)_Pnode) + 21);
+		return (sbyte*)((IntPtr)_Pnode + 21);
 	}
 
 	internal static unsafe std.iv._Node** dnf(std.iv._Node* _Pnode)
 	{
-		return (std.iv._Node**)((IntPtr)((void*)_Pnode) + 4);
+		return (std.iv._Node**)((IntPtr)_Pnode + 4);
 	}
 
 	internal static unsafe std.iv._Node** dng(std.iv._Node* _Pnode)
 	{
-		return (std.iv._Node**)((IntPtr)((void*)_Pnode) + 8);
+		return (std.iv._Node**)((IntPtr)_Pnode + 8);
 	}
 
 	internal static unsafe std.bs* dni(std.bs* self)
 	{
-		dnh((std.it*)((void*)self));
+		dnh((std.it*)self);
 		return self;
 	}
 
 	internal static unsafe std.iq* dnj(std.ir* self, std.iq* result)
 	{
-		*(int*)result = *(int*)((IntPtr)((void*)self) + 4);
+		*(int*)result = *(int*)((IntPtr)self + 4);
 		return result;
 	}
 
@@ -1211,17 +1211,17 @@ internal partial class Module1
 
 	internal static unsafe std.iv._Node** dnl(std.iv._Node* _Pnode)
 	{
-		return (std.iv._Node**)((void*)_Pnode);
+		return (std.iv._Node**)_Pnode;
 	}
 
 	internal static unsafe std.iv._Node** dnm(std.ir* self)
 	{
-		return (std.iv._Node**)(*(int*)((IntPtr)((void*)self) + 4));
+		return (std.iv._Node**)(*(int*)((IntPtr)self + 4));
 	}
 
 	internal static unsafe void dnq(std.je* self)
 	{
-		dnp((std.ir*)((void*)self));
+		dnp((std.ir*)self);
 	}
 
 	/// <summary>
@@ -1247,7 +1247,7 @@ internal partial class Module1
 	internal static unsafe _variant_t* ConstructVariant(_variant_t* self, int iSrc)
 	{
 		*(short*)self = 22;
-		*(int*)((IntPtr)((void*)self) + 8) = iSrc;
+		*(int*)((IntPtr)self + 8) = iSrc;
 		return self;
 	}
 
@@ -1257,7 +1257,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void dof(BugSlayerUtil.BuilderHelp.ji* self)
 	{
-		SetLastError((uint)(*(int*)((IntPtr)((void*)self) + 4)));
+		SetLastError((uint)(*(int*)((IntPtr)self + 4)));
 	}
 
 	internal static unsafe std.jm* doh(std.jl* self)
@@ -1282,7 +1282,7 @@ internal partial class Module1
 		int result = 0;
 		try
 		{
-			InitializeCriticalSection((_RTL_CRITICAL_SECTION*)((void*)self));
+			InitializeCriticalSection((_RTL_CRITICAL_SECTION*)self);
 		}
 		catch
 		{
@@ -1323,18 +1323,18 @@ internal partial class Module1
 
 	internal static unsafe uint dou(std.jk* self)
 	{
-		return (uint)(*(int*)((IntPtr)((void*)self) + 8));
+		return (uint)(*(int*)((IntPtr)self + 8));
 	}
 
 	internal static unsafe std.bt* dow(std.bt* self)
 	{
-		dov((std.jl*)((void*)self));
+		dov((std.jl*)self);
 		return self;
 	}
 
 	internal static unsafe std.jj* dox(std.jj* self)
 	{
-		dov((std.jl*)((void*)self));
+		dov((std.jl*)self);
 		return self;
 	}
 
@@ -1349,12 +1349,12 @@ internal partial class Module1
 
 	internal static unsafe uint* doz(std.jm* _Val)
 	{
-		return (uint*)((void*)_Val);
+		return (uint*)_Val;
 	}
 
 	internal static unsafe uint* dpa(std.jp._Node* _Pnode)
 	{
-		return (uint*)((IntPtr)((void*)_Pnode) + 12);
+		return (uint*)((IntPtr)_Pnode + 12);
 	}
 
 	internal static unsafe bool* dpc(bool* _Arg)
@@ -1416,7 +1416,7 @@ internal partial class Module1
 	internal static unsafe std.jm* dps(std.jm* self, std.jm* _Right)
 	{
 		*(int*)self = *(int*)_Right;
-		*(int*)((IntPtr)((void*)self) + 4) = *(int*)((IntPtr)((void*)_Right) + 4);
+		*(int*)((IntPtr)self + 4) = *(int*)((IntPtr)_Right + 4);
 		return self;
 	}
 
@@ -1436,7 +1436,7 @@ internal partial class Module1
 			else
 			{
 				*(int*)_Ptr = *(int*)_Val;
-				*(int*)((IntPtr)((void*)_Ptr) + 4) = *(int*)((IntPtr)((void*)_Val) + 4);
+				*(int*)((IntPtr)_Ptr + 4) = *(int*)((IntPtr)_Val + 4);
 				flag = true;
 			}
 		}
@@ -1462,7 +1462,7 @@ internal partial class Module1
 			else
 			{
 				*(int*)_Pdest = *(int*)_Src;
-				*(int*)((IntPtr)((void*)_Pdest) + 4) = *(int*)((IntPtr)((void*)_Src) + 4);
+				*(int*)((IntPtr)_Pdest + 4) = *(int*)((IntPtr)_Src + 4);
 				flag = true;
 			}
 		}
@@ -1485,7 +1485,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe std.jj* dpx(std.jk* self, std.jj* result, std.bt _Where, std.jm* _Val)
 	{
-		dph(self, result, _Where, dpv((std.jr*)((void*)self), _Val));
+		dph(self, result, _Where, dpv((std.jr*)self, _Val));
 		return result;
 	}
 
