@@ -9,56 +9,44 @@ using ZendeDor.PLDataLoader.Native;
 
 internal partial class Module1
 {
-	internal static unsafe int fbz(CRequestInfoWrapper* a, int* Value)
+	internal static unsafe int RequestInfo_GetInt136(CRequestInfoWrapper* a, int* Value)
 	{
 		*Value = *(int*)((long)a + 136L);
-		int result = 0;
-		
-		return result;
+		return 0;
 	}
 	
-	internal static unsafe int fce(CRequestInfoWrapper* a, int* Value)
+	internal static unsafe int RequestInfo_GetInt132(CRequestInfoWrapper* a, int* Value)
 	{
 		*Value = *(int*)((long)a + 132L);
-		int result = 0;
-		
-		return result;
+		return 0;
 	}
 	
-	internal static unsafe int fcf(CRequestInfoWrapper* a, int Value)
+	internal static unsafe int RequestInfo_SetInt132(CRequestInfoWrapper* a, int Value)
 	{
 		*(int*)((long)a + 132L) = Value;
-		int result = 0;
-		
-		return result;
+		return 0;
 	}
 	
-	internal static unsafe int fcg(CRequestInfoWrapper* a, int* Value)
+	internal static unsafe int RequestInfo_GetInt156(CRequestInfoWrapper* a, int* Value)
 	{
 		*Value = *(int*)((long)a + 156L);
-		int result = 0;
-		
-		return result;
+		return 0;
 	}
 	
-	internal static unsafe int fch(CRequestInfoWrapper* a, int Value)
+	internal static unsafe int RequestInfo_SetInt156(CRequestInfoWrapper* a, int Value)
 	{
 		*(int*)((long)a + 156L) = Value;
-		int result = 0;
-		
-		return result;
+		return 0;
 	}
 	
-	internal static unsafe int fci(CRequestInfoWrapper* a, char* Value)
+	internal static unsafe int RequestInfo_SetString164(CRequestInfoWrapper* a, char* Value)
 	{
-		// The string field sits at offset 164, and fcj reads it back from there.
+		// The string field sits at offset 164, and RequestInfo_GetString164 reads it back from there.
 		cys((_bstr_t*)((long)a + 164L), Value);
-		int result = 0;
-		
-		return result;
+		return 0;
 	}
 	
-	internal static unsafe int fcj(CRequestInfoWrapper* a, char** pValue)
+	internal static unsafe int RequestInfo_GetString164(CRequestInfoWrapper* a, char** pValue)
 	{
 		char* result = null;
 		// Pointers are read as 32-bit values, so these offsets hold only in a 32-bit process.
@@ -84,13 +72,13 @@ internal partial class Module1
 		return 0;
 	}
 	
-	internal static unsafe int fck(CRequestInfoWrapper* a, int* Value)
+	internal static unsafe int RequestInfo_GetFlag160(CRequestInfoWrapper* a, int* Value)
 	{
 		*Value = *(byte*)((long)a + 160L);
 		return 0;
 	}
 	
-	internal static unsafe int fcl(CRequestInfoWrapper* a, int Value)
+	internal static unsafe int RequestInfo_SetFlag160(CRequestInfoWrapper* a, int Value)
 	{
 		*(byte*)((long)a + 160L) = (byte)((Value == 0) ? 0 : 1);
 		return 0;
