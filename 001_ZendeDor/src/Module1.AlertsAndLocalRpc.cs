@@ -921,7 +921,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same initialisation as eto, but the critical section sits at offset 4 inside this object, so
+    /// Same initialisation as CriticalSection_Init, but the critical section sits at offset 4 inside this object, so
     /// its flag byte is at offset 28 of the object.
     /// </summary>
     internal static unsafe int equ(ATL.lg* self)
@@ -1241,9 +1241,9 @@ internal partial class Module1
 
     /// <summary>
     /// Initialises the critical section with a spin count of 0. The flag byte at offset 24 is set
-    /// only on success. That keeps etv from deleting a section that was never initialised.
+    /// only on success. That keeps TermCriticalSection from deleting a section that was never initialised.
     /// </summary>
-    internal static unsafe int eto(ATL.CComSafeDeleteCriticalSection* self)
+    internal static unsafe int CriticalSection_Init(ATL.CComSafeDeleteCriticalSection* self)
     {
         int hr2;
         uint err2;
@@ -1303,7 +1303,7 @@ internal partial class Module1
     /// The flag is cleared before DeleteCriticalSection. A second call then finds it clear and does
     /// nothing, so deletion happens at most once.
     /// </summary>
-    internal static unsafe void etv(ATL.CComSafeDeleteCriticalSection* self)
+    internal static unsafe void TermCriticalSection(ATL.CComSafeDeleteCriticalSection* self)
     {
         if (*(byte*)((nint)self + 24) != 0)
         {
@@ -1313,10 +1313,10 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same once-only delete as etv. The flag is read at offset 24, but the critical section itself
+    /// Same once-only delete as TermCriticalSection. The flag is read at offset 24, but the critical section itself
     /// starts at offset 0.
     /// </summary>
-    internal static unsafe void etw(ATL.CComAutoDeleteCriticalSection* self)
+    internal static unsafe void TermCriticalSection(ATL.CComAutoDeleteCriticalSection* self)
     {
         var _Real1 = (ATL.CComAutoDeleteCriticalSection*)((nint)self + 24);
         if (*(byte*)_Real1 != 0)

@@ -217,13 +217,13 @@ internal partial class Module1
 	/// <summary>
 	/// Always returns 0 (S_OK). DeleteCriticalSection reports no failure.
 	/// </summary>
-	internal unsafe static int dsl(BugSlayerUtil.CComCriticalSection* A_0)
+	internal unsafe static int TermCriticalSection(BugSlayerUtil.CComCriticalSection* A_0)
 	{
 		DeleteCriticalSection((_RTL_CRITICAL_SECTION*)A_0);
 		return 0;
 	}
 
-	internal unsafe static void dsm(BugSlayerUtil.CComAutoCriticalSection* A_0)
+	internal unsafe static void DestroyAutoCriticalSection(BugSlayerUtil.CComAutoCriticalSection* A_0)
 	{
 		DeleteCriticalSection((_RTL_CRITICAL_SECTION*)A_0);
 	}
@@ -284,7 +284,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int dsu(BugSlayerUtil.CComCriticalSection* A_0)
+	internal unsafe static int CriticalSection_Lock(BugSlayerUtil.CComCriticalSection* A_0)
 	{
 		EnterCriticalSection((_RTL_CRITICAL_SECTION*)A_0);
 		return 0;
@@ -301,7 +301,7 @@ internal partial class Module1
 		return A_0;
 	}
 
-	internal unsafe static int dsx(BugSlayerUtil.CComCriticalSection* A_0)
+	internal unsafe static int CriticalSection_Unlock(BugSlayerUtil.CComCriticalSection* A_0)
 	{
 		LeaveCriticalSection((_RTL_CRITICAL_SECTION*)A_0);
 		return 0;
@@ -529,7 +529,7 @@ internal partial class Module1
 		VariantClear((tagVARIANT*)A_0);
 	}
 
-	internal unsafe static void dtw(BugSlayerUtil.BuilderHelp.ki* A_0)
+	internal unsafe static void RestoreLastError(BugSlayerUtil.BuilderHelp.ki* A_0)
 	{
 		SetLastError((uint)(*(int *)((long)A_0 + 4L)));
 	}
@@ -553,21 +553,21 @@ internal partial class Module1
 	/// <summary>
 	/// Captures the last error so it can be restored after calls that overwrite it.
 	/// </summary>
-	internal unsafe static BugSlayerUtil.SaveLastError* dud(BugSlayerUtil.SaveLastError* A_0)
+	internal unsafe static BugSlayerUtil.SaveLastError* ConstructSaveLastError(BugSlayerUtil.SaveLastError* A_0)
 	{
 		*(int*)A_0 = (int)GetLastError();
 		return A_0;
 	}
 
 	/// <summary>
-	/// Restores the value captured by dud.
+	/// Restores the value captured by ConstructSaveLastError.
 	/// </summary>
-	internal unsafe static void duf(BugSlayerUtil.SaveLastError* A_0)
+	internal unsafe static void RestoreLastError(BugSlayerUtil.SaveLastError* A_0)
 	{
 		SetLastError((uint)(*(int*)A_0));
 	}
 
-	internal unsafe static void dug(BugSlayerUtil.Builder* A_0)
+	internal unsafe static void RestoreLastError(BugSlayerUtil.Builder* A_0)
 	{
 		SetLastError((uint)(*(int*)((long)A_0 + 4L)));
 	}
@@ -615,7 +615,7 @@ internal partial class Module1
 		return A_0;
 	}
 
-	internal unsafe static tsDateTime.SDateTime* duv(tsDateTime.SDateTime* A_0, long* A_1)
+	internal unsafe static tsDateTime.SDateTime* ConstructSDateTime(tsDateTime.SDateTime* A_0, long* A_1)
 	{
 		*(long*)A_0 = *A_1;
 		return A_0;
@@ -674,7 +674,7 @@ internal partial class Module1
 	/// <summary>
 	/// Same flag rule: the section is always deleted, and the memory only when bit 0 is set.
 	/// </summary>
-	internal unsafe static void* dvp(ATL.CComAutoCriticalSection* A_0, uint A_1)
+	internal unsafe static void* AutoCriticalSectionScalarDeletingDestructor(ATL.CComAutoCriticalSection* A_0, uint A_1)
 	{
 		DeleteCriticalSection((_RTL_CRITICAL_SECTION*)A_0);
 		if ((A_1 & 1) != 0)

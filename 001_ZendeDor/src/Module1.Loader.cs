@@ -68,7 +68,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The data-loader host's destructor: its CComAutoCriticalSection (the one dvp, beside DataLoaderHostScalarDeletingDestructor,
+    /// The data-loader host's destructor: its CComAutoCriticalSection (the one AutoCriticalSectionScalarDeletingDestructor, beside DataLoaderHostScalarDeletingDestructor,
     /// destroys) is deleted; assumed right after the vtable, at +4.
     /// </summary>
     internal static unsafe void DestroyDataLoaderHost(CDataLoaderHost* A_0)

@@ -1255,7 +1255,7 @@ internal partial class Module1
 	/// Restores the last-error value saved at offset 4, so later code sees the same error code even
 	/// if calls made since then changed it.
 	/// </summary>
-	internal static unsafe void dof(BugSlayerUtil.BuilderHelp.ji* self)
+	internal static unsafe void RestoreLastError(BugSlayerUtil.BuilderHelp.ji* self)
 	{
 		SetLastError((uint)(*(int*)((IntPtr)self + 4)));
 	}
@@ -1275,7 +1275,7 @@ internal partial class Module1
 	/// InitializeCriticalSection to the catch below, and they would end the process instead.
 	/// </summary>
 	[HandleProcessCorruptedStateExceptions]
-	internal static unsafe int dom(BugSlayerUtil.CComCriticalSection* self)
+	internal static unsafe int CriticalSection_Init(BugSlayerUtil.CComCriticalSection* self)
 	{
 		// Stays 0 when initialization succeeds; the catch replaces it with a negative value, which
 		// reads as a failure HRESULT.
