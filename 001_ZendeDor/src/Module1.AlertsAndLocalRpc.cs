@@ -511,7 +511,7 @@ internal partial class Module1
     /// an error HRESULT. The result compares the held pointer with zero.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool ela(IAlertFactoryPtr* self, int @null)
+    internal static unsafe bool ComPtrNotEqualsNull(IAlertFactoryPtr* self, int @null)
     {
         if (@null != 0)
         {
@@ -524,7 +524,7 @@ internal partial class Module1
     /// Returns the held IDispatch pointer and never returns null. An empty pointer raises an error
     /// HRESULT instead.
     /// </summary>
-    internal static unsafe IDispatch* ele(IDispatchPtr* self)
+    internal static unsafe IDispatch* GetDispatchChecked(IDispatchPtr* self)
     {
         var value = (IDispatch*)*(int*)self;
         if (value == null)
@@ -535,7 +535,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool elf(IDispatchPtr* self, int @null)
+    internal static unsafe bool ComPtrNotEqualsNull(IDispatchPtr* self, int @null)
     {
         if (@null != 0)
         {
@@ -545,7 +545,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool elj(IAlertObjectPtr* self, int @null)
+    internal static unsafe bool ComPtrNotEqualsNull(IAlertObjectPtr* self, int @null)
     {
         if (@null != 0)
         {
@@ -694,10 +694,10 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Inverse of ela: true when the held pointer is zero.
+    /// Inverse of ComPtrNotEqualsNull: true when the held pointer is zero.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool eol(IAlertFactoryPtr* self, int @null)
+    internal static unsafe bool ComPtrEqualsNull(IAlertFactoryPtr* self, int @null)
     {
         if (@null != 0)
         {
@@ -707,7 +707,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool eon(IDispatchPtr* self, int @null)
+    internal static unsafe bool ComPtrEqualsNull(IDispatchPtr* self, int @null)
     {
         if (@null != 0)
         {
@@ -717,7 +717,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool eop(IAlertObjectPtr* self, int @null)
+    internal static unsafe bool ComPtrEqualsNull(IAlertObjectPtr* self, int @null)
     {
         if (@null != 0)
         {

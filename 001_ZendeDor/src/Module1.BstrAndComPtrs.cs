@@ -539,7 +539,7 @@ internal partial class Module1
 		return (char**)A_0;
 	}
 
-	internal unsafe static ITS_BugSlayerUtil.IBugSlayer* dtz(IBugSlayerPtr* A_0)
+	internal unsafe static ITS_BugSlayerUtil.IBugSlayer* GetBugSlayerChecked(IBugSlayerPtr* A_0)
 	{
 		uint L_0 = (uint)(*(int*)A_0);
 		if (L_0 == 0)
@@ -583,7 +583,7 @@ internal partial class Module1
 		*(bool *)((long)A_0 + 12L) = A_2;
 	}
 
-	internal unsafe static ITS_BugSlayerUtil.IBugSlayer* duj(IBugSlayerPtr* A_0)
+	internal unsafe static ITS_BugSlayerUtil.IBugSlayer* GetBugSlayer(IBugSlayerPtr* A_0)
 	{
 		return (ITS_BugSlayerUtil.IBugSlayer*)(*(int*)A_0);
 	}
@@ -593,7 +593,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool dup(IBugSlayerPtr* A_0)
+	internal unsafe static bool IsComPtrAssigned(IBugSlayerPtr* A_0)
 	{
 		return *(int*)A_0 != 0;
 	}
@@ -602,7 +602,7 @@ internal partial class Module1
 	/// Detaches the interface. The slot is cleared so the owner's destructor will not release it,
 	/// and the caller now holds the reference.
 	/// </summary>
-	internal unsafe static ITS_BugSlayerUtil.IBugSlayer* duq(IBugSlayerPtr* A_0)
+	internal unsafe static ITS_BugSlayerUtil.IBugSlayer* DetachBugSlayer(IBugSlayerPtr* A_0)
 	{
 		int L_0 = *(int*)A_0;
 		*(int*)A_0 = 0;
@@ -936,7 +936,7 @@ internal partial class Module1
 		return A_0;
 	}
 
-	internal unsafe static IManagePriceSeriesPtr* dzp(IManagePriceSeriesPtr* A_0)
+	internal unsafe static IManagePriceSeriesPtr* ConstructEmptyPointer(IManagePriceSeriesPtr* A_0)
 	{
 		*(int*)A_0 = 0;
 		return A_0;
@@ -944,9 +944,9 @@ internal partial class Module1
 
 	/// <summary>
 	/// E_NOINTERFACE is tolerated and leaves the pointer null. Any other failure throws. Callers
-	/// must therefore test dzs before use.
+	/// must therefore test IsComPtrAssigned before use.
 	/// </summary>
-	internal unsafe static IManagePriceSeriesPtr* dzp(IManagePriceSeriesPtr* A_0, _GUID* A_1, IUnknown* A_2, uint A_3)
+	internal unsafe static IManagePriceSeriesPtr* ConstructManagePriceSeriesPtr(IManagePriceSeriesPtr* A_0, _GUID* A_1, IUnknown* A_2, uint A_3)
 	{
 		*(int*)A_0 = 0;
 		int L_0 = ebx(A_0, A_1, A_2, A_3);
@@ -958,10 +958,10 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Throws E_POINTER instead of returning null. dzy below returns the raw pointer without this
+	/// Throws E_POINTER instead of returning null. GetUserSink below returns the raw pointer without this
 	/// check.
 	/// </summary>
-	internal unsafe static IManagePriceSeries* dzr(IManagePriceSeriesPtr* A_0)
+	internal unsafe static IManagePriceSeries* GetManagePriceSeries(IManagePriceSeriesPtr* A_0)
 	{
 		uint L_0 = (uint)(*(int*)A_0);
 		if (L_0 == 0)
@@ -972,18 +972,18 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool dzs(IManagePriceSeriesPtr* A_0)
+	internal unsafe static bool IsComPtrAssigned(IManagePriceSeriesPtr* A_0)
 	{
 		return *(int*)A_0 != 0;
 	}
 
-	internal unsafe static ImcSeriesManagePtr* dvh(ImcSeriesManagePtr* A_0)
+	internal unsafe static ImcSeriesManagePtr* ConstructEmptyPointer(ImcSeriesManagePtr* A_0)
 	{
 		*(int*)A_0 = 0;
 		return A_0;
 	}
 
-	internal unsafe static ITS_mcdam.ImcSeriesManage* dzu(ImcSeriesManagePtr* A_0)
+	internal unsafe static ITS_mcdam.ImcSeriesManage* GetSeriesManage(ImcSeriesManagePtr* A_0)
 	{
 		uint L_0 = (uint)(*(int*)A_0);
 		if (L_0 == 0)
@@ -994,24 +994,24 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool dzv(ImcSeriesManagePtr* A_0)
+	internal unsafe static bool IsComPtrAssigned(ImcSeriesManagePtr* A_0)
 	{
 		return *(int*)A_0 != 0;
 	}
 
-	internal unsafe static IUserSinkPtr* dzw(IUserSinkPtr* A_0)
+	internal unsafe static IUserSinkPtr* ConstructEmptyPointer(IUserSinkPtr* A_0)
 	{
 		*(int*)A_0 = 0;
 		return A_0;
 	}
 
-	internal unsafe static IUserSink* dzy(IUserSinkPtr* A_0)
+	internal unsafe static IUserSink* GetUserSink(IUserSinkPtr* A_0)
 	{
 		return (IUserSink*)(*(int*)A_0);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool dzz(IUserSinkPtr* A_0)
+	internal unsafe static bool IsComPtrAssigned(IUserSinkPtr* A_0)
 	{
 		return *(int*)A_0 != 0;
 	}
@@ -1055,13 +1055,13 @@ internal partial class Module1
 		return A_1;
 	}
 
-	internal unsafe static IMessageCenterObjectPtr* eah(IMessageCenterObjectPtr* A_0)
+	internal unsafe static IMessageCenterObjectPtr* ConstructEmptyPointer(IMessageCenterObjectPtr* A_0)
 	{
 		*(int*)A_0 = 0;
 		return A_0;
 	}
 
-	internal unsafe static ITS_MessageCenter.IMessageCenterObject* eak(IMessageCenterObjectPtr* A_0)
+	internal unsafe static ITS_MessageCenter.IMessageCenterObject* GetMessageCenterObject(IMessageCenterObjectPtr* A_0)
 	{
 		uint L_0 = (uint)(*(int*)A_0);
 		if (L_0 == 0)
@@ -1071,7 +1071,7 @@ internal partial class Module1
 		return (ITS_MessageCenter.IMessageCenterObject*)L_0;
 	}
 
-	internal unsafe static IAlertFactoryPtr* eam(IAlertFactoryPtr* A_0)
+	internal unsafe static IAlertFactoryPtr* ConstructEmptyPointer(IAlertFactoryPtr* A_0)
 	{
 		*(int*)A_0 = 0;
 		return A_0;
@@ -1135,18 +1135,18 @@ internal partial class Module1
 		return (uint)L_0;
 	}
 
-	internal unsafe static IDispatchPtr* eax(IDispatchPtr* A_0)
+	internal unsafe static IDispatchPtr* ConstructEmptyPointer(IDispatchPtr* A_0)
 	{
 		*(int*)A_0 = 0;
 		return A_0;
 	}
 
-	internal unsafe static IDispatch* eaz(IDispatchPtr* A_0)
+	internal unsafe static IDispatch* GetDispatch(IDispatchPtr* A_0)
 	{
 		return (IDispatch*)(*(int*)A_0);
 	}
 
-	internal unsafe static ITS_AlertObject.IAlertObject* ebc(IAlertObjectPtr* A_0)
+	internal unsafe static ITS_AlertObject.IAlertObject* GetAlertObject(IAlertObjectPtr* A_0)
 	{
 		uint L_0 = (uint)(*(int*)A_0);
 		if (L_0 == 0)
@@ -1206,12 +1206,12 @@ internal partial class Module1
 		return A_0;
 	}
 
-	internal unsafe static ITS_mcdam.ImcSeria* ebn(ImcSeriaPtr* A_0)
+	internal unsafe static ITS_mcdam.ImcSeria* GetSeria(ImcSeriaPtr* A_0)
 	{
 		return (ITS_mcdam.ImcSeria*)(*(int*)A_0);
 	}
 
-	internal unsafe static ITS_mcdam.ImcSeria* ebo(ImcSeriaPtr* A_0)
+	internal unsafe static ITS_mcdam.ImcSeria* GetSeriaChecked(ImcSeriaPtr* A_0)
 	{
 		uint L_0 = (uint)(*(int*)A_0);
 		if (L_0 == 0)
@@ -1221,12 +1221,12 @@ internal partial class Module1
 		return (ITS_mcdam.ImcSeria*)L_0;
 	}
 
-	internal unsafe static ITS_mcdam.IRequestInfo* ebr(IRequestInfoPtr* A_0)
+	internal unsafe static ITS_mcdam.IRequestInfo* GetRequestInfo(IRequestInfoPtr* A_0)
 	{
 		return (ITS_mcdam.IRequestInfo*)(*(int*)A_0);
 	}
 
-	internal unsafe static IUnknownPtr* cth(IUnknownPtr* A_0)
+	internal unsafe static IUnknownPtr* ConstructEmptyPointer(IUnknownPtr* A_0)
 	{
 		*(int*)A_0 = 0;
 		return A_0;

@@ -137,8 +137,8 @@ internal partial class Module1
         }
     }
 
-    // CAlertGenerator::Impl: 20 bytes (dxs allocates them) of interface pointers, as eah, eam and
-    // eax build them: assumed the message center (IMessageCenterObjectPtr) at 0, the alert factory (IAlertFactoryPtr) at 4, the
+    // CAlertGenerator::Impl: 20 bytes (dxs allocates them) of interface pointers, as the ConstructEmptyPointer of each
+    // pointer type builds them: assumed the message center (IMessageCenterObjectPtr) at 0, the alert factory (IAlertFactoryPtr) at 4, the
     // alert object (IAlertObjectPtr) at 8 and the alert's IDispatch (IDispatchPtr) at 12; the count of sent alerts at 16.
     internal static unsafe ITS_MessageCenter.alerts_sender.CAlertGenerator.Impl* ConstructAlertGeneratorImpl(ITS_MessageCenter.alerts_sender.CAlertGenerator.Impl* A_0)
     {

@@ -365,13 +365,13 @@ internal partial class Module1
 		return a;
 	}
 	
-	internal static unsafe IRequestInfoPtr* ebp(IRequestInfoPtr* a)
+	internal static unsafe IRequestInfoPtr* ConstructEmptyPointer(IRequestInfoPtr* a)
 	{
 		*(uint*)a = 0U;
 		return a;
 	}
 	
-	internal static unsafe ITS_mcdam.IRequestInfo* fdy(IRequestInfoPtr* a)
+	internal static unsafe ITS_mcdam.IRequestInfo* GetRequestInfoChecked(IRequestInfoPtr* a)
 	{
 		// Raises a COM error when no interface is held, rather than returning null.
 		uint num;
@@ -388,13 +388,13 @@ internal partial class Module1
 		return (uint)InterlockedIncrement((int*)((long)a + 8L));
 	}
 	
-	internal static unsafe IRequestRTInfoPtr* fed(IRequestRTInfoPtr* a)
+	internal static unsafe IRequestRTInfoPtr* ConstructEmptyPointer(IRequestRTInfoPtr* a)
 	{
 		*(uint*)a = 0U;
 		return a;
 	}
 	
-	internal static unsafe ITS_mcdam.IRequestRTInfo* feg(IRequestRTInfoPtr* a)
+	internal static unsafe ITS_mcdam.IRequestRTInfo* GetRequestRTInfo(IRequestRTInfoPtr* a)
 	{
 		uint num;
 		if ((num = *(uint*)a) == 0U)
