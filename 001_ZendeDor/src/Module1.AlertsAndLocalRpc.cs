@@ -161,7 +161,7 @@ internal partial class Module1
     /// Copies the object pointer first, then builds the weak count at offset 4 from the source's
     /// shared count. The two words must stay in step.
     /// </summary>
-    internal static unsafe boost.rl* efk(boost.rl* self, boost.rk* r)
+    internal static unsafe boost.rl* ConstructWeakPtr(boost.rl* self, boost.rk* r)
     {
         *(int*)self = *(int*)r;
         cxg((boost.detail.weak_count*)((nint)self + 4), (boost.detail.shared_count*)((nint)r + 4));
@@ -261,7 +261,7 @@ internal partial class Module1
     /// count pointer at offset 4 are exchanged. Swapping only one of them would pair an object with
     /// the wrong reference count.
     /// </summary>
-    internal static unsafe void ehf(boost.rk* self, boost.rk* other)
+    internal static unsafe void SharedPtrSwap(boost.rk* self, boost.rk* other)
     {
         boost.detail.sp_counted_base* count;
         ITS_MessageCenter.alerts_sender.CAlertGenerator* pointer = (ITS_MessageCenter.alerts_sender.CAlertGenerator*)*(int*)self;
@@ -1076,7 +1076,7 @@ internal partial class Module1
     /// Deletes a generator and the implementation it points to at offset 0, inner object first. A
     /// null generator is ignored.
     /// </summary>
-    internal static unsafe void erx(ITS_MessageCenter.alerts_sender.CAlertGenerator* x)
+    internal static unsafe void CheckedDeleteAlertGenerator(ITS_MessageCenter.alerts_sender.CAlertGenerator* x)
     {
         if (x != null)
         {
@@ -1111,7 +1111,7 @@ internal partial class Module1
     /// Destroys and frees the owned implementation, if any, before the generator itself. Bit 0 of
     /// flags controls whether the generator block is freed too.
     /// </summary>
-    internal static unsafe void* esi(ITS_MessageCenter.alerts_sender.CAlertGenerator* self, uint flags)
+    internal static unsafe void* AlertGeneratorScalarDeletingDestructor(ITS_MessageCenter.alerts_sender.CAlertGenerator* self, uint flags)
     {
         var p = (ITS_MessageCenter.alerts_sender.CAlertGenerator.Impl*)*(int*)self;
         if (p != null)

@@ -785,7 +785,7 @@ internal partial class Module1
 	/// Allocates the 20-byte Impl and frees it only if its constructor throws. A null from new
 	/// leaves the generator holding null, with no error raised.
 	/// </summary>
-	internal unsafe static ITS_MessageCenter.alerts_sender.CAlertGenerator* dxs(ITS_MessageCenter.alerts_sender.CAlertGenerator* A_0)
+	internal unsafe static ITS_MessageCenter.alerts_sender.CAlertGenerator* ConstructAlertGenerator(ITS_MessageCenter.alerts_sender.CAlertGenerator* A_0)
 	{
 		ITS_MessageCenter.alerts_sender.CAlertGenerator.Impl* L_1 = default;
 		ITS_MessageCenter.alerts_sender.CAlertGenerator.Impl* L_0 = ((ITS_MessageCenter.alerts_sender.CAlertGenerator.Impl *)@new(20u));
@@ -817,7 +817,7 @@ internal partial class Module1
 	/// <summary>
 	/// A null Impl is skipped. Otherwise DestroyAlertGeneratorImpl cleans it up before its memory is freed.
 	/// </summary>
-	internal unsafe static void dxt(ITS_MessageCenter.alerts_sender.CAlertGenerator* A_0)
+	internal unsafe static void DestroyAlertGenerator(ITS_MessageCenter.alerts_sender.CAlertGenerator* A_0)
 	{
 		ITS_MessageCenter.alerts_sender.CAlertGenerator.Impl* L_0 = (ITS_MessageCenter.alerts_sender.CAlertGenerator.Impl*)(*(int*)A_0);
 		if (L_0 != null)
@@ -827,7 +827,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void* dxu(ITS_MessageCenter.alerts_sender.CAlertGenerator.Impl* A_0, uint A_1)
+	internal unsafe static void* AlertGeneratorImplScalarDeletingDestructor(ITS_MessageCenter.alerts_sender.CAlertGenerator.Impl* A_0, uint A_1)
 	{
 		DestroyAlertGeneratorImpl(A_0);
 		if ((A_1 & 1) != 0)
@@ -903,7 +903,7 @@ internal partial class Module1
 	/// Atomically swaps the state word at offset 56 and returns the state it replaced, so a caller
 	/// can tell which transition it made even when another thread races it.
 	/// </summary>
-	internal unsafe static ZendeDor.PLDataLoader.eLoadDataState dzc(ZendeDor.PLDataLoader.Native.CRequestHandlerImpl* A_0, int A_1)
+	internal unsafe static ZendeDor.PLDataLoader.eLoadDataState ExchangeLoadDataState(ZendeDor.PLDataLoader.Native.CRequestHandlerImpl* A_0, int A_1)
 	{
 		ZendeDor.PLDataLoader.eLoadDataState L_0 = (ZendeDor.PLDataLoader.eLoadDataState)InterlockedExchange((int *)((long)A_0 + 56L), A_1);
 		return L_0;
@@ -1021,7 +1021,7 @@ internal partial class Module1
 	/// value is stored as an int, so the layout assumes 4-byte pointers. The handle must be freed
 	/// by whoever owns this slot.
 	/// </summary>
-	internal unsafe static SendDataDelegateRoot* eaa(SendDataDelegateRoot* A_0, ZendeDor.PLDataLoader.SendDataDelegate A_1)
+	internal unsafe static SendDataDelegateRoot* ConstructSendDataRoot(SendDataDelegateRoot* A_0, ZendeDor.PLDataLoader.SendDataDelegate A_1)
 	{
 		IntPtr L_0 = (IntPtr)GCHandle.Alloc(A_1);
 		*(int*)A_0 = (int)L_0.ToPointer();
@@ -1029,12 +1029,12 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Retargets the handle already stored by eaa instead of allocating a new one. The slot must
+	/// Retargets the handle already stored by ConstructSendDataRoot instead of allocating a new one. The slot must
 	/// hold a live handle.
 	/// </summary>
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static SendDataDelegateRoot* eab(SendDataDelegateRoot* A_0, ZendeDor.PLDataLoader.SendDataDelegate A_1)
+	internal unsafe static SendDataDelegateRoot* AssignSendDataRoot(SendDataDelegateRoot* A_0, ZendeDor.PLDataLoader.SendDataDelegate A_1)
 	{
 		IntPtr L_0 = unchecked((IntPtr)(*(int*)A_0));
 		GCHandle L_1 = (GCHandle)L_0;

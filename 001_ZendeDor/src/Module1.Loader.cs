@@ -36,7 +36,7 @@ internal partial class Module1
     }
 
     // CRequestHandlerImpl: the state word is at +56 and the two kind flags at +64 and +65; the
-    // root (SendDataDelegateRoot) of its SendDataDelegate, which eaa fills, is assumed in the free word at +60.
+    // root (SendDataDelegateRoot) of its SendDataDelegate, which ConstructSendDataRoot fills, is assumed in the free word at +60.
     const int SendDataRoot = 60;
 
     static unsafe void SendHandlerData(CRequestHandlerImpl* handler, bool final)
@@ -137,7 +137,7 @@ internal partial class Module1
         }
     }
 
-    // CAlertGenerator::Impl: 20 bytes (dxs allocates them) of interface pointers, as the ConstructEmptyPointer of each
+    // CAlertGenerator::Impl: 20 bytes (ConstructAlertGenerator allocates them) of interface pointers, as the ConstructEmptyPointer of each
     // pointer type builds them: assumed the message center (IMessageCenterObjectPtr) at 0, the alert factory (IAlertFactoryPtr) at 4, the
     // alert object (IAlertObjectPtr) at 8 and the alert's IDispatch (IDispatchPtr) at 12; the count of sent alerts at 16.
     internal static unsafe ITS_MessageCenter.alerts_sender.CAlertGenerator.Impl* ConstructAlertGeneratorImpl(ITS_MessageCenter.alerts_sender.CAlertGenerator.Impl* A_0)
