@@ -22,9 +22,9 @@ static partial class Program
 
         DateTime date = ParseDate(a[0]), from = ParseDate(a[1]), to = ParseDate(a[2]);
         tsDateTime.SDateTime dt, first, last;
-        Module1.dvf(&dt, date);
-        Module1.dvf(&first, from);
-        Module1.dvf(&last, to);
+        Module1.ConstructSDateTime(&dt, date);
+        Module1.ConstructSDateTime(&first, from);
+        Module1.ConstructSDateTime(&last, to);
         Console.WriteLine($"date {date:yyyy-MM-dd HH:mm:ss} in [{from:yyyy-MM-dd HH:mm:ss}, {to:yyyy-MM-dd HH:mm:ss}]: " +
             Module1.IsDateTimeInRange(&dt, &first, &last));
 
@@ -33,13 +33,13 @@ static partial class Program
         double oleDate = date.ToOADate();
         Module1.ConstructBar((ITS_DataSeriesBuffer.SBar*)bar);
         Module1.ConstructNanoDT((ts.SNanoDT*)&nano, &oleDate);
-        Module1.duw((ts.SNanoDT*)&nano, (tsDateTime.SDateTime*)bar);
+        Module1.ConvertNanoDTToSDateTime((ts.SNanoDT*)&nano, (tsDateTime.SDateTime*)bar);
         double* prices = (double*)bar;
         Console.WriteLine($"bar: time {new DateTime(*(long*)bar):yyyy-MM-dd HH:mm:ss}, open {prices[1]}, high {prices[2]}, " +
             $"low {prices[3]}, close {prices[4]}, volumes {((long*)bar)[5]}..{((long*)bar)[9]}, status word {*(int*)(bar + 80)}");
 
         var request = new InstrumentDataRequest { DataFeed = a[3] };
-        Console.WriteLine($"feed \"{a[3]}\" passes the data-feed filter: {Module1.fco(request)}");
+        Console.WriteLine($"feed \"{a[3]}\" passes the data-feed filter: {Module1.PassesDataFeedFilter(request)}");
     }
 
     static DateTime ParseDate(string text) =>

@@ -7,9 +7,9 @@ public unsafe class TickDecodingTests
     static bool InRange(DateTime date, DateTime from, DateTime to)
     {
         tsDateTime.SDateTime dt, first, last;
-        Module1.dvf(&dt, date);
-        Module1.dvf(&first, from);
-        Module1.dvf(&last, to);
+        Module1.ConstructSDateTime(&dt, date);
+        Module1.ConstructSDateTime(&first, from);
+        Module1.ConstructSDateTime(&last, to);
         return Module1.IsDateTimeInRange(&dt, &first, &last);
     }
 
@@ -26,11 +26,11 @@ public unsafe class TickDecodingTests
         double oleDate = new DateTime(2024, 3, 1, 10, 30, 15).ToOADate();
         Module1.ConstructBar((ITS_DataSeriesBuffer.SBar*)bar);
         Module1.ConstructNanoDT((ts.SNanoDT*)&nano, &oleDate);
-        Module1.duw((ts.SNanoDT*)&nano, (tsDateTime.SDateTime*)bar);
+        Module1.ConvertNanoDTToSDateTime((ts.SNanoDT*)&nano, (tsDateTime.SDateTime*)bar);
         Assert.Equal(new DateTime(2024, 3, 1, 10, 30, 15), new DateTime(*(long*)bar));
         Assert.Equal((0d, 0d, 256), (((double*)bar)[1], ((double*)bar)[4], *(int*)(bar + 80)));
 
-        Assert.True(Module1.fco(new InstrumentDataRequest { DataFeed = "IQFeed" }));
+        Assert.True(Module1.PassesDataFeedFilter(new InstrumentDataRequest { DataFeed = "IQFeed" }));
     }
 
     [Theory]
@@ -82,6 +82,6 @@ public unsafe class TickDecodingTests
     [InlineData(null, true)]
     public void FeedFilterRefusesItsThreeFeeds(string feed, bool passes)
     {
-        Assert.Equal(passes, Module1.fco(new InstrumentDataRequest { DataFeed = feed }));
+        Assert.Equal(passes, Module1.PassesDataFeedFilter(new InstrumentDataRequest { DataFeed = feed }));
     }
 }

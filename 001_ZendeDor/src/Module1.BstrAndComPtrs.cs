@@ -624,29 +624,29 @@ internal partial class Module1
 	/// <summary>
 	/// Copies the first 8 bytes of the SNanoDT unchanged. No unit conversion is done.
 	/// </summary>
-	internal unsafe static tsDateTime.SDateTime* duw(ts.SNanoDT* A_0, tsDateTime.SDateTime* A_1)
+	internal unsafe static tsDateTime.SDateTime* ConvertNanoDTToSDateTime(ts.SNanoDT* A_0, tsDateTime.SDateTime* A_1)
 	{
 		*(long*)A_1 = *(long*)A_0;
 		return A_1;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool dux(tsDateTime.SDateTime* A_0, tsDateTime.SDateTime* A_1)
+	internal unsafe static bool SDateTimeLessOrEqual(tsDateTime.SDateTime* A_0, tsDateTime.SDateTime* A_1)
 	{
 		return *(long*)A_0 <= *(long*)A_1;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool duy(tsDateTime.SDateTime* A_0, tsDateTime.SDateTime* A_1)
+	internal unsafe static bool SDateTimeGreaterOrEqual(tsDateTime.SDateTime* A_0, tsDateTime.SDateTime* A_1)
 	{
 		return *(long*)A_0 >= *(long*)A_1;
 	}
 
 	/// <summary>
-	/// Stores DateTime.Ticks, in 100-nanosecond units. dux and duy then compare these raw 64-bit
+	/// Stores DateTime.Ticks, in 100-nanosecond units. SDateTimeLessOrEqual and SDateTimeGreaterOrEqual then compare these raw 64-bit
 	/// values.
 	/// </summary>
-	internal unsafe static tsDateTime.SDateTime* dvf(tsDateTime.SDateTime* A_0, DateTime A_1)
+	internal unsafe static tsDateTime.SDateTime* ConstructSDateTime(tsDateTime.SDateTime* A_0, DateTime A_1)
 	{
 		*(long*)A_0 = A_1.Ticks;
 		return A_0;

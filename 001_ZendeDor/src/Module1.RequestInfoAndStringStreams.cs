@@ -116,7 +116,7 @@ internal partial class Module1
 	/// null DataFeed. The match is exact and case-sensitive.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool fco(InstrumentDataRequest Request)
+	internal static bool PassesDataFeedFilter(InstrumentDataRequest Request)
 	{
 		return !(Request.DataFeed == "Free Quotes" || Request.DataFeed == "ASCII Mapping" ||
 			Request.DataFeed == "Quik");
