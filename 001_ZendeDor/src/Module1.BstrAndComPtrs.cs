@@ -6,44 +6,44 @@ using System.Security;
 
 internal partial class Module1
 {
-	internal unsafe static std.jm* dqb(std.jj* A_0)
+	internal unsafe static std.jm* GetPairIteratorValue(std.jj* A_0)
 	{
 		return (std.jm*)(*(int*)A_0 + 12);
 	}
 
-	internal unsafe static std.jq* dqd(std.jq* A_0, std.bn A_1)
+	internal unsafe static std.jq* ConstructTreeValue(std.jq* A_0, std.bn A_1)
 	{
 		return A_0;
 	}
 
-	internal unsafe static std.jz* dqe(std.jz* A_0, std.ju* A_1)
+	internal unsafe static std.jz* ConstructNodeAllocator(std.jz* A_0, std.ju* A_1)
 	{
 		return A_0;
 	}
 
-	internal unsafe static std.jp* dqf(std.jp* A_0, std.bn* A_1, std.ju* A_2)
+	internal unsafe static std.jp* ConstructTreeNodes(std.jp* A_0, std.bn* A_1, std.ju* A_2)
 	{
 		std.bn L_1 = *A_1;
 		return A_0;
 	}
 
-	internal unsafe static std.jp._Node* dqk(std.jz* A_0, uint A_1)
+	internal unsafe static std.jp._Node* AllocateNodes(std.jz* A_0, uint A_1)
 	{
 		return dqj(A_1, 0);
 	}
 
 	[SpecialName]
-	internal unsafe static std.ju* dqm(std.ju* A_0, std.ju* A_1)
+	internal unsafe static std.ju* ConstructAllocator(std.ju* A_0, std.ju* A_1)
 	{
 		return A_0;
 	}
 
-	internal unsafe static std.ju* dqm(std.ju* A_0)
+	internal unsafe static std.ju* ConstructAllocator(std.ju* A_0)
 	{
 		return A_0;
 	}
 
-	internal unsafe static void dqp(std.jr* A_0)
+	internal unsafe static void FreeHeadNode(std.jr* A_0)
 	{
 		delete((void*)(*(int *)((long)A_0 + 4L)));
 	}
@@ -53,14 +53,14 @@ internal partial class Module1
 	/// the link at offset 0. The next node is read before the current one is deleted. A nonzero
 	/// byte at offset 21 marks the sentinel node, which is never deleted.
 	/// </summary>
-	internal unsafe static void dqq(std.jk* A_0, std.jp._Node* A_1)
+	internal unsafe static void EraseSubtree(std.jk* A_0, std.jp._Node* A_1)
 	{
 		std.jp._Node* L_1 = A_1;
 		if (*(sbyte*)((long)A_1 + 21L) == 0)
 		{
 			do
 			{
-				dqq(A_0, (std.jp._Node*)(*(int*)((long)L_1 + 8L)));
+				EraseSubtree(A_0, (std.jp._Node*)(*(int*)((long)L_1 + 8L)));
 				L_1 = (std.jp._Node*)(*(int*)L_1);
 				delete((void *)A_1);
 				A_1 = L_1;
@@ -73,18 +73,18 @@ internal partial class Module1
 	/// Iterators are equal only when they point to the same node.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool dqs(std.bt* A_0, std.bt* A_1)
+	internal unsafe static bool IteratorsEqual(std.bt* A_0, std.bt* A_1)
 	{
 		return *(int*)A_0 == *(int*)A_1;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool dqt(std.bt* A_0, std.bt* A_1)
+	internal unsafe static bool IteratorsNotEqual(std.bt* A_0, std.bt* A_1)
 	{
 		return *(int*)A_0 != *(int*)A_1;
 	}
 
-	internal unsafe static std.jp._Node* dqu(std.jl* A_0)
+	internal unsafe static std.jp._Node* GetIteratorNode(std.jl* A_0)
 	{
 		return (std.jp._Node*)(*(int*)A_0);
 	}
@@ -92,7 +92,7 @@ internal partial class Module1
 	/// <summary>
 	/// The value 8 bytes into the head node, read from the pointer at offset 4 of the container.
 	/// </summary>
-	internal unsafe static std.jp._Node** dqv(std.jk* A_0)
+	internal unsafe static std.jp._Node** GetRightmostNode(std.jk* A_0)
 	{
 		return (std.jp._Node**)(*(int*)((long)A_0 + 4L) + 8);
 	}
@@ -112,25 +112,25 @@ internal partial class Module1
 	/// <summary>
 	/// The value 4 bytes into the head node.
 	/// </summary>
-	internal unsafe static std.jp._Node** dra(std.jk* A_0)
+	internal unsafe static std.jp._Node** GetRootNode(std.jk* A_0)
 	{
 		return (std.jp._Node**)(*(int*)((long)A_0 + 4L) + 4);
 	}
 
-	internal unsafe static sbyte* drc(std.jp._Node* A_0)
+	internal unsafe static sbyte* GetNodeColor(std.jp._Node* A_0)
 	{
 		return (sbyte*)((long)A_0 + 20L);
 	}
 
-	internal unsafe static void drd(std.jm* A_0)
+	internal unsafe static void DestroyPair(std.jm* A_0)
 	{
 	}
 
-	internal unsafe static void dre(std.ju* A_0, std.jm* A_1)
+	internal unsafe static void DestroyPairWithAllocator(std.ju* A_0, std.jm* A_1)
 	{
 	}
 
-	internal unsafe static void drf(std.ju* A_0, std.jm* A_1)
+	internal unsafe static void DestroyPairAt(std.ju* A_0, std.jm* A_1)
 	{
 	}
 
@@ -139,39 +139,39 @@ internal partial class Module1
 		return A_0;
 	}
 
-	internal unsafe static std.jm* drh(std.jp._Node* A_0)
+	internal unsafe static std.jm* GetNodeValue(std.jp._Node* A_0)
 	{
 		// The stored value starts 12 bytes into the node, after three 4-byte links.
 		return (std.jm*)((long)A_0 + 12L);
 	}
 
-	internal unsafe static void dri(std.jz* A_0, std.jp._Node* A_1, uint A_2)
+	internal unsafe static void DeallocateNode(std.jz* A_0, std.jp._Node* A_1, uint A_2)
 	{
 		delete((void *)A_1);
 	}
 
-	internal unsafe static sbyte* drl(std.jp._Node* A_0)
+	internal unsafe static sbyte* GetNodeIsNil(std.jp._Node* A_0)
 	{
 		return (sbyte*)((long)A_0 + 21L);
 	}
 
-	internal unsafe static std.jp._Node** drm(std.jp._Node* A_0)
+	internal unsafe static std.jp._Node** GetNodeParent(std.jp._Node* A_0)
 	{
 		return (std.jp._Node **)((long)A_0 + 4L);
 	}
 
-	internal unsafe static std.jp._Node** drn(std.jp._Node* A_0)
+	internal unsafe static std.jp._Node** GetNodeRight(std.jp._Node* A_0)
 	{
 		return (std.jp._Node **)((long)A_0 + 8L);
 	}
 
-	internal unsafe static std.bt* drp(std.bt* A_0)
+	internal unsafe static std.bt* DecrementTreeIterator(std.bt* A_0)
 	{
 		dro((std.jl*)A_0);
 		return A_0;
 	}
 
-	internal unsafe static std.jj* drq(std.jk* A_0, std.jj* A_1)
+	internal unsafe static std.jj* GetTreeEnd(std.jk* A_0, std.jj* A_1)
 	{
 		*(int*)A_1 = *(int*)((long)A_0 + 4L);
 		return A_1;
@@ -181,30 +181,30 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static std.jl* dos(std.jl* A_0, std.jp._Node* A_1, std.jr* A_2)
+	internal unsafe static std.jl* ConstructTreeConstIterator(std.jl* A_0, std.jp._Node* A_1, std.jr* A_2)
 	{
 		*(int*)A_0 = (int)A_1;
 		return A_0;
 	}
 
-	internal unsafe static std.bt* dot(std.bt* A_0, std.jp._Node* A_1, std.jr* A_2)
+	internal unsafe static std.bt* ConstructTreeIterator(std.bt* A_0, std.jp._Node* A_1, std.jr* A_2)
 	{
 		*(int*)A_0 = (int)A_1;
 		return A_0;
 	}
 
-	internal unsafe static std.jj* drs(std.jj* A_0, std.jp._Node* A_1, std.jr* A_2)
+	internal unsafe static std.jj* ConstructPairIterator(std.jj* A_0, std.jp._Node* A_1, std.jr* A_2)
 	{
 		*(int*)A_0 = (int)A_1;
 		return A_0;
 	}
 
-	internal unsafe static std.jp._Node** drt(std.jp._Node* A_0)
+	internal unsafe static std.jp._Node** GetNodeLeft(std.jp._Node* A_0)
 	{
 		return (std.jp._Node **)A_0;
 	}
 
-	internal unsafe static std.jp._Node** dru(std.jk* A_0)
+	internal unsafe static std.jp._Node** GetLeftmostNode(std.jk* A_0)
 	{
 		return (std.jp._Node**)(*(int*)((long)A_0 + 4L));
 	}

@@ -283,7 +283,7 @@ internal partial class Module1
     internal static unsafe std.hn._Node* dgw(std.ho* self, std.hz* _Val)
     {
         int node = TreeBuyNode(self, dgf(1u, 0u), 32);
-        dgs(null, (std.hu*)(node + 12), _Val);
+        ConstructPair(null, (std.hu*)(node + 12), _Val);
         return (std.hn._Node*)node;
     }
 
@@ -296,7 +296,7 @@ internal partial class Module1
     internal static unsafe void deq(std.hp* self)
     {
         TreeEraseAll(self, node => DestroyUIntSet((std.hy*)(node + 16)));
-        dej((std.ho*)self);
+        FreeHeadNode((std.ho*)self);
     }
 
     // std::set<unsigned> (ia, also held as hy): key at 12, colour at 16, 20-byte nodes.
@@ -323,8 +323,8 @@ internal partial class Module1
     internal static unsafe void DestroyUIntSet(std.hy* self)
     {
         std.ia* set = (std.ia*)self;
-        dhy(set, *(std.ig._Node**)(*(int*)((byte*)set + 4) + 4));
-        dhx((std.ik*)set);
+        EraseSubtree(set, *(std.ig._Node**)(*(int*)((byte*)set + 4) + 4));
+        FreeHeadNode((std.ik*)set);
     }
 
     /// <summary>The set's copy constructor: a head of its own, then a node for each of _Right's keys.</summary>
@@ -366,7 +366,7 @@ internal partial class Module1
     internal static unsafe std.iv._Node* dlt(std.ix* self, std.iu* _Val)
     {
         int node = TreeBuyNode(self, dme(1u, 0u), 20);
-        dlr(null, (std.iu*)(node + 12), _Val);
+        ConstructPair(null, (std.iu*)(node + 12), _Val);
         return (std.iv._Node*)node;
     }
 
@@ -378,8 +378,8 @@ internal partial class Module1
 
     internal static unsafe void dnp(std.ir* self)
     {
-        dml(self, *(std.iv._Node**)(*(int*)((byte*)self + 4) + 4));
-        dmk((std.ix*)self);
+        EraseSubtree(self, *(std.iv._Node**)(*(int*)((byte*)self + 4) + 4));
+        FreeHeadNode((std.ix*)self);
     }
 
     // std::map<unsigned, unsigned> (jk): value at 12, colour at 20, 24-byte nodes.
@@ -391,7 +391,7 @@ internal partial class Module1
     internal static unsafe std.jp._Node* dpv(std.jr* self, std.jm* _Val)
     {
         int node = TreeBuyNode(self, dqj(1u, 0u), 20);
-        dpt(null, (std.jm*)(node + 12), _Val);
+        ConstructPair(null, (std.jm*)(node + 12), _Val);
         return (std.jp._Node*)node;
     }
 
@@ -403,8 +403,8 @@ internal partial class Module1
 
     internal static unsafe void drx(std.jk* self)
     {
-        dqq(self, *(std.jp._Node**)(*(int*)((byte*)self + 4) + 4));
-        dqp((std.jr*)self);
+        EraseSubtree(self, *(std.jp._Node**)(*(int*)((byte*)self + 4) + 4));
+        FreeHeadNode((std.jr*)self);
     }
 
     // std::map<_bstr_t, _variant_t> (sa, the alert's fields): key at 16, variant at 24, colour at 40, 48-byte nodes.

@@ -24,29 +24,29 @@ internal partial class Module1
 		return Module1.avq;
 	}
 
-	internal static unsafe std.hi* dec(std.hi* self, std.bn _Parg)
+	internal static unsafe std.hi* ConstructTreeValue(std.hi* self, std.bn _Parg)
 	{
 		return self;
 	}
 
-	internal static unsafe std.hj* ded(std.hj* self, std.hk* allocator)
+	internal static unsafe std.hj* ConstructNodeAllocator(std.hj* self, std.hk* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe std.hn* dee(std.hn* self, std.bn* _Parg, std.hk* _Al)
+	internal static unsafe std.hn* ConstructTreeNodes(std.hn* self, std.bn* _Parg, std.hk* _Al)
 	{
 		std.bn _P = *_Parg;
 		return self;
 	}
 
 	[SpecialName]
-	internal static unsafe std.hk* deg(std.hk* self, std.hk* other)
+	internal static unsafe std.hk* ConstructAllocator(std.hk* self, std.hk* other)
 	{
 		return self;
 	}
 
-	internal static unsafe std.hk* deg(std.hk* self)
+	internal static unsafe std.hk* ConstructAllocator(std.hk* self)
 	{
 		return self;
 	}
@@ -55,7 +55,7 @@ internal partial class Module1
 	/// Frees the head node stored at offset 4. Any other nodes must already be released, or they
 	/// leak.
 	/// </summary>
-	internal static unsafe void dej(std.ho* self)
+	internal static unsafe void FreeHeadNode(std.ho* self)
 	{
 		delete((void*)(*(int*)((IntPtr)self + 4)));
 	}
@@ -65,7 +65,7 @@ internal partial class Module1
 	/// that hold the same node compare equal.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dem(std.bj* self, std.bj* _Right)
+	internal static unsafe bool IteratorsNotEqual(std.bj* self, std.bj* _Right)
 	{
 		return !(*(int*)self == *(int*)_Right);
 	}
@@ -78,7 +78,7 @@ internal partial class Module1
 	/// <summary>
 	/// Stores the node pointer returned by det into result. The container itself is not changed.
 	/// </summary>
-	internal static unsafe std.hs* deu(std.hp* self, std.hs* result, uint* _Keyval)
+	internal static unsafe std.hs* FindInTree(std.hp* self, std.hs* result, uint* _Keyval)
 	{
 		*(int*)result = det(self, _Keyval);
 		return result;
@@ -87,13 +87,13 @@ internal partial class Module1
 	/// <summary>
 	/// A null node pointer marks an iterator that is not attached to any node.
 	/// </summary>
-	internal static unsafe std.ht* dev(std.ht* self)
+	internal static unsafe std.ht* ConstructTreeConstIterator(std.ht* self)
 	{
 		*(int*)self = 0;
 		return self;
 	}
 
-	internal static unsafe std.bj* dew(std.bj* self)
+	internal static unsafe std.bj* ConstructTreeIterator(std.bj* self)
 	{
 		*(int*)self = 0;
 		return self;
@@ -102,42 +102,42 @@ internal partial class Module1
 	/// <summary>
 	/// Element count, read from offset 8 of the container.
 	/// </summary>
-	internal static unsafe uint dex(std.hp* self)
+	internal static unsafe uint GetTreeSize(std.hp* self)
 	{
 		return (uint)(*(int*)((IntPtr)self + 8));
 	}
 
-	internal static unsafe std.bj* deo(std.bj* self)
+	internal static unsafe std.bj* IncrementTreeIterator(std.bj* self)
 	{
 		dez((std.ht*)self);
 		return self;
 	}
 
-	internal static unsafe std.hs* dfa(std.hp* self, std.hs* result)
+	internal static unsafe std.hs* GetTreeEnd(std.hp* self, std.hs* result)
 	{
 		*(int*)result = *(int*)((IntPtr)self + 4);
 		return result;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dfb(std.bj* self, std.bj* _Right)
+	internal static unsafe bool IteratorsEqual(std.bj* self, std.bj* _Right)
 	{
 		return ((*(int*)self == *(int*)_Right) ? 1 : 0) != 0;
 	}
 
-	internal static unsafe std.bj* dff(std.bj* self)
+	internal static unsafe std.bj* DecrementTreeIterator(std.bj* self)
 	{
 		dfe((std.ht*)self);
 		return self;
 	}
 
-	internal static unsafe std.hs* dfg(std.hs* self)
+	internal static unsafe std.hs* DecrementTreeIterator(std.hs* self)
 	{
 		dfe((std.ht*)self);
 		return self;
 	}
 
-	internal static unsafe uint* dfh(std.hu* _Val)
+	internal static unsafe uint* GetKeyOfValue(std.hu* _Val)
 	{
 		return (uint*)_Val;
 	}
@@ -146,12 +146,12 @@ internal partial class Module1
 	/// The stored value begins 12 bytes into a node, after three 4-byte link fields at offsets 0, 4
 	/// and 8.
 	/// </summary>
-	internal static unsafe uint* dfi(std.hn._Node* _Pnode)
+	internal static unsafe uint* GetNodeKey(std.hn._Node* _Pnode)
 	{
 		return (uint*)((IntPtr)_Pnode + 12);
 	}
 
-	internal static unsafe std.hn._Node* dfj(std.ht* self)
+	internal static unsafe std.hn._Node* GetIteratorNode(std.ht* self)
 	{
 		return (std.hn._Node*)(*(int*)self);
 	}
@@ -164,12 +164,12 @@ internal partial class Module1
 	/// <summary>
 	/// A constant; self is never read.
 	/// </summary>
-	internal static unsafe uint dfn(std.hk* self)
+	internal static unsafe uint GetAllocatorMaxSize(std.hk* self)
 	{
 		return 214748364U;
 	}
 
-	internal static unsafe uint dfo(std.hp* self)
+	internal static unsafe uint GetTreeMaxSize(std.hp* self)
 	{
 		return 214748364U;
 	}
@@ -178,7 +178,7 @@ internal partial class Module1
 	/// The head node pointer is stored at offset 4 of the container. This returns that pointer
 	/// itself, typed as a pointer to its first link field.
 	/// </summary>
-	internal static unsafe std.hn._Node** dfp(std.hp* self)
+	internal static unsafe std.hn._Node** GetLeftmostNode(std.hp* self)
 	{
 		return (std.hn._Node**)(*(int*)((IntPtr)self + 4));
 	}
@@ -187,7 +187,7 @@ internal partial class Module1
 	/// Address of the link field at offset 8 inside the head node; the head must already be
 	/// allocated.
 	/// </summary>
-	internal static unsafe std.hn._Node** dfq(std.hp* self)
+	internal static unsafe std.hn._Node** GetRightmostNode(std.hp* self)
 	{
 		return (std.hn._Node**)(*(int*)((IntPtr)self + 4) + 8);
 	}
@@ -195,7 +195,7 @@ internal partial class Module1
 	/// <summary>
 	/// Address of the link field at offset 4 inside the head node.
 	/// </summary>
-	internal static unsafe std.hn._Node** dft(std.hp* self)
+	internal static unsafe std.hn._Node** GetRootNode(std.hp* self)
 	{
 		return (std.hn._Node**)(*(int*)((IntPtr)self + 4) + 4);
 	}
@@ -203,19 +203,19 @@ internal partial class Module1
 	/// <summary>
 	/// The list argument is not stored; an iterator here is only its node pointer.
 	/// </summary>
-	internal static unsafe std.ht* dev(std.ht* self, std.hn._Node* _Pnode, std.ho* _Plist)
+	internal static unsafe std.ht* ConstructTreeConstIterator(std.ht* self, std.hn._Node* _Pnode, std.ho* _Plist)
 	{
 		*(int*)self = (int)_Pnode;
 		return self;
 	}
 
-	internal static unsafe std.bj* dew(std.bj* self, std.hn._Node* _Pnode, std.ho* _Plist)
+	internal static unsafe std.bj* ConstructTreeIterator(std.bj* self, std.hn._Node* _Pnode, std.ho* _Plist)
 	{
 		*(int*)self = (int)_Pnode;
 		return self;
 	}
 
-	internal static unsafe std.hs* dfu(std.hs* self, std.hn._Node* _Pnode, std.ho* _Plist)
+	internal static unsafe std.hs* ConstructPairIterator(std.hs* self, std.hn._Node* _Pnode, std.ho* _Plist)
 	{
 		*(int*)self = (int)_Pnode;
 		return self;
@@ -246,12 +246,12 @@ internal partial class Module1
 		DestroyUIntSet((std.hy*)((IntPtr)_Ptr + 4));
 	}
 
-	internal static unsafe void dfz(std.hk* self, std.hu* _Ptr)
+	internal static unsafe void DestroyPairWithAllocator(std.hk* self, std.hu* _Ptr)
 	{
 		DestroyUIntSet((std.hy*)((IntPtr)_Ptr + 4));
 	}
 
-	internal static unsafe void dga(std.hk* _Alval, std.hu* _Pdest)
+	internal static unsafe void DestroyPairAt(std.hk* _Alval, std.hu* _Pdest)
 	{
 		DestroyUIntSet((std.hy*)((IntPtr)_Pdest + 4));
 	}
@@ -261,22 +261,22 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal static unsafe std.hn._Node* dgg(std.hj* self, uint _Count)
+	internal static unsafe std.hn._Node* AllocateNodes(std.hj* self, uint _Count)
 	{
 		return dgf(_Count, 0U);
 	}
 
-	internal static unsafe std.hn._Node** dgh(std.hn._Node* _Pnode)
+	internal static unsafe std.hn._Node** GetNodeLeft(std.hn._Node* _Pnode)
 	{
 		return (std.hn._Node**)_Pnode;
 	}
 
-	internal static unsafe std.hn._Node** dgi(std.hn._Node* _Pnode)
+	internal static unsafe std.hn._Node** GetNodeParent(std.hn._Node* _Pnode)
 	{
 		return (std.hn._Node**)((IntPtr)_Pnode + 4);
 	}
 
-	internal static unsafe std.hn._Node** dgj(std.hn._Node* _Pnode)
+	internal static unsafe std.hn._Node** GetNodeRight(std.hn._Node* _Pnode)
 	{
 		return (std.hn._Node**)((IntPtr)_Pnode + 8);
 	}
@@ -285,12 +285,12 @@ internal partial class Module1
 	/// In this node layout the two flag bytes sit at offsets 32 and 33, after the stored value that
 	/// starts at 12.
 	/// </summary>
-	internal static unsafe sbyte* dgk(std.hn._Node* _Pnode)
+	internal static unsafe sbyte* GetNodeColor(std.hn._Node* _Pnode)
 	{
 		return (sbyte*)((IntPtr)_Pnode + 32);
 	}
 
-	internal static unsafe sbyte* dgl(std.hn._Node* _Pnode)
+	internal static unsafe sbyte* GetNodeIsNil(std.hn._Node* _Pnode)
 	{
 		return (sbyte*)((IntPtr)_Pnode + 33);
 	}
@@ -334,7 +334,7 @@ internal partial class Module1
 	/// Copies the int key, then hands the member at offset 4 to CopyConstructUIntSet. A null destination does
 	/// nothing and is not an error.
 	/// </summary>
-	internal static unsafe void dgs(std.hk* self, std.hu* _Ptr, std.hz* _Val)
+	internal static unsafe void ConstructPair(std.hk* self, std.hu* _Ptr, std.hz* _Val)
 	{
 		std.hu* ptr = _Ptr;
 		bool flag = false;
@@ -365,10 +365,10 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same as dgs but in the static form that takes the allocator as its first argument; the null
+	/// Same as ConstructPair but in the static form that takes the allocator as its first argument; the null
 	/// destination and failure paths match.
 	/// </summary>
-	internal static unsafe void dgt(std.hk* _Alval, std.hu* _Pdest, std.hz* _Src)
+	internal static unsafe void ConstructPairAt(std.hk* _Alval, std.hu* _Pdest, std.hz* _Src)
 	{
 		std.hu* ptr = _Pdest;
 		bool flag = false;
@@ -400,7 +400,7 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal static unsafe void dgv(std.hj* self, std.hn._Node* _Ptr, uint _P1)
+	internal static unsafe void DeallocateNode(std.hj* self, std.hn._Node* _Ptr, uint _P1)
 	{
 		delete((void*)_Ptr);
 	}
@@ -414,7 +414,7 @@ internal partial class Module1
 	/// Builds the node with dgw first and then links it at _Where through dfv. If dgw throws,
 	/// nothing is linked.
 	/// </summary>
-	internal static unsafe std.hs* dgy(std.hp* self, std.hs* result, std.bj _Where, std.hz* _Val)
+	internal static unsafe std.hs* InsertWithHint(std.hp* self, std.hs* result, std.bj _Where, std.hz* _Val)
 	{
 		dfv(self, result, _Where, dgw((std.ho*)self, _Val));
 		return result;
@@ -541,29 +541,29 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe std.ii* dhr(std.ii* self, std.bo _Parg)
+	internal static unsafe std.ii* ConstructTreeValue(std.ii* self, std.bo _Parg)
 	{
 		return self;
 	}
 
-	internal static unsafe std.ij* dhs(std.ij* self, std.ib* allocator)
+	internal static unsafe std.ij* ConstructNodeAllocator(std.ij* self, std.ib* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe std.ig* dht(std.ig* self, std.bo* _Parg, std.ib* _Al)
+	internal static unsafe std.ig* ConstructTreeNodes(std.ig* self, std.bo* _Parg, std.ib* _Al)
 	{
 		std.bo _P = *_Parg;
 		return self;
 	}
 
 	[SpecialName]
-	internal static unsafe std.ib* dhv(std.ib* self, std.ib* other)
+	internal static unsafe std.ib* ConstructAllocator(std.ib* self, std.ib* other)
 	{
 		return self;
 	}
 
-	internal static unsafe std.ib* dhv(std.ib* self)
+	internal static unsafe std.ib* ConstructAllocator(std.ib* self)
 	{
 		return self;
 	}
@@ -573,7 +573,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal static unsafe void dhx(std.ik* self)
+	internal static unsafe void FreeHeadNode(std.ik* self)
 	{
 		delete((void*)(*(int*)((IntPtr)self + 4)));
 	}
@@ -583,7 +583,7 @@ internal partial class Module1
 	/// walks iteratively along the pointer at offset 0, so recursion depth follows only one side.
 	/// It stops at the first node whose byte at offset 17 is nonzero, and that node is never freed.
 	/// </summary>
-	internal static unsafe void dhy(std.ia* self, std.ig._Node* _Rootnode)
+	internal static unsafe void EraseSubtree(std.ia* self, std.ig._Node* _Rootnode)
 	{
 		std.ig._Node* pnode = _Rootnode;
 		// If the starting node already has the byte at 17 set, nothing is freed.
@@ -591,7 +591,7 @@ internal partial class Module1
 		{
 			do
 			{
-				dhy(self, (std.ig._Node*)(*(int*)((IntPtr)pnode + 8)));
+				EraseSubtree(self, (std.ig._Node*)(*(int*)((IntPtr)pnode + 8)));
 				// The next node must be read before the current one is deleted; reading it
 				// afterwards would touch freed memory.
 				pnode = (std.ig._Node*)(*(int*)pnode);
@@ -602,7 +602,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe std.bm* did(std.bm* self)
+	internal static unsafe std.bm* IncrementTreeIterator(std.bm* self)
 	{
 		dic((std.il*)self);
 		return self;
@@ -618,7 +618,7 @@ internal partial class Module1
 		DestroyUIntSet((std.hy*)((IntPtr)self + 4));
 	}
 
-	internal static unsafe std.hu* dij(std.hn._Node* _Pnode)
+	internal static unsafe std.hu* GetNodeValue(std.hn._Node* _Pnode)
 	{
 		return (std.hu*)((IntPtr)_Pnode + 12);
 	}
@@ -627,41 +627,41 @@ internal partial class Module1
 	/// Iterator dereference: the node pointer plus 12 gives the stored element. An end iterator
 	/// points at the head node, so the result there does not refer to a real element.
 	/// </summary>
-	internal static unsafe std.hu* dik(std.bj* self)
+	internal static unsafe std.hu* GetIteratorValue(std.bj* self)
 	{
 		return (std.hu*)(*(int*)self + 12);
 	}
 
-	internal static unsafe std.hu* dil(std.hs* self)
+	internal static unsafe std.hu* GetPairIteratorValue(std.hs* self)
 	{
 		return (std.hu*)(*(int*)self + 12);
 	}
 
-	internal static unsafe std.bm* dio(std.ia* self, std.bm* result, uint* _Keyval)
+	internal static unsafe std.bm* FindInTree(std.ia* self, std.bm* result, uint* _Keyval)
 	{
 		*(int*)result = din(self, _Keyval);
 		return result;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool diq(std.bm* self, std.bm* _Right)
+	internal static unsafe bool IteratorsNotEqual(std.bm* self, std.bm* _Right)
 	{
 		return !(*(int*)self == *(int*)_Right);
 	}
 
-	internal static unsafe std.bm* dir(std.ia* self, std.bm* result)
+	internal static unsafe std.bm* GetTreeEnd(std.ia* self, std.bm* result)
 	{
 		*(int*)result = *(int*)((IntPtr)self + 4);
 		return result;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dis(std.bm* self, std.bm* _Right)
+	internal static unsafe bool IteratorsEqual(std.bm* self, std.bm* _Right)
 	{
 		return ((*(int*)self == *(int*)_Right) ? 1 : 0) != 0;
 	}
 
-	internal static unsafe std.bm* diw(std.bm* self)
+	internal static unsafe std.bm* DecrementTreeIterator(std.bm* self)
 	{
 		div((std.il*)self);
 		return self;
@@ -677,17 +677,17 @@ internal partial class Module1
 		return (uint)(*(int*)_Left) < (uint)(*(int*)_Right);
 	}
 
-	internal static unsafe uint* diy(uint* _Val)
+	internal static unsafe uint* GetKeyOfValue(uint* _Val)
 	{
 		return _Val;
 	}
 
-	internal static unsafe uint* diz(std.ig._Node* _Pnode)
+	internal static unsafe uint* GetNodeKey(std.ig._Node* _Pnode)
 	{
 		return (uint*)((IntPtr)_Pnode + 12);
 	}
 
-	internal static unsafe std.ig._Node* dja(std.il* self)
+	internal static unsafe std.ig._Node* GetIteratorNode(std.il* self)
 	{
 		return (std.ig._Node*)(*(int*)self);
 	}
@@ -700,38 +700,38 @@ internal partial class Module1
 	/// <summary>
 	/// A constant independent of self.
 	/// </summary>
-	internal static unsafe uint dje(std.ib* self)
+	internal static unsafe uint GetAllocatorMaxSize(std.ib* self)
 	{
 		return 1073741823U;
 	}
 
-	internal static unsafe uint djf(std.ia* self)
+	internal static unsafe uint GetTreeMaxSize(std.ia* self)
 	{
 		return 1073741823U;
 	}
 
-	internal static unsafe std.ig._Node** djg(std.ia* self)
+	internal static unsafe std.ig._Node** GetLeftmostNode(std.ia* self)
 	{
 		return (std.ig._Node**)(*(int*)((IntPtr)self + 4));
 	}
 
-	internal static unsafe std.ig._Node** djh(std.ia* self)
+	internal static unsafe std.ig._Node** GetRightmostNode(std.ia* self)
 	{
 		return (std.ig._Node**)(*(int*)((IntPtr)self + 4) + 8);
 	}
 
-	internal static unsafe std.ig._Node** djk(std.ia* self)
+	internal static unsafe std.ig._Node** GetRootNode(std.ia* self)
 	{
 		return (std.ig._Node**)(*(int*)((IntPtr)self + 4) + 4);
 	}
 
-	internal static unsafe std.il* djl(std.il* self, std.ig._Node* _Pnode, std.ik* _Plist)
+	internal static unsafe std.il* ConstructTreeConstIterator(std.il* self, std.ig._Node* _Pnode, std.ik* _Plist)
 	{
 		*(int*)self = (int)_Pnode;
 		return self;
 	}
 
-	internal static unsafe std.bm* djm(std.bm* self, std.ig._Node* _Pnode, std.ik* _Plist)
+	internal static unsafe std.bm* ConstructTreeIterator(std.bm* self, std.ig._Node* _Pnode, std.ik* _Plist)
 	{
 		*(int*)self = (int)_Pnode;
 		return self;
@@ -754,22 +754,22 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal static unsafe std.ig._Node* djw(std.ij* self, uint _Count)
+	internal static unsafe std.ig._Node* AllocateNodes(std.ij* self, uint _Count)
 	{
 		return djv(_Count, 0U);
 	}
 
-	internal static unsafe std.ig._Node** djx(std.ig._Node* _Pnode)
+	internal static unsafe std.ig._Node** GetNodeLeft(std.ig._Node* _Pnode)
 	{
 		return (std.ig._Node**)_Pnode;
 	}
 
-	internal static unsafe std.ig._Node** djy(std.ig._Node* _Pnode)
+	internal static unsafe std.ig._Node** GetNodeParent(std.ig._Node* _Pnode)
 	{
 		return (std.ig._Node**)((IntPtr)_Pnode + 4);
 	}
 
-	internal static unsafe std.ig._Node** djz(std.ig._Node* _Pnode)
+	internal static unsafe std.ig._Node** GetNodeRight(std.ig._Node* _Pnode)
 	{
 		return (std.ig._Node**)((IntPtr)_Pnode + 8);
 	}
@@ -778,12 +778,12 @@ internal partial class Module1
 	/// For these smaller nodes the flag bytes are at offsets 16 and 17, directly after the 4-byte
 	/// value at 12.
 	/// </summary>
-	internal static unsafe sbyte* dka(std.ig._Node* _Pnode)
+	internal static unsafe sbyte* GetNodeColor(std.ig._Node* _Pnode)
 	{
 		return (sbyte*)((IntPtr)_Pnode + 16);
 	}
 
-	internal static unsafe sbyte* dkb(std.ig._Node* _Pnode)
+	internal static unsafe sbyte* GetNodeIsNil(std.ig._Node* _Pnode)
 	{
 		return (sbyte*)((IntPtr)_Pnode + 17);
 	}
@@ -847,12 +847,12 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal static unsafe uint* dkg(std.ig._Node* _Pnode)
+	internal static unsafe uint* GetNodeValue(std.ig._Node* _Pnode)
 	{
 		return (uint*)((IntPtr)_Pnode + 12);
 	}
 
-	internal static unsafe void dkh(std.ij* self, std.ig._Node* _Ptr, uint _P1)
+	internal static unsafe void DeallocateNode(std.ij* self, std.ig._Node* _Ptr, uint _P1)
 	{
 		delete((void*)_Ptr);
 	}
@@ -877,57 +877,57 @@ internal partial class Module1
 		return dkl(code, false);
 	}
 
-	internal static unsafe std.iu* dko(std.it* self)
+	internal static unsafe std.iu* GetConstIteratorValue(std.it* self)
 	{
 		return (std.iu*)(*(int*)self + 12);
 	}
 
-	internal static unsafe std.iu* dkp(std.it* self)
+	internal static unsafe std.iu* GetConstIteratorPointer(std.it* self)
 	{
 		return (std.iu*)(*(int*)self + 12);
 	}
 
-	internal static unsafe std.iq* dku(std.ir* self, std.iq* result, uint* _Keyval)
+	internal static unsafe std.iq* FindInTree(std.ir* self, std.iq* result, uint* _Keyval)
 	{
 		*(int*)result = dkt(self, _Keyval);
 		return result;
 	}
 
-	internal static unsafe std.it* dkv(std.it* self)
+	internal static unsafe std.it* ConstructTreeConstIterator(std.it* self)
 	{
 		*(int*)self = 0;
 		return self;
 	}
 
-	internal static unsafe std.bs* dkw(std.bs* self)
+	internal static unsafe std.bs* ConstructTreeIterator(std.bs* self)
 	{
 		*(int*)self = 0;
 		return self;
 	}
 
-	internal static unsafe uint dkx(std.ir* self)
+	internal static unsafe uint GetTreeSize(std.ir* self)
 	{
 		return (uint)(*(int*)((IntPtr)self + 8));
 	}
 
-	internal static unsafe std.bs* dkz(std.bs* self)
+	internal static unsafe std.bs* IncrementTreeIterator(std.bs* self)
 	{
 		dky((std.it*)self);
 		return self;
 	}
 
-	internal static unsafe std.iq* dla(std.iq* self)
+	internal static unsafe std.iq* IncrementTreeIterator(std.iq* self)
 	{
 		dky((std.it*)self);
 		return self;
 	}
 
-	internal static unsafe uint* dlb(std.iu* _Val)
+	internal static unsafe uint* GetKeyOfValue(std.iu* _Val)
 	{
 		return (uint*)_Val;
 	}
 
-	internal static unsafe uint* dlc(std.iv._Node* _Pnode)
+	internal static unsafe uint* GetNodeKey(std.iv._Node* _Pnode)
 	{
 		return (uint*)((IntPtr)_Pnode + 12);
 	}
@@ -940,12 +940,12 @@ internal partial class Module1
 	/// <summary>
 	/// A constant independent of self.
 	/// </summary>
-	internal static unsafe uint dlg(std.ja* self)
+	internal static unsafe uint GetAllocatorMaxSize(std.ja* self)
 	{
 		return 536870911U;
 	}
 
-	internal static unsafe uint dlh(std.ir* self)
+	internal static unsafe uint GetTreeMaxSize(std.ir* self)
 	{
 		return 536870911U;
 	}
@@ -958,7 +958,7 @@ internal partial class Module1
 	/// <summary>
 	/// Copies both 4-byte halves; the result has no ownership tie to _Right.
 	/// </summary>
-	internal static unsafe std.iu* dlq(std.iu* self, std.iu* _Right)
+	internal static unsafe std.iu* CopyPair(std.iu* self, std.iu* _Right)
 	{
 		*(int*)self = *(int*)_Right;
 		*(int*)((IntPtr)self + 4) = *(int*)((IntPtr)_Right + 4);
@@ -968,7 +968,7 @@ internal partial class Module1
 	/// <summary>
 	/// Copies two consecutive ints, at offsets 0 and 4; a null destination is skipped.
 	/// </summary>
-	internal static unsafe void dlr(std.ja* self, std.iu* _Ptr, std.iu* _Val)
+	internal static unsafe void ConstructPair(std.ja* self, std.iu* _Ptr, std.iu* _Val)
 	{
 		std.iu* ptr = _Ptr;
 		bool flag = false;
@@ -994,7 +994,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dls(std.ja* _Alval, std.iu* _Pdest, std.iu* _Src)
+	internal static unsafe void ConstructPairAt(std.ja* _Alval, std.iu* _Pdest, std.iu* _Src)
 	{
 		std.iu* ptr = _Pdest;
 		bool flag = false;
@@ -1028,71 +1028,71 @@ internal partial class Module1
 	/// <summary>
 	/// Node creation by dlt happens before dli links it at the hint.
 	/// </summary>
-	internal static unsafe std.iq* dlv(std.ir* self, std.iq* result, std.bs _Where, std.iu* _Val)
+	internal static unsafe std.iq* InsertWithHint(std.ir* self, std.iq* result, std.bs _Where, std.iu* _Val)
 	{
 		dli(self, result, _Where, dlt((std.ix*)self, _Val));
 		return result;
 	}
 
-	internal static unsafe std.iu* dly(std.bs* self)
+	internal static unsafe std.iu* GetIteratorValue(std.bs* self)
 	{
 		return (std.iu*)(*(int*)self + 12);
 	}
 
-	internal static unsafe std.iu* dlz(std.iq* self)
+	internal static unsafe std.iu* GetPairIteratorValue(std.iq* self)
 	{
 		return (std.iu*)(*(int*)self + 12);
 	}
 
-	internal static unsafe std.iw* dmb(std.iw* self, std.bn _Parg)
+	internal static unsafe std.iw* ConstructTreeValue(std.iw* self, std.bn _Parg)
 	{
 		return self;
 	}
 
-	internal static unsafe std.jf* dmc(std.jf* self, std.ja* allocator)
+	internal static unsafe std.jf* ConstructNodeAllocator(std.jf* self, std.ja* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe std.iv* dmd(std.iv* self, std.bn* _Parg, std.ja* _Al)
+	internal static unsafe std.iv* ConstructTreeNodes(std.iv* self, std.bn* _Parg, std.ja* _Al)
 	{
 		std.bn _P = *_Parg;
 		return self;
 	}
 
-	internal static unsafe std.iv._Node* dmf(std.jf* self, uint _Count)
+	internal static unsafe std.iv._Node* AllocateNodes(std.jf* self, uint _Count)
 	{
 		return dme(_Count, 0U);
 	}
 
 	[SpecialName]
-	internal static unsafe std.ja* dmh(std.ja* self, std.ja* other)
+	internal static unsafe std.ja* ConstructAllocator(std.ja* self, std.ja* other)
 	{
 		return self;
 	}
 
-	internal static unsafe std.ja* dmh(std.ja* self)
+	internal static unsafe std.ja* ConstructAllocator(std.ja* self)
 	{
 		return self;
 	}
 
-	internal static unsafe void dmk(std.ix* self)
+	internal static unsafe void FreeHeadNode(std.ix* self)
 	{
 		delete((void*)(*(int*)((IntPtr)self + 4)));
 	}
 
 	/// <summary>
-	/// Same subtree walk as dhy, but for this node layout the stop marker is the byte at offset 21
+	/// Same subtree walk as the set's EraseSubtree, but for this node layout the stop marker is the byte at offset 21
 	/// rather than 17.
 	/// </summary>
-	internal static unsafe void dml(std.ir* self, std.iv._Node* _Rootnode)
+	internal static unsafe void EraseSubtree(std.ir* self, std.iv._Node* _Rootnode)
 	{
 		std.iv._Node* pnode = _Rootnode;
 		if (*(sbyte*)((IntPtr)_Rootnode + 21) == 0)
 		{
 			do
 			{
-				dml(self, (std.iv._Node*)(*(int*)((IntPtr)pnode + 8)));
+				EraseSubtree(self, (std.iv._Node*)(*(int*)((IntPtr)pnode + 8)));
 				// Read the successor first, because the current node is freed on the next line.
 				pnode = (std.iv._Node*)(*(int*)pnode);
 				delete((void*)_Rootnode);
@@ -1103,28 +1103,28 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dmn(std.bs* self, std.bs* _Right)
+	internal static unsafe bool IteratorsEqual(std.bs* self, std.bs* _Right)
 	{
 		return ((*(int*)self == *(int*)_Right) ? 1 : 0) != 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dmo(std.bs* self, std.bs* _Right)
+	internal static unsafe bool IteratorsNotEqual(std.bs* self, std.bs* _Right)
 	{
 		return !(*(int*)self == *(int*)_Right);
 	}
 
-	internal static unsafe std.iv._Node* dmp(std.it* self)
+	internal static unsafe std.iv._Node* GetIteratorNode(std.it* self)
 	{
 		return (std.iv._Node*)(*(int*)self);
 	}
 
-	internal static unsafe std.iv._Node** dmq(std.ir* self)
+	internal static unsafe std.iv._Node** GetRightmostNode(std.ir* self)
 	{
 		return (std.iv._Node**)(*(int*)((IntPtr)self + 4) + 8);
 	}
 
-	internal static unsafe std.iv._Node** dmt(std.ir* self)
+	internal static unsafe std.iv._Node** GetRootNode(std.ir* self)
 	{
 		return (std.iv._Node**)(*(int*)((IntPtr)self + 4) + 4);
 	}
@@ -1132,20 +1132,20 @@ internal partial class Module1
 	/// <summary>
 	/// For this layout the flag bytes are at offsets 20 and 21, after the 8-byte value at 12.
 	/// </summary>
-	internal static unsafe sbyte* dmv(std.iv._Node* _Pnode)
+	internal static unsafe sbyte* GetNodeColor(std.iv._Node* _Pnode)
 	{
 		return (sbyte*)((IntPtr)_Pnode + 20);
 	}
 
-	internal static unsafe void dmw(std.iu* _Ptr)
+	internal static unsafe void DestroyPair(std.iu* _Ptr)
 	{
 	}
 
-	internal static unsafe void dmx(std.ja* self, std.iu* _Ptr)
+	internal static unsafe void DestroyPairWithAllocator(std.ja* self, std.iu* _Ptr)
 	{
 	}
 
-	internal static unsafe void dmy(std.ja* _Alval, std.iu* _Pdest)
+	internal static unsafe void DestroyPairAt(std.ja* _Alval, std.iu* _Pdest)
 	{
 	}
 
@@ -1154,67 +1154,67 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal static unsafe std.iu* dna(std.iv._Node* _Pnode)
+	internal static unsafe std.iu* GetNodeValue(std.iv._Node* _Pnode)
 	{
 		return (std.iu*)((IntPtr)_Pnode + 12);
 	}
 
-	internal static unsafe void dnb(std.jf* self, std.iv._Node* _Ptr, uint _P1)
+	internal static unsafe void DeallocateNode(std.jf* self, std.iv._Node* _Ptr, uint _P1)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal static unsafe sbyte* dne(std.iv._Node* _Pnode)
+	internal static unsafe sbyte* GetNodeIsNil(std.iv._Node* _Pnode)
 	{
 		return (sbyte*)((IntPtr)_Pnode + 21);
 	}
 
-	internal static unsafe std.iv._Node** dnf(std.iv._Node* _Pnode)
+	internal static unsafe std.iv._Node** GetNodeParent(std.iv._Node* _Pnode)
 	{
 		return (std.iv._Node**)((IntPtr)_Pnode + 4);
 	}
 
-	internal static unsafe std.iv._Node** dng(std.iv._Node* _Pnode)
+	internal static unsafe std.iv._Node** GetNodeRight(std.iv._Node* _Pnode)
 	{
 		return (std.iv._Node**)((IntPtr)_Pnode + 8);
 	}
 
-	internal static unsafe std.bs* dni(std.bs* self)
+	internal static unsafe std.bs* DecrementTreeIterator(std.bs* self)
 	{
 		dnh((std.it*)self);
 		return self;
 	}
 
-	internal static unsafe std.iq* dnj(std.ir* self, std.iq* result)
+	internal static unsafe std.iq* GetTreeEnd(std.ir* self, std.iq* result)
 	{
 		*(int*)result = *(int*)((IntPtr)self + 4);
 		return result;
 	}
 
-	internal static unsafe std.it* dkv(std.it* self, std.iv._Node* _Pnode, std.ix* _Plist)
+	internal static unsafe std.it* ConstructTreeConstIterator(std.it* self, std.iv._Node* _Pnode, std.ix* _Plist)
 	{
 		*(int*)self = (int)_Pnode;
 		return self;
 	}
 
-	internal static unsafe std.bs* dkw(std.bs* self, std.iv._Node* _Pnode, std.ix* _Plist)
+	internal static unsafe std.bs* ConstructTreeIterator(std.bs* self, std.iv._Node* _Pnode, std.ix* _Plist)
 	{
 		*(int*)self = (int)_Pnode;
 		return self;
 	}
 
-	internal static unsafe std.iq* dnk(std.iq* self, std.iv._Node* _Pnode, std.ix* _Plist)
+	internal static unsafe std.iq* ConstructPairIterator(std.iq* self, std.iv._Node* _Pnode, std.ix* _Plist)
 	{
 		*(int*)self = (int)_Pnode;
 		return self;
 	}
 
-	internal static unsafe std.iv._Node** dnl(std.iv._Node* _Pnode)
+	internal static unsafe std.iv._Node** GetNodeLeft(std.iv._Node* _Pnode)
 	{
 		return (std.iv._Node**)_Pnode;
 	}
 
-	internal static unsafe std.iv._Node** dnm(std.ir* self)
+	internal static unsafe std.iv._Node** GetLeftmostNode(std.ir* self)
 	{
 		return (std.iv._Node**)(*(int*)((IntPtr)self + 4));
 	}
@@ -1260,12 +1260,12 @@ internal partial class Module1
 		SetLastError((uint)(*(int*)((IntPtr)self + 4)));
 	}
 
-	internal static unsafe std.jm* doh(std.jl* self)
+	internal static unsafe std.jm* GetConstIteratorValue(std.jl* self)
 	{
 		return (std.jm*)(*(int*)self + 12);
 	}
 
-	internal static unsafe std.jm* doi(std.jl* self)
+	internal static unsafe std.jm* GetConstIteratorPointer(std.jl* self)
 	{
 		return (std.jm*)(*(int*)self + 12);
 	}
@@ -1303,36 +1303,36 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe std.jj* dor(std.jk* self, std.jj* result, uint* _Keyval)
+	internal static unsafe std.jj* FindInTree(std.jk* self, std.jj* result, uint* _Keyval)
 	{
 		*(int*)result = doq(self, _Keyval);
 		return result;
 	}
 
-	internal static unsafe std.jl* dos(std.jl* self)
+	internal static unsafe std.jl* ConstructTreeConstIterator(std.jl* self)
 	{
 		*(int*)self = 0;
 		return self;
 	}
 
-	internal static unsafe std.bt* dot(std.bt* self)
+	internal static unsafe std.bt* ConstructTreeIterator(std.bt* self)
 	{
 		*(int*)self = 0;
 		return self;
 	}
 
-	internal static unsafe uint dou(std.jk* self)
+	internal static unsafe uint GetTreeSize(std.jk* self)
 	{
 		return (uint)(*(int*)((IntPtr)self + 8));
 	}
 
-	internal static unsafe std.bt* dow(std.bt* self)
+	internal static unsafe std.bt* IncrementTreeIterator(std.bt* self)
 	{
 		dov((std.jl*)self);
 		return self;
 	}
 
-	internal static unsafe std.jj* dox(std.jj* self)
+	internal static unsafe std.jj* IncrementTreeIterator(std.jj* self)
 	{
 		dov((std.jl*)self);
 		return self;
@@ -1347,12 +1347,12 @@ internal partial class Module1
 		return (uint)(*(int*)_Left) < (uint)(*(int*)_Right);
 	}
 
-	internal static unsafe uint* doz(std.jm* _Val)
+	internal static unsafe uint* GetKeyOfValue(std.jm* _Val)
 	{
 		return (uint*)_Val;
 	}
 
-	internal static unsafe uint* dpa(std.jp._Node* _Pnode)
+	internal static unsafe uint* GetNodeKey(std.jp._Node* _Pnode)
 	{
 		return (uint*)((IntPtr)_Pnode + 12);
 	}
@@ -1367,12 +1367,12 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal static unsafe uint dpf(std.ju* self)
+	internal static unsafe uint GetAllocatorMaxSize(std.ju* self)
 	{
 		return 536870911U;
 	}
 
-	internal static unsafe uint dpg(std.jk* self)
+	internal static unsafe uint GetTreeMaxSize(std.jk* self)
 	{
 		return 536870911U;
 	}
@@ -1413,7 +1413,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal static unsafe std.jm* dps(std.jm* self, std.jm* _Right)
+	internal static unsafe std.jm* CopyPair(std.jm* self, std.jm* _Right)
 	{
 		*(int*)self = *(int*)_Right;
 		*(int*)((IntPtr)self + 4) = *(int*)((IntPtr)_Right + 4);
@@ -1423,7 +1423,7 @@ internal partial class Module1
 	/// <summary>
 	/// Copies the 8 bytes at offsets 0 and 4; a null destination is skipped.
 	/// </summary>
-	internal static unsafe void dpt(std.ju* self, std.jm* _Ptr, std.jm* _Val)
+	internal static unsafe void ConstructPair(std.ju* self, std.jm* _Ptr, std.jm* _Val)
 	{
 		std.jm* ptr = _Ptr;
 		bool flag = false;
@@ -1449,7 +1449,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dpu(std.ju* _Alval, std.jm* _Pdest, std.jm* _Src)
+	internal static unsafe void ConstructPairAt(std.ju* _Alval, std.jm* _Pdest, std.jm* _Src)
 	{
 		std.jm* ptr = _Pdest;
 		bool flag = false;
@@ -1483,13 +1483,13 @@ internal partial class Module1
 	/// <summary>
 	/// Node creation by dpv happens before dph links it at the hint.
 	/// </summary>
-	internal static unsafe std.jj* dpx(std.jk* self, std.jj* result, std.bt _Where, std.jm* _Val)
+	internal static unsafe std.jj* InsertWithHint(std.jk* self, std.jj* result, std.bt _Where, std.jm* _Val)
 	{
 		dph(self, result, _Where, dpv((std.jr*)self, _Val));
 		return result;
 	}
 
-	internal static unsafe std.jm* dqa(std.bt* self)
+	internal static unsafe std.jm* GetIteratorValue(std.bt* self)
 	{
 		return (std.jm*)(*(int*)self + 12);
 	}
