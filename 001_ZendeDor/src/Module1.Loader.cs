@@ -5,7 +5,7 @@ using ZendeDor.PLDataLoader.Native;
 using ZendeDor.PLDataLoader.Native.details;
 
 /// <summary>
-/// The statics and the module's own functions that the decompiled 001_ZendeDor code calls and no
+/// The statics and the module's own functions that the 001_ZendeDor code calls and no
 /// file holds: the request handler's senders, the symbol storage's caches, the alert generator,
 /// the LocalRPC and BugSlayer glue. Where the files show no field of an object, the offset used is
 /// marked "assumed" with what it rests on.

@@ -2,7 +2,7 @@ using System;
 using ZendeDor.PLDataLoader.Native.details;
 
 /// <summary>
-/// The standard-library, comsupp, boost and COM pieces that the decompiled 001_ZendeDor code calls
+/// The standard-library, comsupp, boost and COM pieces that the 001_ZendeDor code calls
 /// and no file holds, at the 32-bit offsets the callers use. A std::_Tree node keeps its links at
 /// 0 (left), 4 (parent) and 8 (right), its value after them, then a colour byte (0 red, 1 black)
 /// and a nil byte; the tree keeps its head node at +4 and its size at +8, and every leaf link

@@ -1,3 +1,3 @@
-// Named by a using directive of the decompiled 001_ZendeDor Module1 files; no type of it is used.
+// Named by a using directive of the 001_ZendeDor Module1 files; no type of it is used.
 namespace IPCBase {
 }
