@@ -33,7 +33,7 @@ internal partial class Module1
     /// <summary>
     /// Flag byte at offset 41 of the node.
     /// </summary>
-    internal static unsafe sbyte* edm(std.sl._Node* _Pnode)
+    internal static unsafe sbyte* GetNodeIsNil(std.sl._Node* _Pnode)
     {
         return (sbyte*)((nint)_Pnode + 41);
     }
@@ -42,28 +42,28 @@ internal partial class Module1
     /// Node layout used by these accessors: links at offsets 0, 4 and 8, the stored value at 16,
     /// and flag bytes at 40 and 41.
     /// </summary>
-    internal static unsafe std.sl._Node** edn(std.sl._Node* _Pnode)
+    internal static unsafe std.sl._Node** GetNodeLeft(std.sl._Node* _Pnode)
     {
         return (std.sl._Node**)_Pnode;
     }
 
-    internal static unsafe std.sl._Node** edo(std.sl._Node* _Pnode)
+    internal static unsafe std.sl._Node** GetNodeParent(std.sl._Node* _Pnode)
     {
         return (std.sl._Node**)((nint)_Pnode + 4);
     }
 
-    internal static unsafe std.sl._Node** edp(std.sl._Node* _Pnode)
+    internal static unsafe std.sl._Node** GetNodeRight(std.sl._Node* _Pnode)
     {
         return (std.sl._Node**)((nint)_Pnode + 8);
     }
 
-    internal static unsafe std.rf* edq(std.sl._Node* _Pnode)
+    internal static unsafe std.rf* GetNodeValue(std.sl._Node* _Pnode)
     {
         return (std.rf*)((nint)_Pnode + 16);
     }
 
     [SpecialName]
-    internal static unsafe std.sh* ecg(std.sh* self, std.sh* other)
+    internal static unsafe std.sh* ConstructAllocator(std.sh* self, std.sh* other)
     {
         return self;
     }
@@ -71,7 +71,7 @@ internal partial class Module1
     /// <summary>
     /// Frees the node block. The count argument is ignored.
     /// </summary>
-    internal static unsafe void eds(std.sp* self, std.sl._Node* _Ptr, uint count)
+    internal static unsafe void DeallocateNode(std.sp* self, std.sl._Node* _Ptr, uint count)
     {
         delete((void*)_Ptr);
     }
@@ -79,7 +79,7 @@ internal partial class Module1
     /// <summary>
     /// An iterator holds only a node pointer, so the value is the node address plus 16.
     /// </summary>
-    internal static unsafe std.rf* edx(std.qr* self)
+    internal static unsafe std.rf* GetIteratorValue(std.qr* self)
     {
         return (std.rf*)(*(int*)self + 16);
     }
@@ -87,13 +87,13 @@ internal partial class Module1
     /// <summary>
     /// Stores just the node pointer. The list argument is not kept.
     /// </summary>
-    internal static unsafe std.sf* edy(std.sf* self, std.sl._Node* _Pnode, std.sm* _Plist)
+    internal static unsafe std.sf* ConstructTreeConstIterator(std.sf* self, std.sl._Node* _Pnode, std.sm* _Plist)
     {
         *(int*)self = (int)_Pnode;
         return self;
     }
 
-    internal static unsafe std.sk* edz(std.sk* self, std.sl._Node* _Pnode, std.sm* _Plist)
+    internal static unsafe std.sk* ConstructPairIterator(std.sk* self, std.sl._Node* _Pnode, std.sm* _Plist)
     {
         *(int*)self = (int)_Pnode;
         return self;
@@ -109,7 +109,7 @@ internal partial class Module1
     /// The container keeps its head node pointer at offset 4 and its element count at offset 8.
     /// Every pointer is read as a 32-bit int, so these offsets hold only in a 32-bit process.
     /// </summary>
-    internal static unsafe uint eec(std.sa* self)
+    internal static unsafe uint GetTreeSize(std.sa* self)
     {
         return (uint)(*(int*)((nint)self + 8));
     }
@@ -117,7 +117,7 @@ internal partial class Module1
     /// <summary>
     /// Reads the link at offset 8 of the head node.
     /// </summary>
-    internal static unsafe std.sl._Node** eee(std.sa* self)
+    internal static unsafe std.sl._Node** GetRightmostNode(std.sa* self)
     {
         return (std.sl._Node**)(*(int*)((nint)self + 4) + 8);
     }
@@ -125,7 +125,7 @@ internal partial class Module1
     /// <summary>
     /// Reads the link at offset 4 of the head node.
     /// </summary>
-    internal static unsafe std.sl._Node** eef(std.sa* self)
+    internal static unsafe std.sl._Node** GetRootNode(std.sa* self)
     {
         return (std.sl._Node**)(*(int*)((nint)self + 4) + 4);
     }
@@ -133,12 +133,12 @@ internal partial class Module1
     /// <summary>
     /// Flag byte at offset 40 of the node.
     /// </summary>
-    internal static unsafe sbyte* eeg(std.sl._Node* _Pnode)
+    internal static unsafe sbyte* GetNodeColor(std.sl._Node* _Pnode)
     {
         return (sbyte*)((nint)_Pnode + 40);
     }
 
-    internal static unsafe std.sl* eei(std.sl* self, std.lb* _Parg, std.sh* _Al)
+    internal static unsafe std.sl* ConstructTreeNodes(std.sl* self, std.lb* _Parg, std.sh* _Al)
     {
         std.lb value = *_Parg;
         return self;
@@ -147,12 +147,12 @@ internal partial class Module1
     /// <summary>
     /// Allocation is delegated to egb with a second argument of 0.
     /// </summary>
-    internal static unsafe std.sl._Node* eej(std.sp* self, uint _Count)
+    internal static unsafe std.sl._Node* AllocateNodes(std.sp* self, uint _Count)
     {
         return egb(_Count, 0);
     }
 
-    internal static unsafe std.ss* een(std.ss* self, std.lb _Parg)
+    internal static unsafe std.ss* ConstructTreeValue(std.ss* self, std.lb _Parg)
     {
         return self;
     }
@@ -178,13 +178,13 @@ internal partial class Module1
     /// Builds the node with ekm, then inserts it at _Where through egf. The iterator is written to
     /// result.
     /// </summary>
-    internal static unsafe std.sk* eft(std.sa* self, std.sk* result, std.qr _Where, std.rf* _Val)
+    internal static unsafe std.sk* InsertWithHint(std.sa* self, std.sk* result, std.qr _Where, std.rf* _Val)
     {
         egf(self, result, _Where, ekm((std.sm*)self, _Val));
         return result;
     }
 
-    internal static unsafe _bstr_t* efv(std.rf* _Val)
+    internal static unsafe _bstr_t* GetKeyOfValue(std.rf* _Val)
     {
         return (_bstr_t*)_Val;
     }
@@ -199,7 +199,7 @@ internal partial class Module1
         return _Val;
     }
 
-    internal static unsafe std.sp* ega(std.sp* self, std.sh* other)
+    internal static unsafe std.sp* ConstructNodeAllocator(std.sp* self, std.sh* other)
     {
         return self;
     }
@@ -392,13 +392,13 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.qr* ecr(std.qr* self)
+    internal static unsafe std.qr* ConstructTreeIterator(std.qr* self)
     {
         *(int*)self = 0;
         return self;
     }
 
-    internal static unsafe std.qr* eiy(std.qr* self)
+    internal static unsafe std.qr* DecrementTreeIterator(std.qr* self)
     {
         ejh((std.sf*)self);
         return self;
@@ -423,24 +423,24 @@ internal partial class Module1
     /// <summary>
     /// Fixed upper bound on the element count.
     /// </summary>
-    internal static unsafe uint ejd(std.sa* self)
+    internal static unsafe uint GetTreeMaxSize(std.sa* self)
     {
         return 178956970u;
     }
 
-    internal static unsafe std.sf* edy(std.sf* self)
+    internal static unsafe std.sf* ConstructTreeConstIterator(std.sf* self)
     {
         *(int*)self = 0;
         return self;
     }
 
-    internal static unsafe std.sk* ejj(std.sk* self)
+    internal static unsafe std.sk* DecrementTreeIterator(std.sk* self)
     {
         ejh((std.sf*)self);
         return self;
     }
 
-    internal static unsafe uint ejl(std.sh* self)
+    internal static unsafe uint GetAllocatorMaxSize(std.sh* self)
     {
         return 178956970u;
     }

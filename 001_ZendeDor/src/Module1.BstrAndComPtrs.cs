@@ -1049,7 +1049,7 @@ internal partial class Module1
 		return A_0;
 	}
 
-	internal unsafe static std.qr* eag(std.sa* A_0, std.qr* A_1)
+	internal unsafe static std.qr* GetTreeEnd(std.sa* A_0, std.qr* A_1)
 	{
 		*(int*)A_1 = *(int*)((long)A_0 + 4L);
 		return A_1;
@@ -1156,19 +1156,19 @@ internal partial class Module1
 		return (ITS_AlertObject.IAlertObject*)L_0;
 	}
 
-	internal unsafe static std.qr* ebd(std.qr* A_0)
+	internal unsafe static std.qr* IncrementTreeIterator(std.qr* A_0)
 	{
 		ecu((std.sf*)A_0);
 		return A_0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ebe(std.qr* A_0, std.qr* A_1)
+	internal unsafe static bool IteratorsNotEqual(std.qr* A_0, std.qr* A_1)
 	{
 		return *(int*)A_0 != *(int*)A_1;
 	}
 
-	internal unsafe static std.rf* ebf(std.sf* A_0)
+	internal unsafe static std.rf* GetConstIteratorValue(std.sf* A_0)
 	{
 		return (std.rf*)(*(int*)A_0 + 16);
 	}
@@ -1244,38 +1244,38 @@ internal partial class Module1
 		return A_0;
 	}
 
-	internal unsafe static std.sk* eag(std.sa* A_0, std.sk* A_1)
+	internal unsafe static std.sk* GetTreeEnd(std.sa* A_0, std.sk* A_1)
 	{
 		*(int*)A_1 = *(int*)((long)A_0 + 4L);
 		return A_1;
 	}
 
-	internal unsafe static std.sk* ecb(std.sa* A_0, std.sk* A_1, _bstr_t* A_2)
+	internal unsafe static std.sk* FindInTree(std.sa* A_0, std.sk* A_1, _bstr_t* A_2)
 	{
 		*(int*)A_1 = edk(A_0, A_2);
 		return A_1;
 	}
 
-	internal unsafe static std.sl._Node** ecc(std.sa* A_0)
+	internal unsafe static std.sl._Node** GetLeftmostNode(std.sa* A_0)
 	{
 		return (std.sl._Node**)(*(int*)((long)A_0 + 4L));
 	}
 
-	internal unsafe static void ece(std.sm* A_0)
+	internal unsafe static void FreeHeadNode(std.sm* A_0)
 	{
 		delete((void*)(*(int*)((long)A_0 + 4L)));
 	}
 
 	/// <summary>
-	/// The key of this node type starts at offset 16. ebf, ect and ecz return the same address as
-	/// the key-value pair.
+	/// The key of this node type starts at offset 16. GetConstIteratorValue, GetConstIteratorPointer
+	/// and GetPairIteratorValue return the same address as the key-value pair.
 	/// </summary>
-	internal unsafe static _bstr_t* ecf(std.sl._Node* A_0)
+	internal unsafe static _bstr_t* GetNodeKey(std.sl._Node* A_0)
 	{
 		return (_bstr_t*)((long)A_0 + 16L);
 	}
 
-	internal unsafe static std.sh* ecg(std.sh* A_0)
+	internal unsafe static std.sh* ConstructAllocator(std.sh* A_0)
 	{
 		return A_0;
 	}
@@ -1296,29 +1296,29 @@ internal partial class Module1
 		return A_0;
 	}
 
-	internal unsafe static std.qr* ecr(std.qr* A_0, std.sl._Node* A_1, std.sm* A_2)
+	internal unsafe static std.qr* ConstructTreeIterator(std.qr* A_0, std.sl._Node* A_1, std.sm* A_2)
 	{
 		*(int*)A_0 = (int)A_1;
 		return A_0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ecs(std.qr* A_0, std.qr* A_1)
+	internal unsafe static bool IteratorsEqual(std.qr* A_0, std.qr* A_1)
 	{
 		return *(int*)A_0 == *(int*)A_1;
 	}
 
-	internal unsafe static std.rf* ect(std.sf* A_0)
+	internal unsafe static std.rf* GetConstIteratorPointer(std.sf* A_0)
 	{
 		return (std.rf*)(*(int*)A_0 + 16);
 	}
 
-	internal unsafe static std.sl._Node* ecv(std.sf* A_0)
+	internal unsafe static std.sl._Node* GetIteratorNode(std.sf* A_0)
 	{
 		return (std.sl._Node*)(*(int*)A_0);
 	}
 
-	internal unsafe static std.rf* ecz(std.sk* A_0)
+	internal unsafe static std.rf* GetPairIteratorValue(std.sk* A_0)
 	{
 		return (std.rf*)(*(int*)A_0 + 16);
 	}

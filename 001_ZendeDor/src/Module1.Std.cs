@@ -457,7 +457,7 @@ internal partial class Module1
     internal static unsafe void DestroyBstrVariantMap(std.sa* self)
     {
         TreeEraseAll(self, DestroyBstrVariantPair);
-        ece((std.sm*)self);
+        FreeHeadNode((std.sm*)self);
     }
 
     /// <summary>operator=: self's fields are dropped, then each of _Right's is copied in.</summary>
