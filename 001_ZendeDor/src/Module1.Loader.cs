@@ -5,7 +5,7 @@ using ZendeDor.PLDataLoader.Native;
 using ZendeDor.PLDataLoader.Native.details;
 
 /// <summary>
-/// The statics and the module's own functions that the decompiled 001_ZendeDor code calls and no
+/// The statics and the module's own functions that the 001_ZendeDor code calls and no
 /// file holds: the request handler's senders, the symbol storage's caches, the alert generator,
 /// the LocalRPC and BugSlayer glue. Where the files show no field of an object, the offset used is
 /// marked "assumed" with what it rests on.
@@ -22,7 +22,7 @@ internal partial class Module1
     internal static bool avp = true, avq = true, avr = true;
 
     /// <summary>count_if over 96-byte bars: those whose date (the SDateTime at 0) is in the filter's range.</summary>
-    internal static unsafe int cvo(ITS_DataSeriesBuffer.SBar* _First, ITS_DataSeriesBuffer.SBar* _Last, ZendeDor.PLDataLoader.o.data_filter _Pred)
+    internal static unsafe int CountBarsInRange(ITS_DataSeriesBuffer.SBar* _First, ITS_DataSeriesBuffer.SBar* _Last, ZendeDor.PLDataLoader.o.data_filter _Pred)
     {
         int count = 0;
         for (byte* bar = (byte*)_First; bar != (byte*)_Last; bar += 96)
@@ -36,7 +36,7 @@ internal partial class Module1
     }
 
     // CRequestHandlerImpl: the state word is at +56 and the two kind flags at +64 and +65; the
-    // root (db) of its SendDataDelegate, which eaa fills, is assumed in the free word at +60.
+    // root (SendDataDelegateRoot) of its SendDataDelegate, which ConstructSendDataRoot fills, is assumed in the free word at +60.
     const int SendDataRoot = 60;
 
     static unsafe void SendHandlerData(CRequestHandlerImpl* handler, bool final)
@@ -58,9 +58,9 @@ internal partial class Module1
     internal static unsafe void dzm(CRequestHandlerImpl* A_0, bool A_1) => SendHandlerData(A_0, A_1);
 
     /// <summary>The handler's destructor: the delegate's root is freed.</summary>
-    internal static unsafe void cwt(CRequestHandlerImpl* A_0)
+    internal static unsafe void DestroyRequestHandler(CRequestHandlerImpl* A_0)
     {
-        db* root = (db*)((byte*)A_0 + SendDataRoot);
+        SendDataDelegateRoot* root = (SendDataDelegateRoot*)((byte*)A_0 + SendDataRoot);
         if (*(int*)root != 0)
         {
             FreeGCHandle(root);
@@ -68,10 +68,10 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The data-loader host's destructor: its CComAutoCriticalSection (the one dvp, beside dvo,
+    /// The data-loader host's destructor: its CComAutoCriticalSection (the one AutoCriticalSectionScalarDeletingDestructor, beside DataLoaderHostScalarDeletingDestructor,
     /// destroys) is deleted; assumed right after the vtable, at +4.
     /// </summary>
-    internal static unsafe void dvq(CDataLoaderHost* A_0)
+    internal static unsafe void DestroyDataLoaderHost(CDataLoaderHost* A_0)
     {
         DeleteCriticalSection((_RTL_CRITICAL_SECTION*)((byte*)A_0 + 4));
     }
@@ -88,7 +88,7 @@ internal partial class Module1
     internal static unsafe void fwy(CSymbolStorageImpl* self) => TreeEraseAll((byte*)self + Adb, null);
 
     /// <summary>The id of the exchange named exchange, or 0 when the storage has none of that name.</summary>
-    internal static unsafe int fxl(CSymbolStorageImpl* self, string exchange)
+    internal static unsafe int GetExchangeId(CSymbolStorageImpl* self, string exchange)
     {
         int id = 0;
         TreeForEach((byte*)self + Acz, 21, node =>
@@ -108,19 +108,19 @@ internal partial class Module1
     // assumed at 0 and 4 as in the filters; its other fields are plain values.
     static readonly int[] SymbolStrings = { 0, 4, 36 };
 
-    internal static unsafe bool fvm(by_df_and_name* self, raw_symbol_info* rsi)
+    internal static unsafe bool MatchesDataFeedAndName(by_df_and_name* self, raw_symbol_info* rsi)
     {
-        return exv((_bstr_t*)self, (_bstr_t*)rsi) == 0 && exv((_bstr_t*)((byte*)self + 4), (_bstr_t*)((byte*)rsi + 4)) == 0;
+        return CompareBstr((_bstr_t*)self, (_bstr_t*)rsi) == 0 && CompareBstr((_bstr_t*)((byte*)self + 4), (_bstr_t*)((byte*)rsi + 4)) == 0;
     }
 
-    internal static unsafe void fvq(by_df_and_name* self)
+    internal static unsafe void DestroyByDataFeedAndName(by_df_and_name* self)
     {
-        dti((_bstr_t*)((byte*)self + 4));
-        dti((_bstr_t*)self);
+        ReleaseBstr((_bstr_t*)((byte*)self + 4));
+        ReleaseBstr((_bstr_t*)self);
     }
 
     /// <summary>The copy constructor: the values are copied and the strings shared.</summary>
-    internal static unsafe void fwz(raw_symbol_info* self, raw_symbol_info* _Right)
+    internal static unsafe void CopyConstructSymbolInfo(raw_symbol_info* self, raw_symbol_info* _Right)
     {
         memmove(self, _Right, 72u);
         foreach (int at in SymbolStrings)
@@ -129,18 +129,18 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void fxa(raw_symbol_info* self)
+    internal static unsafe void DestroySymbolInfo(raw_symbol_info* self)
     {
         for (int i = SymbolStrings.Length - 1; i >= 0; i--)
         {
-            dti((_bstr_t*)((byte*)self + SymbolStrings[i]));
+            ReleaseBstr((_bstr_t*)((byte*)self + SymbolStrings[i]));
         }
     }
 
-    // CAlertGenerator::Impl: 20 bytes (dxs allocates them) of interface pointers, as eah, eam and
-    // eax build them: assumed the message center (sb) at 0, the alert factory (sc) at 4, the
-    // alert object (se) at 8 and the alert's IDispatch (ls) at 12; the count of sent alerts at 16.
-    internal static unsafe ITS_MessageCenter.alerts_sender.CAlertGenerator.Impl* dws(ITS_MessageCenter.alerts_sender.CAlertGenerator.Impl* A_0)
+    // CAlertGenerator::Impl: 20 bytes (ConstructAlertGenerator allocates them) of interface pointers, as the ConstructEmptyPointer of each
+    // pointer type builds them: assumed the message center (IMessageCenterObjectPtr) at 0, the alert factory (IAlertFactoryPtr) at 4, the
+    // alert object (IAlertObjectPtr) at 8 and the alert's IDispatch (IDispatchPtr) at 12; the count of sent alerts at 16.
+    internal static unsafe ITS_MessageCenter.alerts_sender.CAlertGenerator.Impl* ConstructAlertGeneratorImpl(ITS_MessageCenter.alerts_sender.CAlertGenerator.Impl* A_0)
     {
         for (int at = 0; at < 20; at += 4)
         {
@@ -149,7 +149,7 @@ internal partial class Module1
         return A_0;
     }
 
-    internal static unsafe void dwt(ITS_MessageCenter.alerts_sender.CAlertGenerator.Impl* A_0)
+    internal static unsafe void DestroyAlertGeneratorImpl(ITS_MessageCenter.alerts_sender.CAlertGenerator.Impl* A_0)
     {
         for (int at = 0; at < 16; at += 4)
         {
@@ -173,7 +173,7 @@ internal partial class Module1
     }
 
     /// <summary>Sends an alert given as an object: it becomes the alert held at 12, then is counted.</summary>
-    internal static unsafe void dww(int impl, ls* alert)
+    internal static unsafe void dww(int impl, IDispatchPtr* alert)
     {
         AtlComPtrAssign((IUnknown**)(impl + 12), *(IUnknown**)alert);
         *(int*)(impl + 16) += 1;
@@ -230,7 +230,7 @@ internal partial class Module1
     }
 
     /// <summary>Waits on the sync-task event up to _timeout ms; the flags select nothing for this event.</summary>
-    internal static unsafe uint hjo(LocalRPC.details.CSyncTaskEvent* self, uint _timeout, int _flags)
+    internal static unsafe uint SyncTaskEventWait(LocalRPC.details.CSyncTaskEvent* self, uint _timeout, int _flags)
     {
         return WaitForSingleObject(*(int*)self, _timeout);
     }

@@ -2,7 +2,7 @@ using System;
 using ZendeDor.PLDataLoader.Native.details;
 
 /// <summary>
-/// The standard-library, comsupp, boost and COM pieces that the decompiled 001_ZendeDor code calls
+/// The standard-library, comsupp, boost and COM pieces that the 001_ZendeDor code calls
 /// and no file holds, at the 32-bit offsets the callers use. A std::_Tree node keeps its links at
 /// 0 (left), 4 (parent) and 8 (right), its value after them, then a colour byte (0 red, 1 black)
 /// and a nil byte; the tree keeps its head node at +4 and its size at +8, and every leaf link
@@ -14,7 +14,7 @@ internal partial class Module1
 
     static readonly unsafe TreeKeyLess UIntKeyLess = (l, r) => *(uint*)l < *(uint*)r;
     static readonly unsafe TreeKeyLess IntKeyLess = (l, r) => *(int*)l < *(int*)r;
-    static readonly unsafe TreeKeyLess BstrKeyLess = (l, r) => exv((_bstr_t*)l, (_bstr_t*)r) < 0;
+    static readonly unsafe TreeKeyLess BstrKeyLess = (l, r) => CompareBstr((_bstr_t*)l, (_bstr_t*)r) < 0;
 
     /// <summary>Iterator ++: the next node in key order, or the head after the last one.</summary>
     static unsafe void TreeNext(int* it, int nil)
@@ -98,7 +98,7 @@ internal partial class Module1
         int node = (int)memory, head = *(int*)((byte*)tree + 4);
         if (node == 0)
         {
-            _com_issue_error(-2147024882);
+            _com_issue_error(HResults.E_OUTOFMEMORY);
         }
         *(int*)node = head;
         *(int*)(node + 4) = head;
@@ -283,20 +283,20 @@ internal partial class Module1
     internal static unsafe std.hn._Node* dgw(std.ho* self, std.hz* _Val)
     {
         int node = TreeBuyNode(self, dgf(1u, 0u), 32);
-        dgs(null, (std.hu*)(node + 12), _Val);
+        ConstructPair(null, (std.hu*)(node + 12), _Val);
         return (std.hn._Node*)node;
     }
 
     internal static unsafe std.hs* dfv(std.hp* self, std.hs* result, std.bj _Where, std.hn._Node* _Newnode)
     {
-        TreeInsert(self, (int*)result, (int)_Newnode, 12, 32, UIntKeyLess, node => { dig((std.hy*)(node + 16)); delete((void*)node); });
+        TreeInsert(self, (int*)result, (int)_Newnode, 12, 32, UIntKeyLess, node => { DestroyUIntSet((std.hy*)(node + 16)); delete((void*)node); });
         return result;
     }
 
     internal static unsafe void deq(std.hp* self)
     {
-        TreeEraseAll(self, node => dig((std.hy*)(node + 16)));
-        dej((std.ho*)self);
+        TreeEraseAll(self, node => DestroyUIntSet((std.hy*)(node + 16)));
+        FreeHeadNode((std.ho*)self);
     }
 
     // std::set<unsigned> (ia, also held as hy): key at 12, colour at 16, 20-byte nodes.
@@ -320,20 +320,20 @@ internal partial class Module1
     }
 
     /// <summary>The set's destructor: its nodes, then its head.</summary>
-    internal static unsafe void dig(std.hy* self)
+    internal static unsafe void DestroyUIntSet(std.hy* self)
     {
         std.ia* set = (std.ia*)self;
-        dhy(set, *(std.ig._Node**)(*(int*)((byte*)set + 4) + 4));
-        dhx((std.ik*)set);
+        EraseSubtree(set, *(std.ig._Node**)(*(int*)((byte*)set + 4) + 4));
+        FreeHeadNode((std.ik*)set);
     }
 
     /// <summary>The set's copy constructor: a head of its own, then a node for each of _Right's keys.</summary>
-    internal static unsafe void dhm(std.ia* self, std.ia* _Right)
+    internal static unsafe void CopyConstructUIntSet(std.ia* self, std.ia* _Right)
     {
         int head = (int)djv(1u, 0u);
         if (head == 0)
         {
-            _com_issue_error(-2147024882);
+            _com_issue_error(HResults.E_OUTOFMEMORY);
         }
         *(int*)head = head;
         *(int*)(head + 4) = head;
@@ -351,7 +351,7 @@ internal partial class Module1
 
     /// <summary>
     /// The comparator half of swap: std::less holds nothing, so there is nothing to exchange (the
-    /// release-mode library compiles it to this empty call, like drr and hjd).
+    /// release-mode library compiles it to this empty call, like drr and ContainerBaseSwapAll).
     /// </summary>
     internal static unsafe void dhz(std.ia* self)
     {
@@ -366,7 +366,7 @@ internal partial class Module1
     internal static unsafe std.iv._Node* dlt(std.ix* self, std.iu* _Val)
     {
         int node = TreeBuyNode(self, dme(1u, 0u), 20);
-        dlr(null, (std.iu*)(node + 12), _Val);
+        ConstructPair(null, (std.iu*)(node + 12), _Val);
         return (std.iv._Node*)node;
     }
 
@@ -378,8 +378,8 @@ internal partial class Module1
 
     internal static unsafe void dnp(std.ir* self)
     {
-        dml(self, *(std.iv._Node**)(*(int*)((byte*)self + 4) + 4));
-        dmk((std.ix*)self);
+        EraseSubtree(self, *(std.iv._Node**)(*(int*)((byte*)self + 4) + 4));
+        FreeHeadNode((std.ix*)self);
     }
 
     // std::map<unsigned, unsigned> (jk): value at 12, colour at 20, 24-byte nodes.
@@ -391,7 +391,7 @@ internal partial class Module1
     internal static unsafe std.jp._Node* dpv(std.jr* self, std.jm* _Val)
     {
         int node = TreeBuyNode(self, dqj(1u, 0u), 20);
-        dpt(null, (std.jm*)(node + 12), _Val);
+        ConstructPair(null, (std.jm*)(node + 12), _Val);
         return (std.jp._Node*)node;
     }
 
@@ -403,12 +403,12 @@ internal partial class Module1
 
     internal static unsafe void drx(std.jk* self)
     {
-        dqq(self, *(std.jp._Node**)(*(int*)((byte*)self + 4) + 4));
-        dqp((std.jr*)self);
+        EraseSubtree(self, *(std.jp._Node**)(*(int*)((byte*)self + 4) + 4));
+        FreeHeadNode((std.jr*)self);
     }
 
     // std::map<_bstr_t, _variant_t> (sa, the alert's fields): key at 16, variant at 24, colour at 40, 48-byte nodes.
-    static readonly unsafe Action<int> DestroyBstrVariantPair = node => { dti((_bstr_t*)(node + 16)); VariantClear((tagVARIANT*)(node + 24)); };
+    static readonly unsafe Action<int> DestroyBstrVariantPair = node => { ReleaseBstr((_bstr_t*)(node + 16)); VariantClear((tagVARIANT*)(node + 24)); };
 
     internal static unsafe int edk(std.sa* self, _bstr_t* _Keyval) => TreeFind(self, _Keyval, 16, BstrKeyLess);
     internal static unsafe std.sf* ecu(std.sf* self) { TreeNext((int*)self, 41); return self; }
@@ -429,16 +429,16 @@ internal partial class Module1
     }
 
     /// <summary>The pair's constructor: the key shares its string, the variant is copied.</summary>
-    internal static unsafe std.rm* edt(std.rm* self, _bstr_t* _Val1, _variant_t* _Val2)
+    internal static unsafe std.rm* ConstructBstrVariantPair(std.rm* self, _bstr_t* _Val1, _variant_t* _Val2)
     {
         ConstructBstr((_bstr_t*)self, _Val1);
         Variant_CopyConstruct((_variant_t*)((byte*)self + 8), _Val2);
         return self;
     }
 
-    internal static unsafe std.rm* eke(std.rm* self, _bstr_t* _Val1, _variant_t* _Val2) => edt(self, _Val1, _Val2);
-    internal static unsafe std.rm* esv(std.rm* self, _bstr_t* _Val1, _variant_t* _Val2) => edt(self, _Val1, _Val2);
-    internal static unsafe std.rm* hpn(std.rm* self, _bstr_t* _Val1, _variant_t* _Val2) => edt(self, _Val1, _Val2);
+    internal static unsafe std.rm* eke(std.rm* self, _bstr_t* _Val1, _variant_t* _Val2) => ConstructBstrVariantPair(self, _Val1, _Val2);
+    internal static unsafe std.rm* esv(std.rm* self, _bstr_t* _Val1, _variant_t* _Val2) => ConstructBstrVariantPair(self, _Val1, _Val2);
+    internal static unsafe std.rm* hpn(std.rm* self, _bstr_t* _Val1, _variant_t* _Val2) => ConstructBstrVariantPair(self, _Val1, _Val2);
 
     /// <summary>operator[]: the value of key, added as an empty variant when the key is new.</summary>
     internal static unsafe _variant_t* ead(std.re* self, _bstr_t* _Keyval)
@@ -454,14 +454,14 @@ internal partial class Module1
         return (_variant_t*)(node + 24);
     }
 
-    internal static unsafe void eae(std.sa* self)
+    internal static unsafe void DestroyBstrVariantMap(std.sa* self)
     {
         TreeEraseAll(self, DestroyBstrVariantPair);
-        ece((std.sm*)self);
+        FreeHeadNode((std.sm*)self);
     }
 
     /// <summary>operator=: self's fields are dropped, then each of _Right's is copied in.</summary>
-    internal static unsafe std.sa* eca(std.sa* self, std.sa* _Right)
+    internal static unsafe std.sa* AssignBstrVariantMap(std.sa* self, std.sa* _Right)
     {
         if (self != _Right)
         {
@@ -551,7 +551,7 @@ internal partial class Module1
     /// _Container_base0 keeps no list of iterators, so swapping or orphaning them does nothing: the
     /// release-mode library compiles both to these empty calls, as drr and OrphanSymbolRange are.
     /// </summary>
-    internal static unsafe void hjd(std._Container_base0* self, std._Container_base0* _Right)
+    internal static unsafe void ContainerBaseSwapAll(std._Container_base0* self, std._Container_base0* _Right)
     {
     }
 
@@ -570,17 +570,17 @@ internal partial class Module1
         }
         if (GetSymbolVectorMaxSize(self) - size < _Count)
         {
-            _com_issue_error(-2147024882);
+            _com_issue_error(HResults.E_OUTOFMEMORY);
         }
         uint capacity = CalculateSymbolVectorGrowth(self, size + _Count);
         int buffer = (int)@new(capacity * 72u), first = *(int*)self, last = *(int*)((byte*)self + 4);
         if (buffer == 0)
         {
-            _com_issue_error(-2147024882);
+            _com_issue_error(HResults.E_OUTOFMEMORY);
         }
         for (int from = first, to = buffer; from != last; from += 72, to += 72)
         {
-            fwz((raw_symbol_info*)to, (raw_symbol_info*)from);
+            CopyConstructSymbolInfo((raw_symbol_info*)to, (raw_symbol_info*)from);
         }
         if (first != 0)
         {
@@ -602,13 +602,13 @@ internal partial class Module1
         }
         if (fgk(self) - size < _Count)
         {
-            _com_issue_error(-2147024882);
+            _com_issue_error(HResults.E_OUTOFMEMORY);
         }
         uint capacity = fgm(self, size + _Count);
         std.oe* buffer = fhx(capacity, null), first = (std.oe*)*(int*)self, last = (std.oe*)*(int*)((byte*)self + 4);
         if (buffer == null)
         {
-            _com_issue_error(-2147024882);
+            _com_issue_error(HResults.E_OUTOFMEMORY);
         }
         fht(self, first, last, buffer);
         if (first != null)
@@ -650,7 +650,7 @@ internal partial class Module1
             byte* grown = (byte*)@new((count + 1u) * unit);
             if (grown == null)
             {
-                _com_issue_error(-2147024882);
+                _com_issue_error(HResults.E_OUTOFMEMORY);
             }
             memmove(grown, text, count * unit);
             if (capacity > inline)
@@ -688,25 +688,25 @@ internal partial class Module1
         return (*(uint*)(s + 20) > inline ? (byte*)*(int*)s : s) + _Off * unit;
     }
 
-    internal static unsafe std.oe* ewd(std.oe* self, char* _Ptr, uint _Count)
+    internal static unsafe std.oe* WideString_Assign(std.oe* self, char* _Ptr, uint _Count)
     {
         StringAssign(self, _Ptr, _Count, 2u, 7u);
         return self;
     }
 
-    internal static unsafe std.oe* ewd(std.oe* self, std.oe* _Right, uint _Off, uint _Count)
+    internal static unsafe std.oe* WideString_Assign(std.oe* self, std.oe* _Right, uint _Off, uint _Count)
     {
         StringAssign(self, StringPart(_Right, _Off, &_Count, 2u, 7u), _Count, 2u, 7u);
         return self;
     }
 
-    internal static unsafe std.ny* exd(std.ny* self, sbyte* _Ptr, uint _Count)
+    internal static unsafe std.ny* String_Assign(std.ny* self, sbyte* _Ptr, uint _Count)
     {
         StringAssign(self, _Ptr, _Count, 1u, 15u);
         return self;
     }
 
-    internal static unsafe std.ny* exd(std.ny* self, std.ny* _Right, uint _Off, uint _Count)
+    internal static unsafe std.ny* String_Assign(std.ny* self, std.ny* _Right, uint _Off, uint _Count)
     {
         StringAssign(self, StringPart(_Right, _Off, &_Count, 1u, 15u), _Count, 1u, 15u);
         return self;
@@ -714,27 +714,27 @@ internal partial class Module1
 
     // basic_streambuf<wchar_t>: the get area through the pointers held at +16 (first), +32 (next)
     // and +48 (count), the put area through +20, +36 and +52; basic_stringbuf adds +60 and +64.
-    internal static unsafe char* hjw(std.zc* self) => (char*)*Slot(self, 16);
-    internal static unsafe char* hkx(std.zc* self) => (char*)*Slot(self, 32);
-    internal static unsafe char* hjy(std.zc* self) => hkx(self) + *Slot(self, 48);
-    internal static unsafe char* hks(std.zc* self) => (char*)*Slot(self, 36);
-    internal static unsafe char* hka(std.zc* self) => hks(self) + *Slot(self, 52);
+    internal static unsafe char* StreambufEback(std.zc* self) => (char*)*Slot(self, 16);
+    internal static unsafe char* StreambufGptr(std.zc* self) => (char*)*Slot(self, 32);
+    internal static unsafe char* StreambufEgptr(std.zc* self) => StreambufGptr(self) + *Slot(self, 48);
+    internal static unsafe char* StreambufPptr(std.zc* self) => (char*)*Slot(self, 36);
+    internal static unsafe char* StreambufEpptr(std.zc* self) => StreambufPptr(self) + *Slot(self, 52);
 
-    internal static unsafe void hjz(std.zc* self, char* _First, char* _Next, char* _Last)
+    internal static unsafe void StreambufSetg(std.zc* self, char* _First, char* _Next, char* _Last)
     {
         *Slot(self, 16) = (int)_First;
         *Slot(self, 32) = (int)_Next;
         *Slot(self, 48) = (int)(_Last - _Next);
     }
 
-    internal static unsafe void hkb(std.zc* self, char* _First, char* _Last)
+    internal static unsafe void StreambufSetp(std.zc* self, char* _First, char* _Last)
     {
         *Slot(self, 20) = (int)_First;
         *Slot(self, 36) = (int)_First;
         *Slot(self, 52) = (int)(_Last - _First);
     }
 
-    internal static unsafe void hkr(std.zc* self, int _Off)
+    internal static unsafe void StreambufGbump(std.zc* self, int _Off)
     {
         *Slot(self, 48) -= _Off;
         *Slot(self, 32) += _Off * 2;
@@ -747,8 +747,7 @@ internal partial class Module1
     internal static unsafe void hmc(std.zd* self) => _Ios_base_dtor((std.jo*)self);
 
     // _bstr_t (comsupp): the Data_t block keeps the BSTR at 0, an ANSI copy at 4 and the count at 8.
-    internal static unsafe _bstr_t* czu(_bstr_t* A_0, sbyte* A_1) => ConstructBstr(A_0, A_1);
-    internal static unsafe uint dth(uint A_0) => dth((_bstr_t.Data_t*)A_0);
+    internal static unsafe uint ReleaseBstrData(uint A_0) => ReleaseBstrData((_bstr_t.Data_t*)A_0);
 
     /// <summary>operator=(const wchar_t*): unless s is already this string's text, a new block holds a copy of s.</summary>
     internal static unsafe _bstr_t* cys(_bstr_t* self, char* s)
@@ -756,14 +755,14 @@ internal partial class Module1
         int data = *(int*)self;
         if (s == null || data == 0 || (char*)*(int*)data != s)
         {
-            dti(self);
-            czu(self, s);
+            ReleaseBstr(self);
+            ConstructBstr(self, s);
         }
         return self;
     }
 
     /// <summary>compare: the same block or two nulls are equal, a null sorts first, else BstrData_Compare.</summary>
-    internal static unsafe int exv(_bstr_t* self, _bstr_t* str)
+    internal static unsafe int CompareBstr(_bstr_t* self, _bstr_t* str)
     {
         _bstr_t.Data_t* left = (_bstr_t.Data_t*)*(int*)self, right = (_bstr_t.Data_t*)*(int*)str;
         if (left == right)
@@ -778,7 +777,7 @@ internal partial class Module1
     }
 
     /// <summary>Data_t(s1, s2): a block whose BSTR is s1's text followed by s2's.</summary>
-    internal static unsafe _bstr_t.Data_t* dag(_bstr_t.Data_t* A_0, _bstr_t* s1, _bstr_t* s2)
+    internal static unsafe _bstr_t.Data_t* ConstructBstrData(_bstr_t.Data_t* A_0, _bstr_t* s1, _bstr_t* s2)
     {
         _bstr_t.Data_t* first = (_bstr_t.Data_t*)*(int*)s1, second = (_bstr_t.Data_t*)*(int*)s2;
         uint length1 = first != null ? GetBstrLength(first) : 0u, length2 = second != null ? GetBstrLength(second) : 0u;
@@ -788,7 +787,7 @@ internal partial class Module1
         *(int*)A_0 = (int)text;
         if (text == null)
         {
-            _com_issue_error(-2147024882);
+            _com_issue_error(HResults.E_OUTOFMEMORY);
         }
         if (length1 != 0u)
         {
@@ -817,7 +816,7 @@ internal partial class Module1
             char* bstr = SysAllocStringLen(chars, (uint)text.Length);
             if (bstr == null)
             {
-                _com_issue_error(-2147024882);
+                _com_issue_error(HResults.E_OUTOFMEMORY);
             }
             return bstr;
         }
@@ -860,7 +859,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void csx(boost.bz* self)
+    internal static unsafe void SharedPtrDestroy(boost.bz* self)
     {
         int count = *(int*)((byte*)self + 4);
         if (count != 0)
@@ -870,7 +869,7 @@ internal partial class Module1
     }
 
     /// <summary>The bound arguments hold the shared_ptr first; the placeholders after it hold nothing.</summary>
-    internal static unsafe void dyw(boost._bi.rx* self) => csx((boost.bz*)self);
+    internal static unsafe void dyw(boost._bi.rx* self) => SharedPtrDestroy((boost.bz*)self);
     internal static unsafe void eio(boost._bi.rx* self, boost._bi.rx* other) => SharedPtrAssign(self, other);
     internal static unsafe void eip(boost._bi.rs* self, boost._bi.rs* other) => SharedPtrAssign(self, other);
 
@@ -961,19 +960,19 @@ internal partial class Module1
         return hr;
     }
 
-    internal static unsafe int ebx(cy* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx, IID_IUnknown);
-    internal static unsafe int fzt(lh* self, _GUID* clsid, IUnknown* pOuter, uint ctx) =>
+    internal static unsafe int ebx(IManagePriceSeriesPtr* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx, IID_IUnknown);
+    internal static unsafe int fzt(ItsTablePtr* self, _GUID* clsid, IUnknown* pOuter, uint ctx) =>
         ComPtrCreate(self, clsid, pOuter, ctx, new Guid(IxteTo.GuidsDefinitions.GUIDS.UUID_DEFINE_ItsTable));
-    internal static unsafe int fzw(ll* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx, IID_IUnknown);
-    internal static unsafe int gbm(lo* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx, IID_IUnknown);
-    internal static unsafe int gbp(ado* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx, IID_IUnknown);
+    internal static unsafe int fzw(IqmStoragePtr* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx, IID_IUnknown);
+    internal static unsafe int gbm(ItsRequestPtr* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx, IID_IUnknown);
+    internal static unsafe int gbp(IqmExpirationDateCalculatorPtr* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx, IID_IUnknown);
 
     /// <summary>_com_ptr_t&lt;IUnknown&gt; from an ATL object: its IUnknown, through QueryInterface.</summary>
-    internal static unsafe int ery(bv* self, ATL.up* p)
+    internal static unsafe int ery(IUnknownPtr* self, ATL.up* p)
     {
         if (p == null)
         {
-            return -2147467261;
+            return HResults.E_POINTER;
         }
         Guid unknown = IID_IUnknown;
         void* result = null;

@@ -9,7 +9,7 @@ internal partial class Module1
 {
     internal static unsafe void* SharedPtrScalarDeletingDestructor(boost.bz* sharedPtr, uint flags)
     {
-        csx(sharedPtr);
+        SharedPtrDestroy(sharedPtr);
         // Bit 1 of flags decides whether memory is freed after destruction. Without it, only the
         // destructor runs and the same pointer is returned.
         if ((flags & 1u) != 0u)
@@ -86,7 +86,7 @@ internal partial class Module1
         return *(ZendeDor.PLDataLoader.Native.CRequestHandlerImpl**)sharedPtr;
     }
 
-    internal static unsafe bool IsComPtrAssigned(bv* comPtr)
+    internal static unsafe bool IsComPtrAssigned(IUnknownPtr* comPtr)
     {
         return *(void**)comPtr != null;
     }
@@ -98,7 +98,7 @@ internal partial class Module1
         // here.
         if (pointer == null)
         {
-            _com_issue_error(-2147467261);
+            _com_issue_error(HResults.E_POINTER);
         }
         return pointer;
     }
@@ -108,7 +108,7 @@ internal partial class Module1
         ITS_mcdam.IBufferGetData* pointer = *(ITS_mcdam.IBufferGetData**)comPtr;
         if (pointer == null)
         {
-            _com_issue_error(-2147467261);
+            _com_issue_error(HResults.E_POINTER);
         }
         return pointer;
     }
@@ -138,22 +138,22 @@ internal partial class Module1
         return *(ITS_DataSeriesBuffer.SBar**)buffer;
     }
 
-    internal static unsafe ITS_mcdam.IBufferGetPriceVolumes* GetBufferGetPriceVolumes(bx* comPtr)
+    internal static unsafe ITS_mcdam.IBufferGetPriceVolumes* GetBufferGetPriceVolumes(IBufferGetPriceVolumesPtr* comPtr)
     {
         ITS_mcdam.IBufferGetPriceVolumes* pointer = *(ITS_mcdam.IBufferGetPriceVolumes**)comPtr;
         if (pointer == null)
         {
-            _com_issue_error(-2147467261);
+            _com_issue_error(HResults.E_POINTER);
         }
         return pointer;
     }
 
-    internal static unsafe ITS_mcdam.ImcSeriaDataAccessTPO* GetSeriaDataAccessTPO(bw* comPtr)
+    internal static unsafe ITS_mcdam.ImcSeriaDataAccessTPO* GetSeriaDataAccessTPO(ImcSeriaDataAccessTPOPtr* comPtr)
     {
         ITS_mcdam.ImcSeriaDataAccessTPO* pointer = *(ITS_mcdam.ImcSeriaDataAccessTPO**)comPtr;
         if (pointer == null)
         {
-            _com_issue_error(-2147467261);
+            _com_issue_error(HResults.E_POINTER);
         }
         return pointer;
     }
@@ -257,7 +257,7 @@ internal partial class Module1
 
     internal static unsafe int CountBarsMatching(ITS_DataSeriesBuffer.SBar* _First, ITS_DataSeriesBuffer.SBar* _Last, ZendeDor.PLDataLoader.o.data_filter _Pred)
     {
-        return cvo(_First, _Last, _Pred);
+        return CountBarsInRange(_First, _Last, _Pred);
     }
 
     internal static unsafe void EnableSharedFromThis(boost.bz* ppx, ZendeDor.PLDataLoader.Native.CRequestHandlerImpl* py, boost.cq* pe)
@@ -273,23 +273,23 @@ internal partial class Module1
         return _Src;
     }
 
-    internal static unsafe IUnknown* GetUnknown(bv* comPtr)
+    internal static unsafe IUnknown* GetUnknown(IUnknownPtr* comPtr)
     {
         IUnknown* pointer = *(IUnknown**)comPtr;
         if (pointer == null)
         {
-            _com_issue_error(-2147467261);
+            _com_issue_error(HResults.E_POINTER);
         }
         return pointer;
     }
 
-    internal static unsafe bool ComPtrNotEqualsNull(bv* comPtr, int nullValue)
+    internal static unsafe bool ComPtrNotEqualsNull(IUnknownPtr* comPtr, int nullValue)
     {
         // Comparison is only allowed against literal zero. Any other value raises a COM error
         // before the pointer is read.
         if (nullValue != 0)
         {
-            _com_issue_error(-2147467261);
+            _com_issue_error(HResults.E_POINTER);
         }
         return *(void**)comPtr != null;
     }
@@ -298,7 +298,7 @@ internal partial class Module1
     {
         if (nullValue != 0)
         {
-            _com_issue_error(-2147467261);
+            _com_issue_error(HResults.E_POINTER);
         }
         return *(void**)comPtr != null;
     }
@@ -310,7 +310,7 @@ internal partial class Module1
         ZendeDor.PLDataLoader.Native.CRequestHandlerImpl* handler = *(ZendeDor.PLDataLoader.Native.CRequestHandlerImpl**)((byte*)counted + 12);
         if (handler != null)
         {
-            cwt(handler);
+            DestroyRequestHandler(handler);
             delete((void*)handler);
         }
     }
@@ -320,11 +320,11 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe bool ComPtrEqualsNull(bv* comPtr, int nullValue)
+    internal static unsafe bool ComPtrEqualsNull(IUnknownPtr* comPtr, int nullValue)
     {
         if (nullValue != 0)
         {
-            _com_issue_error(-2147467261);
+            _com_issue_error(HResults.E_POINTER);
         }
         return *(void**)comPtr == null;
     }
@@ -333,7 +333,7 @@ internal partial class Module1
     {
         if (nullValue != 0)
         {
-            _com_issue_error(-2147467261);
+            _com_issue_error(HResults.E_POINTER);
         }
         return *(void**)comPtr == null;
     }
@@ -342,14 +342,14 @@ internal partial class Module1
     {
         if (x != null)
         {
-            cwt(x);
+            DestroyRequestHandler(x);
             delete((void*)x);
         }
     }
 
     internal static unsafe void* RequestHandlerScalarDeletingDestructor(ZendeDor.PLDataLoader.Native.CRequestHandlerImpl* handler, uint flags)
     {
-        cwt(handler);
+        DestroyRequestHandler(handler);
         if ((flags & 1u) != 0u)
         {
             delete((void*)handler);
@@ -359,7 +359,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void FreeGCHandle(db* root)
+    internal static unsafe void FreeGCHandle(SendDataDelegateRoot* root)
     {
         // The handle is stored as a 32-bit int. It is zeroed after Free so that the slot no longer
         // names a freed handle.
@@ -624,7 +624,7 @@ internal partial class Module1
         _bstr_t.Data_t* old = *(_bstr_t.Data_t**)bstr;
         if (old != null)
         {
-            dth(old);
+            ReleaseBstrData(old);
             *(_bstr_t.Data_t**)bstr = null;
         }
         _bstr_t.Data_t* data = (_bstr_t.Data_t*)@new(12u);
@@ -643,7 +643,7 @@ internal partial class Module1
         *(_bstr_t.Data_t**)bstr = data;
         if (data == null)
         {
-            _com_issue_error(-2147024882);
+            _com_issue_error(HResults.E_OUTOFMEMORY);
         }
         return bstr;
     }
@@ -750,7 +750,7 @@ internal partial class Module1
         {
             try
             {
-                result = dag(data, bstr, s);
+                result = ConstructBstrData(data, bstr, s);
             }
             catch
             {
@@ -760,14 +760,14 @@ internal partial class Module1
         }
         if (result == null)
         {
-            _com_issue_error(-2147024882);
+            _com_issue_error(HResults.E_OUTOFMEMORY);
         }
-        // The old data is released only after the new data is built, because dag reads the current
+        // The old data is released only after the new data is built, because ConstructBstrData reads the current
         // contents of bstr. If it were released first, the append would read freed memory.
         _bstr_t.Data_t* old = *(_bstr_t.Data_t**)bstr;
         if (old != null)
         {
-            dth(old);
+            ReleaseBstrData(old);
             *(_bstr_t.Data_t**)bstr = null;
         }
         *(_bstr_t.Data_t**)bstr = result;
@@ -829,12 +829,12 @@ internal partial class Module1
         *(_bstr_t.Data_t**)bstr = data;
         if (data == null)
         {
-            _com_issue_error(-2147024882);
+            _com_issue_error(HResults.E_OUTOFMEMORY);
         }
         return bstr;
     }
 
-    internal static unsafe go* ConstructEmptyPointer(go* pointer)
+    internal static unsafe IBugSlayerPtr* ConstructEmptyPointer(IBugSlayerPtr* pointer)
     {
         *(int*)pointer = 0;
         return pointer;

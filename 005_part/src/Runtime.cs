@@ -56,21 +56,21 @@ internal partial class Module1
         *Slot(a, 52) = (int)(_Last - _First);
     }
 
-    // basic_streambuf<wchar_t>: 001's (hjw ... hkr)
-    internal static unsafe char* fdc(std.hf* a) => hjw((std.zc*)a);
+    // basic_streambuf<wchar_t>: 001's (StreambufEback ... StreambufGbump)
+    internal static unsafe char* fdc(std.hf* a) => StreambufEback((std.zc*)a);
 
-    internal static unsafe char* few(std.hf* a) => hkx((std.zc*)a);
+    internal static unsafe char* few(std.hf* a) => StreambufGptr((std.zc*)a);
 
-    internal static unsafe char* fdd(std.hf* a) => hjy((std.zc*)a);
+    internal static unsafe char* fdd(std.hf* a) => StreambufEgptr((std.zc*)a);
 
     /// <summary>_Gndec: the get pointer steps back one character.</summary>
     internal static unsafe char* fdf(std.hf* a)
     {
-        hkr((std.zc*)a, -1);
-        return hkx((std.zc*)a);
+        StreambufGbump((std.zc*)a, -1);
+        return StreambufGptr((std.zc*)a);
     }
 
-    internal static unsafe void fdp(std.hf* a, char* _First, char* _Next, char* _Last) => hjz((std.zc*)a, _First, _Next, _Last);
+    internal static unsafe void fdp(std.hf* a, char* _First, char* _Next, char* _Last) => StreambufSetg((std.zc*)a, _First, _Next, _Last);
 
     /// <summary>Points the indirect pointers at the buffer's own fields and empties both areas.</summary>
     internal static unsafe void fdq(std.hf* a)
@@ -252,10 +252,10 @@ internal partial class Module1
         }
     }
 
-    // std::string::assign: 001's (exd)
-    internal static unsafe std.ga* dhs(std.ga* a, sbyte* _Ptr, uint _Count) => (std.ga*)exd((std.ny*)a, _Ptr, _Count);
+    // std::string::assign: 001's (String_Assign)
+    internal static unsafe std.ga* dhs(std.ga* a, sbyte* _Ptr, uint _Count) => (std.ga*)String_Assign((std.ny*)a, _Ptr, _Count);
 
-    internal static unsafe std.ga* dhs(std.ga* a, std.ga* _Right, uint _Roff, uint _Count) => (std.ga*)exd((std.ny*)a, (std.ny*)_Right, _Roff, _Count);
+    internal static unsafe std.ga* dhs(std.ga* a, std.ga* _Right, uint _Roff, uint _Count) => (std.ga*)String_Assign((std.ny*)a, (std.ny*)_Right, _Roff, _Count);
 
     /// <summary>
     /// CString's SetString: new data from the string manager (first virtual: Allocate) holds the
@@ -327,13 +327,13 @@ internal partial class Module1
     }
 
     /// <summary>_bstr_t's shared data: the last release frees both strings and the data.</summary>
-    internal static unsafe void eib(uint data) => dth(data);
+    internal static unsafe void eib(uint data) => ReleaseBstrData(data);
 
     /// <summary>A bound _bstr_t's destructor.</summary>
-    internal static unsafe void DestroyBoundBstr(boost._bi.go* a) => dti((_bstr_t*)a);
+    internal static unsafe void DestroyBoundBstr(boost._bi.go* a) => ReleaseBstr((_bstr_t*)a);
 
-    /// <summary>shared_ptr's destructor: 001's (csx).</summary>
-    internal static unsafe void DestroyLoadRequestSharedPtr(boost.gl* a) => csx((boost.bz*)a);
+    /// <summary>shared_ptr's destructor: 001's (SharedPtrDestroy).</summary>
+    internal static unsafe void DestroyLoadRequestSharedPtr(boost.gl* a) => SharedPtrDestroy((boost.bz*)a);
 
     // deque<CustomDataFields>
     private static unsafe int* DequeAt(std.hj* a, uint _Pos)

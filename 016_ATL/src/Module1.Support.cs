@@ -15,14 +15,14 @@ internal partial class Module1 {
     /// Drops one reference to a _bstr_t's shared data; the last one frees the wide string, the
     /// narrow copy and the block. Returns the count left.
     /// </summary>
-    internal static unsafe uint BstrDataRelease(_bstr_t.Data_t* data) => dth(data);
+    internal static unsafe uint BstrDataRelease(_bstr_t.Data_t* data) => ReleaseBstrData(data);
 
-    internal static unsafe uint BstrDataRelease(uint data) => dth(data);
+    internal static unsafe uint BstrDataRelease(uint data) => ReleaseBstrData(data);
 
     /// <summary>
     /// Orders two _bstr_t: the same data is equal, a null one sorts first, else their text is compared.
     /// </summary>
-    internal static unsafe int dvq(_bstr_t* self, _bstr_t* str) => exv(self, str);
+    internal static unsafe int dvq(_bstr_t* self, _bstr_t* str) => CompareBstr(self, str);
 
     /// <summary>
     /// Assigns a copy of a wide string: 001's operator=(const wchar_t*) (cys).
@@ -53,11 +53,11 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe void BstrVectorReserve(std.nt* self, uint _Count) => cpo((std.ha*)self, _Count);
 
-    // ---- std::wstring (std.ib): 001's assign (ewd) ----
+    // ---- std::wstring (std.ib): 001's assign (WideString_Assign) ----
 
-    internal static unsafe std.ib* AssignWideString(std.ib* self, char* _Ptr, uint _Count) => (std.ib*)ewd((std.oe*)self, _Ptr, _Count);
+    internal static unsafe std.ib* AssignWideString(std.ib* self, char* _Ptr, uint _Count) => (std.ib*)WideString_Assign((std.oe*)self, _Ptr, _Count);
 
-    internal static unsafe std.ib* AssignWideString(std.ib* self, std.ib* _Right, uint _Roff, uint _Count) => (std.ib*)ewd((std.oe*)self, (std.oe*)_Right, _Roff, _Count);
+    internal static unsafe std.ib* AssignWideString(std.ib* self, std.ib* _Right, uint _Roff, uint _Count) => (std.ib*)WideString_Assign((std.oe*)self, (std.oe*)_Right, _Roff, _Count);
 
     // ---- std containers ----
 
@@ -321,7 +321,7 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe void SymbolDestruct(ForexBoard.CFXTSymbol* symbol) {
         for (int offset = 20; offset <= 28; offset += 4) {
-            dti((_bstr_t*)(offset + (byte*)symbol));
+            ReleaseBstr((_bstr_t*)(offset + (byte*)symbol));
         }
         if (*(int*)(16 + (byte*)symbol) != 0) {
             FreeListener((nu*)(16 + (byte*)symbol));

@@ -9,56 +9,44 @@ using ZendeDor.PLDataLoader.Native;
 
 internal partial class Module1
 {
-	internal static unsafe int fbz(CRequestInfoWrapper* a, int* Value)
+	internal static unsafe int RequestInfo_GetInt136(CRequestInfoWrapper* a, int* Value)
 	{
 		*Value = *(int*)((long)a + 136L);
-		int result = 0;
-		
-		return result;
+		return 0;
 	}
 	
-	internal static unsafe int fce(CRequestInfoWrapper* a, int* Value)
+	internal static unsafe int RequestInfo_GetInt132(CRequestInfoWrapper* a, int* Value)
 	{
 		*Value = *(int*)((long)a + 132L);
-		int result = 0;
-		
-		return result;
+		return 0;
 	}
 	
-	internal static unsafe int fcf(CRequestInfoWrapper* a, int Value)
+	internal static unsafe int RequestInfo_SetInt132(CRequestInfoWrapper* a, int Value)
 	{
 		*(int*)((long)a + 132L) = Value;
-		int result = 0;
-		
-		return result;
+		return 0;
 	}
 	
-	internal static unsafe int fcg(CRequestInfoWrapper* a, int* Value)
+	internal static unsafe int RequestInfo_GetInt156(CRequestInfoWrapper* a, int* Value)
 	{
 		*Value = *(int*)((long)a + 156L);
-		int result = 0;
-		
-		return result;
+		return 0;
 	}
 	
-	internal static unsafe int fch(CRequestInfoWrapper* a, int Value)
+	internal static unsafe int RequestInfo_SetInt156(CRequestInfoWrapper* a, int Value)
 	{
 		*(int*)((long)a + 156L) = Value;
-		int result = 0;
-		
-		return result;
+		return 0;
 	}
 	
-	internal static unsafe int fci(CRequestInfoWrapper* a, char* Value)
+	internal static unsafe int RequestInfo_SetString164(CRequestInfoWrapper* a, char* Value)
 	{
-		// The string field sits at offset 164, and fcj reads it back from there.
+		// The string field sits at offset 164, and RequestInfo_GetString164 reads it back from there.
 		cys((_bstr_t*)((long)a + 164L), Value);
-		int result = 0;
-		
-		return result;
+		return 0;
 	}
 	
-	internal static unsafe int fcj(CRequestInfoWrapper* a, char** pValue)
+	internal static unsafe int RequestInfo_GetString164(CRequestInfoWrapper* a, char** pValue)
 	{
 		char* result = null;
 		// Pointers are read as 32-bit values, so these offsets hold only in a 32-bit process.
@@ -76,7 +64,7 @@ internal partial class Module1
 				if (result == null)
 				{
 					// Raises a COM error when the copy cannot be allocated.
-					_com_issue_error(-2147024882);
+					_com_issue_error(HResults.E_OUTOFMEMORY);
 				}
 			}
 		}
@@ -84,13 +72,13 @@ internal partial class Module1
 		return 0;
 	}
 	
-	internal static unsafe int fck(CRequestInfoWrapper* a, int* Value)
+	internal static unsafe int RequestInfo_GetFlag160(CRequestInfoWrapper* a, int* Value)
 	{
 		*Value = *(byte*)((long)a + 160L);
 		return 0;
 	}
 	
-	internal static unsafe int fcl(CRequestInfoWrapper* a, int Value)
+	internal static unsafe int RequestInfo_SetFlag160(CRequestInfoWrapper* a, int Value)
 	{
 		*(byte*)((long)a + 160L) = (byte)((Value == 0) ? 0 : 1);
 		return 0;
@@ -115,7 +103,7 @@ internal partial class Module1
 				result = SysAllocStringByteLen(*(int*)ptr, SysStringByteLen(wide));
 				if (result == null)
 				{
-					_com_issue_error(-2147024882);
+					_com_issue_error(HResults.E_OUTOFMEMORY);
 				}
 			}
 		}
@@ -128,7 +116,7 @@ internal partial class Module1
 	/// null DataFeed. The match is exact and case-sensitive.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool fco(InstrumentDataRequest Request)
+	internal static bool PassesDataFeedFilter(InstrumentDataRequest Request)
 	{
 		return !(Request.DataFeed == "Free Quotes" || Request.DataFeed == "ASCII Mapping" ||
 			Request.DataFeed == "Quik");
@@ -255,7 +243,7 @@ internal partial class Module1
 				*(int*)((long)target + 20L) = 7;
 				*(int*)((long)target + 16L) = 0;
 				*(short*)target = 0;
-				ewd(target, source, 0U, uint.MaxValue);
+				WideString_Assign(target, source, 0U, uint.MaxValue);
 			}
 			constructed = true;
 		}
@@ -277,11 +265,11 @@ internal partial class Module1
 	internal static unsafe ushort fdm(std.ys* a, ushort _Meta)
 	{
 		std.zc* buffer = (std.zc*)a;
-		if (hkx(buffer) != null && (uint)hkx(buffer) > (uint)hjw(buffer))
+		if (StreambufGptr(buffer) != null && (uint)StreambufGptr(buffer) > (uint)StreambufEback(buffer))
 		{
 			if (_Meta != 65535)
 			{
-				ushort* ptr = (ushort*)((long)hkx(buffer) - 2L);
+				ushort* ptr = (ushort*)((long)StreambufGptr(buffer) - 2L);
 				// With flag bit 2 set in +64, a character that differs from the one already before
 				// the position is refused.
 				if (_Meta != *ptr && (*(uint*)((long)a + 64L) & 2U) != 0U)
@@ -289,10 +277,10 @@ internal partial class Module1
 					return 65535;
 				}
 			}
-			hkr(buffer, -1);
+			StreambufGbump(buffer, -1);
 			if (_Meta != 65535)
 			{
-				*(ushort*)hkx(buffer) = _Meta;
+				*(ushort*)StreambufGptr(buffer) = _Meta;
 			}
 			int num;
 			if (_Meta != 65535)
@@ -314,25 +302,25 @@ internal partial class Module1
 	internal static unsafe ushort fdn(std.ys* a)
 	{
 		std.zc* buffer = (std.zc*)a;
-		if (hkx(buffer) == null)
+		if (StreambufGptr(buffer) == null)
 		{
 			return 65535;
 		}
-		if ((uint)hkx(buffer) < (uint)hjy(buffer))
+		if ((uint)StreambufGptr(buffer) < (uint)StreambufEgptr(buffer))
 		{
-			return *(ushort*)hkx(buffer);
+			return *(ushort*)StreambufGptr(buffer);
 		}
 		// When flag bit 4 is clear, the readable end is extended up to +60. +60 is first raised to
-		// hks so it never lags behind it.
-		if ((*(uint*)((long)a + 64L) & 4U) == 0U && hks(buffer) != null &&
-			((uint)hks(buffer) > (uint)hkx(buffer) || *(uint*)((long)a + 60L) > (uint)hkx(buffer)))
+		// StreambufPptr so it never lags behind it.
+		if ((*(uint*)((long)a + 64L) & 4U) == 0U && StreambufPptr(buffer) != null &&
+			((uint)StreambufPptr(buffer) > (uint)StreambufGptr(buffer) || *(uint*)((long)a + 60L) > (uint)StreambufGptr(buffer)))
 		{
-			if (*(uint*)((long)a + 60L) < (uint)hks(buffer))
+			if (*(uint*)((long)a + 60L) < (uint)StreambufPptr(buffer))
 			{
-				*(int*)((long)a + 60L) = (int)hks(buffer);
+				*(int*)((long)a + 60L) = (int)StreambufPptr(buffer);
 			}
-			hjz(buffer, hjw(buffer), hkx(buffer), (char*)*(int*)((long)a + 60L));
-			return *(ushort*)hkx(buffer);
+			StreambufSetg(buffer, StreambufEback(buffer), StreambufGptr(buffer), (char*)*(int*)((long)a + 60L));
+			return *(ushort*)StreambufGptr(buffer);
 		}
 		return 65535;
 	}
@@ -377,19 +365,19 @@ internal partial class Module1
 		return a;
 	}
 	
-	internal static unsafe rn* ebp(rn* a)
+	internal static unsafe IRequestInfoPtr* ConstructEmptyPointer(IRequestInfoPtr* a)
 	{
 		*(uint*)a = 0U;
 		return a;
 	}
 	
-	internal static unsafe ITS_mcdam.IRequestInfo* fdy(rn* a)
+	internal static unsafe ITS_mcdam.IRequestInfo* GetRequestInfoChecked(IRequestInfoPtr* a)
 	{
 		// Raises a COM error when no interface is held, rather than returning null.
 		uint num;
 		if ((num = *(uint*)a) == 0U)
 		{
-			_com_issue_error(-2147467261);
+			_com_issue_error(HResults.E_POINTER);
 		}
 		return (ITS_mcdam.IRequestInfo*)num;
 	}
@@ -400,18 +388,18 @@ internal partial class Module1
 		return (uint)InterlockedIncrement((int*)((long)a + 8L));
 	}
 	
-	internal static unsafe yy* fed(yy* a)
+	internal static unsafe IRequestRTInfoPtr* ConstructEmptyPointer(IRequestRTInfoPtr* a)
 	{
 		*(uint*)a = 0U;
 		return a;
 	}
 	
-	internal static unsafe ITS_mcdam.IRequestRTInfo* feg(yy* a)
+	internal static unsafe ITS_mcdam.IRequestRTInfo* GetRequestRTInfo(IRequestRTInfoPtr* a)
 	{
 		uint num;
 		if ((num = *(uint*)a) == 0U)
 		{
-			_com_issue_error(-2147467261);
+			_com_issue_error(HResults.E_POINTER);
 		}
 		return (ITS_mcdam.IRequestRTInfo*)num;
 	}
@@ -431,7 +419,7 @@ internal partial class Module1
 		*(int*)((long)a + 20L) = 15;
 		*(int*)((long)a + 16L) = 0;
 		*(sbyte*)a = 0;
-		exd(a, _Right, 0U, uint.MaxValue);
+		String_Assign(a, _Right, 0U, uint.MaxValue);
 		return a;
 	}
 	
@@ -440,7 +428,7 @@ internal partial class Module1
 		*(uint*)((long)a + 20L) = 7U;
 		*(uint*)((long)a + 16L) = 0U;
 		*(short*)a = 0;
-		ewd(a, _Ptr, _Count);
+		WideString_Assign(a, _Ptr, _Count);
 		return a;
 	}
 	
@@ -615,19 +603,19 @@ internal partial class Module1
 		// reset in every case.
 		if ((*(uint*)((long)a + 64L) & 1U) != 0U)
 		{
-			if (hks(buffer) != null)
+			if (StreambufPptr(buffer) != null)
 			{
-				hka(buffer);
+				StreambufEpptr(buffer);
 			}
 			else
 			{
-				hjy(buffer);
+				StreambufEgptr(buffer);
 			}
-			hjw(buffer);
-			delete((void*)hjw(buffer));
+			StreambufEback(buffer);
+			delete((void*)StreambufEback(buffer));
 		}
-		hjz(buffer, null, null, null);
-		hkb(buffer, null, null);
+		StreambufSetg(buffer, null, null, null);
+		StreambufSetp(buffer, null, null);
 		*(uint*)((long)a + 60L) = 0U;
 		*(uint*)((long)a + 64L) = *(uint*)((long)a + 64L) & 4294967294U;
 	}
@@ -912,7 +900,7 @@ internal partial class Module1
 	{
 		std.oe* target = _Pdest;
 		bool constructed = false;
-		// If ewd throws, the finally block passes the slot to delete before the exception
+		// If WideString_Assign throws, the finally block passes the slot to delete before the exception
 		// continues.
 		try
 		{
@@ -921,7 +909,7 @@ internal partial class Module1
 				*(int*)((long)_Pdest + 20L) = 7;
 				*(int*)((long)_Pdest + 16L) = 0;
 				*(short*)_Pdest = 0;
-				ewd(_Pdest, _Src, 0U, uint.MaxValue);
+				WideString_Assign(_Pdest, _Src, 0U, uint.MaxValue);
 			}
 			constructed = true;
 		}
@@ -946,7 +934,7 @@ internal partial class Module1
 				*(int*)((long)_Pdest + 20L) = 7;
 				*(int*)((long)_Pdest + 16L) = 0;
 				*(short*)_Pdest = 0;
-				ewd(_Pdest, _Src, 0U, uint.MaxValue);
+				WideString_Assign(_Pdest, _Src, 0U, uint.MaxValue);
 			}
 			constructed = true;
 		}
@@ -1026,7 +1014,7 @@ internal partial class Module1
 				*(int*)((long)_Ptr + 20L) = 7;
 				*(int*)((long)_Ptr + 16L) = 0;
 				*(short*)_Ptr = 0;
-				ewd(_Ptr, _Val, 0U, uint.MaxValue);
+				WideString_Assign(_Ptr, _Val, 0U, uint.MaxValue);
 			}
 			constructed = true;
 		}
@@ -1103,7 +1091,7 @@ internal partial class Module1
 				*(int*)((long)_Ptr + 20L) = 7;
 				*(int*)((long)_Ptr + 16L) = 0;
 				*(short*)_Ptr = 0;
-				ewd(_Ptr, _Val, 0U, uint.MaxValue);
+				WideString_Assign(_Ptr, _Val, 0U, uint.MaxValue);
 			}
 			constructed = true;
 		}

@@ -74,7 +74,7 @@ internal partial class Module1
 
 	internal static unsafe BugSlayerUtil.Formatter* Formatter_Construct(BugSlayerUtil.Formatter* A_0, sbyte* A_1)
 	{
-		Module1.czu((_bstr_t*)A_0, A_1);
+		Module1.ConstructBstr((_bstr_t*)A_0, A_1);
 		return A_0;
 	}
 
@@ -92,7 +92,7 @@ internal partial class Module1
 		{
 			pwszMsg = (char*)A_1;
 		}
-		Module1.czu((_bstr_t*)A_0, pwszMsg);
+		Module1.ConstructBstr((_bstr_t*)A_0, pwszMsg);
 		return A_0;
 	}
 
@@ -196,7 +196,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The length is measured here and passed to ewd, so _Ptr must be null-terminated.
+	/// The length is measured here and passed to WideString_Assign, so _Ptr must be null-terminated.
 	/// </summary>
 	internal static unsafe std.oe* WideString_Assign(std.oe* A_0, char* _Ptr)
 	{
@@ -210,11 +210,11 @@ internal partial class Module1
 			while (*(short*)ptr != 0);
 		}
 		uint num = (uint)(int)(ptr - _Ptr);
-		return Module1.ewd(A_0, _Ptr, num);
+		return Module1.WideString_Assign(A_0, _Ptr, num);
 	}
 
 	/// <summary>
-	/// Starts in the empty inline state (capacity 7, size 0, terminator in place), so ewd sees a
+	/// Starts in the empty inline state (capacity 7, size 0, terminator in place), so WideString_Assign sees a
 	/// valid string before it copies into it.
 	/// </summary>
 	internal static unsafe std.oe* WideString_Construct(std.oe* A_0, char* _Ptr)
@@ -232,7 +232,7 @@ internal partial class Module1
 			while (*(short*)ptr != 0);
 		}
 		uint num = (uint)(int)(ptr - _Ptr);
-		Module1.ewd(A_0, _Ptr, num);
+		Module1.WideString_Assign(A_0, _Ptr, num);
 		return A_0;
 	}
 
@@ -410,7 +410,7 @@ internal partial class Module1
 			while (*ptr != 0);
 		}
 		int num = (int)(unchecked(ptr - _Ptr));
-		return Module1.exd(A_0, _Ptr, (uint)num);
+		return Module1.String_Assign(A_0, _Ptr, (uint)num);
 	}
 
 	internal static unsafe std.ny* String_Construct(std.ny* A_0, sbyte* _Ptr)
@@ -428,7 +428,7 @@ internal partial class Module1
 			while (*ptr != 0);
 		}
 		int length = (int)(unchecked(ptr - _Ptr));
-		Module1.exd(A_0, _Ptr, (uint)length);
+		Module1.String_Assign(A_0, _Ptr, (uint)length);
 		return A_0;
 	}
 
@@ -478,7 +478,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool Bstr_Less(_bstr_t* A_0, _bstr_t* str)
 	{
-		return Module1.exv(A_0, str) < 0;
+		return Module1.CompareBstr(A_0, str) < 0;
 	}
 
 	internal static unsafe boost.detail.weak_count* WeakCount_Construct(boost.detail.weak_count* A_0)
@@ -553,12 +553,12 @@ internal partial class Module1
 
 	internal static unsafe void Formatter_Destroy(BugSlayerUtil.Formatter* A_0)
 	{
-		// The handle is zeroed after dth, so a second destroy does nothing. A zero handle is never
-		// passed to dth.
+		// The handle is zeroed after ReleaseBstrData, so a second destroy does nothing. A zero handle is never
+		// passed to ReleaseBstrData.
 		uint num = (uint)(*(int*)A_0);
 		if (num != 0U)
 		{
-			Module1.dth(num);
+			Module1.ReleaseBstrData(num);
 			*(int*)A_0 = 0;
 		}
 	}
@@ -748,7 +748,7 @@ internal partial class Module1
 				ptr3 = Module1.SysAllocStringByteLen((sbyte*)*(int*)ptr, Module1.SysStringByteLen((char*)num));
 				if (ptr3 == null)
 				{
-					Module1._com_issue_error(-2147024882);
+					Module1._com_issue_error(HResults.E_OUTOFMEMORY);
 				}
 			}
 			else
@@ -784,7 +784,7 @@ internal partial class Module1
 				ptr3 = Module1.SysAllocStringByteLen((sbyte*)*(int*)ptr, Module1.SysStringByteLen((char*)num));
 				if (ptr3 == null)
 				{
-					Module1._com_issue_error(-2147024882);
+					Module1._com_issue_error(HResults.E_OUTOFMEMORY);
 				}
 			}
 			else
@@ -820,7 +820,7 @@ internal partial class Module1
 				ptr3 = Module1.SysAllocStringByteLen((sbyte*)*(int*)ptr, Module1.SysStringByteLen((char*)num));
 				if (ptr3 == null)
 				{
-					Module1._com_issue_error(-2147024882);
+					Module1._com_issue_error(HResults.E_OUTOFMEMORY);
 				}
 			}
 			else
@@ -856,7 +856,7 @@ internal partial class Module1
 				ptr3 = Module1.SysAllocStringByteLen((sbyte*)*(int*)ptr, Module1.SysStringByteLen((char*)num));
 				if (ptr3 == null)
 				{
-					Module1._com_issue_error(-2147024882);
+					Module1._com_issue_error(HResults.E_OUTOFMEMORY);
 				}
 			}
 			else
@@ -981,7 +981,7 @@ internal partial class Module1
 				ptr3 = Module1.SysAllocStringByteLen((sbyte*)*(int*)ptr, Module1.SysStringByteLen((char*)num));
 				if (ptr3 == null)
 				{
-					Module1._com_issue_error(-2147024882);
+					Module1._com_issue_error(HResults.E_OUTOFMEMORY);
 				}
 			}
 			else
@@ -1059,7 +1059,7 @@ internal partial class Module1
 		// Int96, Int120 and Int124 getters.
 		if (Value == null)
 		{
-			return -2147467261;
+			return HResults.E_POINTER;
 		}
 		*Value = *(int*)((byte*)A_0 + 92);
 		return 0;
@@ -1075,7 +1075,7 @@ internal partial class Module1
 	{
 		if (Value == null)
 		{
-			return -2147467261;
+			return HResults.E_POINTER;
 		}
 		*Value = *(int*)((byte*)A_0 + 96);
 		return 0;
@@ -1112,7 +1112,7 @@ internal partial class Module1
 				ptr3 = Module1.SysAllocStringByteLen((sbyte*)*(int*)ptr, Module1.SysStringByteLen((char*)num));
 				if (ptr3 == null)
 				{
-					Module1._com_issue_error(-2147024882);
+					Module1._com_issue_error(HResults.E_OUTOFMEMORY);
 				}
 			}
 			else
@@ -1148,7 +1148,7 @@ internal partial class Module1
 				ptr3 = Module1.SysAllocStringByteLen((sbyte*)*(int*)ptr, Module1.SysStringByteLen((char*)num));
 				if (ptr3 == null)
 				{
-					Module1._com_issue_error(-2147024882);
+					Module1._com_issue_error(HResults.E_OUTOFMEMORY);
 				}
 			}
 			else
@@ -1200,7 +1200,7 @@ internal partial class Module1
 				ptr3 = Module1.SysAllocStringByteLen((sbyte*)*(int*)ptr, Module1.SysStringByteLen((char*)num));
 				if (ptr3 == null)
 				{
-					Module1._com_issue_error(-2147024882);
+					Module1._com_issue_error(HResults.E_OUTOFMEMORY);
 				}
 			}
 			else
@@ -1225,7 +1225,7 @@ internal partial class Module1
 				ptr6 = Module1.SysAllocStringByteLen((sbyte*)*(int*)ptr4, Module1.SysStringByteLen((char*)num2));
 				if (ptr6 == null)
 				{
-					Module1._com_issue_error(-2147024882);
+					Module1._com_issue_error(HResults.E_OUTOFMEMORY);
 				}
 			}
 			else
@@ -1265,7 +1265,7 @@ internal partial class Module1
 	{
 		if (pVal == null)
 		{
-			return -2147467261;
+			return HResults.E_POINTER;
 		}
 		*pVal = *(int*)((byte*)A_0 + 120);
 		return 0;
@@ -1275,7 +1275,7 @@ internal partial class Module1
 	{
 		if (Value == null)
 		{
-			return -2147467261;
+			return HResults.E_POINTER;
 		}
 		*Value = *(int*)((byte*)A_0 + 124);
 		return 0;

@@ -6,44 +6,44 @@ using System.Security;
 
 internal partial class Module1
 {
-	internal unsafe static std.jm* dqb(std.jj* A_0)
+	internal unsafe static std.jm* GetPairIteratorValue(std.jj* A_0)
 	{
 		return (std.jm*)(*(int*)A_0 + 12);
 	}
 
-	internal unsafe static std.jq* dqd(std.jq* A_0, std.bn A_1)
+	internal unsafe static std.jq* ConstructTreeValue(std.jq* A_0, std.bn A_1)
 	{
 		return A_0;
 	}
 
-	internal unsafe static std.jz* dqe(std.jz* A_0, std.ju* A_1)
+	internal unsafe static std.jz* ConstructNodeAllocator(std.jz* A_0, std.ju* A_1)
 	{
 		return A_0;
 	}
 
-	internal unsafe static std.jp* dqf(std.jp* A_0, std.bn* A_1, std.ju* A_2)
+	internal unsafe static std.jp* ConstructTreeNodes(std.jp* A_0, std.bn* A_1, std.ju* A_2)
 	{
 		std.bn L_1 = *A_1;
 		return A_0;
 	}
 
-	internal unsafe static std.jp._Node* dqk(std.jz* A_0, uint A_1)
+	internal unsafe static std.jp._Node* AllocateNodes(std.jz* A_0, uint A_1)
 	{
 		return dqj(A_1, 0);
 	}
 
 	[SpecialName]
-	internal unsafe static std.ju* dqm(std.ju* A_0, std.ju* A_1)
+	internal unsafe static std.ju* ConstructAllocator(std.ju* A_0, std.ju* A_1)
 	{
 		return A_0;
 	}
 
-	internal unsafe static std.ju* dqm(std.ju* A_0)
+	internal unsafe static std.ju* ConstructAllocator(std.ju* A_0)
 	{
 		return A_0;
 	}
 
-	internal unsafe static void dqp(std.jr* A_0)
+	internal unsafe static void FreeHeadNode(std.jr* A_0)
 	{
 		delete((void*)(*(int *)((long)A_0 + 4L)));
 	}
@@ -53,14 +53,14 @@ internal partial class Module1
 	/// the link at offset 0. The next node is read before the current one is deleted. A nonzero
 	/// byte at offset 21 marks the sentinel node, which is never deleted.
 	/// </summary>
-	internal unsafe static void dqq(std.jk* A_0, std.jp._Node* A_1)
+	internal unsafe static void EraseSubtree(std.jk* A_0, std.jp._Node* A_1)
 	{
 		std.jp._Node* L_1 = A_1;
 		if (*(sbyte*)((long)A_1 + 21L) == 0)
 		{
 			do
 			{
-				dqq(A_0, (std.jp._Node*)(*(int*)((long)L_1 + 8L)));
+				EraseSubtree(A_0, (std.jp._Node*)(*(int*)((long)L_1 + 8L)));
 				L_1 = (std.jp._Node*)(*(int*)L_1);
 				delete((void *)A_1);
 				A_1 = L_1;
@@ -73,18 +73,18 @@ internal partial class Module1
 	/// Iterators are equal only when they point to the same node.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool dqs(std.bt* A_0, std.bt* A_1)
+	internal unsafe static bool IteratorsEqual(std.bt* A_0, std.bt* A_1)
 	{
-		return (byte)((*(int*)A_0 == *(int*)A_1) ? 1 : 0) != 0;
+		return *(int*)A_0 == *(int*)A_1;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool dqt(std.bt* A_0, std.bt* A_1)
+	internal unsafe static bool IteratorsNotEqual(std.bt* A_0, std.bt* A_1)
 	{
-		return (byte)(((*(int*)A_0 != *(int*)A_1) ? true : false) ? 1 : 0) != 0;
+		return *(int*)A_0 != *(int*)A_1;
 	}
 
-	internal unsafe static std.jp._Node* dqu(std.jl* A_0)
+	internal unsafe static std.jp._Node* GetIteratorNode(std.jl* A_0)
 	{
 		return (std.jp._Node*)(*(int*)A_0);
 	}
@@ -92,7 +92,7 @@ internal partial class Module1
 	/// <summary>
 	/// The value 8 bytes into the head node, read from the pointer at offset 4 of the container.
 	/// </summary>
-	internal unsafe static std.jp._Node** dqv(std.jk* A_0)
+	internal unsafe static std.jp._Node** GetRightmostNode(std.jk* A_0)
 	{
 		return (std.jp._Node**)(*(int*)((long)A_0 + 4L) + 8);
 	}
@@ -112,25 +112,25 @@ internal partial class Module1
 	/// <summary>
 	/// The value 4 bytes into the head node.
 	/// </summary>
-	internal unsafe static std.jp._Node** dra(std.jk* A_0)
+	internal unsafe static std.jp._Node** GetRootNode(std.jk* A_0)
 	{
 		return (std.jp._Node**)(*(int*)((long)A_0 + 4L) + 4);
 	}
 
-	internal unsafe static sbyte* drc(std.jp._Node* A_0)
+	internal unsafe static sbyte* GetNodeColor(std.jp._Node* A_0)
 	{
 		return (sbyte*)((long)A_0 + 20L);
 	}
 
-	internal unsafe static void drd(std.jm* A_0)
+	internal unsafe static void DestroyPair(std.jm* A_0)
 	{
 	}
 
-	internal unsafe static void dre(std.ju* A_0, std.jm* A_1)
+	internal unsafe static void DestroyPairWithAllocator(std.ju* A_0, std.jm* A_1)
 	{
 	}
 
-	internal unsafe static void drf(std.ju* A_0, std.jm* A_1)
+	internal unsafe static void DestroyPairAt(std.ju* A_0, std.jm* A_1)
 	{
 	}
 
@@ -139,39 +139,39 @@ internal partial class Module1
 		return A_0;
 	}
 
-	internal unsafe static std.jm* drh(std.jp._Node* A_0)
+	internal unsafe static std.jm* GetNodeValue(std.jp._Node* A_0)
 	{
 		// The stored value starts 12 bytes into the node, after three 4-byte links.
 		return (std.jm*)((long)A_0 + 12L);
 	}
 
-	internal unsafe static void dri(std.jz* A_0, std.jp._Node* A_1, uint A_2)
+	internal unsafe static void DeallocateNode(std.jz* A_0, std.jp._Node* A_1, uint A_2)
 	{
 		delete((void *)A_1);
 	}
 
-	internal unsafe static sbyte* drl(std.jp._Node* A_0)
+	internal unsafe static sbyte* GetNodeIsNil(std.jp._Node* A_0)
 	{
 		return (sbyte*)((long)A_0 + 21L);
 	}
 
-	internal unsafe static std.jp._Node** drm(std.jp._Node* A_0)
+	internal unsafe static std.jp._Node** GetNodeParent(std.jp._Node* A_0)
 	{
 		return (std.jp._Node **)((long)A_0 + 4L);
 	}
 
-	internal unsafe static std.jp._Node** drn(std.jp._Node* A_0)
+	internal unsafe static std.jp._Node** GetNodeRight(std.jp._Node* A_0)
 	{
 		return (std.jp._Node **)((long)A_0 + 8L);
 	}
 
-	internal unsafe static std.bt* drp(std.bt* A_0)
+	internal unsafe static std.bt* DecrementTreeIterator(std.bt* A_0)
 	{
 		dro((std.jl*)A_0);
 		return A_0;
 	}
 
-	internal unsafe static std.jj* drq(std.jk* A_0, std.jj* A_1)
+	internal unsafe static std.jj* GetTreeEnd(std.jk* A_0, std.jj* A_1)
 	{
 		*(int*)A_1 = *(int*)((long)A_0 + 4L);
 		return A_1;
@@ -181,30 +181,30 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static std.jl* dos(std.jl* A_0, std.jp._Node* A_1, std.jr* A_2)
+	internal unsafe static std.jl* ConstructTreeConstIterator(std.jl* A_0, std.jp._Node* A_1, std.jr* A_2)
 	{
 		*(int*)A_0 = (int)A_1;
 		return A_0;
 	}
 
-	internal unsafe static std.bt* dot(std.bt* A_0, std.jp._Node* A_1, std.jr* A_2)
+	internal unsafe static std.bt* ConstructTreeIterator(std.bt* A_0, std.jp._Node* A_1, std.jr* A_2)
 	{
 		*(int*)A_0 = (int)A_1;
 		return A_0;
 	}
 
-	internal unsafe static std.jj* drs(std.jj* A_0, std.jp._Node* A_1, std.jr* A_2)
+	internal unsafe static std.jj* ConstructPairIterator(std.jj* A_0, std.jp._Node* A_1, std.jr* A_2)
 	{
 		*(int*)A_0 = (int)A_1;
 		return A_0;
 	}
 
-	internal unsafe static std.jp._Node** drt(std.jp._Node* A_0)
+	internal unsafe static std.jp._Node** GetNodeLeft(std.jp._Node* A_0)
 	{
 		return (std.jp._Node **)A_0;
 	}
 
-	internal unsafe static std.jp._Node** dru(std.jk* A_0)
+	internal unsafe static std.jp._Node** GetLeftmostNode(std.jk* A_0)
 	{
 		return (std.jp._Node**)(*(int*)((long)A_0 + 4L));
 	}
@@ -217,13 +217,13 @@ internal partial class Module1
 	/// <summary>
 	/// Always returns 0 (S_OK). DeleteCriticalSection reports no failure.
 	/// </summary>
-	internal unsafe static int dsl(BugSlayerUtil.CComCriticalSection* A_0)
+	internal unsafe static int TermCriticalSection(BugSlayerUtil.CComCriticalSection* A_0)
 	{
 		DeleteCriticalSection((_RTL_CRITICAL_SECTION*)A_0);
 		return 0;
 	}
 
-	internal unsafe static void dsm(BugSlayerUtil.CComAutoCriticalSection* A_0)
+	internal unsafe static void DestroyAutoCriticalSection(BugSlayerUtil.CComAutoCriticalSection* A_0)
 	{
 		DeleteCriticalSection((_RTL_CRITICAL_SECTION*)A_0);
 	}
@@ -284,7 +284,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int dsu(BugSlayerUtil.CComCriticalSection* A_0)
+	internal unsafe static int CriticalSection_Lock(BugSlayerUtil.CComCriticalSection* A_0)
 	{
 		EnterCriticalSection((_RTL_CRITICAL_SECTION*)A_0);
 		return 0;
@@ -301,7 +301,7 @@ internal partial class Module1
 		return A_0;
 	}
 
-	internal unsafe static int dsx(BugSlayerUtil.CComCriticalSection* A_0)
+	internal unsafe static int CriticalSection_Unlock(BugSlayerUtil.CComCriticalSection* A_0)
 	{
 		LeaveCriticalSection((_RTL_CRITICAL_SECTION*)A_0);
 		return 0;
@@ -326,7 +326,7 @@ internal partial class Module1
 	/// reference count at offset 8 (starts at 1). SysAllocString returns null for null input, so
 	/// E_OUTOFMEMORY is raised only when a non-null source could not be copied.
 	/// </summary>
-	internal unsafe static _bstr_t.Data_t* dag(_bstr_t.Data_t* A_0, char* A_1)
+	internal unsafe static _bstr_t.Data_t* ConstructBstrData(_bstr_t.Data_t* A_0, char* A_1)
 	{
 		*(int*)((long)A_0 + 4L) = 0;
 		*(int*)((long)A_0 + 8L) = 1;
@@ -334,7 +334,7 @@ internal partial class Module1
 		*(int*)A_0 = (int)L_1;
 		if (L_1 == null && A_1 != null)
 		{
-			_com_issue_error(-2147024882);
+			_com_issue_error(HResults.E_OUTOFMEMORY);
 		}
 		return A_0;
 	}
@@ -343,7 +343,7 @@ internal partial class Module1
 	/// L_2 stays false only if construction throws. In that case the finally block frees the
 	/// 12-byte block so it does not leak. A null from new is reported afterwards as E_OUTOFMEMORY.
 	/// </summary>
-	internal unsafe static _bstr_t* czu(_bstr_t* A_0, char* A_1)
+	internal unsafe static _bstr_t* ConstructBstr(_bstr_t* A_0, char* A_1)
 	{
 		_bstr_t.Data_t* L_0 = default;
 		_bstr_t.Data_t* L_1 = ((_bstr_t.Data_t *)@new(12u));
@@ -358,7 +358,7 @@ internal partial class Module1
 				*(int*)L_1 = (int)L_4;
 				if (L_4 == null && A_1 != null)
 				{
-					_com_issue_error(-2147024882);
+					_com_issue_error(HResults.E_OUTOFMEMORY);
 				}
 				L_0 = L_1;
 				L_2 = true;
@@ -379,7 +379,7 @@ internal partial class Module1
 		*(int*)A_0 = (int)L_0;
 		if (L_0 == null)
 		{
-			_com_issue_error(-2147024882);
+			_com_issue_error(HResults.E_OUTOFMEMORY);
 		}
 		return A_0;
 	}
@@ -429,8 +429,7 @@ internal partial class Module1
 		{
 			delete(A_0);
 		}
-		void * L_2 = A_0;
-		return L_2;
+		return A_0;
 	}
 
 	/// <summary>
@@ -438,7 +437,7 @@ internal partial class Module1
 	/// zero frees the BSTR, the block at offset 4 and the Data_t itself. The new count is returned,
 	/// so zero means the block is gone.
 	/// </summary>
-	internal unsafe static uint dth(_bstr_t.Data_t* A_0)
+	internal unsafe static uint ReleaseBstrData(_bstr_t.Data_t* A_0)
 	{
 		int L_0 = InterlockedDecrement((int *)((long)A_0 + 8L));
 		if (L_0 == 0 && A_0 != null)
@@ -463,12 +462,12 @@ internal partial class Module1
 	/// The slot is zeroed after the release, so a second call on the same _bstr_t does nothing
 	/// instead of decrementing the count again.
 	/// </summary>
-	internal unsafe static void dti(_bstr_t* A_0)
+	internal unsafe static void ReleaseBstr(_bstr_t* A_0)
 	{
 		uint L_0 = (uint)(*(int*)A_0);
 		if (L_0 != 0)
 		{
-			dth((_bstr_t.Data_t*)L_0);
+			ReleaseBstrData((_bstr_t.Data_t*)L_0);
 			*(int*)A_0 = 0;
 		}
 	}
@@ -478,12 +477,12 @@ internal partial class Module1
 		uint L_0 = (uint)(*(int*)A_0);
 		if (L_0 != 0)
 		{
-			dth((_bstr_t.Data_t*)L_0);
+			ReleaseBstrData((_bstr_t.Data_t*)L_0);
 			*(int*)A_0 = 0;
 		}
 	}
 
-	internal unsafe static _variant_t* cyt(_variant_t* A_0)
+	internal unsafe static _variant_t* ConstructVariant(_variant_t* A_0)
 	{
 		VariantInit((tagVARIANT*)A_0);
 		return A_0;
@@ -492,7 +491,7 @@ internal partial class Module1
 	/// <summary>
 	/// vt 19 is VT_UI4, and the payload sits at offset 8 of the VARIANT.
 	/// </summary>
-	internal unsafe static _variant_t* cyt(_variant_t* A_0, uint A_1)
+	internal unsafe static _variant_t* ConstructVariant(_variant_t* A_0, uint A_1)
 	{
 		*(short*)A_0 = 19;
 		*(int*)((long)A_0 + 8L) = (int)A_1;
@@ -502,7 +501,7 @@ internal partial class Module1
 	/// <summary>
 	/// vt 11 is VT_BOOL. VARIANT_TRUE is -1, and ~(-1) is 0, VARIANT_FALSE.
 	/// </summary>
-	internal unsafe static _variant_t* cyt(_variant_t* A_0, [MarshalAs(UnmanagedType.U1)] bool A_1)
+	internal unsafe static _variant_t* ConstructVariant(_variant_t* A_0, [MarshalAs(UnmanagedType.U1)] bool A_1)
 	{
 		*(short*)A_0 = 11;
 		short L_1 = (short)(A_1 ? (-1) : ~(-1));
@@ -513,14 +512,14 @@ internal partial class Module1
 	/// <summary>
 	/// vt 8 is VT_BSTR. A null source gives a null BSTR without error.
 	/// </summary>
-	internal unsafe static _variant_t* cyt(_variant_t* A_0, char* A_1)
+	internal unsafe static _variant_t* ConstructVariant(_variant_t* A_0, char* A_1)
 	{
 		*(short*)A_0 = 8;
 		char* L_0 = SysAllocString(A_1);
 		*(int*)((long)A_0 + 8L) = (int)L_0;
 		if (L_0 == null && A_1 != null)
 		{
-			_com_issue_error(-2147024882);
+			_com_issue_error(HResults.E_OUTOFMEMORY);
 		}
 		return A_0;
 	}
@@ -530,7 +529,7 @@ internal partial class Module1
 		VariantClear((tagVARIANT*)A_0);
 	}
 
-	internal unsafe static void dtw(BugSlayerUtil.BuilderHelp.ki* A_0)
+	internal unsafe static void RestoreLastError(BugSlayerUtil.BuilderHelp.ki* A_0)
 	{
 		SetLastError((uint)(*(int *)((long)A_0 + 4L)));
 	}
@@ -540,13 +539,13 @@ internal partial class Module1
 		return (char**)A_0;
 	}
 
-	internal unsafe static ITS_BugSlayerUtil.IBugSlayer* dtz(go* A_0)
+	internal unsafe static ITS_BugSlayerUtil.IBugSlayer* GetBugSlayerChecked(IBugSlayerPtr* A_0)
 	{
 		uint L_0 = (uint)(*(int*)A_0);
 		if (L_0 == 0)
 		{
 			// E_POINTER is raised for a null interface, so the returned pointer is never null.
-			_com_issue_error(-2147467261);
+			_com_issue_error(HResults.E_POINTER);
 		}
 		return (ITS_BugSlayerUtil.IBugSlayer*)L_0;
 	}
@@ -554,21 +553,21 @@ internal partial class Module1
 	/// <summary>
 	/// Captures the last error so it can be restored after calls that overwrite it.
 	/// </summary>
-	internal unsafe static BugSlayerUtil.SaveLastError* dud(BugSlayerUtil.SaveLastError* A_0)
+	internal unsafe static BugSlayerUtil.SaveLastError* ConstructSaveLastError(BugSlayerUtil.SaveLastError* A_0)
 	{
 		*(int*)A_0 = (int)GetLastError();
 		return A_0;
 	}
 
 	/// <summary>
-	/// Restores the value captured by dud.
+	/// Restores the value captured by ConstructSaveLastError.
 	/// </summary>
-	internal unsafe static void duf(BugSlayerUtil.SaveLastError* A_0)
+	internal unsafe static void RestoreLastError(BugSlayerUtil.SaveLastError* A_0)
 	{
 		SetLastError((uint)(*(int*)A_0));
 	}
 
-	internal unsafe static void dug(BugSlayerUtil.Builder* A_0)
+	internal unsafe static void RestoreLastError(BugSlayerUtil.Builder* A_0)
 	{
 		SetLastError((uint)(*(int*)((long)A_0 + 4L)));
 	}
@@ -584,7 +583,7 @@ internal partial class Module1
 		*(bool *)((long)A_0 + 12L) = A_2;
 	}
 
-	internal unsafe static ITS_BugSlayerUtil.IBugSlayer* duj(go* A_0)
+	internal unsafe static ITS_BugSlayerUtil.IBugSlayer* GetBugSlayer(IBugSlayerPtr* A_0)
 	{
 		return (ITS_BugSlayerUtil.IBugSlayer*)(*(int*)A_0);
 	}
@@ -594,16 +593,16 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool dup(go* A_0)
+	internal unsafe static bool IsComPtrAssigned(IBugSlayerPtr* A_0)
 	{
-		return (byte)((*(int*)A_0 != 0) ? 1 : 0) != 0;
+		return *(int*)A_0 != 0;
 	}
 
 	/// <summary>
 	/// Detaches the interface. The slot is cleared so the owner's destructor will not release it,
 	/// and the caller now holds the reference.
 	/// </summary>
-	internal unsafe static ITS_BugSlayerUtil.IBugSlayer* duq(go* A_0)
+	internal unsafe static ITS_BugSlayerUtil.IBugSlayer* DetachBugSlayer(IBugSlayerPtr* A_0)
 	{
 		int L_0 = *(int*)A_0;
 		*(int*)A_0 = 0;
@@ -616,7 +615,7 @@ internal partial class Module1
 		return A_0;
 	}
 
-	internal unsafe static tsDateTime.SDateTime* duv(tsDateTime.SDateTime* A_0, long* A_1)
+	internal unsafe static tsDateTime.SDateTime* ConstructSDateTime(tsDateTime.SDateTime* A_0, long* A_1)
 	{
 		*(long*)A_0 = *A_1;
 		return A_0;
@@ -625,29 +624,29 @@ internal partial class Module1
 	/// <summary>
 	/// Copies the first 8 bytes of the SNanoDT unchanged. No unit conversion is done.
 	/// </summary>
-	internal unsafe static tsDateTime.SDateTime* duw(ts.SNanoDT* A_0, tsDateTime.SDateTime* A_1)
+	internal unsafe static tsDateTime.SDateTime* ConvertNanoDTToSDateTime(ts.SNanoDT* A_0, tsDateTime.SDateTime* A_1)
 	{
 		*(long*)A_1 = *(long*)A_0;
 		return A_1;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool dux(tsDateTime.SDateTime* A_0, tsDateTime.SDateTime* A_1)
+	internal unsafe static bool SDateTimeLessOrEqual(tsDateTime.SDateTime* A_0, tsDateTime.SDateTime* A_1)
 	{
-		return (byte)((*(long*)A_0 <= *(long*)A_1) ? 1 : 0) != 0;
+		return *(long*)A_0 <= *(long*)A_1;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool duy(tsDateTime.SDateTime* A_0, tsDateTime.SDateTime* A_1)
+	internal unsafe static bool SDateTimeGreaterOrEqual(tsDateTime.SDateTime* A_0, tsDateTime.SDateTime* A_1)
 	{
-		return (byte)((*(long*)A_0 >= *(long*)A_1) ? 1 : 0) != 0;
+		return *(long*)A_0 >= *(long*)A_1;
 	}
 
 	/// <summary>
-	/// Stores DateTime.Ticks, in 100-nanosecond units. dux and duy then compare these raw 64-bit
+	/// Stores DateTime.Ticks, in 100-nanosecond units. SDateTimeLessOrEqual and SDateTimeGreaterOrEqual then compare these raw 64-bit
 	/// values.
 	/// </summary>
-	internal unsafe static tsDateTime.SDateTime* dvf(tsDateTime.SDateTime* A_0, DateTime A_1)
+	internal unsafe static tsDateTime.SDateTime* ConstructSDateTime(tsDateTime.SDateTime* A_0, DateTime A_1)
 	{
 		*(long*)A_0 = A_1.Ticks;
 		return A_0;
@@ -660,31 +659,29 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Bit 0 of A_1 decides whether the host block is deleted after dvq runs.
+	/// Bit 0 of A_1 decides whether the host block is deleted after DestroyDataLoaderHost runs.
 	/// </summary>
-	internal unsafe static void* dvo(ZendeDor.PLDataLoader.Native.CDataLoaderHost* A_0, uint A_1)
+	internal unsafe static void* DataLoaderHostScalarDeletingDestructor(ZendeDor.PLDataLoader.Native.CDataLoaderHost* A_0, uint A_1)
 	{
-		dvq(A_0);
+		DestroyDataLoaderHost(A_0);
 		if ((A_1 & 1) != 0)
 		{
 			delete((void *)A_0);
 		}
-		void * L_2 = A_0;
-		return L_2;
+		return A_0;
 	}
 
 	/// <summary>
 	/// Same flag rule: the section is always deleted, and the memory only when bit 0 is set.
 	/// </summary>
-	internal unsafe static void* dvp(ATL.CComAutoCriticalSection* A_0, uint A_1)
+	internal unsafe static void* AutoCriticalSectionScalarDeletingDestructor(ATL.CComAutoCriticalSection* A_0, uint A_1)
 	{
 		DeleteCriticalSection((_RTL_CRITICAL_SECTION*)A_0);
 		if ((A_1 & 1) != 0)
 		{
 			delete((void *)A_0);
 		}
-		void * L_2 = A_0;
-		return L_2;
+		return A_0;
 	}
 
 	[SpecialName]
@@ -746,49 +743,49 @@ internal partial class Module1
 	[SpecialName]
 	internal unsafe static ITS_MessageCenter.alerts_sender.CAlertObj* dxj(ITS_MessageCenter.alerts_sender.CAlertObj* A_0, ITS_MessageCenter.alerts_sender.CAlertObj* A_1)
 	{
-		eca((std.sa *)A_0, (std.sa *)A_1);
+		AssignBstrVariantMap((std.sa *)A_0, (std.sa *)A_1);
 		return A_0;
 	}
 
 	internal unsafe static void dxk(ITS_MessageCenter.alerts_sender.CAlertObj* A_0)
 	{
-		eae((std.sa *)A_0);
+		DestroyBstrVariantMap((std.sa *)A_0);
 	}
 
 	internal unsafe static void dxl(boost._bi.rg* A_0)
 	{
 		boost._bi.rh* L_0 = (boost._bi.rh *)((long)A_0 + 4L);
 		boost._bi.rj* L_1 = (boost._bi.rj *)((long)L_0 + 4L);
-		eae((std.sa *)L_1);
+		DestroyBstrVariantMap((std.sa *)L_1);
 	}
 
 	internal unsafe static void dxm(std.re* A_0)
 	{
-		eae((std.sa *)A_0);
+		DestroyBstrVariantMap((std.sa *)A_0);
 	}
 
 	internal unsafe static void dxn(boost._bi.rh* A_0)
 	{
 		boost._bi.rj* L_0 = (boost._bi.rj *)((long)A_0 + 4L);
-		eae((std.sa *)L_0);
+		DestroyBstrVariantMap((std.sa *)L_0);
 	}
 
 	internal unsafe static void dxo(boost._bi.ri* A_0)
 	{
 		boost._bi.rj* L_0 = (boost._bi.rj *)((long)A_0 + 4L);
-		eae((std.sa *)L_0);
+		DestroyBstrVariantMap((std.sa *)L_0);
 	}
 
 	internal unsafe static void dxp(boost._bi.rj* A_0)
 	{
-		eae((std.sa *)A_0);
+		DestroyBstrVariantMap((std.sa *)A_0);
 	}
 
 	/// <summary>
 	/// Allocates the 20-byte Impl and frees it only if its constructor throws. A null from new
 	/// leaves the generator holding null, with no error raised.
 	/// </summary>
-	internal unsafe static ITS_MessageCenter.alerts_sender.CAlertGenerator* dxs(ITS_MessageCenter.alerts_sender.CAlertGenerator* A_0)
+	internal unsafe static ITS_MessageCenter.alerts_sender.CAlertGenerator* ConstructAlertGenerator(ITS_MessageCenter.alerts_sender.CAlertGenerator* A_0)
 	{
 		ITS_MessageCenter.alerts_sender.CAlertGenerator.Impl* L_1 = default;
 		ITS_MessageCenter.alerts_sender.CAlertGenerator.Impl* L_0 = ((ITS_MessageCenter.alerts_sender.CAlertGenerator.Impl *)@new(20u));
@@ -797,7 +794,7 @@ internal partial class Module1
 		{
 			if (L_0 != null)
 			{
-				L_1 = dws(L_0);
+				L_1 = ConstructAlertGeneratorImpl(L_0);
 				L_2 = true;
 			}
 			else
@@ -818,27 +815,26 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// A null Impl is skipped. Otherwise dwt cleans it up before its memory is freed.
+	/// A null Impl is skipped. Otherwise DestroyAlertGeneratorImpl cleans it up before its memory is freed.
 	/// </summary>
-	internal unsafe static void dxt(ITS_MessageCenter.alerts_sender.CAlertGenerator* A_0)
+	internal unsafe static void DestroyAlertGenerator(ITS_MessageCenter.alerts_sender.CAlertGenerator* A_0)
 	{
 		ITS_MessageCenter.alerts_sender.CAlertGenerator.Impl* L_0 = (ITS_MessageCenter.alerts_sender.CAlertGenerator.Impl*)(*(int*)A_0);
 		if (L_0 != null)
 		{
-			dwt(L_0);
+			DestroyAlertGeneratorImpl(L_0);
 			delete((void *)L_0);
 		}
 	}
 
-	internal unsafe static void* dxu(ITS_MessageCenter.alerts_sender.CAlertGenerator.Impl* A_0, uint A_1)
+	internal unsafe static void* AlertGeneratorImplScalarDeletingDestructor(ITS_MessageCenter.alerts_sender.CAlertGenerator.Impl* A_0, uint A_1)
 	{
-		dwt(A_0);
+		DestroyAlertGeneratorImpl(A_0);
 		if ((A_1 & 1) != 0)
 		{
 			delete((void *)A_0);
 		}
-		void * L_2 = A_0;
-		return L_2;
+		return A_0;
 	}
 
 	internal unsafe static void dya(ITS_MessageCenter.alerts_sender.CAlertGenerator* A_0, ITS_MessageCenter.alerts_sender.CAlertObj* A_1)
@@ -846,7 +842,7 @@ internal partial class Module1
 		dww(*(int*)A_0, A_1);
 	}
 
-	internal unsafe static void dya(ITS_MessageCenter.alerts_sender.CAlertGenerator* A_0, ls* A_1)
+	internal unsafe static void dya(ITS_MessageCenter.alerts_sender.CAlertGenerator* A_0, IDispatchPtr* A_1)
 	{
 		dww(*(int*)A_0, A_1);
 	}
@@ -854,32 +850,32 @@ internal partial class Module1
 	internal unsafe static void dym(boost._bi.rp* A_0)
 	{
 		boost._bi.rq* L_0 = (boost._bi.rq *)((long)A_0 + 4L);
-		csx((boost.bz*)L_0);
+		SharedPtrDestroy((boost.bz*)L_0);
 	}
 
 	internal unsafe static void dyo(boost._bi.rq* A_0)
 	{
-		csx((boost.bz*)A_0);
+		SharedPtrDestroy((boost.bz*)A_0);
 	}
 
 	internal unsafe static void dyp(boost._bi.rr* A_0)
 	{
-		csx((boost.bz*)A_0);
+		SharedPtrDestroy((boost.bz*)A_0);
 	}
 
 	internal unsafe static void dyq(boost._bi.rs* A_0)
 	{
-		csx((boost.bz*)A_0);
+		SharedPtrDestroy((boost.bz*)A_0);
 	}
 
 	internal unsafe static void dyr(boost._bi.rt* A_0)
 	{
-		csx((boost.bz*)A_0);
+		SharedPtrDestroy((boost.bz*)A_0);
 	}
 
 	internal unsafe static void dys(boost._bi.ru* A_0)
 	{
-		csx((boost.bz*)A_0);
+		SharedPtrDestroy((boost.bz*)A_0);
 	}
 
 	internal unsafe static void dyu(boost._bi.rv* A_0)
@@ -895,7 +891,7 @@ internal partial class Module1
 
 	internal unsafe static void dyx(boost._bi.ry* A_0)
 	{
-		csx((boost.bz*)A_0);
+		SharedPtrDestroy((boost.bz*)A_0);
 	}
 
 	internal unsafe static void dyy(boost._bi.rz* A_0)
@@ -907,7 +903,7 @@ internal partial class Module1
 	/// Atomically swaps the state word at offset 56 and returns the state it replaced, so a caller
 	/// can tell which transition it made even when another thread races it.
 	/// </summary>
-	internal unsafe static ZendeDor.PLDataLoader.eLoadDataState dzc(ZendeDor.PLDataLoader.Native.CRequestHandlerImpl* A_0, int A_1)
+	internal unsafe static ZendeDor.PLDataLoader.eLoadDataState ExchangeLoadDataState(ZendeDor.PLDataLoader.Native.CRequestHandlerImpl* A_0, int A_1)
 	{
 		ZendeDor.PLDataLoader.eLoadDataState L_0 = (ZendeDor.PLDataLoader.eLoadDataState)InterlockedExchange((int *)((long)A_0 + 56L), A_1);
 		return L_0;
@@ -940,7 +936,7 @@ internal partial class Module1
 		return A_0;
 	}
 
-	internal unsafe static cy* dzp(cy* A_0)
+	internal unsafe static IManagePriceSeriesPtr* ConstructEmptyPointer(IManagePriceSeriesPtr* A_0)
 	{
 		*(int*)A_0 = 0;
 		return A_0;
@@ -948,9 +944,9 @@ internal partial class Module1
 
 	/// <summary>
 	/// E_NOINTERFACE is tolerated and leaves the pointer null. Any other failure throws. Callers
-	/// must therefore test dzs before use.
+	/// must therefore test IsComPtrAssigned before use.
 	/// </summary>
-	internal unsafe static cy* dzp(cy* A_0, _GUID* A_1, IUnknown* A_2, uint A_3)
+	internal unsafe static IManagePriceSeriesPtr* ConstructManagePriceSeriesPtr(IManagePriceSeriesPtr* A_0, _GUID* A_1, IUnknown* A_2, uint A_3)
 	{
 		*(int*)A_0 = 0;
 		int L_0 = ebx(A_0, A_1, A_2, A_3);
@@ -962,62 +958,62 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Throws E_POINTER instead of returning null. dzy below returns the raw pointer without this
+	/// Throws E_POINTER instead of returning null. GetUserSink below returns the raw pointer without this
 	/// check.
 	/// </summary>
-	internal unsafe static IManagePriceSeries* dzr(cy* A_0)
+	internal unsafe static IManagePriceSeries* GetManagePriceSeries(IManagePriceSeriesPtr* A_0)
 	{
 		uint L_0 = (uint)(*(int*)A_0);
 		if (L_0 == 0)
 		{
-			_com_issue_error(-2147467261);
+			_com_issue_error(HResults.E_POINTER);
 		}
 		return (IManagePriceSeries*)L_0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool dzs(cy* A_0)
+	internal unsafe static bool IsComPtrAssigned(IManagePriceSeriesPtr* A_0)
 	{
-		return (byte)((*(int*)A_0 != 0) ? 1 : 0) != 0;
+		return *(int*)A_0 != 0;
 	}
 
-	internal unsafe static cz* dvh(cz* A_0)
+	internal unsafe static ImcSeriesManagePtr* ConstructEmptyPointer(ImcSeriesManagePtr* A_0)
 	{
 		*(int*)A_0 = 0;
 		return A_0;
 	}
 
-	internal unsafe static ITS_mcdam.ImcSeriesManage* dzu(cz* A_0)
+	internal unsafe static ITS_mcdam.ImcSeriesManage* GetSeriesManage(ImcSeriesManagePtr* A_0)
 	{
 		uint L_0 = (uint)(*(int*)A_0);
 		if (L_0 == 0)
 		{
-			_com_issue_error(-2147467261);
+			_com_issue_error(HResults.E_POINTER);
 		}
 		return (ITS_mcdam.ImcSeriesManage*)L_0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool dzv(cz* A_0)
+	internal unsafe static bool IsComPtrAssigned(ImcSeriesManagePtr* A_0)
 	{
-		return (byte)((*(int*)A_0 != 0) ? 1 : 0) != 0;
+		return *(int*)A_0 != 0;
 	}
 
-	internal unsafe static da* dzw(da* A_0)
+	internal unsafe static IUserSinkPtr* ConstructEmptyPointer(IUserSinkPtr* A_0)
 	{
 		*(int*)A_0 = 0;
 		return A_0;
 	}
 
-	internal unsafe static IUserSink* dzy(da* A_0)
+	internal unsafe static IUserSink* GetUserSink(IUserSinkPtr* A_0)
 	{
 		return (IUserSink*)(*(int*)A_0);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool dzz(da* A_0)
+	internal unsafe static bool IsComPtrAssigned(IUserSinkPtr* A_0)
 	{
-		return (byte)((*(int*)A_0 != 0) ? 1 : 0) != 0;
+		return *(int*)A_0 != 0;
 	}
 
 	/// <summary>
@@ -1025,7 +1021,7 @@ internal partial class Module1
 	/// value is stored as an int, so the layout assumes 4-byte pointers. The handle must be freed
 	/// by whoever owns this slot.
 	/// </summary>
-	internal unsafe static db* eaa(db* A_0, ZendeDor.PLDataLoader.SendDataDelegate A_1)
+	internal unsafe static SendDataDelegateRoot* ConstructSendDataRoot(SendDataDelegateRoot* A_0, ZendeDor.PLDataLoader.SendDataDelegate A_1)
 	{
 		IntPtr L_0 = (IntPtr)GCHandle.Alloc(A_1);
 		*(int*)A_0 = (int)L_0.ToPointer();
@@ -1033,12 +1029,12 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Retargets the handle already stored by eaa instead of allocating a new one. The slot must
+	/// Retargets the handle already stored by ConstructSendDataRoot instead of allocating a new one. The slot must
 	/// hold a live handle.
 	/// </summary>
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static db* eab(db* A_0, ZendeDor.PLDataLoader.SendDataDelegate A_1)
+	internal unsafe static SendDataDelegateRoot* AssignSendDataRoot(SendDataDelegateRoot* A_0, ZendeDor.PLDataLoader.SendDataDelegate A_1)
 	{
 		IntPtr L_0 = unchecked((IntPtr)(*(int*)A_0));
 		GCHandle L_1 = (GCHandle)L_0;
@@ -1049,54 +1045,54 @@ internal partial class Module1
 	[SpecialName]
 	internal unsafe static std.re* eac(std.re* A_0, std.re* A_1)
 	{
-		eca((std.sa *)A_0, (std.sa *)A_1);
+		AssignBstrVariantMap((std.sa *)A_0, (std.sa *)A_1);
 		return A_0;
 	}
 
-	internal unsafe static std.qr* eag(std.sa* A_0, std.qr* A_1)
+	internal unsafe static std.qr* GetTreeEnd(std.sa* A_0, std.qr* A_1)
 	{
 		*(int*)A_1 = *(int*)((long)A_0 + 4L);
 		return A_1;
 	}
 
-	internal unsafe static sb* eah(sb* A_0)
+	internal unsafe static IMessageCenterObjectPtr* ConstructEmptyPointer(IMessageCenterObjectPtr* A_0)
 	{
 		*(int*)A_0 = 0;
 		return A_0;
 	}
 
-	internal unsafe static ITS_MessageCenter.IMessageCenterObject* eak(sb* A_0)
+	internal unsafe static ITS_MessageCenter.IMessageCenterObject* GetMessageCenterObject(IMessageCenterObjectPtr* A_0)
 	{
 		uint L_0 = (uint)(*(int*)A_0);
 		if (L_0 == 0)
 		{
-			_com_issue_error(-2147467261);
+			_com_issue_error(HResults.E_POINTER);
 		}
 		return (ITS_MessageCenter.IMessageCenterObject*)L_0;
 	}
 
-	internal unsafe static sc* eam(sc* A_0)
+	internal unsafe static IAlertFactoryPtr* ConstructEmptyPointer(IAlertFactoryPtr* A_0)
 	{
 		*(int*)A_0 = 0;
 		return A_0;
 	}
 
-	internal unsafe static ITS_MessageCenter.IAlertFactory* eap(sc* A_0)
+	internal unsafe static ITS_MessageCenter.IAlertFactory* eap(IAlertFactoryPtr* A_0)
 	{
 		uint L_0 = (uint)(*(int*)A_0);
 		if (L_0 == 0)
 		{
-			_com_issue_error(-2147467261);
+			_com_issue_error(HResults.E_POINTER);
 		}
 		return (ITS_MessageCenter.IAlertFactory*)L_0;
 	}
 
-	internal unsafe static ITS_MessageCenter.IAlertFactory* eaq(sc* A_0)
+	internal unsafe static ITS_MessageCenter.IAlertFactory* eaq(IAlertFactoryPtr* A_0)
 	{
 		uint L_0 = (uint)(*(int*)A_0);
 		if (L_0 == 0)
 		{
-			_com_issue_error(-2147467261);
+			_com_issue_error(HResults.E_POINTER);
 		}
 		return (ITS_MessageCenter.IAlertFactory*)L_0;
 	}
@@ -1139,40 +1135,40 @@ internal partial class Module1
 		return (uint)L_0;
 	}
 
-	internal unsafe static ls* eax(ls* A_0)
+	internal unsafe static IDispatchPtr* ConstructEmptyPointer(IDispatchPtr* A_0)
 	{
 		*(int*)A_0 = 0;
 		return A_0;
 	}
 
-	internal unsafe static IDispatch* eaz(ls* A_0)
+	internal unsafe static IDispatch* GetDispatch(IDispatchPtr* A_0)
 	{
 		return (IDispatch*)(*(int*)A_0);
 	}
 
-	internal unsafe static ITS_AlertObject.IAlertObject* ebc(se* A_0)
+	internal unsafe static ITS_AlertObject.IAlertObject* GetAlertObject(IAlertObjectPtr* A_0)
 	{
 		uint L_0 = (uint)(*(int*)A_0);
 		if (L_0 == 0)
 		{
-			_com_issue_error(-2147467261);
+			_com_issue_error(HResults.E_POINTER);
 		}
 		return (ITS_AlertObject.IAlertObject*)L_0;
 	}
 
-	internal unsafe static std.qr* ebd(std.qr* A_0)
+	internal unsafe static std.qr* IncrementTreeIterator(std.qr* A_0)
 	{
 		ecu((std.sf*)A_0);
 		return A_0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ebe(std.qr* A_0, std.qr* A_1)
+	internal unsafe static bool IteratorsNotEqual(std.qr* A_0, std.qr* A_1)
 	{
-		return (byte)(((*(int*)A_0 != *(int*)A_1) ? true : false) ? 1 : 0) != 0;
+		return *(int*)A_0 != *(int*)A_1;
 	}
 
-	internal unsafe static std.rf* ebf(std.sf* A_0)
+	internal unsafe static std.rf* GetConstIteratorValue(std.sf* A_0)
 	{
 		return (std.rf*)(*(int*)A_0 + 16);
 	}
@@ -1185,7 +1181,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool ebh(boost.rk* A_0)
 	{
-		return (byte)((*(int*)A_0 == 0) ? 1 : 0) != 0;
+		return *(int*)A_0 == 0;
 	}
 
 	/// <summary>
@@ -1210,27 +1206,27 @@ internal partial class Module1
 		return A_0;
 	}
 
-	internal unsafe static ITS_mcdam.ImcSeria* ebn(ro* A_0)
+	internal unsafe static ITS_mcdam.ImcSeria* GetSeria(ImcSeriaPtr* A_0)
 	{
 		return (ITS_mcdam.ImcSeria*)(*(int*)A_0);
 	}
 
-	internal unsafe static ITS_mcdam.ImcSeria* ebo(ro* A_0)
+	internal unsafe static ITS_mcdam.ImcSeria* GetSeriaChecked(ImcSeriaPtr* A_0)
 	{
 		uint L_0 = (uint)(*(int*)A_0);
 		if (L_0 == 0)
 		{
-			_com_issue_error(-2147467261);
+			_com_issue_error(HResults.E_POINTER);
 		}
 		return (ITS_mcdam.ImcSeria*)L_0;
 	}
 
-	internal unsafe static ITS_mcdam.IRequestInfo* ebr(rn* A_0)
+	internal unsafe static ITS_mcdam.IRequestInfo* GetRequestInfo(IRequestInfoPtr* A_0)
 	{
 		return (ITS_mcdam.IRequestInfo*)(*(int*)A_0);
 	}
 
-	internal unsafe static bv* cth(bv* A_0)
+	internal unsafe static IUnknownPtr* ConstructEmptyPointer(IUnknownPtr* A_0)
 	{
 		*(int*)A_0 = 0;
 		return A_0;
@@ -1248,81 +1244,81 @@ internal partial class Module1
 		return A_0;
 	}
 
-	internal unsafe static std.sk* eag(std.sa* A_0, std.sk* A_1)
+	internal unsafe static std.sk* GetTreeEnd(std.sa* A_0, std.sk* A_1)
 	{
 		*(int*)A_1 = *(int*)((long)A_0 + 4L);
 		return A_1;
 	}
 
-	internal unsafe static std.sk* ecb(std.sa* A_0, std.sk* A_1, _bstr_t* A_2)
+	internal unsafe static std.sk* FindInTree(std.sa* A_0, std.sk* A_1, _bstr_t* A_2)
 	{
 		*(int*)A_1 = edk(A_0, A_2);
 		return A_1;
 	}
 
-	internal unsafe static std.sl._Node** ecc(std.sa* A_0)
+	internal unsafe static std.sl._Node** GetLeftmostNode(std.sa* A_0)
 	{
 		return (std.sl._Node**)(*(int*)((long)A_0 + 4L));
 	}
 
-	internal unsafe static void ece(std.sm* A_0)
+	internal unsafe static void FreeHeadNode(std.sm* A_0)
 	{
 		delete((void*)(*(int*)((long)A_0 + 4L)));
 	}
 
 	/// <summary>
-	/// The key of this node type starts at offset 16. ebf, ect and ecz return the same address as
-	/// the key-value pair.
+	/// The key of this node type starts at offset 16. GetConstIteratorValue, GetConstIteratorPointer
+	/// and GetPairIteratorValue return the same address as the key-value pair.
 	/// </summary>
-	internal unsafe static _bstr_t* ecf(std.sl._Node* A_0)
+	internal unsafe static _bstr_t* GetNodeKey(std.sl._Node* A_0)
 	{
 		return (_bstr_t*)((long)A_0 + 16L);
 	}
 
-	internal unsafe static std.sh* ecg(std.sh* A_0)
+	internal unsafe static std.sh* ConstructAllocator(std.sh* A_0)
 	{
 		return A_0;
 	}
 
 	/// <summary>
-	/// Strict ordering: true only when exv reports A_1 before A_2, so equal keys compare false both
+	/// Strict ordering: true only when CompareBstr reports A_1 before A_2, so equal keys compare false both
 	/// ways.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool ech(std.lb* A_0, _bstr_t* A_1, _bstr_t* A_2)
 	{
-		return (byte)((exv(A_1, A_2) < 0) ? 1 : 0) != 0;
+		return CompareBstr(A_1, A_2) < 0;
 	}
 
 	internal unsafe static std.rf* eci(std.rf* A_0, _bstr_t* A_1, _variant_t* A_2)
 	{
-		edt((std.rm*)A_0, A_1, A_2);
+		ConstructBstrVariantPair((std.rm*)A_0, A_1, A_2);
 		return A_0;
 	}
 
-	internal unsafe static std.qr* ecr(std.qr* A_0, std.sl._Node* A_1, std.sm* A_2)
+	internal unsafe static std.qr* ConstructTreeIterator(std.qr* A_0, std.sl._Node* A_1, std.sm* A_2)
 	{
 		*(int*)A_0 = (int)A_1;
 		return A_0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ecs(std.qr* A_0, std.qr* A_1)
+	internal unsafe static bool IteratorsEqual(std.qr* A_0, std.qr* A_1)
 	{
-		return (byte)((*(int*)A_0 == *(int*)A_1) ? 1 : 0) != 0;
+		return *(int*)A_0 == *(int*)A_1;
 	}
 
-	internal unsafe static std.rf* ect(std.sf* A_0)
+	internal unsafe static std.rf* GetConstIteratorPointer(std.sf* A_0)
 	{
 		return (std.rf*)(*(int*)A_0 + 16);
 	}
 
-	internal unsafe static std.sl._Node* ecv(std.sf* A_0)
+	internal unsafe static std.sl._Node* GetIteratorNode(std.sf* A_0)
 	{
 		return (std.sl._Node*)(*(int*)A_0);
 	}
 
-	internal unsafe static std.rf* ecz(std.sk* A_0)
+	internal unsafe static std.rf* GetPairIteratorValue(std.sk* A_0)
 	{
 		return (std.rf*)(*(int*)A_0 + 16);
 	}

@@ -24,29 +24,29 @@ internal partial class Module1
 		return Module1.avq;
 	}
 
-	internal static unsafe std.hi* dec(std.hi* self, std.bn _Parg)
+	internal static unsafe std.hi* ConstructTreeValue(std.hi* self, std.bn _Parg)
 	{
 		return self;
 	}
 
-	internal static unsafe std.hj* ded(std.hj* self, std.hk* allocator)
+	internal static unsafe std.hj* ConstructNodeAllocator(std.hj* self, std.hk* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe std.hn* dee(std.hn* self, std.bn* _Parg, std.hk* _Al)
+	internal static unsafe std.hn* ConstructTreeNodes(std.hn* self, std.bn* _Parg, std.hk* _Al)
 	{
 		std.bn _P = *_Parg;
 		return self;
 	}
 
 	[SpecialName]
-	internal static unsafe std.hk* deg(std.hk* self, std.hk* other)
+	internal static unsafe std.hk* ConstructAllocator(std.hk* self, std.hk* other)
 	{
 		return self;
 	}
 
-	internal static unsafe std.hk* deg(std.hk* self)
+	internal static unsafe std.hk* ConstructAllocator(std.hk* self)
 	{
 		return self;
 	}
@@ -55,9 +55,9 @@ internal partial class Module1
 	/// Frees the head node stored at offset 4. Any other nodes must already be released, or they
 	/// leak.
 	/// </summary>
-	internal static unsafe void dej(std.ho* self)
+	internal static unsafe void FreeHeadNode(std.ho* self)
 	{
-		delete((void*)(*(int*)((IntPtr)((void*)self) + 4)));
+		delete((void*)(*(int*)((IntPtr)self + 4)));
 	}
 
 	/// <summary>
@@ -65,20 +65,20 @@ internal partial class Module1
 	/// that hold the same node compare equal.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dem(std.bj* self, std.bj* _Right)
+	internal static unsafe bool IteratorsNotEqual(std.bj* self, std.bj* _Right)
 	{
 		return !(*(int*)self == *(int*)_Right);
 	}
 
 	internal static unsafe void der(std.hq* self)
 	{
-		deq((std.hp*)((void*)self));
+		deq((std.hp*)self);
 	}
 
 	/// <summary>
 	/// Stores the node pointer returned by det into result. The container itself is not changed.
 	/// </summary>
-	internal static unsafe std.hs* deu(std.hp* self, std.hs* result, uint* _Keyval)
+	internal static unsafe std.hs* FindInTree(std.hp* self, std.hs* result, uint* _Keyval)
 	{
 		*(int*)result = det(self, _Keyval);
 		return result;
@@ -87,13 +87,13 @@ internal partial class Module1
 	/// <summary>
 	/// A null node pointer marks an iterator that is not attached to any node.
 	/// </summary>
-	internal static unsafe std.ht* dev(std.ht* self)
+	internal static unsafe std.ht* ConstructTreeConstIterator(std.ht* self)
 	{
 		*(int*)self = 0;
 		return self;
 	}
 
-	internal static unsafe std.bj* dew(std.bj* self)
+	internal static unsafe std.bj* ConstructTreeIterator(std.bj* self)
 	{
 		*(int*)self = 0;
 		return self;
@@ -102,56 +102,56 @@ internal partial class Module1
 	/// <summary>
 	/// Element count, read from offset 8 of the container.
 	/// </summary>
-	internal static unsafe uint dex(std.hp* self)
+	internal static unsafe uint GetTreeSize(std.hp* self)
 	{
-		return (uint)(*(int*)((IntPtr)((void*)self) + 8));
+		return (uint)(*(int*)((IntPtr)self + 8));
 	}
 
-	internal static unsafe std.bj* deo(std.bj* self)
+	internal static unsafe std.bj* IncrementTreeIterator(std.bj* self)
 	{
-		dez((std.ht*)((void*)self));
+		dez((std.ht*)self);
 		return self;
 	}
 
-	internal static unsafe std.hs* dfa(std.hp* self, std.hs* result)
+	internal static unsafe std.hs* GetTreeEnd(std.hp* self, std.hs* result)
 	{
-		*(int*)result = *(int*)((IntPtr)((void*)self) + 4);
+		*(int*)result = *(int*)((IntPtr)self + 4);
 		return result;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dfb(std.bj* self, std.bj* _Right)
+	internal static unsafe bool IteratorsEqual(std.bj* self, std.bj* _Right)
 	{
 		return ((*(int*)self == *(int*)_Right) ? 1 : 0) != 0;
 	}
 
-	internal static unsafe std.bj* dff(std.bj* self)
+	internal static unsafe std.bj* DecrementTreeIterator(std.bj* self)
 	{
-		dfe((std.ht*)((void*)self));
+		dfe((std.ht*)self);
 		return self;
 	}
 
-	internal static unsafe std.hs* dfg(std.hs* self)
+	internal static unsafe std.hs* DecrementTreeIterator(std.hs* self)
 	{
-		dfe((std.ht*)((void*)self));
+		dfe((std.ht*)self);
 		return self;
 	}
 
-	internal static unsafe uint* dfh(std.hu* _Val)
+	internal static unsafe uint* GetKeyOfValue(std.hu* _Val)
 	{
-		return (uint*)((void*)_Val);
+		return (uint*)_Val;
 	}
 
 	/// <summary>
 	/// The stored value begins 12 bytes into a node, after three 4-byte link fields at offsets 0, 4
 	/// and 8.
 	/// </summary>
-	internal static unsafe uint* dfi(std.hn._Node* _Pnode)
+	internal static unsafe uint* GetNodeKey(std.hn._Node* _Pnode)
 	{
-		return (uint*)((IntPtr)((void*)_Pnode) + 12);
+		return (uint*)((IntPtr)_Pnode + 12);
 	}
 
-	internal static unsafe std.hn._Node* dfj(std.ht* self)
+	internal static unsafe std.hn._Node* GetIteratorNode(std.ht* self)
 	{
 		return (std.hn._Node*)(*(int*)self);
 	}
@@ -164,12 +164,12 @@ internal partial class Module1
 	/// <summary>
 	/// A constant; self is never read.
 	/// </summary>
-	internal static unsafe uint dfn(std.hk* self)
+	internal static unsafe uint GetAllocatorMaxSize(std.hk* self)
 	{
 		return 214748364U;
 	}
 
-	internal static unsafe uint dfo(std.hp* self)
+	internal static unsafe uint GetTreeMaxSize(std.hp* self)
 	{
 		return 214748364U;
 	}
@@ -178,44 +178,44 @@ internal partial class Module1
 	/// The head node pointer is stored at offset 4 of the container. This returns that pointer
 	/// itself, typed as a pointer to its first link field.
 	/// </summary>
-	internal static unsafe std.hn._Node** dfp(std.hp* self)
+	internal static unsafe std.hn._Node** GetLeftmostNode(std.hp* self)
 	{
-		return (std.hn._Node**)(*(int*)((IntPtr)((void*)self) + 4));
+		return (std.hn._Node**)(*(int*)((IntPtr)self + 4));
 	}
 
 	/// <summary>
 	/// Address of the link field at offset 8 inside the head node; the head must already be
 	/// allocated.
 	/// </summary>
-	internal static unsafe std.hn._Node** dfq(std.hp* self)
+	internal static unsafe std.hn._Node** GetRightmostNode(std.hp* self)
 	{
-		return (std.hn._Node**)(*(int*)((IntPtr)((void*)self) + 4) + 8);
+		return (std.hn._Node**)(*(int*)((IntPtr)self + 4) + 8);
 	}
 
 	/// <summary>
 	/// Address of the link field at offset 4 inside the head node.
 	/// </summary>
-	internal static unsafe std.hn._Node** dft(std.hp* self)
+	internal static unsafe std.hn._Node** GetRootNode(std.hp* self)
 	{
-		return (std.hn._Node**)(*(int*)((IntPtr)((void*)self) + 4) + 4);
+		return (std.hn._Node**)(*(int*)((IntPtr)self + 4) + 4);
 	}
 
 	/// <summary>
 	/// The list argument is not stored; an iterator here is only its node pointer.
 	/// </summary>
-	internal static unsafe std.ht* dev(std.ht* self, std.hn._Node* _Pnode, std.ho* _Plist)
+	internal static unsafe std.ht* ConstructTreeConstIterator(std.ht* self, std.hn._Node* _Pnode, std.ho* _Plist)
 	{
 		*(int*)self = (int)_Pnode;
 		return self;
 	}
 
-	internal static unsafe std.bj* dew(std.bj* self, std.hn._Node* _Pnode, std.ho* _Plist)
+	internal static unsafe std.bj* ConstructTreeIterator(std.bj* self, std.hn._Node* _Pnode, std.ho* _Plist)
 	{
 		*(int*)self = (int)_Pnode;
 		return self;
 	}
 
-	internal static unsafe std.hs* dfu(std.hs* self, std.hn._Node* _Pnode, std.ho* _Plist)
+	internal static unsafe std.hs* ConstructPairIterator(std.hs* self, std.hn._Node* _Pnode, std.ho* _Plist)
 	{
 		*(int*)self = (int)_Pnode;
 		return self;
@@ -223,7 +223,7 @@ internal partial class Module1
 
 	internal static unsafe void dfw(std.hu* self)
 	{
-		dig((std.hy*)((IntPtr)((void*)self) + 4));
+		DestroyUIntSet((std.hy*)((IntPtr)self + 4));
 	}
 
 	/// <summary>
@@ -233,7 +233,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void* dfx(std.hu* self, uint flags)
 	{
-		dig((std.hy*)((IntPtr)((void*)self) + 4));
+		DestroyUIntSet((std.hy*)((IntPtr)self + 4));
 		if ((flags & 1U) != 0U)
 		{
 			delete((void*)self);
@@ -243,17 +243,17 @@ internal partial class Module1
 
 	internal static unsafe void dfy(std.hu* _Ptr)
 	{
-		dig((std.hy*)((IntPtr)((void*)_Ptr) + 4));
+		DestroyUIntSet((std.hy*)((IntPtr)_Ptr + 4));
 	}
 
-	internal static unsafe void dfz(std.hk* self, std.hu* _Ptr)
+	internal static unsafe void DestroyPairWithAllocator(std.hk* self, std.hu* _Ptr)
 	{
-		dig((std.hy*)((IntPtr)((void*)_Ptr) + 4));
+		DestroyUIntSet((std.hy*)((IntPtr)_Ptr + 4));
 	}
 
-	internal static unsafe void dga(std.hk* _Alval, std.hu* _Pdest)
+	internal static unsafe void DestroyPairAt(std.hk* _Alval, std.hu* _Pdest)
 	{
-		dig((std.hy*)((IntPtr)((void*)_Pdest) + 4));
+		DestroyUIntSet((std.hy*)((IntPtr)_Pdest + 4));
 	}
 
 	internal static unsafe std.hs* dgc(std.hs* _Arg)
@@ -261,49 +261,49 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal static unsafe std.hn._Node* dgg(std.hj* self, uint _Count)
+	internal static unsafe std.hn._Node* AllocateNodes(std.hj* self, uint _Count)
 	{
 		return dgf(_Count, 0U);
 	}
 
-	internal static unsafe std.hn._Node** dgh(std.hn._Node* _Pnode)
+	internal static unsafe std.hn._Node** GetNodeLeft(std.hn._Node* _Pnode)
 	{
-		return (std.hn._Node**)((void*)_Pnode);
+		return (std.hn._Node**)_Pnode;
 	}
 
-	internal static unsafe std.hn._Node** dgi(std.hn._Node* _Pnode)
+	internal static unsafe std.hn._Node** GetNodeParent(std.hn._Node* _Pnode)
 	{
-		return (std.hn._Node**)((IntPtr)((void*)_Pnode) + 4);
+		return (std.hn._Node**)((IntPtr)_Pnode + 4);
 	}
 
-	internal static unsafe std.hn._Node** dgj(std.hn._Node* _Pnode)
+	internal static unsafe std.hn._Node** GetNodeRight(std.hn._Node* _Pnode)
 	{
-		return (std.hn._Node**)((IntPtr)((void*)_Pnode) + 8);
+		return (std.hn._Node**)((IntPtr)_Pnode + 8);
 	}
 
 	/// <summary>
 	/// In this node layout the two flag bytes sit at offsets 32 and 33, after the stored value that
 	/// starts at 12.
 	/// </summary>
-	internal static unsafe sbyte* dgk(std.hn._Node* _Pnode)
+	internal static unsafe sbyte* GetNodeColor(std.hn._Node* _Pnode)
 	{
-		return (sbyte*)((IntPtr)((void*)_Pnode) + 32);
+		return (sbyte*)((IntPtr)_Pnode + 32);
 	}
 
-	internal static unsafe sbyte* dgl(std.hn._Node* _Pnode)
+	internal static unsafe sbyte* GetNodeIsNil(std.hn._Node* _Pnode)
 	{
-		return (sbyte*)((IntPtr)((void*)_Pnode) + 33);
+		return (sbyte*)((IntPtr)_Pnode + 33);
 	}
 
 	/// <summary>
-	/// The first int is copied directly; the second member is built by dhm from _Val2, so this pair
+	/// The first int is copied directly; the second member is built by CopyConstructUIntSet from _Val2, so this pair
 	/// owns its own copy.
 	/// </summary>
 	internal static unsafe std.hx* dgn(std.hx* self, uint* _Val1, std.hy* _Val2)
 	{
 		*(int*)self = *(int*)_Val1;
-		std.hy* second = (std.hy*)((IntPtr)((void*)self) + 4);
-		dhm((std.ia*)((void*)second), (std.ia*)((void*)_Val2));
+		std.hy* second = (std.hy*)((IntPtr)self + 4);
+		CopyConstructUIntSet((std.ia*)second, (std.ia*)_Val2);
 		return self;
 	}
 
@@ -319,27 +319,27 @@ internal partial class Module1
 
 	internal static unsafe void dgq(std.hx* self)
 	{
-		dig((std.hy*)((IntPtr)((void*)self) + 4));
+		DestroyUIntSet((std.hy*)((IntPtr)self + 4));
 	}
 
 	internal static unsafe std.hu* dgr(std.hu* self, std.hz* _Right)
 	{
 		*(int*)self = *(int*)_Right;
-		std.hy* second = (std.hy*)((IntPtr)((void*)self) + 4);
-		dhm((std.ia*)((void*)second), (std.ia*)((IntPtr)((void*)_Right) + 4));
+		std.hy* second = (std.hy*)((IntPtr)self + 4);
+		CopyConstructUIntSet((std.ia*)second, (std.ia*)((IntPtr)_Right + 4));
 		return self;
 	}
 
 	/// <summary>
-	/// Copies the int key, then hands the member at offset 4 to dhm. A null destination does
+	/// Copies the int key, then hands the member at offset 4 to CopyConstructUIntSet. A null destination does
 	/// nothing and is not an error.
 	/// </summary>
-	internal static unsafe void dgs(std.hk* self, std.hu* _Ptr, std.hz* _Val)
+	internal static unsafe void ConstructPair(std.hk* self, std.hu* _Ptr, std.hz* _Val)
 	{
 		std.hu* ptr = _Ptr;
 		bool flag = false;
 		// flag is set only after the copy returns, so the finally block reaches the cleanup call
-		// only when dhm throws. That call is the empty two-argument delete below, so the storage
+		// only when CopyConstructUIntSet throws. That call is the empty two-argument delete below, so the storage
 		// is left as is.
 		try
 		{
@@ -350,8 +350,8 @@ internal partial class Module1
 			else
 			{
 				*(int*)_Ptr = *(int*)_Val;
-				std.hy* second = (std.hy*)((IntPtr)((void*)_Ptr) + 4);
-				dhm((std.ia*)((void*)second), (std.ia*)((IntPtr)((void*)_Val) + 4));
+				std.hy* second = (std.hy*)((IntPtr)_Ptr + 4);
+				CopyConstructUIntSet((std.ia*)second, (std.ia*)((IntPtr)_Val + 4));
 				flag = true;
 			}
 		}
@@ -365,10 +365,10 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same as dgs but in the static form that takes the allocator as its first argument; the null
+	/// Same as ConstructPair but in the static form that takes the allocator as its first argument; the null
 	/// destination and failure paths match.
 	/// </summary>
-	internal static unsafe void dgt(std.hk* _Alval, std.hu* _Pdest, std.hz* _Src)
+	internal static unsafe void ConstructPairAt(std.hk* _Alval, std.hu* _Pdest, std.hz* _Src)
 	{
 		std.hu* ptr = _Pdest;
 		bool flag = false;
@@ -381,8 +381,8 @@ internal partial class Module1
 			else
 			{
 				*(int*)_Pdest = *(int*)_Src;
-				std.hy* second = (std.hy*)((IntPtr)((void*)_Pdest) + 4);
-				dhm((std.ia*)((void*)second), (std.ia*)((IntPtr)((void*)_Src) + 4));
+				std.hy* second = (std.hy*)((IntPtr)_Pdest + 4);
+				CopyConstructUIntSet((std.ia*)second, (std.ia*)((IntPtr)_Src + 4));
 				flag = true;
 			}
 		}
@@ -400,7 +400,7 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal static unsafe void dgv(std.hj* self, std.hn._Node* _Ptr, uint _P1)
+	internal static unsafe void DeallocateNode(std.hj* self, std.hn._Node* _Ptr, uint _P1)
 	{
 		delete((void*)_Ptr);
 	}
@@ -414,9 +414,9 @@ internal partial class Module1
 	/// Builds the node with dgw first and then links it at _Where through dfv. If dgw throws,
 	/// nothing is linked.
 	/// </summary>
-	internal static unsafe std.hs* dgy(std.hp* self, std.hs* result, std.bj _Where, std.hz* _Val)
+	internal static unsafe std.hs* InsertWithHint(std.hp* self, std.hs* result, std.bj _Where, std.hz* _Val)
 	{
-		dfv(self, result, _Where, dgw((std.ho*)((void*)self), _Val));
+		dfv(self, result, _Where, dgw((std.ho*)self, _Val));
 		return result;
 	}
 
@@ -491,7 +491,7 @@ internal partial class Module1
 
 	/// <summary>
 	/// Swapping a container with itself is a no-op. Otherwise the head pointer at offset 4 and the
-	/// count at offset 8 are exchanged, after dhz and hjd run on the pair. No nodes are copied, so
+	/// count at offset 8 are exchanged, after dhz and ContainerBaseSwapAll run on the pair. No nodes are copied, so
 	/// node pointers held elsewhere now belong to the other container.
 	/// </summary>
 	internal static unsafe void dhk(std.ia* self, std.ia* _Right)
@@ -499,13 +499,13 @@ internal partial class Module1
 		if ((void*)self != (void*)_Right)
 		{
 			dhz(self);
-			hjd((std._Container_base0*)((void*)self), (std._Container_base0*)((void*)_Right));
-			std.ig._Node* pnode = (std.ig._Node*)(*(int*)((IntPtr)((void*)self) + 4));
-			*(int*)((IntPtr)((void*)self) + 4) = *(int*)((IntPtr)((void*)_Right) + 4);
-			*(int*)((IntPtr)((void*)_Right) + 4) = (int)pnode;
-			uint num = (uint)(*(int*)((IntPtr)((void*)self) + 8));
-			*(int*)((IntPtr)((void*)self) + 8) = *(int*)((IntPtr)((void*)_Right) + 8);
-			*(int*)((IntPtr)((void*)_Right) + 8) = (int)num;
+			ContainerBaseSwapAll((std._Container_base0*)self, (std._Container_base0*)_Right);
+			std.ig._Node* pnode = (std.ig._Node*)(*(int*)((IntPtr)self + 4));
+			*(int*)((IntPtr)self + 4) = *(int*)((IntPtr)_Right + 4);
+			*(int*)((IntPtr)_Right + 4) = (int)pnode;
+			uint num = (uint)(*(int*)((IntPtr)self + 8));
+			*(int*)((IntPtr)self + 8) = *(int*)((IntPtr)_Right + 8);
+			*(int*)((IntPtr)_Right + 8) = (int)num;
 		}
 	}
 
@@ -516,15 +516,15 @@ internal partial class Module1
 
 	internal static unsafe std.hy* dhn(std.hy* self, std.hy* _Right)
 	{
-		dhm((std.ia*)((void*)self), (std.ia*)((void*)_Right));
+		CopyConstructUIntSet((std.ia*)self, (std.ia*)_Right);
 		return self;
 	}
 
 	internal static unsafe std.ih* dho(std.ih* self, uint* _Val1, std.hy* _Val2)
 	{
 		*(int*)self = *(int*)_Val1;
-		std.hy* second = (std.hy*)((IntPtr)((void*)self) + 4);
-		dhm((std.ia*)((void*)second), (std.ia*)((void*)_Val2));
+		std.hy* second = (std.hy*)((IntPtr)self + 4);
+		CopyConstructUIntSet((std.ia*)second, (std.ia*)_Val2);
 		return self;
 	}
 
@@ -536,34 +536,34 @@ internal partial class Module1
 	internal static unsafe std.hz* dhq(std.hz* self, uint* _Val1, std.hy* _Val2)
 	{
 		*(int*)self = *(int*)_Val1;
-		std.hy* second = (std.hy*)((IntPtr)((void*)self) + 4);
-		dhm((std.ia*)((void*)second), (std.ia*)((void*)_Val2));
+		std.hy* second = (std.hy*)((IntPtr)self + 4);
+		CopyConstructUIntSet((std.ia*)second, (std.ia*)_Val2);
 		return self;
 	}
 
-	internal static unsafe std.ii* dhr(std.ii* self, std.bo _Parg)
+	internal static unsafe std.ii* ConstructTreeValue(std.ii* self, std.bo _Parg)
 	{
 		return self;
 	}
 
-	internal static unsafe std.ij* dhs(std.ij* self, std.ib* allocator)
+	internal static unsafe std.ij* ConstructNodeAllocator(std.ij* self, std.ib* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe std.ig* dht(std.ig* self, std.bo* _Parg, std.ib* _Al)
+	internal static unsafe std.ig* ConstructTreeNodes(std.ig* self, std.bo* _Parg, std.ib* _Al)
 	{
 		std.bo _P = *_Parg;
 		return self;
 	}
 
 	[SpecialName]
-	internal static unsafe std.ib* dhv(std.ib* self, std.ib* other)
+	internal static unsafe std.ib* ConstructAllocator(std.ib* self, std.ib* other)
 	{
 		return self;
 	}
 
-	internal static unsafe std.ib* dhv(std.ib* self)
+	internal static unsafe std.ib* ConstructAllocator(std.ib* self)
 	{
 		return self;
 	}
@@ -573,9 +573,9 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal static unsafe void dhx(std.ik* self)
+	internal static unsafe void FreeHeadNode(std.ik* self)
 	{
-		delete((void*)(*(int*)((IntPtr)((void*)self) + 4)));
+		delete((void*)(*(int*)((IntPtr)self + 4)));
 	}
 
 	/// <summary>
@@ -583,87 +583,87 @@ internal partial class Module1
 	/// walks iteratively along the pointer at offset 0, so recursion depth follows only one side.
 	/// It stops at the first node whose byte at offset 17 is nonzero, and that node is never freed.
 	/// </summary>
-	internal static unsafe void dhy(std.ia* self, std.ig._Node* _Rootnode)
+	internal static unsafe void EraseSubtree(std.ia* self, std.ig._Node* _Rootnode)
 	{
 		std.ig._Node* pnode = _Rootnode;
 		// If the starting node already has the byte at 17 set, nothing is freed.
-		if (*(sbyte*)((IntPtr)((void*)_Rootnode) + 17) == 0)
+		if (*(sbyte*)((IntPtr)_Rootnode + 17) == 0)
 		{
 			do
 			{
-				dhy(self, (std.ig._Node*)(*(int*)((IntPtr)((void*)pnode) + 8)));
+				EraseSubtree(self, (std.ig._Node*)(*(int*)((IntPtr)pnode + 8)));
 				// The next node must be read before the current one is deleted; reading it
 				// afterwards would touch freed memory.
 				pnode = (std.ig._Node*)(*(int*)pnode);
 				delete((void*)_Rootnode);
 				_Rootnode = pnode;
 			}
-			while (*(sbyte*)((IntPtr)((void*)pnode) + 17) == 0);
+			while (*(sbyte*)((IntPtr)pnode + 17) == 0);
 		}
 	}
 
-	internal static unsafe std.bm* did(std.bm* self)
+	internal static unsafe std.bm* IncrementTreeIterator(std.bm* self)
 	{
-		dic((std.il*)((void*)self));
+		dic((std.il*)self);
 		return self;
 	}
 
 	internal static unsafe void dih(std.ih* self)
 	{
-		dig((std.hy*)((IntPtr)((void*)self) + 4));
+		DestroyUIntSet((std.hy*)((IntPtr)self + 4));
 	}
 
 	internal static unsafe void dii(std.hz* self)
 	{
-		dig((std.hy*)((IntPtr)((void*)self) + 4));
+		DestroyUIntSet((std.hy*)((IntPtr)self + 4));
 	}
 
-	internal static unsafe std.hu* dij(std.hn._Node* _Pnode)
+	internal static unsafe std.hu* GetNodeValue(std.hn._Node* _Pnode)
 	{
-		return (std.hu*)((IntPtr)((void*)_Pnode) + 12);
+		return (std.hu*)((IntPtr)_Pnode + 12);
 	}
 
 	/// <summary>
 	/// Iterator dereference: the node pointer plus 12 gives the stored element. An end iterator
 	/// points at the head node, so the result there does not refer to a real element.
 	/// </summary>
-	internal static unsafe std.hu* dik(std.bj* self)
+	internal static unsafe std.hu* GetIteratorValue(std.bj* self)
 	{
 		return (std.hu*)(*(int*)self + 12);
 	}
 
-	internal static unsafe std.hu* dil(std.hs* self)
+	internal static unsafe std.hu* GetPairIteratorValue(std.hs* self)
 	{
 		return (std.hu*)(*(int*)self + 12);
 	}
 
-	internal static unsafe std.bm* dio(std.ia* self, std.bm* result, uint* _Keyval)
+	internal static unsafe std.bm* FindInTree(std.ia* self, std.bm* result, uint* _Keyval)
 	{
 		*(int*)result = din(self, _Keyval);
 		return result;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool diq(std.bm* self, std.bm* _Right)
+	internal static unsafe bool IteratorsNotEqual(std.bm* self, std.bm* _Right)
 	{
 		return !(*(int*)self == *(int*)_Right);
 	}
 
-	internal static unsafe std.bm* dir(std.ia* self, std.bm* result)
+	internal static unsafe std.bm* GetTreeEnd(std.ia* self, std.bm* result)
 	{
-		*(int*)result = *(int*)((IntPtr)((void*)self) + 4);
+		*(int*)result = *(int*)((IntPtr)self + 4);
 		return result;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dis(std.bm* self, std.bm* _Right)
+	internal static unsafe bool IteratorsEqual(std.bm* self, std.bm* _Right)
 	{
 		return ((*(int*)self == *(int*)_Right) ? 1 : 0) != 0;
 	}
 
-	internal static unsafe std.bm* diw(std.bm* self)
+	internal static unsafe std.bm* DecrementTreeIterator(std.bm* self)
 	{
-		div((std.il*)((void*)self));
+		div((std.il*)self);
 		return self;
 	}
 
@@ -677,17 +677,17 @@ internal partial class Module1
 		return (uint)(*(int*)_Left) < (uint)(*(int*)_Right);
 	}
 
-	internal static unsafe uint* diy(uint* _Val)
+	internal static unsafe uint* GetKeyOfValue(uint* _Val)
 	{
 		return _Val;
 	}
 
-	internal static unsafe uint* diz(std.ig._Node* _Pnode)
+	internal static unsafe uint* GetNodeKey(std.ig._Node* _Pnode)
 	{
-		return (uint*)((IntPtr)((void*)_Pnode) + 12);
+		return (uint*)((IntPtr)_Pnode + 12);
 	}
 
-	internal static unsafe std.ig._Node* dja(std.il* self)
+	internal static unsafe std.ig._Node* GetIteratorNode(std.il* self)
 	{
 		return (std.ig._Node*)(*(int*)self);
 	}
@@ -700,38 +700,38 @@ internal partial class Module1
 	/// <summary>
 	/// A constant independent of self.
 	/// </summary>
-	internal static unsafe uint dje(std.ib* self)
+	internal static unsafe uint GetAllocatorMaxSize(std.ib* self)
 	{
 		return 1073741823U;
 	}
 
-	internal static unsafe uint djf(std.ia* self)
+	internal static unsafe uint GetTreeMaxSize(std.ia* self)
 	{
 		return 1073741823U;
 	}
 
-	internal static unsafe std.ig._Node** djg(std.ia* self)
+	internal static unsafe std.ig._Node** GetLeftmostNode(std.ia* self)
 	{
-		return (std.ig._Node**)(*(int*)((IntPtr)((void*)self) + 4));
+		return (std.ig._Node**)(*(int*)((IntPtr)self + 4));
 	}
 
-	internal static unsafe std.ig._Node** djh(std.ia* self)
+	internal static unsafe std.ig._Node** GetRightmostNode(std.ia* self)
 	{
-		return (std.ig._Node**)(*(int*)((IntPtr)((void*)self) + 4) + 8);
+		return (std.ig._Node**)(*(int*)((IntPtr)self + 4) + 8);
 	}
 
-	internal static unsafe std.ig._Node** djk(std.ia* self)
+	internal static unsafe std.ig._Node** GetRootNode(std.ia* self)
 	{
-		return (std.ig._Node**)(*(int*)((IntPtr)((void*)self) + 4) + 4);
+		return (std.ig._Node**)(*(int*)((IntPtr)self + 4) + 4);
 	}
 
-	internal static unsafe std.il* djl(std.il* self, std.ig._Node* _Pnode, std.ik* _Plist)
+	internal static unsafe std.il* ConstructTreeConstIterator(std.il* self, std.ig._Node* _Pnode, std.ik* _Plist)
 	{
 		*(int*)self = (int)_Pnode;
 		return self;
 	}
 
-	internal static unsafe std.bm* djm(std.bm* self, std.ig._Node* _Pnode, std.ik* _Plist)
+	internal static unsafe std.bm* ConstructTreeIterator(std.bm* self, std.ig._Node* _Pnode, std.ik* _Plist)
 	{
 		*(int*)self = (int)_Pnode;
 		return self;
@@ -754,38 +754,38 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal static unsafe std.ig._Node* djw(std.ij* self, uint _Count)
+	internal static unsafe std.ig._Node* AllocateNodes(std.ij* self, uint _Count)
 	{
 		return djv(_Count, 0U);
 	}
 
-	internal static unsafe std.ig._Node** djx(std.ig._Node* _Pnode)
+	internal static unsafe std.ig._Node** GetNodeLeft(std.ig._Node* _Pnode)
 	{
-		return (std.ig._Node**)((void*)_Pnode);
+		return (std.ig._Node**)_Pnode;
 	}
 
-	internal static unsafe std.ig._Node** djy(std.ig._Node* _Pnode)
+	internal static unsafe std.ig._Node** GetNodeParent(std.ig._Node* _Pnode)
 	{
-		return (std.ig._Node**)((IntPtr)((void*)_Pnode) + 4);
+		return (std.ig._Node**)((IntPtr)_Pnode + 4);
 	}
 
-	internal static unsafe std.ig._Node** djz(std.ig._Node* _Pnode)
+	internal static unsafe std.ig._Node** GetNodeRight(std.ig._Node* _Pnode)
 	{
-		return (std.ig._Node**)((IntPtr)((void*)_Pnode) + 8);
+		return (std.ig._Node**)((IntPtr)_Pnode + 8);
 	}
 
 	/// <summary>
 	/// For these smaller nodes the flag bytes are at offsets 16 and 17, directly after the 4-byte
 	/// value at 12.
 	/// </summary>
-	internal static unsafe sbyte* dka(std.ig._Node* _Pnode)
+	internal static unsafe sbyte* GetNodeColor(std.ig._Node* _Pnode)
 	{
-		return (sbyte*)((IntPtr)((void*)_Pnode) + 16);
+		return (sbyte*)((IntPtr)_Pnode + 16);
 	}
 
-	internal static unsafe sbyte* dkb(std.ig._Node* _Pnode)
+	internal static unsafe sbyte* GetNodeIsNil(std.ig._Node* _Pnode)
 	{
-		return (sbyte*)((IntPtr)((void*)_Pnode) + 17);
+		return (sbyte*)((IntPtr)_Pnode + 17);
 	}
 
 	/// <summary>
@@ -847,12 +847,12 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal static unsafe uint* dkg(std.ig._Node* _Pnode)
+	internal static unsafe uint* GetNodeValue(std.ig._Node* _Pnode)
 	{
-		return (uint*)((IntPtr)((void*)_Pnode) + 12);
+		return (uint*)((IntPtr)_Pnode + 12);
 	}
 
-	internal static unsafe void dkh(std.ij* self, std.ig._Node* _Ptr, uint _P1)
+	internal static unsafe void DeallocateNode(std.ij* self, std.ig._Node* _Ptr, uint _P1)
 	{
 		delete((void*)_Ptr);
 	}
@@ -867,7 +867,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe std.io* dkk(std.ia* self, std.io* result, uint* _Val)
 	{
-		dju(self, result, dki((std.ik*)((void*)self), _Val), false);
+		dju(self, result, dki((std.ik*)self, _Val), false);
 		return result;
 	}
 
@@ -877,59 +877,59 @@ internal partial class Module1
 		return dkl(code, false);
 	}
 
-	internal static unsafe std.iu* dko(std.it* self)
+	internal static unsafe std.iu* GetConstIteratorValue(std.it* self)
 	{
 		return (std.iu*)(*(int*)self + 12);
 	}
 
-	internal static unsafe std.iu* dkp(std.it* self)
+	internal static unsafe std.iu* GetConstIteratorPointer(std.it* self)
 	{
 		return (std.iu*)(*(int*)self + 12);
 	}
 
-	internal static unsafe std.iq* dku(std.ir* self, std.iq* result, uint* _Keyval)
+	internal static unsafe std.iq* FindInTree(std.ir* self, std.iq* result, uint* _Keyval)
 	{
 		*(int*)result = dkt(self, _Keyval);
 		return result;
 	}
 
-	internal static unsafe std.it* dkv(std.it* self)
+	internal static unsafe std.it* ConstructTreeConstIterator(std.it* self)
 	{
 		*(int*)self = 0;
 		return self;
 	}
 
-	internal static unsafe std.bs* dkw(std.bs* self)
+	internal static unsafe std.bs* ConstructTreeIterator(std.bs* self)
 	{
 		*(int*)self = 0;
 		return self;
 	}
 
-	internal static unsafe uint dkx(std.ir* self)
+	internal static unsafe uint GetTreeSize(std.ir* self)
 	{
-		return (uint)(*(int*)((IntPtr)((void*)self) + 8));
+		return (uint)(*(int*)((IntPtr)self + 8));
 	}
 
-	internal static unsafe std.bs* dkz(std.bs* self)
+	internal static unsafe std.bs* IncrementTreeIterator(std.bs* self)
 	{
-		dky((std.it*)((void*)self));
+		dky((std.it*)self);
 		return self;
 	}
 
-	internal static unsafe std.iq* dla(std.iq* self)
+	internal static unsafe std.iq* IncrementTreeIterator(std.iq* self)
 	{
-		dky((std.it*)((void*)self));
+		dky((std.it*)self);
 		return self;
 	}
 
-	internal static unsafe uint* dlb(std.iu* _Val)
+	internal static unsafe uint* GetKeyOfValue(std.iu* _Val)
 	{
-		return (uint*)((void*)_Val);
+		return (uint*)_Val;
 	}
 
-	internal static unsafe uint* dlc(std.iv._Node* _Pnode)
+	internal static unsafe uint* GetNodeKey(std.iv._Node* _Pnode)
 	{
-		return (uint*)((IntPtr)((void*)_Pnode) + 12);
+		return (uint*)((IntPtr)_Pnode + 12);
 	}
 
 	internal static unsafe std.iq* dle(std.iq* _Arg)
@@ -940,12 +940,12 @@ internal partial class Module1
 	/// <summary>
 	/// A constant independent of self.
 	/// </summary>
-	internal static unsafe uint dlg(std.ja* self)
+	internal static unsafe uint GetAllocatorMaxSize(std.ja* self)
 	{
 		return 536870911U;
 	}
 
-	internal static unsafe uint dlh(std.ir* self)
+	internal static unsafe uint GetTreeMaxSize(std.ir* self)
 	{
 		return 536870911U;
 	}
@@ -958,17 +958,17 @@ internal partial class Module1
 	/// <summary>
 	/// Copies both 4-byte halves; the result has no ownership tie to _Right.
 	/// </summary>
-	internal static unsafe std.iu* dlq(std.iu* self, std.iu* _Right)
+	internal static unsafe std.iu* CopyPair(std.iu* self, std.iu* _Right)
 	{
 		*(int*)self = *(int*)_Right;
-		*(int*)((IntPtr)((void*)self) + 4) = *(int*)((IntPtr)((void*)_Right) + 4);
+		*(int*)((IntPtr)self + 4) = *(int*)((IntPtr)_Right + 4);
 		return self;
 	}
 
 	/// <summary>
 	/// Copies two consecutive ints, at offsets 0 and 4; a null destination is skipped.
 	/// </summary>
-	internal static unsafe void dlr(std.ja* self, std.iu* _Ptr, std.iu* _Val)
+	internal static unsafe void ConstructPair(std.ja* self, std.iu* _Ptr, std.iu* _Val)
 	{
 		std.iu* ptr = _Ptr;
 		bool flag = false;
@@ -981,7 +981,7 @@ internal partial class Module1
 			else
 			{
 				*(int*)_Ptr = *(int*)_Val;
-				*(int*)((IntPtr)((void*)_Ptr) + 4) = *(int*)((IntPtr)((void*)_Val) + 4);
+				*(int*)((IntPtr)_Ptr + 4) = *(int*)((IntPtr)_Val + 4);
 				flag = true;
 			}
 		}
@@ -994,7 +994,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dls(std.ja* _Alval, std.iu* _Pdest, std.iu* _Src)
+	internal static unsafe void ConstructPairAt(std.ja* _Alval, std.iu* _Pdest, std.iu* _Src)
 	{
 		std.iu* ptr = _Pdest;
 		bool flag = false;
@@ -1007,7 +1007,7 @@ internal partial class Module1
 			else
 			{
 				*(int*)_Pdest = *(int*)_Src;
-				*(int*)((IntPtr)((void*)_Pdest) + 4) = *(int*)((IntPtr)((void*)_Src) + 4);
+				*(int*)((IntPtr)_Pdest + 4) = *(int*)((IntPtr)_Src + 4);
 				flag = true;
 			}
 		}
@@ -1028,124 +1028,124 @@ internal partial class Module1
 	/// <summary>
 	/// Node creation by dlt happens before dli links it at the hint.
 	/// </summary>
-	internal static unsafe std.iq* dlv(std.ir* self, std.iq* result, std.bs _Where, std.iu* _Val)
+	internal static unsafe std.iq* InsertWithHint(std.ir* self, std.iq* result, std.bs _Where, std.iu* _Val)
 	{
-		dli(self, result, _Where, dlt((std.ix*)((void*)self), _Val));
+		dli(self, result, _Where, dlt((std.ix*)self, _Val));
 		return result;
 	}
 
-	internal static unsafe std.iu* dly(std.bs* self)
+	internal static unsafe std.iu* GetIteratorValue(std.bs* self)
 	{
 		return (std.iu*)(*(int*)self + 12);
 	}
 
-	internal static unsafe std.iu* dlz(std.iq* self)
+	internal static unsafe std.iu* GetPairIteratorValue(std.iq* self)
 	{
 		return (std.iu*)(*(int*)self + 12);
 	}
 
-	internal static unsafe std.iw* dmb(std.iw* self, std.bn _Parg)
+	internal static unsafe std.iw* ConstructTreeValue(std.iw* self, std.bn _Parg)
 	{
 		return self;
 	}
 
-	internal static unsafe std.jf* dmc(std.jf* self, std.ja* allocator)
+	internal static unsafe std.jf* ConstructNodeAllocator(std.jf* self, std.ja* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe std.iv* dmd(std.iv* self, std.bn* _Parg, std.ja* _Al)
+	internal static unsafe std.iv* ConstructTreeNodes(std.iv* self, std.bn* _Parg, std.ja* _Al)
 	{
 		std.bn _P = *_Parg;
 		return self;
 	}
 
-	internal static unsafe std.iv._Node* dmf(std.jf* self, uint _Count)
+	internal static unsafe std.iv._Node* AllocateNodes(std.jf* self, uint _Count)
 	{
 		return dme(_Count, 0U);
 	}
 
 	[SpecialName]
-	internal static unsafe std.ja* dmh(std.ja* self, std.ja* other)
+	internal static unsafe std.ja* ConstructAllocator(std.ja* self, std.ja* other)
 	{
 		return self;
 	}
 
-	internal static unsafe std.ja* dmh(std.ja* self)
+	internal static unsafe std.ja* ConstructAllocator(std.ja* self)
 	{
 		return self;
 	}
 
-	internal static unsafe void dmk(std.ix* self)
+	internal static unsafe void FreeHeadNode(std.ix* self)
 	{
-		delete((void*)(*(int*)((IntPtr)((void*)self) + 4)));
+		delete((void*)(*(int*)((IntPtr)self + 4)));
 	}
 
 	/// <summary>
-	/// Same subtree walk as dhy, but for this node layout the stop marker is the byte at offset 21
+	/// Same subtree walk as the set's EraseSubtree, but for this node layout the stop marker is the byte at offset 21
 	/// rather than 17.
 	/// </summary>
-	internal static unsafe void dml(std.ir* self, std.iv._Node* _Rootnode)
+	internal static unsafe void EraseSubtree(std.ir* self, std.iv._Node* _Rootnode)
 	{
 		std.iv._Node* pnode = _Rootnode;
-		if (*(sbyte*)((IntPtr)((void*)_Rootnode) + 21) == 0)
+		if (*(sbyte*)((IntPtr)_Rootnode + 21) == 0)
 		{
 			do
 			{
-				dml(self, (std.iv._Node*)(*(int*)((IntPtr)((void*)pnode) + 8)));
+				EraseSubtree(self, (std.iv._Node*)(*(int*)((IntPtr)pnode + 8)));
 				// Read the successor first, because the current node is freed on the next line.
 				pnode = (std.iv._Node*)(*(int*)pnode);
 				delete((void*)_Rootnode);
 				_Rootnode = pnode;
 			}
-			while (*(sbyte*)((IntPtr)((void*)pnode) + 21) == 0);
+			while (*(sbyte*)((IntPtr)pnode + 21) == 0);
 		}
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dmn(std.bs* self, std.bs* _Right)
+	internal static unsafe bool IteratorsEqual(std.bs* self, std.bs* _Right)
 	{
 		return ((*(int*)self == *(int*)_Right) ? 1 : 0) != 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dmo(std.bs* self, std.bs* _Right)
+	internal static unsafe bool IteratorsNotEqual(std.bs* self, std.bs* _Right)
 	{
 		return !(*(int*)self == *(int*)_Right);
 	}
 
-	internal static unsafe std.iv._Node* dmp(std.it* self)
+	internal static unsafe std.iv._Node* GetIteratorNode(std.it* self)
 	{
 		return (std.iv._Node*)(*(int*)self);
 	}
 
-	internal static unsafe std.iv._Node** dmq(std.ir* self)
+	internal static unsafe std.iv._Node** GetRightmostNode(std.ir* self)
 	{
-		return (std.iv._Node**)(*(int*)((IntPtr)((void*)self) + 4) + 8);
+		return (std.iv._Node**)(*(int*)((IntPtr)self + 4) + 8);
 	}
 
-	internal static unsafe std.iv._Node** dmt(std.ir* self)
+	internal static unsafe std.iv._Node** GetRootNode(std.ir* self)
 	{
-		return (std.iv._Node**)(*(int*)((IntPtr)((void*)self) + 4) + 4);
+		return (std.iv._Node**)(*(int*)((IntPtr)self + 4) + 4);
 	}
 
 	/// <summary>
 	/// For this layout the flag bytes are at offsets 20 and 21, after the 8-byte value at 12.
 	/// </summary>
-	internal static unsafe sbyte* dmv(std.iv._Node* _Pnode)
+	internal static unsafe sbyte* GetNodeColor(std.iv._Node* _Pnode)
 	{
-		return (sbyte*)((IntPtr)((void*)_Pnode) + 20);
+		return (sbyte*)((IntPtr)_Pnode + 20);
 	}
 
-	internal static unsafe void dmw(std.iu* _Ptr)
-	{
-	}
-
-	internal static unsafe void dmx(std.ja* self, std.iu* _Ptr)
+	internal static unsafe void DestroyPair(std.iu* _Ptr)
 	{
 	}
 
-	internal static unsafe void dmy(std.ja* _Alval, std.iu* _Pdest)
+	internal static unsafe void DestroyPairWithAllocator(std.ja* self, std.iu* _Ptr)
+	{
+	}
+
+	internal static unsafe void DestroyPairAt(std.ja* _Alval, std.iu* _Pdest)
 	{
 	}
 
@@ -1154,74 +1154,74 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal static unsafe std.iu* dna(std.iv._Node* _Pnode)
+	internal static unsafe std.iu* GetNodeValue(std.iv._Node* _Pnode)
 	{
-		return (std.iu*)((IntPtr)((void*)_Pnode) + 12);
+		return (std.iu*)((IntPtr)_Pnode + 12);
 	}
 
-	internal static unsafe void dnb(std.jf* self, std.iv._Node* _Ptr, uint _P1)
+	internal static unsafe void DeallocateNode(std.jf* self, std.iv._Node* _Ptr, uint _P1)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal static unsafe sbyte* dne(std.iv._Node* _Pnode)
+	internal static unsafe sbyte* GetNodeIsNil(std.iv._Node* _Pnode)
 	{
-		return (sbyte*)((IntPtr)((void*)_Pnode) + 21);
+		return (sbyte*)((IntPtr)_Pnode + 21);
 	}
 
-	internal static unsafe std.iv._Node** dnf(std.iv._Node* _Pnode)
+	internal static unsafe std.iv._Node** GetNodeParent(std.iv._Node* _Pnode)
 	{
-		return (std.iv._Node**)((IntPtr)((void*)_Pnode) + 4);
+		return (std.iv._Node**)((IntPtr)_Pnode + 4);
 	}
 
-	internal static unsafe std.iv._Node** dng(std.iv._Node* _Pnode)
+	internal static unsafe std.iv._Node** GetNodeRight(std.iv._Node* _Pnode)
 	{
-		return (std.iv._Node**)((IntPtr)((void*)_Pnode) + 8);
+		return (std.iv._Node**)((IntPtr)_Pnode + 8);
 	}
 
-	internal static unsafe std.bs* dni(std.bs* self)
+	internal static unsafe std.bs* DecrementTreeIterator(std.bs* self)
 	{
-		dnh((std.it*)((void*)self));
+		dnh((std.it*)self);
 		return self;
 	}
 
-	internal static unsafe std.iq* dnj(std.ir* self, std.iq* result)
+	internal static unsafe std.iq* GetTreeEnd(std.ir* self, std.iq* result)
 	{
-		*(int*)result = *(int*)((IntPtr)((void*)self) + 4);
+		*(int*)result = *(int*)((IntPtr)self + 4);
 		return result;
 	}
 
-	internal static unsafe std.it* dkv(std.it* self, std.iv._Node* _Pnode, std.ix* _Plist)
+	internal static unsafe std.it* ConstructTreeConstIterator(std.it* self, std.iv._Node* _Pnode, std.ix* _Plist)
 	{
 		*(int*)self = (int)_Pnode;
 		return self;
 	}
 
-	internal static unsafe std.bs* dkw(std.bs* self, std.iv._Node* _Pnode, std.ix* _Plist)
+	internal static unsafe std.bs* ConstructTreeIterator(std.bs* self, std.iv._Node* _Pnode, std.ix* _Plist)
 	{
 		*(int*)self = (int)_Pnode;
 		return self;
 	}
 
-	internal static unsafe std.iq* dnk(std.iq* self, std.iv._Node* _Pnode, std.ix* _Plist)
+	internal static unsafe std.iq* ConstructPairIterator(std.iq* self, std.iv._Node* _Pnode, std.ix* _Plist)
 	{
 		*(int*)self = (int)_Pnode;
 		return self;
 	}
 
-	internal static unsafe std.iv._Node** dnl(std.iv._Node* _Pnode)
+	internal static unsafe std.iv._Node** GetNodeLeft(std.iv._Node* _Pnode)
 	{
-		return (std.iv._Node**)((void*)_Pnode);
+		return (std.iv._Node**)_Pnode;
 	}
 
-	internal static unsafe std.iv._Node** dnm(std.ir* self)
+	internal static unsafe std.iv._Node** GetLeftmostNode(std.ir* self)
 	{
-		return (std.iv._Node**)(*(int*)((IntPtr)((void*)self) + 4));
+		return (std.iv._Node**)(*(int*)((IntPtr)self + 4));
 	}
 
 	internal static unsafe void dnq(std.je* self)
 	{
-		dnp((std.ir*)((void*)self));
+		dnp((std.ir*)self);
 	}
 
 	/// <summary>
@@ -1244,10 +1244,10 @@ internal partial class Module1
 	/// Writes the type tag 22 as a short at offset 0 and the int at offset 8. Bytes 2 to 7 and
 	/// anything after offset 12 are not written.
 	/// </summary>
-	internal static unsafe _variant_t* cyt(_variant_t* self, int iSrc)
+	internal static unsafe _variant_t* ConstructVariant(_variant_t* self, int iSrc)
 	{
 		*(short*)self = 22;
-		*(int*)((IntPtr)((void*)self) + 8) = iSrc;
+		*(int*)((IntPtr)self + 8) = iSrc;
 		return self;
 	}
 
@@ -1255,17 +1255,17 @@ internal partial class Module1
 	/// Restores the last-error value saved at offset 4, so later code sees the same error code even
 	/// if calls made since then changed it.
 	/// </summary>
-	internal static unsafe void dof(BugSlayerUtil.BuilderHelp.ji* self)
+	internal static unsafe void RestoreLastError(BugSlayerUtil.BuilderHelp.ji* self)
 	{
-		SetLastError((uint)(*(int*)((IntPtr)((void*)self) + 4)));
+		SetLastError((uint)(*(int*)((IntPtr)self + 4)));
 	}
 
-	internal static unsafe std.jm* doh(std.jl* self)
+	internal static unsafe std.jm* GetConstIteratorValue(std.jl* self)
 	{
 		return (std.jm*)(*(int*)self + 12);
 	}
 
-	internal static unsafe std.jm* doi(std.jl* self)
+	internal static unsafe std.jm* GetConstIteratorPointer(std.jl* self)
 	{
 		return (std.jm*)(*(int*)self + 12);
 	}
@@ -1275,14 +1275,14 @@ internal partial class Module1
 	/// InitializeCriticalSection to the catch below, and they would end the process instead.
 	/// </summary>
 	[HandleProcessCorruptedStateExceptions]
-	internal static unsafe int dom(BugSlayerUtil.CComCriticalSection* self)
+	internal static unsafe int CriticalSection_Init(BugSlayerUtil.CComCriticalSection* self)
 	{
 		// Stays 0 when initialization succeeds; the catch replaces it with a negative value, which
 		// reads as a failure HRESULT.
 		int result = 0;
 		try
 		{
-			InitializeCriticalSection((_RTL_CRITICAL_SECTION*)((void*)self));
+			InitializeCriticalSection((_RTL_CRITICAL_SECTION*)self);
 		}
 		catch
 		{
@@ -1292,49 +1292,49 @@ internal partial class Module1
 			// exception maps to -2147467259.
 			if (-1073741801 != exceptionCode)
 			{
-				num = -2147467259;
+				num = HResults.E_FAIL;
 			}
 			else
 			{
-				num = -2147024882;
+				num = HResults.E_OUTOFMEMORY;
 			}
 			result = num;
 		}
 		return result;
 	}
 
-	internal static unsafe std.jj* dor(std.jk* self, std.jj* result, uint* _Keyval)
+	internal static unsafe std.jj* FindInTree(std.jk* self, std.jj* result, uint* _Keyval)
 	{
 		*(int*)result = doq(self, _Keyval);
 		return result;
 	}
 
-	internal static unsafe std.jl* dos(std.jl* self)
+	internal static unsafe std.jl* ConstructTreeConstIterator(std.jl* self)
 	{
 		*(int*)self = 0;
 		return self;
 	}
 
-	internal static unsafe std.bt* dot(std.bt* self)
+	internal static unsafe std.bt* ConstructTreeIterator(std.bt* self)
 	{
 		*(int*)self = 0;
 		return self;
 	}
 
-	internal static unsafe uint dou(std.jk* self)
+	internal static unsafe uint GetTreeSize(std.jk* self)
 	{
-		return (uint)(*(int*)((IntPtr)((void*)self) + 8));
+		return (uint)(*(int*)((IntPtr)self + 8));
 	}
 
-	internal static unsafe std.bt* dow(std.bt* self)
+	internal static unsafe std.bt* IncrementTreeIterator(std.bt* self)
 	{
-		dov((std.jl*)((void*)self));
+		dov((std.jl*)self);
 		return self;
 	}
 
-	internal static unsafe std.jj* dox(std.jj* self)
+	internal static unsafe std.jj* IncrementTreeIterator(std.jj* self)
 	{
-		dov((std.jl*)((void*)self));
+		dov((std.jl*)self);
 		return self;
 	}
 
@@ -1347,14 +1347,14 @@ internal partial class Module1
 		return (uint)(*(int*)_Left) < (uint)(*(int*)_Right);
 	}
 
-	internal static unsafe uint* doz(std.jm* _Val)
+	internal static unsafe uint* GetKeyOfValue(std.jm* _Val)
 	{
-		return (uint*)((void*)_Val);
+		return (uint*)_Val;
 	}
 
-	internal static unsafe uint* dpa(std.jp._Node* _Pnode)
+	internal static unsafe uint* GetNodeKey(std.jp._Node* _Pnode)
 	{
-		return (uint*)((IntPtr)((void*)_Pnode) + 12);
+		return (uint*)((IntPtr)_Pnode + 12);
 	}
 
 	internal static unsafe bool* dpc(bool* _Arg)
@@ -1367,12 +1367,12 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal static unsafe uint dpf(std.ju* self)
+	internal static unsafe uint GetAllocatorMaxSize(std.ju* self)
 	{
 		return 536870911U;
 	}
 
-	internal static unsafe uint dpg(std.jk* self)
+	internal static unsafe uint GetTreeMaxSize(std.jk* self)
 	{
 		return 536870911U;
 	}
@@ -1413,17 +1413,17 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal static unsafe std.jm* dps(std.jm* self, std.jm* _Right)
+	internal static unsafe std.jm* CopyPair(std.jm* self, std.jm* _Right)
 	{
 		*(int*)self = *(int*)_Right;
-		*(int*)((IntPtr)((void*)self) + 4) = *(int*)((IntPtr)((void*)_Right) + 4);
+		*(int*)((IntPtr)self + 4) = *(int*)((IntPtr)_Right + 4);
 		return self;
 	}
 
 	/// <summary>
 	/// Copies the 8 bytes at offsets 0 and 4; a null destination is skipped.
 	/// </summary>
-	internal static unsafe void dpt(std.ju* self, std.jm* _Ptr, std.jm* _Val)
+	internal static unsafe void ConstructPair(std.ju* self, std.jm* _Ptr, std.jm* _Val)
 	{
 		std.jm* ptr = _Ptr;
 		bool flag = false;
@@ -1436,7 +1436,7 @@ internal partial class Module1
 			else
 			{
 				*(int*)_Ptr = *(int*)_Val;
-				*(int*)((IntPtr)((void*)_Ptr) + 4) = *(int*)((IntPtr)((void*)_Val) + 4);
+				*(int*)((IntPtr)_Ptr + 4) = *(int*)((IntPtr)_Val + 4);
 				flag = true;
 			}
 		}
@@ -1449,7 +1449,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dpu(std.ju* _Alval, std.jm* _Pdest, std.jm* _Src)
+	internal static unsafe void ConstructPairAt(std.ju* _Alval, std.jm* _Pdest, std.jm* _Src)
 	{
 		std.jm* ptr = _Pdest;
 		bool flag = false;
@@ -1462,7 +1462,7 @@ internal partial class Module1
 			else
 			{
 				*(int*)_Pdest = *(int*)_Src;
-				*(int*)((IntPtr)((void*)_Pdest) + 4) = *(int*)((IntPtr)((void*)_Src) + 4);
+				*(int*)((IntPtr)_Pdest + 4) = *(int*)((IntPtr)_Src + 4);
 				flag = true;
 			}
 		}
@@ -1483,13 +1483,13 @@ internal partial class Module1
 	/// <summary>
 	/// Node creation by dpv happens before dph links it at the hint.
 	/// </summary>
-	internal static unsafe std.jj* dpx(std.jk* self, std.jj* result, std.bt _Where, std.jm* _Val)
+	internal static unsafe std.jj* InsertWithHint(std.jk* self, std.jj* result, std.bt _Where, std.jm* _Val)
 	{
-		dph(self, result, _Where, dpv((std.jr*)((void*)self), _Val));
+		dph(self, result, _Where, dpv((std.jr*)self, _Val));
 		return result;
 	}
 
-	internal static unsafe std.jm* dqa(std.bt* self)
+	internal static unsafe std.jm* GetIteratorValue(std.bt* self)
 	{
 		return (std.jm*)(*(int*)self + 12);
 	}

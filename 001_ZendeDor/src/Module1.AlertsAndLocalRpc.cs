@@ -33,7 +33,7 @@ internal partial class Module1
     /// <summary>
     /// Flag byte at offset 41 of the node.
     /// </summary>
-    internal static unsafe sbyte* edm(std.sl._Node* _Pnode)
+    internal static unsafe sbyte* GetNodeIsNil(std.sl._Node* _Pnode)
     {
         return (sbyte*)((nint)_Pnode + 41);
     }
@@ -42,28 +42,28 @@ internal partial class Module1
     /// Node layout used by these accessors: links at offsets 0, 4 and 8, the stored value at 16,
     /// and flag bytes at 40 and 41.
     /// </summary>
-    internal static unsafe std.sl._Node** edn(std.sl._Node* _Pnode)
+    internal static unsafe std.sl._Node** GetNodeLeft(std.sl._Node* _Pnode)
     {
         return (std.sl._Node**)_Pnode;
     }
 
-    internal static unsafe std.sl._Node** edo(std.sl._Node* _Pnode)
+    internal static unsafe std.sl._Node** GetNodeParent(std.sl._Node* _Pnode)
     {
         return (std.sl._Node**)((nint)_Pnode + 4);
     }
 
-    internal static unsafe std.sl._Node** edp(std.sl._Node* _Pnode)
+    internal static unsafe std.sl._Node** GetNodeRight(std.sl._Node* _Pnode)
     {
         return (std.sl._Node**)((nint)_Pnode + 8);
     }
 
-    internal static unsafe std.rf* edq(std.sl._Node* _Pnode)
+    internal static unsafe std.rf* GetNodeValue(std.sl._Node* _Pnode)
     {
         return (std.rf*)((nint)_Pnode + 16);
     }
 
     [SpecialName]
-    internal static unsafe std.sh* ecg(std.sh* self, std.sh* other)
+    internal static unsafe std.sh* ConstructAllocator(std.sh* self, std.sh* other)
     {
         return self;
     }
@@ -71,7 +71,7 @@ internal partial class Module1
     /// <summary>
     /// Frees the node block. The count argument is ignored.
     /// </summary>
-    internal static unsafe void eds(std.sp* self, std.sl._Node* _Ptr, uint count)
+    internal static unsafe void DeallocateNode(std.sp* self, std.sl._Node* _Ptr, uint count)
     {
         delete((void*)_Ptr);
     }
@@ -79,7 +79,7 @@ internal partial class Module1
     /// <summary>
     /// An iterator holds only a node pointer, so the value is the node address plus 16.
     /// </summary>
-    internal static unsafe std.rf* edx(std.qr* self)
+    internal static unsafe std.rf* GetIteratorValue(std.qr* self)
     {
         return (std.rf*)(*(int*)self + 16);
     }
@@ -87,13 +87,13 @@ internal partial class Module1
     /// <summary>
     /// Stores just the node pointer. The list argument is not kept.
     /// </summary>
-    internal static unsafe std.sf* edy(std.sf* self, std.sl._Node* _Pnode, std.sm* _Plist)
+    internal static unsafe std.sf* ConstructTreeConstIterator(std.sf* self, std.sl._Node* _Pnode, std.sm* _Plist)
     {
         *(int*)self = (int)_Pnode;
         return self;
     }
 
-    internal static unsafe std.sk* edz(std.sk* self, std.sl._Node* _Pnode, std.sm* _Plist)
+    internal static unsafe std.sk* ConstructPairIterator(std.sk* self, std.sl._Node* _Pnode, std.sm* _Plist)
     {
         *(int*)self = (int)_Pnode;
         return self;
@@ -109,7 +109,7 @@ internal partial class Module1
     /// The container keeps its head node pointer at offset 4 and its element count at offset 8.
     /// Every pointer is read as a 32-bit int, so these offsets hold only in a 32-bit process.
     /// </summary>
-    internal static unsafe uint eec(std.sa* self)
+    internal static unsafe uint GetTreeSize(std.sa* self)
     {
         return (uint)(*(int*)((nint)self + 8));
     }
@@ -117,7 +117,7 @@ internal partial class Module1
     /// <summary>
     /// Reads the link at offset 8 of the head node.
     /// </summary>
-    internal static unsafe std.sl._Node** eee(std.sa* self)
+    internal static unsafe std.sl._Node** GetRightmostNode(std.sa* self)
     {
         return (std.sl._Node**)(*(int*)((nint)self + 4) + 8);
     }
@@ -125,7 +125,7 @@ internal partial class Module1
     /// <summary>
     /// Reads the link at offset 4 of the head node.
     /// </summary>
-    internal static unsafe std.sl._Node** eef(std.sa* self)
+    internal static unsafe std.sl._Node** GetRootNode(std.sa* self)
     {
         return (std.sl._Node**)(*(int*)((nint)self + 4) + 4);
     }
@@ -133,12 +133,12 @@ internal partial class Module1
     /// <summary>
     /// Flag byte at offset 40 of the node.
     /// </summary>
-    internal static unsafe sbyte* eeg(std.sl._Node* _Pnode)
+    internal static unsafe sbyte* GetNodeColor(std.sl._Node* _Pnode)
     {
         return (sbyte*)((nint)_Pnode + 40);
     }
 
-    internal static unsafe std.sl* eei(std.sl* self, std.lb* _Parg, std.sh* _Al)
+    internal static unsafe std.sl* ConstructTreeNodes(std.sl* self, std.lb* _Parg, std.sh* _Al)
     {
         std.lb value = *_Parg;
         return self;
@@ -147,12 +147,12 @@ internal partial class Module1
     /// <summary>
     /// Allocation is delegated to egb with a second argument of 0.
     /// </summary>
-    internal static unsafe std.sl._Node* eej(std.sp* self, uint _Count)
+    internal static unsafe std.sl._Node* AllocateNodes(std.sp* self, uint _Count)
     {
         return egb(_Count, 0);
     }
 
-    internal static unsafe std.ss* een(std.ss* self, std.lb _Parg)
+    internal static unsafe std.ss* ConstructTreeValue(std.ss* self, std.lb _Parg)
     {
         return self;
     }
@@ -161,7 +161,7 @@ internal partial class Module1
     /// Copies the object pointer first, then builds the weak count at offset 4 from the source's
     /// shared count. The two words must stay in step.
     /// </summary>
-    internal static unsafe boost.rl* efk(boost.rl* self, boost.rk* r)
+    internal static unsafe boost.rl* ConstructWeakPtr(boost.rl* self, boost.rk* r)
     {
         *(int*)self = *(int*)r;
         cxg((boost.detail.weak_count*)((nint)self + 4), (boost.detail.shared_count*)((nint)r + 4));
@@ -178,13 +178,13 @@ internal partial class Module1
     /// Builds the node with ekm, then inserts it at _Where through egf. The iterator is written to
     /// result.
     /// </summary>
-    internal static unsafe std.sk* eft(std.sa* self, std.sk* result, std.qr _Where, std.rf* _Val)
+    internal static unsafe std.sk* InsertWithHint(std.sa* self, std.sk* result, std.qr _Where, std.rf* _Val)
     {
         egf(self, result, _Where, ekm((std.sm*)self, _Val));
         return result;
     }
 
-    internal static unsafe _bstr_t* efv(std.rf* _Val)
+    internal static unsafe _bstr_t* GetKeyOfValue(std.rf* _Val)
     {
         return (_bstr_t*)_Val;
     }
@@ -199,7 +199,7 @@ internal partial class Module1
         return _Val;
     }
 
-    internal static unsafe std.sp* ega(std.sp* self, std.sh* other)
+    internal static unsafe std.sp* ConstructNodeAllocator(std.sp* self, std.sh* other)
     {
         return self;
     }
@@ -207,14 +207,14 @@ internal partial class Module1
     [SpecialName]
     internal static unsafe boost._bi.rj* egc(boost._bi.rj* self, boost._bi.rj* other)
     {
-        eca((std.sa*)self, (std.sa*)other);
+        AssignBstrVariantMap((std.sa*)self, (std.sa*)other);
         return self;
     }
 
     [SpecialName]
     internal static unsafe boost._bi.rz* ege(boost._bi.rz* self, boost._bi.rz* other)
     {
-        // Same order as in cyt: initialise the destination, then copy. A negative HRESULT throws
+        // Same order as in ConstructVariant: initialise the destination, then copy. A negative HRESULT throws
         // instead of returning a half-built value.
         VariantInit((tagVARIANT*)self);
         int hr = VariantCopy((tagVARIANT*)self, (tagVARIANT*)other);
@@ -240,7 +240,7 @@ internal partial class Module1
 
     internal static unsafe boost._bi.rj* egc(boost._bi.rj* self, ITS_MessageCenter.alerts_sender.CAlertObj* t)
     {
-        eca((std.sa*)self, (std.sa*)t);
+        AssignBstrVariantMap((std.sa*)self, (std.sa*)t);
         return self;
     }
 
@@ -261,7 +261,7 @@ internal partial class Module1
     /// count pointer at offset 4 are exchanged. Swapping only one of them would pair an object with
     /// the wrong reference count.
     /// </summary>
-    internal static unsafe void ehf(boost.rk* self, boost.rk* other)
+    internal static unsafe void SharedPtrSwap(boost.rk* self, boost.rk* other)
     {
         boost.detail.sp_counted_base* count;
         ITS_MessageCenter.alerts_sender.CAlertGenerator* pointer = (ITS_MessageCenter.alerts_sender.CAlertGenerator*)*(int*)self;
@@ -281,7 +281,7 @@ internal partial class Module1
 
     internal static unsafe boost._bi.rz* ege(boost._bi.rz* self, _variant_t* t)
     {
-        // Initialised before copying for the same reason as in cyt. A negative HRESULT throws.
+        // Initialised before copying for the same reason as in ConstructVariant. A negative HRESULT throws.
         VariantInit((tagVARIANT*)self);
         int hr = VariantCopy((tagVARIANT*)self, (tagVARIANT*)t);
         if (hr < 0)
@@ -392,13 +392,13 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.qr* ecr(std.qr* self)
+    internal static unsafe std.qr* ConstructTreeIterator(std.qr* self)
     {
         *(int*)self = 0;
         return self;
     }
 
-    internal static unsafe std.qr* eiy(std.qr* self)
+    internal static unsafe std.qr* DecrementTreeIterator(std.qr* self)
     {
         ejh((std.sf*)self);
         return self;
@@ -423,24 +423,24 @@ internal partial class Module1
     /// <summary>
     /// Fixed upper bound on the element count.
     /// </summary>
-    internal static unsafe uint ejd(std.sa* self)
+    internal static unsafe uint GetTreeMaxSize(std.sa* self)
     {
         return 178956970u;
     }
 
-    internal static unsafe std.sf* edy(std.sf* self)
+    internal static unsafe std.sf* ConstructTreeConstIterator(std.sf* self)
     {
         *(int*)self = 0;
         return self;
     }
 
-    internal static unsafe std.sk* ejj(std.sk* self)
+    internal static unsafe std.sk* DecrementTreeIterator(std.sk* self)
     {
         ejh((std.sf*)self);
         return self;
     }
 
-    internal static unsafe uint ejl(std.sh* self)
+    internal static unsafe uint GetAllocatorMaxSize(std.sh* self)
     {
         return 178956970u;
     }
@@ -511,11 +511,11 @@ internal partial class Module1
     /// an error HRESULT. The result compares the held pointer with zero.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool ela(sc* self, int @null)
+    internal static unsafe bool ComPtrNotEqualsNull(IAlertFactoryPtr* self, int @null)
     {
         if (@null != 0)
         {
-            _com_issue_error(-2147467261);
+            _com_issue_error(HResults.E_POINTER);
         }
         return *(int*)self != 0;
     }
@@ -524,32 +524,32 @@ internal partial class Module1
     /// Returns the held IDispatch pointer and never returns null. An empty pointer raises an error
     /// HRESULT instead.
     /// </summary>
-    internal static unsafe IDispatch* ele(ls* self)
+    internal static unsafe IDispatch* GetDispatchChecked(IDispatchPtr* self)
     {
         var value = (IDispatch*)*(int*)self;
         if (value == null)
         {
-            _com_issue_error(-2147467261);
+            _com_issue_error(HResults.E_POINTER);
         }
         return value;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool elf(ls* self, int @null)
+    internal static unsafe bool ComPtrNotEqualsNull(IDispatchPtr* self, int @null)
     {
         if (@null != 0)
         {
-            _com_issue_error(-2147467261);
+            _com_issue_error(HResults.E_POINTER);
         }
         return *(int*)self != 0;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool elj(se* self, int @null)
+    internal static unsafe bool ComPtrNotEqualsNull(IAlertObjectPtr* self, int @null)
     {
         if (@null != 0)
         {
-            _com_issue_error(-2147467261);
+            _com_issue_error(HResults.E_POINTER);
         }
         return *(int*)self != 0;
     }
@@ -590,7 +590,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe uint eme(LocalRPC.ud* self, uint _timeout, int _flags)
     {
-        return hjo((LocalRPC.details.CSyncTaskEvent*)((nint)self + 28), _timeout, _flags);
+        return SyncTaskEventWait((LocalRPC.details.CSyncTaskEvent*)((nint)self + 28), _timeout, _flags);
     }
 
     /// <summary>
@@ -609,7 +609,7 @@ internal partial class Module1
 
     internal static unsafe uint emj(LocalRPC.ug* self, uint _timeout, int _flags)
     {
-        return hjo((LocalRPC.details.CSyncTaskEvent*)((nint)self + 24), _timeout, _flags);
+        return SyncTaskEventWait((LocalRPC.details.CSyncTaskEvent*)((nint)self + 24), _timeout, _flags);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -625,7 +625,7 @@ internal partial class Module1
 
     internal static unsafe uint emo(LocalRPC.uj* self, uint _timeout, int _flags)
     {
-        return hjo((LocalRPC.details.CSyncTaskEvent*)((nint)self + 32), _timeout, _flags);
+        return SyncTaskEventWait((LocalRPC.details.CSyncTaskEvent*)((nint)self + 32), _timeout, _flags);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -641,7 +641,7 @@ internal partial class Module1
 
     internal static unsafe uint emt(LocalRPC.um* self, uint _timeout, int _flags)
     {
-        return hjo((LocalRPC.details.CSyncTaskEvent*)((nint)self + 20), _timeout, _flags);
+        return SyncTaskEventWait((LocalRPC.details.CSyncTaskEvent*)((nint)self + 20), _timeout, _flags);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -694,34 +694,34 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Inverse of ela: true when the held pointer is zero.
+    /// Inverse of ComPtrNotEqualsNull: true when the held pointer is zero.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool eol(sc* self, int @null)
+    internal static unsafe bool ComPtrEqualsNull(IAlertFactoryPtr* self, int @null)
     {
         if (@null != 0)
         {
-            _com_issue_error(-2147467261);
+            _com_issue_error(HResults.E_POINTER);
         }
         return *(int*)self == 0;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool eon(ls* self, int @null)
+    internal static unsafe bool ComPtrEqualsNull(IDispatchPtr* self, int @null)
     {
         if (@null != 0)
         {
-            _com_issue_error(-2147467261);
+            _com_issue_error(HResults.E_POINTER);
         }
         return *(int*)self == 0;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool eop(se* self, int @null)
+    internal static unsafe bool ComPtrEqualsNull(IAlertObjectPtr* self, int @null)
     {
         if (@null != 0)
         {
-            _com_issue_error(-2147467261);
+            _com_issue_error(HResults.E_POINTER);
         }
         return *(int*)self == 0;
     }
@@ -736,7 +736,7 @@ internal partial class Module1
         if (p != null)
         {
             var pd = (boost._bi.rq*)((nint)p + 4);
-            csx((boost.bz*)pd);
+            SharedPtrDestroy((boost.bz*)pd);
             delete((void*)p);
         }
     }
@@ -781,7 +781,7 @@ internal partial class Module1
     internal static unsafe void* epq(boost._bi.rp* self, uint flags)
     {
         var pd = (boost._bi.rq*)((nint)self + 4);
-        csx((boost.bz*)pd);
+        SharedPtrDestroy((boost.bz*)pd);
         if ((flags & 1u) != 0)
         {
             delete((void*)self);
@@ -814,7 +814,7 @@ internal partial class Module1
     /// Negative results throw, except one failure code that leaves the pointer empty without an
     /// error.
     /// </summary>
-    internal static unsafe bv* eqb(bv* self, ATL.up* p)
+    internal static unsafe IUnknownPtr* eqb(IUnknownPtr* self, ATL.up* p)
     {
         *(int*)self = 0;
         int hr = ery(self, p);
@@ -921,7 +921,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same initialisation as eto, but the critical section sits at offset 4 inside this object, so
+    /// Same initialisation as CriticalSection_Init, but the critical section sits at offset 4 inside this object, so
     /// its flag byte is at offset 28 of the object.
     /// </summary>
     internal static unsafe int equ(ATL.lg* self)
@@ -1022,7 +1022,7 @@ internal partial class Module1
             impl = (ITS_MessageCenter.alerts_sender.CAlertGenerator.Impl*)*(int*)generator;
             if (impl != null)
             {
-                dwt(impl);
+                DestroyAlertGeneratorImpl(impl);
                 delete((void*)impl);
             }
             delete((void*)generator);
@@ -1076,14 +1076,14 @@ internal partial class Module1
     /// Deletes a generator and the implementation it points to at offset 0, inner object first. A
     /// null generator is ignored.
     /// </summary>
-    internal static unsafe void erx(ITS_MessageCenter.alerts_sender.CAlertGenerator* x)
+    internal static unsafe void CheckedDeleteAlertGenerator(ITS_MessageCenter.alerts_sender.CAlertGenerator* x)
     {
         if (x != null)
         {
             var impl = (ITS_MessageCenter.alerts_sender.CAlertGenerator.Impl*)*(int*)x;
             if (impl != null)
             {
-                dwt(impl);
+                DestroyAlertGeneratorImpl(impl);
                 delete((void*)impl);
             }
             delete((void*)x);
@@ -1111,12 +1111,12 @@ internal partial class Module1
     /// Destroys and frees the owned implementation, if any, before the generator itself. Bit 0 of
     /// flags controls whether the generator block is freed too.
     /// </summary>
-    internal static unsafe void* esi(ITS_MessageCenter.alerts_sender.CAlertGenerator* self, uint flags)
+    internal static unsafe void* AlertGeneratorScalarDeletingDestructor(ITS_MessageCenter.alerts_sender.CAlertGenerator* self, uint flags)
     {
         var p = (ITS_MessageCenter.alerts_sender.CAlertGenerator.Impl*)*(int*)self;
         if (p != null)
         {
-            dwt(p);
+            DestroyAlertGeneratorImpl(p);
             delete((void*)p);
         }
 
@@ -1213,7 +1213,7 @@ internal partial class Module1
     /// failing HRESULT is raised through _com_issue_error, so a return always means the copy
     /// succeeded.
     /// </summary>
-    internal static unsafe _variant_t* cyt(_variant_t* self, tagVARIANT* varSrc)
+    internal static unsafe _variant_t* ConstructVariant(_variant_t* self, tagVARIANT* varSrc)
     {
         VariantInit((tagVARIANT*)self);
         int hr = VariantCopy((tagVARIANT*)self, varSrc);
@@ -1241,9 +1241,9 @@ internal partial class Module1
 
     /// <summary>
     /// Initialises the critical section with a spin count of 0. The flag byte at offset 24 is set
-    /// only on success. That keeps etv from deleting a section that was never initialised.
+    /// only on success. That keeps TermCriticalSection from deleting a section that was never initialised.
     /// </summary>
-    internal static unsafe int eto(ATL.CComSafeDeleteCriticalSection* self)
+    internal static unsafe int CriticalSection_Init(ATL.CComSafeDeleteCriticalSection* self)
     {
         int hr2;
         uint err2;
@@ -1303,7 +1303,7 @@ internal partial class Module1
     /// The flag is cleared before DeleteCriticalSection. A second call then finds it clear and does
     /// nothing, so deletion happens at most once.
     /// </summary>
-    internal static unsafe void etv(ATL.CComSafeDeleteCriticalSection* self)
+    internal static unsafe void TermCriticalSection(ATL.CComSafeDeleteCriticalSection* self)
     {
         if (*(byte*)((nint)self + 24) != 0)
         {
@@ -1313,10 +1313,10 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same once-only delete as etv. The flag is read at offset 24, but the critical section itself
+    /// Same once-only delete as TermCriticalSection. The flag is read at offset 24, but the critical section itself
     /// starts at offset 0.
     /// </summary>
-    internal static unsafe void etw(ATL.CComAutoDeleteCriticalSection* self)
+    internal static unsafe void TermCriticalSection(ATL.CComAutoDeleteCriticalSection* self)
     {
         var _Real1 = (ATL.CComAutoDeleteCriticalSection*)((nint)self + 24);
         if (*(byte*)_Real1 != 0)

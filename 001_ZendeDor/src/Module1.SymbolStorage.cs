@@ -16,14 +16,14 @@ internal partial class Module1
 	internal static unsafe bool MatchesDataFeedNameCategoryAndExchange(by_df_and_name_and_cat_and_exchange* self, raw_symbol_info* rsi)
 	{
 		// All three must match: the base data-feed-and-name test, the int at self+8 against
-		// rsi+60, and the string at self+12 against rsi+36 (exv must return 0). The cheaper checks
-		// come first, so exv runs only when they pass.
-		return fvm((by_df_and_name*)self, rsi) && *(int*)((long)self + 8) == *(int*)((long)rsi + 60) && (exv((_bstr_t*)((long)self + 12), (_bstr_t*)((long)rsi + 36)) == 0);
+		// rsi+60, and the string at self+12 against rsi+36 (CompareBstr must return 0). The cheaper checks
+		// come first, so CompareBstr runs only when they pass.
+		return MatchesDataFeedAndName((by_df_and_name*)self, rsi) && *(int*)((long)self + 8) == *(int*)((long)rsi + 60) && (CompareBstr((_bstr_t*)((long)self + 12), (_bstr_t*)((long)rsi + 36)) == 0);
 	}
 
 	internal static unsafe void DestroyByDataFeedNameAndCategory(by_df_and_name_and_category* self)
 	{
-		fvq((by_df_and_name*)self);
+		DestroyByDataFeedAndName((by_df_and_name*)self);
 	}
 
 	/// <summary>
@@ -147,10 +147,10 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe int GetExchangeIdOrUndefined(CSymbolStorageImpl* self, string exchange)
 	{
-		int num = fxl(self, exchange);
+		int num = GetExchangeId(self, exchange);
 		if (0 == num)
 		{
-			num = fxl(self, "UNDEF");
+			num = GetExchangeId(self, "UNDEF");
 		}
 		return num;
 	}
@@ -192,7 +192,7 @@ internal partial class Module1
 		return (uint)InterlockedDecrement((int*)self);
 	}
 
-	internal static unsafe lh* ConstructTablePtr(lh* self)
+	internal static unsafe ItsTablePtr* ConstructTablePtr(ItsTablePtr* self)
 	{
 		*(int*)self = 0;
 		return self;
@@ -202,7 +202,7 @@ internal partial class Module1
 	/// Negative results are raised through _com_issue_error, except -2147467262, which returns
 	/// normally. The pointer is zeroed before the call.
 	/// </summary>
-	internal static unsafe lh* ConstructTablePtr(lh* self, _GUID* clsid, IUnknown* pOuter, uint dwClsContext)
+	internal static unsafe ItsTablePtr* ConstructTablePtr(ItsTablePtr* self, _GUID* clsid, IUnknown* pOuter, uint dwClsContext)
 	{
 		*(int*)self = 0;
 		int num = fzt(self, clsid, pOuter, dwClsContext);
@@ -213,7 +213,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe ItsTable* GetTable(lh* self)
+	internal static unsafe ItsTable* GetTable(ItsTablePtr* self)
 	{
 		return (ItsTable*)(*(int*)self);
 	}
@@ -223,13 +223,13 @@ internal partial class Module1
 		// A null out pointer yields -2147467261. Otherwise exactly one type info is reported.
 		if (pctinfo == null)
 		{
-			return -2147467261;
+			return HResults.E_POINTER;
 		}
 		*(int*)pctinfo = 1;
 		return 0;
 	}
 
-	internal static unsafe ll* ConstructStoragePtr(ll* self, _GUID* clsid, IUnknown* pOuter, uint dwClsContext)
+	internal static unsafe IqmStoragePtr* ConstructStoragePtr(IqmStoragePtr* self, _GUID* clsid, IUnknown* pOuter, uint dwClsContext)
 	{
 		*(int*)self = 0;
 		int num = fzw(self, clsid, pOuter, dwClsContext);
@@ -244,12 +244,12 @@ internal partial class Module1
 	/// Unlike GetTable and GetRequest, this accessor raises an error instead of returning a null
 	/// interface.
 	/// </summary>
-	internal static unsafe IqmStorage* GetStorage(ll* self)
+	internal static unsafe IqmStorage* GetStorage(IqmStoragePtr* self)
 	{
 		uint num = (uint)(*(int*)self);
 		if (num == 0)
 		{
-			_com_issue_error(-2147467261);
+			_com_issue_error(HResults.E_POINTER);
 		}
 		return (IqmStorage*)num;
 	}
@@ -311,7 +311,7 @@ internal partial class Module1
 				}
 				else
 				{
-					fwz(ptr, source);
+					CopyConstructSymbolInfo(ptr, source);
 					flag = true;
 				}
 			}
@@ -341,7 +341,7 @@ internal partial class Module1
 				}
 				else
 				{
-					fwz(ptr, _Val);
+					CopyConstructSymbolInfo(ptr, _Val);
 					flag = true;
 				}
 			}
@@ -357,14 +357,14 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// hjd swaps the container bases first, then begin, end and capacity are exchanged pair by
+	/// ContainerBaseSwapAll swaps the container bases first, then begin, end and capacity are exchanged pair by
 	/// pair.
 	/// </summary>
 	internal static unsafe void SwapSymbolVectors(std.adf* self, std.adf* _Right)
 	{
 		if (self != _Right)
 		{
-			hjd((std._Container_base0*)self, (std._Container_base0*)_Right);
+			ContainerBaseSwapAll((std._Container_base0*)self, (std._Container_base0*)_Right);
 			raw_symbol_info* ptr = (raw_symbol_info*)(*(int*)self);
 			*(int*)self = *(int*)_Right;
 			*(int*)_Right = (int)ptr;
@@ -385,7 +385,7 @@ internal partial class Module1
 	{
 		if (self != _Right)
 		{
-			hjd((std._Container_base0*)self, (std._Container_base0*)_Right);
+			ContainerBaseSwapAll((std._Container_base0*)self, (std._Container_base0*)_Right);
 			std.ady._Node* ptr = *(std.ady._Node**)((long)self + 4);
 			*(int*)((long)self + 4) = *(int*)((long)_Right + 4);
 			*(int*)((long)_Right + 4) = (int)ptr;
@@ -405,7 +405,7 @@ internal partial class Module1
 	{
 		if (self != _Right)
 		{
-			hjd((std._Container_base0*)self, (std._Container_base0*)_Right);
+			ContainerBaseSwapAll((std._Container_base0*)self, (std._Container_base0*)_Right);
 			std.aef._Node* ptr = *(std.aef._Node**)((long)self + 4);
 			*(int*)((long)self + 4) = *(int*)((long)_Right + 4);
 			*(int*)((long)_Right + 4) = (int)ptr;
@@ -419,7 +419,7 @@ internal partial class Module1
 	{
 		if (self != _Right)
 		{
-			hjd((std._Container_base0*)self, (std._Container_base0*)_Right);
+			ContainerBaseSwapAll((std._Container_base0*)self, (std._Container_base0*)_Right);
 			std.ael._Node* ptr = *(std.ael._Node**)((long)self + 4);
 			*(int*)((long)self + 4) = *(int*)((long)_Right + 4);
 			*(int*)((long)_Right + 4) = (int)ptr;
@@ -431,7 +431,7 @@ internal partial class Module1
 
 	[SecuritySafeCritical]
 	[DebuggerStepThrough]
-	internal unsafe static adk* ConstructCallbackRoot(adk* self)
+	internal unsafe static SymbolsStorageCallbackRoot* ConstructCallbackRoot(SymbolsStorageCallbackRoot* self)
 	{
 		// The handle starts with a null target and is filled later by AssignCallbackRoot. It is
 		// stored as a 32-bit int in the first field.
@@ -442,7 +442,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static void DestroyCallbackRoot(adk* self)
+	internal unsafe static void DestroyCallbackRoot(SymbolsStorageCallbackRoot* self)
 	{
 		// After this the field is 0, so the root must not be read or assigned again until it is
 		// rebuilt.
@@ -454,7 +454,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static adk* AssignCallbackRoot(adk* self, ISymbolsStorageCallback t)
+	internal unsafe static SymbolsStorageCallbackRoot* AssignCallbackRoot(SymbolsStorageCallbackRoot* self, ISymbolsStorageCallback t)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)self);
 		GCHandle val = (GCHandle)intPtr;
@@ -463,7 +463,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static ISymbolsStorageCallback GetCallbackRootTarget(adk* self)
+	internal unsafe static ISymbolsStorageCallback GetCallbackRootTarget(SymbolsStorageCallbackRoot* self)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)self);
 		GCHandle val = (GCHandle)intPtr;
@@ -490,17 +490,17 @@ internal partial class Module1
 		return (std.adm*)(*(int*)self + 12);
 	}
 
-	internal static unsafe IqmStorageNotify* GetStorageNotify(lr* self)
+	internal static unsafe IqmStorageNotify* GetStorageNotify(IqmStorageNotifyPtr* self)
 	{
 		uint num = (uint)(*(int*)self);
 		if (num == 0)
 		{
-			_com_issue_error(-2147467261);
+			_com_issue_error(HResults.E_POINTER);
 		}
 		return (IqmStorageNotify*)num;
 	}
 
-	internal static unsafe lo* ConstructRequestPtr(lo* self, _GUID* clsid, IUnknown* pOuter, uint dwClsContext)
+	internal static unsafe ItsRequestPtr* ConstructRequestPtr(ItsRequestPtr* self, _GUID* clsid, IUnknown* pOuter, uint dwClsContext)
 	{
 		*(int*)self = 0;
 		int num = gbm(self, clsid, pOuter, dwClsContext);
@@ -511,32 +511,32 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe ItsRequest* GetRequest(lo* self)
+	internal static unsafe ItsRequest* GetRequest(ItsRequestPtr* self)
 	{
 		return (ItsRequest*)(*(int*)self);
 	}
 
-	internal static unsafe ItsRequest* GetRequestChecked(lo* self)
+	internal static unsafe ItsRequest* GetRequestChecked(ItsRequestPtr* self)
 	{
 		uint num = (uint)(*(int*)self);
 		if (num == 0)
 		{
-			_com_issue_error(-2147467261);
+			_com_issue_error(HResults.E_POINTER);
 		}
 		return (ItsRequest*)num;
 	}
 
-	internal static unsafe IqmDictionary* GetDictionary(adn* self)
+	internal static unsafe IqmDictionary* GetDictionary(IqmDictionaryPtr* self)
 	{
 		uint num = (uint)(*(int*)self);
 		if (num == 0)
 		{
-			_com_issue_error(-2147467261);
+			_com_issue_error(HResults.E_POINTER);
 		}
 		return (IqmDictionary*)num;
 	}
 
-	internal static unsafe ado* ConstructExpirationCalculatorPtr(ado* self, _GUID* clsid, IUnknown* pOuter, uint dwClsContext)
+	internal static unsafe IqmExpirationDateCalculatorPtr* ConstructExpirationCalculatorPtr(IqmExpirationDateCalculatorPtr* self, _GUID* clsid, IUnknown* pOuter, uint dwClsContext)
 	{
 		*(int*)self = 0;
 		int num = gbp(self, clsid, pOuter, dwClsContext);
@@ -547,12 +547,12 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe IqmExpirationDateCalculator* GetExpirationCalculator(ado* self)
+	internal static unsafe IqmExpirationDateCalculator* GetExpirationCalculator(IqmExpirationDateCalculatorPtr* self)
 	{
 		uint num = (uint)(*(int*)self);
 		if (num == 0)
 		{
-			_com_issue_error(-2147467261);
+			_com_issue_error(HResults.E_POINTER);
 		}
 		return (IqmExpirationDateCalculator*)num;
 	}
@@ -567,7 +567,7 @@ internal partial class Module1
 		uint data = (uint)(*(int*)bstr);
 		if (data != 0u)
 		{
-			dth(data);
+			ReleaseBstrData(data);
 			*(int*)bstr = 0;
 		}
 	}
@@ -578,7 +578,7 @@ internal partial class Module1
 		uint data = (uint)(*(int*)bstr);
 		if (data != 0u)
 		{
-			dth(data);
+			ReleaseBstrData(data);
 			*(int*)bstr = 0;
 		}
 	}
@@ -589,7 +589,7 @@ internal partial class Module1
 		uint data = (uint)(*(int*)bstr);
 		if (data != 0u)
 		{
-			dth(data);
+			ReleaseBstrData(data);
 			*(int*)bstr = 0;
 		}
 	}
@@ -600,7 +600,7 @@ internal partial class Module1
 		uint data = (uint)(*(int*)bstr);
 		if (data != 0u)
 		{
-			dth(data);
+			ReleaseBstrData(data);
 			*(int*)bstr = 0;
 		}
 	}
@@ -624,7 +624,7 @@ internal partial class Module1
 		if (self != _Right)
 		{
 			TidySymbolVector(self);
-			hjd((std._Container_base0*)self, (std._Container_base0*)_Right);
+			ContainerBaseSwapAll((std._Container_base0*)self, (std._Container_base0*)_Right);
 			*(int*)self = *(int*)_Right;
 			*(int*)((long)self + 4) = *(int*)((long)_Right + 4);
 			*(int*)((long)self + 8) = *(int*)((long)_Right + 8);
@@ -644,7 +644,7 @@ internal partial class Module1
 		if (self != _Right)
 		{
 			TidySymbolVector(self);
-			hjd((std._Container_base0*)self, (std._Container_base0*)_Right);
+			ContainerBaseSwapAll((std._Container_base0*)self, (std._Container_base0*)_Right);
 			*(int*)self = *(int*)_Right;
 			*(int*)((long)self + 4) = *(int*)((long)_Right + 4);
 			*(int*)((long)self + 8) = *(int*)((long)_Right + 8);
@@ -677,7 +677,7 @@ internal partial class Module1
 			{
 				do
 				{
-					fxa((raw_symbol_info*)num2);
+					DestroySymbolInfo((raw_symbol_info*)num2);
 					num2 += 72;
 				}
 				while (num2 != num);
@@ -726,7 +726,7 @@ internal partial class Module1
 	{
 		if (self != _Right)
 		{
-			hjd((std._Container_base0*)self, (std._Container_base0*)_Right);
+			ContainerBaseSwapAll((std._Container_base0*)self, (std._Container_base0*)_Right);
 			std.ady._Node* ptr = *(std.ady._Node**)((long)self + 4);
 			*(int*)((long)self + 4) = *(int*)((long)_Right + 4);
 			*(int*)((long)_Right + 4) = (int)ptr;
@@ -772,7 +772,7 @@ internal partial class Module1
 	{
 		if (self != _Right)
 		{
-			hjd((std._Container_base0*)self, (std._Container_base0*)_Right);
+			ContainerBaseSwapAll((std._Container_base0*)self, (std._Container_base0*)_Right);
 			std.aef._Node* ptr = *(std.aef._Node**)((long)self + 4);
 			*(int*)((long)self + 4) = *(int*)((long)_Right + 4);
 			*(int*)((long)_Right + 4) = (int)ptr;
@@ -813,7 +813,7 @@ internal partial class Module1
 	{
 		if (self != _Right)
 		{
-			hjd((std._Container_base0*)self, (std._Container_base0*)_Right);
+			ContainerBaseSwapAll((std._Container_base0*)self, (std._Container_base0*)_Right);
 			std.ael._Node* ptr = *(std.ael._Node**)((long)self + 4);
 			*(int*)((long)self + 4) = *(int*)((long)_Right + 4);
 			*(int*)((long)_Right + 4) = (int)ptr;
@@ -960,7 +960,7 @@ internal partial class Module1
 		if (self != _Right)
 		{
 			TidySymbolVector(self);
-			hjd((std._Container_base0*)self, (std._Container_base0*)_Right);
+			ContainerBaseSwapAll((std._Container_base0*)self, (std._Container_base0*)_Right);
 			*(int*)self = *(int*)_Right;
 			*(int*)((long)self + 4) = *(int*)((long)_Right + 4);
 			*(int*)((long)self + 8) = *(int*)((long)_Right + 8);
@@ -994,7 +994,7 @@ internal partial class Module1
 		{
 			do
 			{
-				fxa(ptr);
+				DestroySymbolInfo(ptr);
 				ptr = (raw_symbol_info*)((long)ptr + 72);
 			}
 			while (ptr != _Last);
@@ -1080,7 +1080,7 @@ internal partial class Module1
 		if (self != _Right)
 		{
 			gex(self);
-			hjd((std._Container_base0*)self, (std._Container_base0*)_Right);
+			ContainerBaseSwapAll((std._Container_base0*)self, (std._Container_base0*)_Right);
 			std.aef._Node* ptr = *(std.aef._Node**)((long)self + 4);
 			*(int*)((long)self + 4) = *(int*)((long)_Right + 4);
 			*(int*)((long)_Right + 4) = (int)ptr;
