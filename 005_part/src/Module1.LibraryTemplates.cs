@@ -450,21 +450,21 @@ internal partial class Module1
         // is it released, and the bit is cleared at the end.
         if ((*(int*)((nint)a + 64) & 1) != 0)
         {
-            if (ffh((std.jl*)a) != null)
+            if (NarrowStreambufPptr((std.jl*)a) != null)
             {
-                fda((std.jl*)a);
+                NarrowStreambufEpptr((std.jl*)a);
             }
             else
             {
-                fcy((std.jl*)a);
+                NarrowStreambufEgptr((std.jl*)a);
             }
 
-            fcw((std.jl*)a);
-            delete((void*)fcw((std.jl*)a));
+            NarrowStreambufEback((std.jl*)a);
+            delete((void*)NarrowStreambufEback((std.jl*)a));
         }
         // The get and put pointers are reset whether or not storage was owned.
-        fcz((std.jl*)a, null, null, null);
-        fdb((std.jl*)a, null, null);
+        NarrowStreambufSetg((std.jl*)a, null, null, null);
+        NarrowStreambufSetp((std.jl*)a, null, null);
         *(int*)((nint)a + 60) = 0;
         *(int*)((nint)a + 64) &= -2;
     }

@@ -588,20 +588,20 @@ internal partial class Module1
 	internal static unsafe int StringBufferPutBack(global::std.gx* buffer, int _Meta)
 	{
 		global::std.jl* streamBuffer = (global::std.jl*)buffer;
-		if (global::Module1.fff(streamBuffer) != null && (uint)global::Module1.fff(streamBuffer) > (uint)global::Module1.fcw(streamBuffer))
+		if (global::Module1.NarrowStreambufGptr(streamBuffer) != null && (uint)global::Module1.NarrowStreambufGptr(streamBuffer) > (uint)global::Module1.NarrowStreambufEback(streamBuffer))
 		{
 			if (_Meta != -1)
 			{
-				sbyte* previous = (sbyte*)((byte*)global::Module1.fff(streamBuffer) - 1);
+				sbyte* previous = (sbyte*)((byte*)global::Module1.NarrowStreambufGptr(streamBuffer) - 1);
 				if ((sbyte)_Meta != *previous && (*(int*)((byte*)buffer + 64) & 2) != 0)
 				{
 					return -1;
 				}
 			}
-			global::Module1.ffe(streamBuffer, -1);
+			global::Module1.NarrowStreambufGbump(streamBuffer, -1);
 			if (_Meta != -1)
 			{
-				*(sbyte*)global::Module1.fff(streamBuffer) = (sbyte)_Meta;
+				*(sbyte*)global::Module1.NarrowStreambufGptr(streamBuffer) = (sbyte)_Meta;
 			}
 			// When EOF is put back, 0 is returned, so success is not confused with failure.
 			return _Meta == -1 ? 0 : _Meta;
@@ -611,28 +611,28 @@ internal partial class Module1
 	internal static unsafe int StringBufferUnderflow(global::std.gx* buffer)
 	{
 		global::std.jl* streamBuffer = (global::std.jl*)buffer;
-		if (global::Module1.fff(streamBuffer) == null)
+		if (global::Module1.NarrowStreambufGptr(streamBuffer) == null)
 		{
 			return -1;
 		}
-		if ((uint)global::Module1.fff(streamBuffer) < (uint)global::Module1.fcy(streamBuffer))
+		if ((uint)global::Module1.NarrowStreambufGptr(streamBuffer) < (uint)global::Module1.NarrowStreambufEgptr(streamBuffer))
 		{
-			return (byte)(*(sbyte*)global::Module1.fff(streamBuffer));
+			return (byte)(*(sbyte*)global::Module1.NarrowStreambufGptr(streamBuffer));
 		}
 		// When there is nothing left to read, and mode bit 4 does not block it, the read end is
 		// extended to the high-water mark at offset 60. That mark is first raised to the current
 		// put pointer, so written but unread data becomes readable.
-		if ((*(int*)((byte*)buffer + 64) & 4) == 0 && global::Module1.ffh(streamBuffer) != null)
+		if ((*(int*)((byte*)buffer + 64) & 4) == 0 && global::Module1.NarrowStreambufPptr(streamBuffer) != null)
 		{
 			uint seekHigh = (uint)(*(int*)((byte*)buffer + 60));
-			if ((uint)global::Module1.ffh(streamBuffer) > (uint)global::Module1.fff(streamBuffer) || seekHigh > (uint)global::Module1.fff(streamBuffer))
+			if ((uint)global::Module1.NarrowStreambufPptr(streamBuffer) > (uint)global::Module1.NarrowStreambufGptr(streamBuffer) || seekHigh > (uint)global::Module1.NarrowStreambufGptr(streamBuffer))
 			{
-				if (seekHigh < (uint)global::Module1.ffh(streamBuffer))
+				if (seekHigh < (uint)global::Module1.NarrowStreambufPptr(streamBuffer))
 				{
-					*(int*)((byte*)buffer + 60) = (int)global::Module1.ffh(streamBuffer);
+					*(int*)((byte*)buffer + 60) = (int)global::Module1.NarrowStreambufPptr(streamBuffer);
 				}
-				global::Module1.fcz(streamBuffer, global::Module1.fcw(streamBuffer), global::Module1.fff(streamBuffer), (sbyte*)*(int*)((byte*)buffer + 60));
-				return (byte)(*(sbyte*)global::Module1.fff(streamBuffer));
+				global::Module1.NarrowStreambufSetg(streamBuffer, global::Module1.NarrowStreambufEback(streamBuffer), global::Module1.NarrowStreambufGptr(streamBuffer), (sbyte*)*(int*)((byte*)buffer + 60));
+				return (byte)(*(sbyte*)global::Module1.NarrowStreambufGptr(streamBuffer));
 			}
 		}
 		return -1;

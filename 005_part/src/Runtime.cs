@@ -26,30 +26,30 @@ internal partial class Module1
     }
 
     // basic_streambuf<char>
-    internal static unsafe sbyte* fcw(std.jl* a) { return (sbyte*)*Slot(a, 16); }
+    internal static unsafe sbyte* NarrowStreambufEback(std.jl* a) { return (sbyte*)*Slot(a, 16); }
 
-    internal static unsafe sbyte* fff(std.jl* a) { return (sbyte*)*Slot(a, 32); }
+    internal static unsafe sbyte* NarrowStreambufGptr(std.jl* a) { return (sbyte*)*Slot(a, 32); }
 
-    internal static unsafe sbyte* fcy(std.jl* a) { return (sbyte*)(*Slot(a, 32) + *Slot(a, 48)); }
+    internal static unsafe sbyte* NarrowStreambufEgptr(std.jl* a) { return (sbyte*)(*Slot(a, 32) + *Slot(a, 48)); }
 
-    internal static unsafe sbyte* ffh(std.jl* a) { return (sbyte*)*Slot(a, 36); }
+    internal static unsafe sbyte* NarrowStreambufPptr(std.jl* a) { return (sbyte*)*Slot(a, 36); }
 
-    internal static unsafe sbyte* fda(std.jl* a) { return (sbyte*)(*Slot(a, 36) + *Slot(a, 52)); }
+    internal static unsafe sbyte* NarrowStreambufEpptr(std.jl* a) { return (sbyte*)(*Slot(a, 36) + *Slot(a, 52)); }
 
-    internal static unsafe void ffe(std.jl* a, int _Off)
+    internal static unsafe void NarrowStreambufGbump(std.jl* a, int _Off)
     {
         *Slot(a, 48) -= _Off;
         *Slot(a, 32) += _Off;
     }
 
-    internal static unsafe void fcz(std.jl* a, sbyte* _First, sbyte* _Next, sbyte* _Last)
+    internal static unsafe void NarrowStreambufSetg(std.jl* a, sbyte* _First, sbyte* _Next, sbyte* _Last)
     {
         *Slot(a, 16) = (int)_First;
         *Slot(a, 32) = (int)_Next;
         *Slot(a, 48) = (int)(_Last - _Next);
     }
 
-    internal static unsafe void fdb(std.jl* a, sbyte* _First, sbyte* _Last)
+    internal static unsafe void NarrowStreambufSetp(std.jl* a, sbyte* _First, sbyte* _Last)
     {
         *Slot(a, 20) = (int)_First;
         *Slot(a, 36) = (int)_First;

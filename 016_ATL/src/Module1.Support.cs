@@ -662,16 +662,16 @@ internal partial class Module1 {
 
     internal static unsafe int fvc(int psz1, char* psz2) => wcscmp((char*)psz1, psz2);
 
-    // ---- std::basic_streambuf<char> (the stringbuf's get and put areas): 005's (fcw ... fdb) ----
+    // ---- std::basic_streambuf<char> (the stringbuf's get and put areas): 005's (NarrowStreambufEback ... NarrowStreambufSetp) ----
 
-    internal static unsafe sbyte* gdt(std.qa* buffer) => fcw((std.jl*)buffer);
-    internal static unsafe sbyte* gei(std.qa* buffer) => fff((std.jl*)buffer);
-    internal static unsafe sbyte* gdv(std.qa* buffer) => fcy((std.jl*)buffer);
-    internal static unsafe sbyte* gek(std.qa* buffer) => ffh((std.jl*)buffer);
-    internal static unsafe sbyte* gdx(std.qa* buffer) => fda((std.jl*)buffer);
-    internal static unsafe void geh(std.qa* buffer, int _Off) => ffe((std.jl*)buffer, _Off);
-    internal static unsafe void gdw(std.qa* buffer, sbyte* _First, sbyte* _Next, int _Last) => fcz((std.jl*)buffer, _First, _Next, (sbyte*)_Last);
-    internal static unsafe void gdy(std.qa* buffer, sbyte* _First, sbyte* _Last) => fdb((std.jl*)buffer, _First, _Last);
+    internal static unsafe sbyte* gdt(std.qa* buffer) => NarrowStreambufEback((std.jl*)buffer);
+    internal static unsafe sbyte* gei(std.qa* buffer) => NarrowStreambufGptr((std.jl*)buffer);
+    internal static unsafe sbyte* gdv(std.qa* buffer) => NarrowStreambufEgptr((std.jl*)buffer);
+    internal static unsafe sbyte* gek(std.qa* buffer) => NarrowStreambufPptr((std.jl*)buffer);
+    internal static unsafe sbyte* gdx(std.qa* buffer) => NarrowStreambufEpptr((std.jl*)buffer);
+    internal static unsafe void geh(std.qa* buffer, int _Off) => NarrowStreambufGbump((std.jl*)buffer, _Off);
+    internal static unsafe void gdw(std.qa* buffer, sbyte* _First, sbyte* _Next, int _Last) => NarrowStreambufSetg((std.jl*)buffer, _First, _Next, (sbyte*)_Last);
+    internal static unsafe void gdy(std.qa* buffer, sbyte* _First, sbyte* _Last) => NarrowStreambufSetp((std.jl*)buffer, _First, _Last);
 
     /// <summary>
     /// basic_ios's destructor: it owns nothing; ios_base's (gey) follows.
