@@ -618,7 +618,7 @@ internal partial class Module1
 
         *(sbyte*)((nint)a + 80) = (sbyte)0;
         *(sbyte*)((nint)a + 74) = (sbyte)0;
-        fdq((std.hf*)a);
+        WideStreambufInit((std.hf*)a);
         *(int*)((nint)a + 84) = 0;
         *(int*)((nint)a + 76) = bcp;
         *(int*)((nint)a + 68) = 0;
@@ -641,7 +641,7 @@ internal partial class Module1
 
         *(sbyte*)((nint)a + 80) = (sbyte)num;
         *(sbyte*)((nint)a + 74) = (sbyte)0;
-        fdq((std.hf*)a);
+        WideStreambufInit((std.hf*)a);
         *(int*)((nint)a + 84) = (int)_File;
         *(int*)((nint)a + 76) = bcp;
         *(int*)((nint)a + 68) = 0;
@@ -657,7 +657,7 @@ internal partial class Module1
         else
         {
             *(int*)((nint)a + 68) = (int)_Newpcvt;
-            fdq((std.hf*)a);
+            WideStreambufInit((std.hf*)a);
         }
     }
 
@@ -665,10 +665,10 @@ internal partial class Module1
     {
         // Pointers are restored only while the get area still points at the one-character buffer
         // at offset 72; the values saved by SetWideFileBufferBack are put back.
-        if ((nint)fdc((std.hf*)a) == (nint)a + 72)
+        if ((nint)WideStreambufEback((std.hf*)a) == (nint)a + 72)
         {
             int num = *(int*)((nint)a + 64);
-            fdp((std.hf*)a, (char*)(*(int*)((nint)a + 60)), (char*)num, (char*)num);
+            WideStreambufSetg((std.hf*)a, (char*)(*(int*)((nint)a + 60)), (char*)num, (char*)num);
         }
     }
 
@@ -677,13 +677,13 @@ internal partial class Module1
         std.WideFileBuffer* ptr = (std.WideFileBuffer*)((nint)a + 72);
         // The current get area is saved only when it is not already the one-character buffer, so a
         // repeated call does not overwrite the saved pointers with the buffer's own.
-        if ((nint)fdc((std.hf*)a) != (nint)ptr)
+        if ((nint)WideStreambufEback((std.hf*)a) != (nint)ptr)
         {
-            *(int*)((nint)a + 60) = (int)fdc((std.hf*)a);
-            *(int*)((nint)a + 64) = (int)fdd((std.hf*)a);
+            *(int*)((nint)a + 60) = (int)WideStreambufEback((std.hf*)a);
+            *(int*)((nint)a + 64) = (int)WideStreambufEgptr((std.hf*)a);
         }
 
-        fdp((std.hf*)a, (char*)ptr, (char*)ptr, (char*)((nint)a + 74));
+        WideStreambufSetg((std.hf*)a, (char*)ptr, (char*)ptr, (char*)((nint)a + 74));
     }
 
     internal static unsafe std.fc* cqn(std.hg* a, std.fc* f, int* _Keyval)

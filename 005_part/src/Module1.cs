@@ -789,11 +789,11 @@ internal partial class Module1
 	internal static unsafe ushort WideFileBufferPutBack(global::std.WideFileBuffer* buffer, ushort _Meta)
 	{
 		global::std.hf* streamBuffer = (global::std.hf*)buffer;
-		if (global::Module1.few(streamBuffer) != null && (uint)global::Module1.fdc(streamBuffer) < (uint)global::Module1.few(streamBuffer))
+		if (global::Module1.WideStreambufGptr(streamBuffer) != null && (uint)global::Module1.WideStreambufEback(streamBuffer) < (uint)global::Module1.WideStreambufGptr(streamBuffer))
 		{
-			if (_Meta == 65535 || *(ushort*)((byte*)global::Module1.few(streamBuffer) - 2) == _Meta)
+			if (_Meta == 65535 || *(ushort*)((byte*)global::Module1.WideStreambufGptr(streamBuffer) - 2) == _Meta)
 			{
-				global::Module1.fdf(streamBuffer);
+				global::Module1.WideStreambufGndec(streamBuffer);
 				return (ushort)(_Meta != 65535 ? _Meta : 0);
 			}
 		}
@@ -808,7 +808,7 @@ internal partial class Module1
 				}
 			}
 			global::std.WideFileBuffer* putBackBuffer = (global::std.WideFileBuffer*)((byte*)buffer + 72);
-			if ((uint)global::Module1.few(streamBuffer) != (uint)putBackBuffer)
+			if ((uint)global::Module1.WideStreambufGptr(streamBuffer) != (uint)putBackBuffer)
 			{
 				*(ushort*)putBackBuffer = _Meta;
 				global::Module1.SetWideFileBufferBack(buffer);
@@ -821,7 +821,7 @@ internal partial class Module1
 	/// <summary>
 	/// A null buffer with zero count selects unbuffered mode 4. Anything else selects full
 	/// buffering. The size is doubled because _Count is given in wide chars. The file handle is
-	/// saved around fdq, which resets buffer state, and then put back.
+	/// saved around WideStreambufInit, which resets buffer state, and then put back.
 	/// </summary>
 	internal static unsafe global::std.hf* SetFileBuffer(global::std.WideFileBuffer* buffer, char* _Buffer, long _Count)
 	{
@@ -842,7 +842,7 @@ internal partial class Module1
 				int currentFile = *(int*)((byte*)buffer + 84);
 				*((byte*)buffer + 80) = 1;
 				*((byte*)buffer + 74) = 0;
-				global::Module1.fdq((global::std.hf*)buffer);
+				global::Module1.WideStreambufInit((global::std.hf*)buffer);
 				*(int*)((byte*)buffer + 84) = currentFile;
 				*(int*)((byte*)buffer + 76) = global::Module1.bcp;
 				*(int*)((byte*)buffer + 68) = 0;
@@ -865,7 +865,7 @@ internal partial class Module1
 		else
 		{
 			*(int*)((byte*)buffer + 68) = (int)ptr;
-			global::Module1.fdq((global::std.hf*)buffer);
+			global::Module1.WideStreambufInit((global::std.hf*)buffer);
 		}
 	}
 	internal static unsafe global::std.fc* GetContainerHead(global::std.hg* container, global::std.fc* result)

@@ -57,23 +57,23 @@ internal partial class Module1
     }
 
     // basic_streambuf<wchar_t>: 001's (StreambufEback ... StreambufGbump)
-    internal static unsafe char* fdc(std.hf* a) => StreambufEback((std.zc*)a);
+    internal static unsafe char* WideStreambufEback(std.hf* a) => StreambufEback((std.zc*)a);
 
-    internal static unsafe char* few(std.hf* a) => StreambufGptr((std.zc*)a);
+    internal static unsafe char* WideStreambufGptr(std.hf* a) => StreambufGptr((std.zc*)a);
 
-    internal static unsafe char* fdd(std.hf* a) => StreambufEgptr((std.zc*)a);
+    internal static unsafe char* WideStreambufEgptr(std.hf* a) => StreambufEgptr((std.zc*)a);
 
     /// <summary>_Gndec: the get pointer steps back one character.</summary>
-    internal static unsafe char* fdf(std.hf* a)
+    internal static unsafe char* WideStreambufGndec(std.hf* a)
     {
         StreambufGbump((std.zc*)a, -1);
         return StreambufGptr((std.zc*)a);
     }
 
-    internal static unsafe void fdp(std.hf* a, char* _First, char* _Next, char* _Last) => StreambufSetg((std.zc*)a, _First, _Next, _Last);
+    internal static unsafe void WideStreambufSetg(std.hf* a, char* _First, char* _Next, char* _Last) => StreambufSetg((std.zc*)a, _First, _Next, _Last);
 
     /// <summary>Points the indirect pointers at the buffer's own fields and empties both areas.</summary>
-    internal static unsafe void fdq(std.hf* a)
+    internal static unsafe void WideStreambufInit(std.hf* a)
     {
         int self = (int)a;
         At(self + 16) = self + 8;
@@ -82,7 +82,7 @@ internal partial class Module1
         At(self + 36) = self + 28;
         At(self + 48) = self + 40;
         At(self + 52) = self + 44;
-        fdp(a, null, null, null);
+        WideStreambufSetg(a, null, null, null);
         *Slot(a, 20) = *Slot(a, 36) = *Slot(a, 52) = 0;
     }
 
