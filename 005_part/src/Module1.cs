@@ -685,7 +685,7 @@ internal partial class Module1
 	}
 	/// <summary>
 	/// When _Val points into the vector's own storage, its index is saved before growing, because
-	/// cpo may move the buffer. The value is reread from the new storage. Growth happens only when
+	/// ReserveIntVector may move the buffer. The value is reread from the new storage. Growth happens only when
 	/// last equals end.
 	/// </summary>
 	internal static unsafe void PushBackInt(global::std.ha* vector, int* _Val)
@@ -696,7 +696,7 @@ internal partial class Module1
 			int index = (int)_Val - *(int*)vector >> 2;
 			if ((int)last == *(int*)((byte*)vector + 8))
 			{
-				global::Module1.cpo(vector, 1u);
+				global::Module1.ReserveIntVector(vector, 1u);
 			}
 			int* source = (int*)(index * 4 + *(int*)vector);
 			int* target = (int*)(*(int*)((byte*)vector + 4));
@@ -710,7 +710,7 @@ internal partial class Module1
 		{
 			if ((int)last == *(int*)((byte*)vector + 8))
 			{
-				global::Module1.cpo(vector, 1u);
+				global::Module1.ReserveIntVector(vector, 1u);
 			}
 			int* target = (int*)(*(int*)((byte*)vector + 4));
 			if (target != null)

@@ -194,7 +194,7 @@ internal partial class Module1
     }
 
     /// <summary>vector&lt;int&gt;::_Reserve: room for _Count more.</summary>
-    internal static unsafe void cpo(std.ha* a, uint _Count)
+    internal static unsafe void ReserveIntVector(std.ha* a, uint _Count)
     {
         uint size = GetIntVectorSize(a);
         if (cpk(a) - size < _Count)
@@ -208,7 +208,7 @@ internal partial class Module1
     }
 
     /// <summary>vector&lt;CField*&gt;::_Reserve: its 4-byte elements grow as vector&lt;int&gt;'s.</summary>
-    internal static unsafe void ReserveExportFieldVector(std.ExportFieldVector* a, uint _Count) => cpo((std.ha*)a, _Count);
+    internal static unsafe void ReserveExportFieldVector(std.ExportFieldVector* a, uint _Count) => ReserveIntVector((std.ha*)a, _Count);
 
     /// <summary>vector&lt;SymbolInfo&gt;::_Reserve: elements are copied, then the old ones destroyed.</summary>
     internal static unsafe void ReserveSymbolInfoVector(std.SymbolInfoVector* a, uint _Count)

@@ -49,9 +49,9 @@ internal partial class Module1 {
 
     /// <summary>
     /// vector&lt;_bstr_t&gt; reserve: a _bstr_t is one 4-byte pointer to its shared data, so the
-    /// elements move bit for bit as vector&lt;int&gt;'s do (005's cpo).
+    /// elements move bit for bit as vector&lt;int&gt;'s do (005's ReserveIntVector).
     /// </summary>
-    internal static unsafe void BstrVectorReserve(std.nt* self, uint _Count) => cpo((std.ha*)self, _Count);
+    internal static unsafe void BstrVectorReserve(std.nt* self, uint _Count) => ReserveIntVector((std.ha*)self, _Count);
 
     // ---- std::wstring (std.ib): 001's assign (WideString_Assign) ----
 
