@@ -12,7 +12,7 @@ using System.Runtime.InteropServices;
 internal partial class Module1
 {
     /// <summary>Sets up a new export: request ids start again from 1.</summary>
-    internal static unsafe void cij(ascii_export_helper.CExport* export)
+    internal static unsafe void ResetRequestIds(ascii_export_helper.CExport* export)
     {
         *(int*)((nint)export + 104) = 0;
     }

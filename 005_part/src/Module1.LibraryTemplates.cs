@@ -650,7 +650,7 @@ internal partial class Module1
     internal static unsafe void SetWideFileBufferConverter(std.WideFileBuffer* a, std.ju* _Newpcvt)
     {
         // A converter that reports no conversion is stored as null, so the stream bypasses it.
-        if (feh((std.codecvt_base*)_Newpcvt))
+        if (CodecvtAlwaysNoconv((std.codecvt_base*)_Newpcvt))
         {
             *(int*)((nint)a + 68) = 0;
         }

@@ -12,8 +12,8 @@ internal partial class Module1
 	internal static unsafe void DestroyStreamMember(global::std.@fx* owner)
 	{
 		global::std.@fx* ptr = (global::std.@fx*)((byte*)owner + 96);
-		global::Module1.cjt(ptr);
-		global::Module1.fgq((global::std.@jo*)ptr);
+		global::Module1.DestroyWideInputFileStream(ptr);
+		global::Module1.DestroyIosBase((global::std.@jo*)ptr);
 	}
 	internal static global::tsDateTime.EDayOfWeek GetDayOfWeek(int aDays)
 	{
@@ -225,7 +225,7 @@ internal partial class Module1
 	}
 	internal static unsafe void DestroyBadWeakPtr(global::boost.bad_weak_ptr* exception)
 	{
-		global::Module1.fgt((global::std.exception*)exception);
+		global::Module1.DestroyException((global::std.exception*)exception);
 	}
 	/// <summary>
 	/// Intentionally empty. This overload is chosen when the pointee does not support
@@ -263,7 +263,7 @@ internal partial class Module1
 	}
 	internal static unsafe void DestroyLocalRpcException(global::LocalRPC.local_rpc_exception* exception)
 	{
-		global::Module1.fgt((global::std.exception*)exception);
+		global::Module1.DestroyException((global::std.exception*)exception);
 	}
 	/// <summary>
 	/// Transfers the handle. The source is zeroed before the target receives the value, so only one
@@ -420,7 +420,7 @@ internal partial class Module1
 	}
 	internal static unsafe void DestroyActiveObjectThread(global::LocalRPC.CActiveObject_thread* thread)
 	{
-		global::Module1.ffz((global::LocalRPC.CActiveObject_base*)thread);
+		global::Module1.DestroyActiveObjectBase((global::LocalRPC.CActiveObject_base*)thread);
 	}
 	internal static unsafe void DestroyContainerGi(global::std.gi* container)
 	{
@@ -436,7 +436,7 @@ internal partial class Module1
 		// The export state is set up before the storage pointer is assigned. The COM assignment
 		// only runs when the pointer changes, which avoids a release and add-ref on the same
 		// object.
-		global::Module1.cij(export);
+		global::Module1.ResetRequestIds(export);
 		global::ATL.gg* ptr = (global::ATL.gg*)((byte*)export + 4);
 		if (*(int*)ptr != (int)dataStorage)
 		{
@@ -858,7 +858,7 @@ internal partial class Module1
 	internal static unsafe void InitializeConversion(global::std.WideFileBuffer* buffer, global::std.locale* _Loc)
 	{
 		global::std.ju* ptr = global::Module1.UseCodecvtFacet(_Loc);
-		if (global::Module1.feh((global::std.codecvt_base*)ptr))
+		if (global::Module1.CodecvtAlwaysNoconv((global::std.codecvt_base*)ptr))
 		{
 			*(int*)((byte*)buffer + 68) = 0;
 		}

@@ -104,7 +104,7 @@ internal partial class Module1
     /// A wide input file stream's own destructor, given its basic_ios base (96 bytes in): its file
     /// buffer, 88 bytes before that, restores a put-back and closes a file it opened.
     /// </summary>
-    internal static unsafe void cjt(std.fx* a)
+    internal static unsafe void DestroyWideInputFileStream(std.fx* a)
     {
         std.WideFileBuffer* buffer = (std.WideFileBuffer*)((nint)a - 88);
         if (*(int*)((nint)buffer + 84) != 0)
@@ -117,7 +117,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void fgq(std.jo* a)
+    internal static unsafe void DestroyIosBase(std.jo* a)
     {
         _Ios_base_dtor(a);
     }
@@ -129,13 +129,13 @@ internal partial class Module1
 
     /// <summary>codecvt_base::always_noconv: the facet's do_always_noconv (second virtual).</summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool feh(std.codecvt_base* a)
+    internal static unsafe bool CodecvtAlwaysNoconv(std.codecvt_base* a)
     {
         return ((delegate* unmanaged[Thiscall]<std.codecvt_base*, byte>)Slot(a, 0)[1])(a) != 0;
     }
 
     /// <summary>std::exception's destructor: frees its message (+4) when it owns it (+8).</summary>
-    internal static unsafe void fgt(std.exception* a)
+    internal static unsafe void DestroyException(std.exception* a)
     {
         if (*(byte*)((nint)a + 8) != 0)
         {
@@ -151,7 +151,7 @@ internal partial class Module1
     }
 
     /// <summary>The active object base's destructor.</summary>
-    internal static unsafe void ffz(LocalRPC.CActiveObject_base* a) => hjs(a);
+    internal static unsafe void DestroyActiveObjectBase(LocalRPC.CActiveObject_base* a) => hjs(a);
 
     // allocator<T>::allocate
     private static unsafe void* AllocateArray(uint count, uint size)

@@ -70,7 +70,7 @@ internal partial class Module1 {
     /// <summary>
     /// std::exception's destructor: frees the message when the exception owns it (flag at 8).
     /// </summary>
-    internal static unsafe void DestroyStdException(std.exception* exception) => fgt(exception);
+    internal static unsafe void DestroyStdException(std.exception* exception) => DestroyException(exception);
 
     // The symbol list's 8-byte entries, ordered by the position in their first int.
     internal static unsafe void SymbolSortCopyEntry(ForexBoard.CFXTSymbolList.TSymbolInfo* _Dest, ForexBoard.CFXTSymbolList.TSymbolInfo* _Src) {
