@@ -318,7 +318,7 @@ internal partial class Module1
             }
             num = (int)(ptr - pszSrc);
         }
-        csg((ATL.gt*)self, pszSrc, num);
+        CStringSetString((ATL.gt*)self, pszSrc, num);
         return self;
     }
 
@@ -467,7 +467,7 @@ internal partial class Module1
             }
             num = (int)(ptr - pszSrc);
         }
-        csg(self, pszSrc, num);
+        CStringSetString(self, pszSrc, num);
         return self;
     }
 
@@ -559,7 +559,7 @@ internal partial class Module1
             }
             num = (int)(ptr - pszSrc);
         }
-        csg(self, pszSrc, num);
+        CStringSetString(self, pszSrc, num);
     }
 
     internal static unsafe uint eol(std.ExportFieldVector* self)

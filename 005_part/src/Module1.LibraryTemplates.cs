@@ -365,7 +365,7 @@ internal partial class Module1
         DestroyLoadRequestSharedPtr((boost.gl*)((nint)a + 4));
     }
 
-    internal static unsafe ATL.gt* coz(ATL.gt* a, char* pszSrc)
+    internal static unsafe ATL.gt* CStringAssign(ATL.gt* a, char* pszSrc)
     {
         int ccnt;
         // A null source is passed on with a length of 0.
@@ -390,7 +390,7 @@ internal partial class Module1
             ccnt = (int)((nint)ptr - (nint)pszSrc >> 1);
         }
 
-        csg(a, pszSrc, ccnt);
+        CStringSetString(a, pszSrc, ccnt);
         return a;
     }
 
@@ -915,7 +915,7 @@ internal partial class Module1
         return (char*)(*(int*)a);
     }
 
-    internal static unsafe void csg(ATL.gt* a, char* pszSrc)
+    internal static unsafe void CStringSetString(ATL.gt* a, char* pszSrc)
     {
         int ccnt;
         if (pszSrc == null)
@@ -937,7 +937,7 @@ internal partial class Module1
             ccnt = (int)((nint)ptr - (nint)pszSrc >> 1);
         }
 
-        csg(a, pszSrc, ccnt);
+        CStringSetString(a, pszSrc, ccnt);
     }
 
     internal static unsafe int csi(std.gx* a, int _Mode)

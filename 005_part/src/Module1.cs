@@ -558,7 +558,7 @@ internal partial class Module1
 	}
 	internal static unsafe global::ATL.eh* AssignString(global::ATL.eh* target, global::ATL.eh* strSrc)
 	{
-		global::Module1.coz((global::ATL.gt*)target, (global::ATL.gt*)strSrc);
+		global::Module1.CStringAssign((global::ATL.gt*)target, (global::ATL.gt*)strSrc);
 		return target;
 	}
 	/// <summary>
@@ -577,7 +577,7 @@ internal partial class Module1
 			}
 			length = (int)(end - pszSrc);
 		}
-		global::Module1.csg((global::ATL.gt*)target, pszSrc, length);
+		global::Module1.CStringSetString((global::ATL.gt*)target, pszSrc, length);
 		return target;
 	}
 	/// <summary>

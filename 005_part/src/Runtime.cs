@@ -261,7 +261,7 @@ internal partial class Module1
     /// CString's SetString: new data from the string manager (first virtual: Allocate) holds the
     /// copy, then the old data is released (second virtual: Free) when no other string shares it.
     /// </summary>
-    internal static unsafe void csg(ATL.gt* a, char* pszSrc, int nLength)
+    internal static unsafe void CStringSetString(ATL.gt* a, char* pszSrc, int nLength)
     {
         if (nLength < 0)
         {
@@ -293,9 +293,9 @@ internal partial class Module1
     }
 
     /// <summary>CString's assignment from a CString: the source's chars up to its stored length (header +4).</summary>
-    internal static unsafe ATL.gt* coz(ATL.gt* a, ATL.gt* strSrc)
+    internal static unsafe ATL.gt* CStringAssign(ATL.gt* a, ATL.gt* strSrc)
     {
-        csg(a, csf(strSrc), At(*(int*)strSrc - 12));
+        CStringSetString(a, csf(strSrc), At(*(int*)strSrc - 12));
         return a;
     }
 
@@ -307,7 +307,7 @@ internal partial class Module1
         int length = LoadStringW(hInstance, nID, (char*)&text, 0);
         if (length > 0)
         {
-            csg((ATL.gt*)a, text, length);
+            CStringSetString((ATL.gt*)a, text, length);
         }
         return length > 0;
     }
