@@ -361,7 +361,7 @@ internal partial class Module1
 				uint oldData = (uint)(*(int*)targetString);
 				if (oldData != 0u)
 				{
-					global::Module1.eib(oldData);
+					global::Module1.ReleaseBstrData(oldData);
 					*(int*)targetString = 0;
 				}
 				int newData = *(int*)sourceString;

@@ -326,9 +326,6 @@ internal partial class Module1
         return lp;
     }
 
-    /// <summary>_bstr_t's shared data: the last release frees both strings and the data.</summary>
-    internal static unsafe void eib(uint data) => ReleaseBstrData(data);
-
     /// <summary>A bound _bstr_t's destructor.</summary>
     internal static unsafe void DestroyBoundBstr(boost._bi.go* a) => ReleaseBstr((_bstr_t*)a);
 
