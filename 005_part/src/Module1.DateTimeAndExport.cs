@@ -336,7 +336,7 @@ internal partial class Module1
         // afterwards in either case, so calling this twice does nothing more.
         if (*(int*)self != 0)
         {
-            ffc((std._Container_base0*)self);
+            ContainerBaseOrphanAll((std._Container_base0*)self);
             delete(*(int*)self);
         }
         *(int*)self = 0;
@@ -503,7 +503,7 @@ internal partial class Module1
     {
         if (*(int*)self != 0)
         {
-            ffc((std._Container_base0*)self);
+            ContainerBaseOrphanAll((std._Container_base0*)self);
             delete(*(int*)self);
         }
         *(int*)self = 0;
@@ -1107,7 +1107,7 @@ internal partial class Module1
     {
         if (*(int*)self != 0)
         {
-            ffc((std._Container_base0*)self);
+            ContainerBaseOrphanAll((std._Container_base0*)self);
             delete(*(int*)self);
         }
         *(int*)self = 0;

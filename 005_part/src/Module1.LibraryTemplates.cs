@@ -473,7 +473,7 @@ internal partial class Module1
     {
         if (*(int*)a != 0)
         {
-            ffc((std._Container_base0*)a);
+            ContainerBaseOrphanAll((std._Container_base0*)a);
             delete((void*)(*(int*)a));
         }
 
@@ -520,7 +520,7 @@ internal partial class Module1
     {
         if (*(int*)a != 0)
         {
-            ffc((std._Container_base0*)a);
+            ContainerBaseOrphanAll((std._Container_base0*)a);
             delete((void*)(*(int*)a));
         }
 
@@ -783,7 +783,7 @@ internal partial class Module1
     {
         if (*(int*)a != 0)
         {
-            ffc((std._Container_base0*)a);
+            ContainerBaseOrphanAll((std._Container_base0*)a);
             ascii_export_helper.SymbolInfo* ptr = (ascii_export_helper.SymbolInfo*)(*(int*)a);
             // Every element from first up to last is destroyed, stepping 40 bytes at a time,
             // before the buffer itself is freed; the three pointers are then zeroed so a second

@@ -645,7 +645,7 @@ internal partial class Module1
 	{
 		if (*(int*)vector != 0)
 		{
-			global::Module1.ffc((global::std._Container_base0*)vector);
+			global::Module1.ContainerBaseOrphanAll((global::std._Container_base0*)vector);
 			global::Module1.delete(*(int*)vector);
 		}
 		*(int*)vector = 0;
@@ -667,7 +667,7 @@ internal partial class Module1
 	{
 		if (*(int*)vector != 0)
 		{
-			global::Module1.ffc((global::std._Container_base0*)vector);
+			global::Module1.ContainerBaseOrphanAll((global::std._Container_base0*)vector);
 			global::Module1.delete(*(int*)vector);
 		}
 		*(int*)vector = 0;

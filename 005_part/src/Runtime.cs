@@ -146,7 +146,7 @@ internal partial class Module1
     }
 
     /// <summary>_Container_base0::_Orphan_all: a release-build container keeps no iterator list.</summary>
-    internal static unsafe void ffc(std._Container_base0* a)
+    internal static unsafe void ContainerBaseOrphanAll(std._Container_base0* a)
     {
     }
 

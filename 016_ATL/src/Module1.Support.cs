@@ -65,7 +65,7 @@ internal partial class Module1 {
     /// The debug-iterator bookkeeping of _Container_base0, which keeps no iterators: nothing to
     /// orphan.
     /// </summary>
-    internal static unsafe void OrphanAllIterators(std._Container_base0* container) => ffc(container);
+    internal static unsafe void OrphanAllIterators(std._Container_base0* container) => ContainerBaseOrphanAll(container);
 
     /// <summary>
     /// std::exception's destructor: frees the message when the exception owns it (flag at 8).
