@@ -395,7 +395,7 @@ internal partial class Module1
     }
 
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cpb(ATL.eh* a, void* pv)
+    internal static unsafe bool CStringCheckImplicitLoad(ATL.eh* a, void* pv)
     {
         bool result = false;
         // Only a value whose upper 16 bits are zero is treated as a resource index rather than a
@@ -403,10 +403,10 @@ internal partial class Module1
         if (pv != null && ((nint)pv & -65536) == 0)
         {
             uint uIndex = (ushort)(nint)pv;
-            HINSTANCE__* pszLib = dhf(uIndex, 0);
+            HINSTANCE__* pszLib = AtlFindStringResourceInstance(uIndex, 0);
             if (pszLib != null)
             {
-                dhm(a, pszLib, uIndex);
+                CStringLoadString(a, pszLib, uIndex);
             }
 
             result = true;
@@ -910,7 +910,7 @@ internal partial class Module1
         return (*(int*)((nint)a + 8) == *(int*)((nint)_Right + 8) ? 1 : 0) != 0;
     }
 
-    internal static unsafe char* csf(ATL.gt* a)
+    internal static unsafe char* CStringGetString(ATL.gt* a)
     {
         return (char*)(*(int*)a);
     }

@@ -286,7 +286,7 @@ internal partial class Module1
     }
 
     /// <summary>The module whose string table holds the string (ATL's FindStringResourceInstance).</summary>
-    internal static unsafe HINSTANCE__* dhf(uint nID, int wLanguage)
+    internal static unsafe HINSTANCE__* AtlFindStringResourceInstance(uint nID, int wLanguage)
     {
         HINSTANCE__* module = (HINSTANCE__*)Marshal.GetHINSTANCE(typeof(Module1).Module);
         return FindResourceExW(module, (char*)6, (char*)((nID >> 4) + 1), (ushort)wLanguage) != null ? module : null;
@@ -295,13 +295,13 @@ internal partial class Module1
     /// <summary>CString's assignment from a CString: the source's chars up to its stored length (header +4).</summary>
     internal static unsafe ATL.gt* CStringAssign(ATL.gt* a, ATL.gt* strSrc)
     {
-        CStringSetString(a, csf(strSrc), At(*(int*)strSrc - 12));
+        CStringSetString(a, CStringGetString(strSrc), At(*(int*)strSrc - 12));
         return a;
     }
 
     /// <summary>CString::LoadString: a zero buffer size gives the resource's own read-only text.</summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dhm(ATL.eh* a, HINSTANCE__* hInstance, uint nID)
+    internal static unsafe bool CStringLoadString(ATL.eh* a, HINSTANCE__* hInstance, uint nID)
     {
         char* text;
         int length = LoadStringW(hInstance, nID, (char*)&text, 0);
