@@ -295,7 +295,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe ATL.eh* enr(ATL.eh* self, char* pszSrc)
+    internal static unsafe ATL.CStringT* enr(ATL.CStringT* self, char* pszSrc)
     {
         char* ptr;
         int num;
@@ -318,7 +318,7 @@ internal partial class Module1
             }
             num = (int)(ptr - pszSrc);
         }
-        CStringSetString((ATL.gt*)self, pszSrc, num);
+        CStringSetString((ATL.CSimpleStringT*)self, pszSrc, num);
         return self;
     }
 
@@ -446,7 +446,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe ATL.gt* eny(ATL.gt* self, char* pszSrc)
+    internal static unsafe ATL.CSimpleStringT* eny(ATL.CSimpleStringT* self, char* pszSrc)
     {
         char* ptr;
         int num;
@@ -538,7 +538,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void eoj(ATL.gt* self, char* pszSrc)
+    internal static unsafe void eoj(ATL.CSimpleStringT* self, char* pszSrc)
     {
         char* ptr;
         int num;

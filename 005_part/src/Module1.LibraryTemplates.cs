@@ -365,7 +365,7 @@ internal partial class Module1
         DestroyLoadRequestSharedPtr((boost.gl*)((nint)a + 4));
     }
 
-    internal static unsafe ATL.gt* CStringAssign(ATL.gt* a, char* pszSrc)
+    internal static unsafe ATL.CSimpleStringT* CStringAssign(ATL.CSimpleStringT* a, char* pszSrc)
     {
         int ccnt;
         // A null source is passed on with a length of 0.
@@ -395,7 +395,7 @@ internal partial class Module1
     }
 
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool CStringCheckImplicitLoad(ATL.eh* a, void* pv)
+    internal static unsafe bool CStringCheckImplicitLoad(ATL.CStringT* a, void* pv)
     {
         bool result = false;
         // Only a value whose upper 16 bits are zero is treated as a resource index rather than a
@@ -910,12 +910,12 @@ internal partial class Module1
         return (*(int*)((nint)a + 8) == *(int*)((nint)_Right + 8) ? 1 : 0) != 0;
     }
 
-    internal static unsafe char* CStringGetString(ATL.gt* a)
+    internal static unsafe char* CStringGetString(ATL.CSimpleStringT* a)
     {
         return (char*)(*(int*)a);
     }
 
-    internal static unsafe void CStringSetString(ATL.gt* a, char* pszSrc)
+    internal static unsafe void CStringSetString(ATL.CSimpleStringT* a, char* pszSrc)
     {
         int ccnt;
         if (pszSrc == null)

@@ -556,16 +556,16 @@ internal partial class Module1
 	internal static unsafe void DestroyDequeIterator(global::std.gs* iterator)
 	{
 	}
-	internal static unsafe global::ATL.eh* AssignString(global::ATL.eh* target, global::ATL.eh* strSrc)
+	internal static unsafe global::ATL.CStringT* AssignString(global::ATL.CStringT* target, global::ATL.CStringT* strSrc)
 	{
-		global::Module1.CStringAssign((global::ATL.gt*)target, (global::ATL.gt*)strSrc);
+		global::Module1.CStringAssign((global::ATL.CSimpleStringT*)target, (global::ATL.CSimpleStringT*)strSrc);
 		return target;
 	}
 	/// <summary>
 	/// A null source is passed on with length 0. Otherwise the length is counted up to the
 	/// terminating zero.
 	/// </summary>
-	internal static unsafe global::ATL.eh* AssignString(global::ATL.eh* target, char* pszSrc)
+	internal static unsafe global::ATL.CStringT* AssignString(global::ATL.CStringT* target, char* pszSrc)
 	{
 		int length = 0;
 		if (pszSrc != null)
@@ -577,7 +577,7 @@ internal partial class Module1
 			}
 			length = (int)(end - pszSrc);
 		}
-		global::Module1.CStringSetString((global::ATL.gt*)target, pszSrc, length);
+		global::Module1.CStringSetString((global::ATL.CSimpleStringT*)target, pszSrc, length);
 		return target;
 	}
 	/// <summary>

@@ -261,7 +261,7 @@ internal partial class Module1
     /// CString's SetString: new data from the string manager (first virtual: Allocate) holds the
     /// copy, then the old data is released (second virtual: Free) when no other string shares it.
     /// </summary>
-    internal static unsafe void CStringSetString(ATL.gt* a, char* pszSrc, int nLength)
+    internal static unsafe void CStringSetString(ATL.CSimpleStringT* a, char* pszSrc, int nLength)
     {
         if (nLength < 0)
         {
@@ -293,7 +293,7 @@ internal partial class Module1
     }
 
     /// <summary>CString's assignment from a CString: the source's chars up to its stored length (header +4).</summary>
-    internal static unsafe ATL.gt* CStringAssign(ATL.gt* a, ATL.gt* strSrc)
+    internal static unsafe ATL.CSimpleStringT* CStringAssign(ATL.CSimpleStringT* a, ATL.CSimpleStringT* strSrc)
     {
         CStringSetString(a, CStringGetString(strSrc), At(*(int*)strSrc - 12));
         return a;
@@ -301,13 +301,13 @@ internal partial class Module1
 
     /// <summary>CString::LoadString: a zero buffer size gives the resource's own read-only text.</summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool CStringLoadString(ATL.eh* a, HINSTANCE__* hInstance, uint nID)
+    internal static unsafe bool CStringLoadString(ATL.CStringT* a, HINSTANCE__* hInstance, uint nID)
     {
         char* text;
         int length = LoadStringW(hInstance, nID, (char*)&text, 0);
         if (length > 0)
         {
-            CStringSetString((ATL.gt*)a, text, length);
+            CStringSetString((ATL.CSimpleStringT*)a, text, length);
         }
         return length > 0;
     }

@@ -6,7 +6,7 @@ namespace ATL {
 
     internal struct CSemaphore {}
 
-    internal struct eh {}
+    internal struct CStringT {}
 
     internal struct ge {}
 
@@ -14,7 +14,7 @@ namespace ATL {
 
     internal struct gg {}
 
-    internal struct gt {}
+    internal struct CSimpleStringT {}
 
     internal struct hk {}
 
