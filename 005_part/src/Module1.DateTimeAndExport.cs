@@ -970,12 +970,12 @@ internal partial class Module1
         SetAtlEvent((ATL.CEvent*)((IntPtr)self + 4));
     }
 
-    internal static unsafe void eqn(ascii_export_helper.DummyEventsCompleteWaiter* self)
+    internal static unsafe void SetWaiterCompleteEvent(ascii_export_helper.DummyEventsCompleteWaiter* self)
     {
         SetAtlEvent((ATL.CEvent*)((IntPtr)self + 8));
     }
 
-    internal static unsafe void eqo(ascii_export_helper.DummyEventsCompleteWaiter* self)
+    internal static unsafe void ResetWaiterCompleteEvent(ascii_export_helper.DummyEventsCompleteWaiter* self)
     {
         ResetAtlEvent((ATL.CEvent*)((IntPtr)self + 8));
     }
