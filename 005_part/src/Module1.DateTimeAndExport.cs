@@ -295,7 +295,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe ATL.eh* enr(ATL.eh* self, char* pszSrc)
+    internal static unsafe ATL.CStringT* enr(ATL.CStringT* self, char* pszSrc)
     {
         char* ptr;
         int num;
@@ -318,7 +318,7 @@ internal partial class Module1
             }
             num = (int)(ptr - pszSrc);
         }
-        csg((ATL.gt*)self, pszSrc, num);
+        CStringSetString((ATL.CSimpleStringT*)self, pszSrc, num);
         return self;
     }
 
@@ -336,7 +336,7 @@ internal partial class Module1
         // afterwards in either case, so calling this twice does nothing more.
         if (*(int*)self != 0)
         {
-            ffc((std._Container_base0*)self);
+            ContainerBaseOrphanAll((std._Container_base0*)self);
             delete(*(int*)self);
         }
         *(int*)self = 0;
@@ -446,7 +446,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe ATL.gt* eny(ATL.gt* self, char* pszSrc)
+    internal static unsafe ATL.CSimpleStringT* eny(ATL.CSimpleStringT* self, char* pszSrc)
     {
         char* ptr;
         int num;
@@ -467,7 +467,7 @@ internal partial class Module1
             }
             num = (int)(ptr - pszSrc);
         }
-        csg(self, pszSrc, num);
+        CStringSetString(self, pszSrc, num);
         return self;
     }
 
@@ -503,7 +503,7 @@ internal partial class Module1
     {
         if (*(int*)self != 0)
         {
-            ffc((std._Container_base0*)self);
+            ContainerBaseOrphanAll((std._Container_base0*)self);
             delete(*(int*)self);
         }
         *(int*)self = 0;
@@ -538,7 +538,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void eoj(ATL.gt* self, char* pszSrc)
+    internal static unsafe void eoj(ATL.CSimpleStringT* self, char* pszSrc)
     {
         char* ptr;
         int num;
@@ -559,7 +559,7 @@ internal partial class Module1
             }
             num = (int)(ptr - pszSrc);
         }
-        csg(self, pszSrc, num);
+        CStringSetString(self, pszSrc, num);
     }
 
     internal static unsafe uint eol(std.ExportFieldVector* self)
@@ -970,12 +970,12 @@ internal partial class Module1
         SetAtlEvent((ATL.CEvent*)((IntPtr)self + 4));
     }
 
-    internal static unsafe void eqn(ascii_export_helper.DummyEventsCompleteWaiter* self)
+    internal static unsafe void SetWaiterCompleteEvent(ascii_export_helper.DummyEventsCompleteWaiter* self)
     {
         SetAtlEvent((ATL.CEvent*)((IntPtr)self + 8));
     }
 
-    internal static unsafe void eqo(ascii_export_helper.DummyEventsCompleteWaiter* self)
+    internal static unsafe void ResetWaiterCompleteEvent(ascii_export_helper.DummyEventsCompleteWaiter* self)
     {
         ResetAtlEvent((ATL.CEvent*)((IntPtr)self + 8));
     }
@@ -1107,7 +1107,7 @@ internal partial class Module1
     {
         if (*(int*)self != 0)
         {
-            ffc((std._Container_base0*)self);
+            ContainerBaseOrphanAll((std._Container_base0*)self);
             delete(*(int*)self);
         }
         *(int*)self = 0;

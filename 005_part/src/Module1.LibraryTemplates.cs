@@ -365,7 +365,7 @@ internal partial class Module1
         DestroyLoadRequestSharedPtr((boost.gl*)((nint)a + 4));
     }
 
-    internal static unsafe ATL.gt* coz(ATL.gt* a, char* pszSrc)
+    internal static unsafe ATL.CSimpleStringT* CStringAssign(ATL.CSimpleStringT* a, char* pszSrc)
     {
         int ccnt;
         // A null source is passed on with a length of 0.
@@ -390,12 +390,12 @@ internal partial class Module1
             ccnt = (int)((nint)ptr - (nint)pszSrc >> 1);
         }
 
-        csg(a, pszSrc, ccnt);
+        CStringSetString(a, pszSrc, ccnt);
         return a;
     }
 
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cpb(ATL.eh* a, void* pv)
+    internal static unsafe bool CStringCheckImplicitLoad(ATL.CStringT* a, void* pv)
     {
         bool result = false;
         // Only a value whose upper 16 bits are zero is treated as a resource index rather than a
@@ -403,10 +403,10 @@ internal partial class Module1
         if (pv != null && ((nint)pv & -65536) == 0)
         {
             uint uIndex = (ushort)(nint)pv;
-            HINSTANCE__* pszLib = dhf(uIndex, 0);
+            HINSTANCE__* pszLib = AtlFindStringResourceInstance(uIndex, 0);
             if (pszLib != null)
             {
-                dhm(a, pszLib, uIndex);
+                CStringLoadString(a, pszLib, uIndex);
             }
 
             result = true;
@@ -450,21 +450,21 @@ internal partial class Module1
         // is it released, and the bit is cleared at the end.
         if ((*(int*)((nint)a + 64) & 1) != 0)
         {
-            if (ffh((std.jl*)a) != null)
+            if (NarrowStreambufPptr((std.jl*)a) != null)
             {
-                fda((std.jl*)a);
+                NarrowStreambufEpptr((std.jl*)a);
             }
             else
             {
-                fcy((std.jl*)a);
+                NarrowStreambufEgptr((std.jl*)a);
             }
 
-            fcw((std.jl*)a);
-            delete((void*)fcw((std.jl*)a));
+            NarrowStreambufEback((std.jl*)a);
+            delete((void*)NarrowStreambufEback((std.jl*)a));
         }
         // The get and put pointers are reset whether or not storage was owned.
-        fcz((std.jl*)a, null, null, null);
-        fdb((std.jl*)a, null, null);
+        NarrowStreambufSetg((std.jl*)a, null, null, null);
+        NarrowStreambufSetp((std.jl*)a, null, null);
         *(int*)((nint)a + 60) = 0;
         *(int*)((nint)a + 64) &= -2;
     }
@@ -473,7 +473,7 @@ internal partial class Module1
     {
         if (*(int*)a != 0)
         {
-            ffc((std._Container_base0*)a);
+            ContainerBaseOrphanAll((std._Container_base0*)a);
             delete((void*)(*(int*)a));
         }
 
@@ -520,7 +520,7 @@ internal partial class Module1
     {
         if (*(int*)a != 0)
         {
-            ffc((std._Container_base0*)a);
+            ContainerBaseOrphanAll((std._Container_base0*)a);
             delete((void*)(*(int*)a));
         }
 
@@ -618,7 +618,7 @@ internal partial class Module1
 
         *(sbyte*)((nint)a + 80) = (sbyte)0;
         *(sbyte*)((nint)a + 74) = (sbyte)0;
-        fdq((std.hf*)a);
+        WideStreambufInit((std.hf*)a);
         *(int*)((nint)a + 84) = 0;
         *(int*)((nint)a + 76) = bcp;
         *(int*)((nint)a + 68) = 0;
@@ -641,7 +641,7 @@ internal partial class Module1
 
         *(sbyte*)((nint)a + 80) = (sbyte)num;
         *(sbyte*)((nint)a + 74) = (sbyte)0;
-        fdq((std.hf*)a);
+        WideStreambufInit((std.hf*)a);
         *(int*)((nint)a + 84) = (int)_File;
         *(int*)((nint)a + 76) = bcp;
         *(int*)((nint)a + 68) = 0;
@@ -650,14 +650,14 @@ internal partial class Module1
     internal static unsafe void SetWideFileBufferConverter(std.WideFileBuffer* a, std.ju* _Newpcvt)
     {
         // A converter that reports no conversion is stored as null, so the stream bypasses it.
-        if (feh((std.codecvt_base*)_Newpcvt))
+        if (CodecvtAlwaysNoconv((std.codecvt_base*)_Newpcvt))
         {
             *(int*)((nint)a + 68) = 0;
         }
         else
         {
             *(int*)((nint)a + 68) = (int)_Newpcvt;
-            fdq((std.hf*)a);
+            WideStreambufInit((std.hf*)a);
         }
     }
 
@@ -665,10 +665,10 @@ internal partial class Module1
     {
         // Pointers are restored only while the get area still points at the one-character buffer
         // at offset 72; the values saved by SetWideFileBufferBack are put back.
-        if ((nint)fdc((std.hf*)a) == (nint)a + 72)
+        if ((nint)WideStreambufEback((std.hf*)a) == (nint)a + 72)
         {
             int num = *(int*)((nint)a + 64);
-            fdp((std.hf*)a, (char*)(*(int*)((nint)a + 60)), (char*)num, (char*)num);
+            WideStreambufSetg((std.hf*)a, (char*)(*(int*)((nint)a + 60)), (char*)num, (char*)num);
         }
     }
 
@@ -677,13 +677,13 @@ internal partial class Module1
         std.WideFileBuffer* ptr = (std.WideFileBuffer*)((nint)a + 72);
         // The current get area is saved only when it is not already the one-character buffer, so a
         // repeated call does not overwrite the saved pointers with the buffer's own.
-        if ((nint)fdc((std.hf*)a) != (nint)ptr)
+        if ((nint)WideStreambufEback((std.hf*)a) != (nint)ptr)
         {
-            *(int*)((nint)a + 60) = (int)fdc((std.hf*)a);
-            *(int*)((nint)a + 64) = (int)fdd((std.hf*)a);
+            *(int*)((nint)a + 60) = (int)WideStreambufEback((std.hf*)a);
+            *(int*)((nint)a + 64) = (int)WideStreambufEgptr((std.hf*)a);
         }
 
-        fdp((std.hf*)a, (char*)ptr, (char*)ptr, (char*)((nint)a + 74));
+        WideStreambufSetg((std.hf*)a, (char*)ptr, (char*)ptr, (char*)((nint)a + 74));
     }
 
     internal static unsafe std.fc* cqn(std.hg* a, std.fc* f, int* _Keyval)
@@ -783,7 +783,7 @@ internal partial class Module1
     {
         if (*(int*)a != 0)
         {
-            ffc((std._Container_base0*)a);
+            ContainerBaseOrphanAll((std._Container_base0*)a);
             ascii_export_helper.SymbolInfo* ptr = (ascii_export_helper.SymbolInfo*)(*(int*)a);
             // Every element from first up to last is destroyed, stepping 40 bytes at a time,
             // before the buffer itself is freed; the three pointers are then zeroed so a second
@@ -910,12 +910,12 @@ internal partial class Module1
         return (*(int*)((nint)a + 8) == *(int*)((nint)_Right + 8) ? 1 : 0) != 0;
     }
 
-    internal static unsafe char* csf(ATL.gt* a)
+    internal static unsafe char* CStringGetString(ATL.CSimpleStringT* a)
     {
         return (char*)(*(int*)a);
     }
 
-    internal static unsafe void csg(ATL.gt* a, char* pszSrc)
+    internal static unsafe void CStringSetString(ATL.CSimpleStringT* a, char* pszSrc)
     {
         int ccnt;
         if (pszSrc == null)
@@ -937,7 +937,7 @@ internal partial class Module1
             ccnt = (int)((nint)ptr - (nint)pszSrc >> 1);
         }
 
-        csg(a, pszSrc, ccnt);
+        CStringSetString(a, pszSrc, ccnt);
     }
 
     internal static unsafe int csi(std.gx* a, int _Mode)

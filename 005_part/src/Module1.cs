@@ -12,8 +12,8 @@ internal partial class Module1
 	internal static unsafe void DestroyStreamMember(global::std.@fx* owner)
 	{
 		global::std.@fx* ptr = (global::std.@fx*)((byte*)owner + 96);
-		global::Module1.cjt(ptr);
-		global::Module1.fgq((global::std.@jo*)ptr);
+		global::Module1.DestroyWideInputFileStream(ptr);
+		global::Module1.DestroyIosBase((global::std.@jo*)ptr);
 	}
 	internal static global::tsDateTime.EDayOfWeek GetDayOfWeek(int aDays)
 	{
@@ -225,7 +225,7 @@ internal partial class Module1
 	}
 	internal static unsafe void DestroyBadWeakPtr(global::boost.bad_weak_ptr* exception)
 	{
-		global::Module1.fgt((global::std.exception*)exception);
+		global::Module1.DestroyException((global::std.exception*)exception);
 	}
 	/// <summary>
 	/// Intentionally empty. This overload is chosen when the pointee does not support
@@ -263,7 +263,7 @@ internal partial class Module1
 	}
 	internal static unsafe void DestroyLocalRpcException(global::LocalRPC.local_rpc_exception* exception)
 	{
-		global::Module1.fgt((global::std.exception*)exception);
+		global::Module1.DestroyException((global::std.exception*)exception);
 	}
 	/// <summary>
 	/// Transfers the handle. The source is zeroed before the target receives the value, so only one
@@ -361,7 +361,7 @@ internal partial class Module1
 				uint oldData = (uint)(*(int*)targetString);
 				if (oldData != 0u)
 				{
-					global::Module1.eib(oldData);
+					global::Module1.ReleaseBstrData(oldData);
 					*(int*)targetString = 0;
 				}
 				int newData = *(int*)sourceString;
@@ -420,7 +420,7 @@ internal partial class Module1
 	}
 	internal static unsafe void DestroyActiveObjectThread(global::LocalRPC.CActiveObject_thread* thread)
 	{
-		global::Module1.ffz((global::LocalRPC.CActiveObject_base*)thread);
+		global::Module1.DestroyActiveObjectBase((global::LocalRPC.CActiveObject_base*)thread);
 	}
 	internal static unsafe void DestroyContainerGi(global::std.gi* container)
 	{
@@ -436,7 +436,7 @@ internal partial class Module1
 		// The export state is set up before the storage pointer is assigned. The COM assignment
 		// only runs when the pointer changes, which avoids a release and add-ref on the same
 		// object.
-		global::Module1.cij(export);
+		global::Module1.ResetRequestIds(export);
 		global::ATL.gg* ptr = (global::ATL.gg*)((byte*)export + 4);
 		if (*(int*)ptr != (int)dataStorage)
 		{
@@ -556,16 +556,16 @@ internal partial class Module1
 	internal static unsafe void DestroyDequeIterator(global::std.gs* iterator)
 	{
 	}
-	internal static unsafe global::ATL.eh* AssignString(global::ATL.eh* target, global::ATL.eh* strSrc)
+	internal static unsafe global::ATL.CStringT* AssignString(global::ATL.CStringT* target, global::ATL.CStringT* strSrc)
 	{
-		global::Module1.coz((global::ATL.gt*)target, (global::ATL.gt*)strSrc);
+		global::Module1.CStringAssign((global::ATL.CSimpleStringT*)target, (global::ATL.CSimpleStringT*)strSrc);
 		return target;
 	}
 	/// <summary>
 	/// A null source is passed on with length 0. Otherwise the length is counted up to the
 	/// terminating zero.
 	/// </summary>
-	internal static unsafe global::ATL.eh* AssignString(global::ATL.eh* target, char* pszSrc)
+	internal static unsafe global::ATL.CStringT* AssignString(global::ATL.CStringT* target, char* pszSrc)
 	{
 		int length = 0;
 		if (pszSrc != null)
@@ -577,7 +577,7 @@ internal partial class Module1
 			}
 			length = (int)(end - pszSrc);
 		}
-		global::Module1.csg((global::ATL.gt*)target, pszSrc, length);
+		global::Module1.CStringSetString((global::ATL.CSimpleStringT*)target, pszSrc, length);
 		return target;
 	}
 	/// <summary>
@@ -588,20 +588,20 @@ internal partial class Module1
 	internal static unsafe int StringBufferPutBack(global::std.gx* buffer, int _Meta)
 	{
 		global::std.jl* streamBuffer = (global::std.jl*)buffer;
-		if (global::Module1.fff(streamBuffer) != null && (uint)global::Module1.fff(streamBuffer) > (uint)global::Module1.fcw(streamBuffer))
+		if (global::Module1.NarrowStreambufGptr(streamBuffer) != null && (uint)global::Module1.NarrowStreambufGptr(streamBuffer) > (uint)global::Module1.NarrowStreambufEback(streamBuffer))
 		{
 			if (_Meta != -1)
 			{
-				sbyte* previous = (sbyte*)((byte*)global::Module1.fff(streamBuffer) - 1);
+				sbyte* previous = (sbyte*)((byte*)global::Module1.NarrowStreambufGptr(streamBuffer) - 1);
 				if ((sbyte)_Meta != *previous && (*(int*)((byte*)buffer + 64) & 2) != 0)
 				{
 					return -1;
 				}
 			}
-			global::Module1.ffe(streamBuffer, -1);
+			global::Module1.NarrowStreambufGbump(streamBuffer, -1);
 			if (_Meta != -1)
 			{
-				*(sbyte*)global::Module1.fff(streamBuffer) = (sbyte)_Meta;
+				*(sbyte*)global::Module1.NarrowStreambufGptr(streamBuffer) = (sbyte)_Meta;
 			}
 			// When EOF is put back, 0 is returned, so success is not confused with failure.
 			return _Meta == -1 ? 0 : _Meta;
@@ -611,28 +611,28 @@ internal partial class Module1
 	internal static unsafe int StringBufferUnderflow(global::std.gx* buffer)
 	{
 		global::std.jl* streamBuffer = (global::std.jl*)buffer;
-		if (global::Module1.fff(streamBuffer) == null)
+		if (global::Module1.NarrowStreambufGptr(streamBuffer) == null)
 		{
 			return -1;
 		}
-		if ((uint)global::Module1.fff(streamBuffer) < (uint)global::Module1.fcy(streamBuffer))
+		if ((uint)global::Module1.NarrowStreambufGptr(streamBuffer) < (uint)global::Module1.NarrowStreambufEgptr(streamBuffer))
 		{
-			return (byte)(*(sbyte*)global::Module1.fff(streamBuffer));
+			return (byte)(*(sbyte*)global::Module1.NarrowStreambufGptr(streamBuffer));
 		}
 		// When there is nothing left to read, and mode bit 4 does not block it, the read end is
 		// extended to the high-water mark at offset 60. That mark is first raised to the current
 		// put pointer, so written but unread data becomes readable.
-		if ((*(int*)((byte*)buffer + 64) & 4) == 0 && global::Module1.ffh(streamBuffer) != null)
+		if ((*(int*)((byte*)buffer + 64) & 4) == 0 && global::Module1.NarrowStreambufPptr(streamBuffer) != null)
 		{
 			uint seekHigh = (uint)(*(int*)((byte*)buffer + 60));
-			if ((uint)global::Module1.ffh(streamBuffer) > (uint)global::Module1.fff(streamBuffer) || seekHigh > (uint)global::Module1.fff(streamBuffer))
+			if ((uint)global::Module1.NarrowStreambufPptr(streamBuffer) > (uint)global::Module1.NarrowStreambufGptr(streamBuffer) || seekHigh > (uint)global::Module1.NarrowStreambufGptr(streamBuffer))
 			{
-				if (seekHigh < (uint)global::Module1.ffh(streamBuffer))
+				if (seekHigh < (uint)global::Module1.NarrowStreambufPptr(streamBuffer))
 				{
-					*(int*)((byte*)buffer + 60) = (int)global::Module1.ffh(streamBuffer);
+					*(int*)((byte*)buffer + 60) = (int)global::Module1.NarrowStreambufPptr(streamBuffer);
 				}
-				global::Module1.fcz(streamBuffer, global::Module1.fcw(streamBuffer), global::Module1.fff(streamBuffer), (sbyte*)*(int*)((byte*)buffer + 60));
-				return (byte)(*(sbyte*)global::Module1.fff(streamBuffer));
+				global::Module1.NarrowStreambufSetg(streamBuffer, global::Module1.NarrowStreambufEback(streamBuffer), global::Module1.NarrowStreambufGptr(streamBuffer), (sbyte*)*(int*)((byte*)buffer + 60));
+				return (byte)(*(sbyte*)global::Module1.NarrowStreambufGptr(streamBuffer));
 			}
 		}
 		return -1;
@@ -645,7 +645,7 @@ internal partial class Module1
 	{
 		if (*(int*)vector != 0)
 		{
-			global::Module1.ffc((global::std._Container_base0*)vector);
+			global::Module1.ContainerBaseOrphanAll((global::std._Container_base0*)vector);
 			global::Module1.delete(*(int*)vector);
 		}
 		*(int*)vector = 0;
@@ -667,7 +667,7 @@ internal partial class Module1
 	{
 		if (*(int*)vector != 0)
 		{
-			global::Module1.ffc((global::std._Container_base0*)vector);
+			global::Module1.ContainerBaseOrphanAll((global::std._Container_base0*)vector);
 			global::Module1.delete(*(int*)vector);
 		}
 		*(int*)vector = 0;
@@ -685,7 +685,7 @@ internal partial class Module1
 	}
 	/// <summary>
 	/// When _Val points into the vector's own storage, its index is saved before growing, because
-	/// cpo may move the buffer. The value is reread from the new storage. Growth happens only when
+	/// ReserveIntVector may move the buffer. The value is reread from the new storage. Growth happens only when
 	/// last equals end.
 	/// </summary>
 	internal static unsafe void PushBackInt(global::std.ha* vector, int* _Val)
@@ -696,7 +696,7 @@ internal partial class Module1
 			int index = (int)_Val - *(int*)vector >> 2;
 			if ((int)last == *(int*)((byte*)vector + 8))
 			{
-				global::Module1.cpo(vector, 1u);
+				global::Module1.ReserveIntVector(vector, 1u);
 			}
 			int* source = (int*)(index * 4 + *(int*)vector);
 			int* target = (int*)(*(int*)((byte*)vector + 4));
@@ -710,7 +710,7 @@ internal partial class Module1
 		{
 			if ((int)last == *(int*)((byte*)vector + 8))
 			{
-				global::Module1.cpo(vector, 1u);
+				global::Module1.ReserveIntVector(vector, 1u);
 			}
 			int* target = (int*)(*(int*)((byte*)vector + 4));
 			if (target != null)
@@ -789,11 +789,11 @@ internal partial class Module1
 	internal static unsafe ushort WideFileBufferPutBack(global::std.WideFileBuffer* buffer, ushort _Meta)
 	{
 		global::std.hf* streamBuffer = (global::std.hf*)buffer;
-		if (global::Module1.few(streamBuffer) != null && (uint)global::Module1.fdc(streamBuffer) < (uint)global::Module1.few(streamBuffer))
+		if (global::Module1.WideStreambufGptr(streamBuffer) != null && (uint)global::Module1.WideStreambufEback(streamBuffer) < (uint)global::Module1.WideStreambufGptr(streamBuffer))
 		{
-			if (_Meta == 65535 || *(ushort*)((byte*)global::Module1.few(streamBuffer) - 2) == _Meta)
+			if (_Meta == 65535 || *(ushort*)((byte*)global::Module1.WideStreambufGptr(streamBuffer) - 2) == _Meta)
 			{
-				global::Module1.fdf(streamBuffer);
+				global::Module1.WideStreambufGndec(streamBuffer);
 				return (ushort)(_Meta != 65535 ? _Meta : 0);
 			}
 		}
@@ -808,7 +808,7 @@ internal partial class Module1
 				}
 			}
 			global::std.WideFileBuffer* putBackBuffer = (global::std.WideFileBuffer*)((byte*)buffer + 72);
-			if ((uint)global::Module1.few(streamBuffer) != (uint)putBackBuffer)
+			if ((uint)global::Module1.WideStreambufGptr(streamBuffer) != (uint)putBackBuffer)
 			{
 				*(ushort*)putBackBuffer = _Meta;
 				global::Module1.SetWideFileBufferBack(buffer);
@@ -821,7 +821,7 @@ internal partial class Module1
 	/// <summary>
 	/// A null buffer with zero count selects unbuffered mode 4. Anything else selects full
 	/// buffering. The size is doubled because _Count is given in wide chars. The file handle is
-	/// saved around fdq, which resets buffer state, and then put back.
+	/// saved around WideStreambufInit, which resets buffer state, and then put back.
 	/// </summary>
 	internal static unsafe global::std.hf* SetFileBuffer(global::std.WideFileBuffer* buffer, char* _Buffer, long _Count)
 	{
@@ -842,7 +842,7 @@ internal partial class Module1
 				int currentFile = *(int*)((byte*)buffer + 84);
 				*((byte*)buffer + 80) = 1;
 				*((byte*)buffer + 74) = 0;
-				global::Module1.fdq((global::std.hf*)buffer);
+				global::Module1.WideStreambufInit((global::std.hf*)buffer);
 				*(int*)((byte*)buffer + 84) = currentFile;
 				*(int*)((byte*)buffer + 76) = global::Module1.bcp;
 				*(int*)((byte*)buffer + 68) = 0;
@@ -858,14 +858,14 @@ internal partial class Module1
 	internal static unsafe void InitializeConversion(global::std.WideFileBuffer* buffer, global::std.locale* _Loc)
 	{
 		global::std.ju* ptr = global::Module1.UseCodecvtFacet(_Loc);
-		if (global::Module1.feh((global::std.codecvt_base*)ptr))
+		if (global::Module1.CodecvtAlwaysNoconv((global::std.codecvt_base*)ptr))
 		{
 			*(int*)((byte*)buffer + 68) = 0;
 		}
 		else
 		{
 			*(int*)((byte*)buffer + 68) = (int)ptr;
-			global::Module1.fdq((global::std.hf*)buffer);
+			global::Module1.WideStreambufInit((global::std.hf*)buffer);
 		}
 	}
 	internal static unsafe global::std.fc* GetContainerHead(global::std.hg* container, global::std.fc* result)

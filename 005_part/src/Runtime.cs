@@ -26,30 +26,30 @@ internal partial class Module1
     }
 
     // basic_streambuf<char>
-    internal static unsafe sbyte* fcw(std.jl* a) { return (sbyte*)*Slot(a, 16); }
+    internal static unsafe sbyte* NarrowStreambufEback(std.jl* a) { return (sbyte*)*Slot(a, 16); }
 
-    internal static unsafe sbyte* fff(std.jl* a) { return (sbyte*)*Slot(a, 32); }
+    internal static unsafe sbyte* NarrowStreambufGptr(std.jl* a) { return (sbyte*)*Slot(a, 32); }
 
-    internal static unsafe sbyte* fcy(std.jl* a) { return (sbyte*)(*Slot(a, 32) + *Slot(a, 48)); }
+    internal static unsafe sbyte* NarrowStreambufEgptr(std.jl* a) { return (sbyte*)(*Slot(a, 32) + *Slot(a, 48)); }
 
-    internal static unsafe sbyte* ffh(std.jl* a) { return (sbyte*)*Slot(a, 36); }
+    internal static unsafe sbyte* NarrowStreambufPptr(std.jl* a) { return (sbyte*)*Slot(a, 36); }
 
-    internal static unsafe sbyte* fda(std.jl* a) { return (sbyte*)(*Slot(a, 36) + *Slot(a, 52)); }
+    internal static unsafe sbyte* NarrowStreambufEpptr(std.jl* a) { return (sbyte*)(*Slot(a, 36) + *Slot(a, 52)); }
 
-    internal static unsafe void ffe(std.jl* a, int _Off)
+    internal static unsafe void NarrowStreambufGbump(std.jl* a, int _Off)
     {
         *Slot(a, 48) -= _Off;
         *Slot(a, 32) += _Off;
     }
 
-    internal static unsafe void fcz(std.jl* a, sbyte* _First, sbyte* _Next, sbyte* _Last)
+    internal static unsafe void NarrowStreambufSetg(std.jl* a, sbyte* _First, sbyte* _Next, sbyte* _Last)
     {
         *Slot(a, 16) = (int)_First;
         *Slot(a, 32) = (int)_Next;
         *Slot(a, 48) = (int)(_Last - _Next);
     }
 
-    internal static unsafe void fdb(std.jl* a, sbyte* _First, sbyte* _Last)
+    internal static unsafe void NarrowStreambufSetp(std.jl* a, sbyte* _First, sbyte* _Last)
     {
         *Slot(a, 20) = (int)_First;
         *Slot(a, 36) = (int)_First;
@@ -57,23 +57,23 @@ internal partial class Module1
     }
 
     // basic_streambuf<wchar_t>: 001's (StreambufEback ... StreambufGbump)
-    internal static unsafe char* fdc(std.hf* a) => StreambufEback((std.zc*)a);
+    internal static unsafe char* WideStreambufEback(std.hf* a) => StreambufEback((std.zc*)a);
 
-    internal static unsafe char* few(std.hf* a) => StreambufGptr((std.zc*)a);
+    internal static unsafe char* WideStreambufGptr(std.hf* a) => StreambufGptr((std.zc*)a);
 
-    internal static unsafe char* fdd(std.hf* a) => StreambufEgptr((std.zc*)a);
+    internal static unsafe char* WideStreambufEgptr(std.hf* a) => StreambufEgptr((std.zc*)a);
 
     /// <summary>_Gndec: the get pointer steps back one character.</summary>
-    internal static unsafe char* fdf(std.hf* a)
+    internal static unsafe char* WideStreambufGndec(std.hf* a)
     {
         StreambufGbump((std.zc*)a, -1);
         return StreambufGptr((std.zc*)a);
     }
 
-    internal static unsafe void fdp(std.hf* a, char* _First, char* _Next, char* _Last) => StreambufSetg((std.zc*)a, _First, _Next, _Last);
+    internal static unsafe void WideStreambufSetg(std.hf* a, char* _First, char* _Next, char* _Last) => StreambufSetg((std.zc*)a, _First, _Next, _Last);
 
     /// <summary>Points the indirect pointers at the buffer's own fields and empties both areas.</summary>
-    internal static unsafe void fdq(std.hf* a)
+    internal static unsafe void WideStreambufInit(std.hf* a)
     {
         int self = (int)a;
         At(self + 16) = self + 8;
@@ -82,7 +82,7 @@ internal partial class Module1
         At(self + 36) = self + 28;
         At(self + 48) = self + 40;
         At(self + 52) = self + 44;
-        fdp(a, null, null, null);
+        WideStreambufSetg(a, null, null, null);
         *Slot(a, 20) = *Slot(a, 36) = *Slot(a, 52) = 0;
     }
 
@@ -104,7 +104,7 @@ internal partial class Module1
     /// A wide input file stream's own destructor, given its basic_ios base (96 bytes in): its file
     /// buffer, 88 bytes before that, restores a put-back and closes a file it opened.
     /// </summary>
-    internal static unsafe void cjt(std.fx* a)
+    internal static unsafe void DestroyWideInputFileStream(std.fx* a)
     {
         std.WideFileBuffer* buffer = (std.WideFileBuffer*)((nint)a - 88);
         if (*(int*)((nint)buffer + 84) != 0)
@@ -117,7 +117,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void fgq(std.jo* a)
+    internal static unsafe void DestroyIosBase(std.jo* a)
     {
         _Ios_base_dtor(a);
     }
@@ -129,13 +129,13 @@ internal partial class Module1
 
     /// <summary>codecvt_base::always_noconv: the facet's do_always_noconv (second virtual).</summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool feh(std.codecvt_base* a)
+    internal static unsafe bool CodecvtAlwaysNoconv(std.codecvt_base* a)
     {
         return ((delegate* unmanaged[Thiscall]<std.codecvt_base*, byte>)Slot(a, 0)[1])(a) != 0;
     }
 
     /// <summary>std::exception's destructor: frees its message (+4) when it owns it (+8).</summary>
-    internal static unsafe void fgt(std.exception* a)
+    internal static unsafe void DestroyException(std.exception* a)
     {
         if (*(byte*)((nint)a + 8) != 0)
         {
@@ -146,12 +146,12 @@ internal partial class Module1
     }
 
     /// <summary>_Container_base0::_Orphan_all: a release-build container keeps no iterator list.</summary>
-    internal static unsafe void ffc(std._Container_base0* a)
+    internal static unsafe void ContainerBaseOrphanAll(std._Container_base0* a)
     {
     }
 
     /// <summary>The active object base's destructor.</summary>
-    internal static unsafe void ffz(LocalRPC.CActiveObject_base* a) => hjs(a);
+    internal static unsafe void DestroyActiveObjectBase(LocalRPC.CActiveObject_base* a) => hjs(a);
 
     // allocator<T>::allocate
     private static unsafe void* AllocateArray(uint count, uint size)
@@ -194,7 +194,7 @@ internal partial class Module1
     }
 
     /// <summary>vector&lt;int&gt;::_Reserve: room for _Count more.</summary>
-    internal static unsafe void cpo(std.ha* a, uint _Count)
+    internal static unsafe void ReserveIntVector(std.ha* a, uint _Count)
     {
         uint size = GetIntVectorSize(a);
         if (cpk(a) - size < _Count)
@@ -208,7 +208,7 @@ internal partial class Module1
     }
 
     /// <summary>vector&lt;CField*&gt;::_Reserve: its 4-byte elements grow as vector&lt;int&gt;'s.</summary>
-    internal static unsafe void ReserveExportFieldVector(std.ExportFieldVector* a, uint _Count) => cpo((std.ha*)a, _Count);
+    internal static unsafe void ReserveExportFieldVector(std.ExportFieldVector* a, uint _Count) => ReserveIntVector((std.ha*)a, _Count);
 
     /// <summary>vector&lt;SymbolInfo&gt;::_Reserve: elements are copied, then the old ones destroyed.</summary>
     internal static unsafe void ReserveSymbolInfoVector(std.SymbolInfoVector* a, uint _Count)
@@ -261,7 +261,7 @@ internal partial class Module1
     /// CString's SetString: new data from the string manager (first virtual: Allocate) holds the
     /// copy, then the old data is released (second virtual: Free) when no other string shares it.
     /// </summary>
-    internal static unsafe void csg(ATL.gt* a, char* pszSrc, int nLength)
+    internal static unsafe void CStringSetString(ATL.CSimpleStringT* a, char* pszSrc, int nLength)
     {
         if (nLength < 0)
         {
@@ -286,28 +286,28 @@ internal partial class Module1
     }
 
     /// <summary>The module whose string table holds the string (ATL's FindStringResourceInstance).</summary>
-    internal static unsafe HINSTANCE__* dhf(uint nID, int wLanguage)
+    internal static unsafe HINSTANCE__* AtlFindStringResourceInstance(uint nID, int wLanguage)
     {
         HINSTANCE__* module = (HINSTANCE__*)Marshal.GetHINSTANCE(typeof(Module1).Module);
         return FindResourceExW(module, (char*)6, (char*)((nID >> 4) + 1), (ushort)wLanguage) != null ? module : null;
     }
 
     /// <summary>CString's assignment from a CString: the source's chars up to its stored length (header +4).</summary>
-    internal static unsafe ATL.gt* coz(ATL.gt* a, ATL.gt* strSrc)
+    internal static unsafe ATL.CSimpleStringT* CStringAssign(ATL.CSimpleStringT* a, ATL.CSimpleStringT* strSrc)
     {
-        csg(a, csf(strSrc), At(*(int*)strSrc - 12));
+        CStringSetString(a, CStringGetString(strSrc), At(*(int*)strSrc - 12));
         return a;
     }
 
     /// <summary>CString::LoadString: a zero buffer size gives the resource's own read-only text.</summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dhm(ATL.eh* a, HINSTANCE__* hInstance, uint nID)
+    internal static unsafe bool CStringLoadString(ATL.CStringT* a, HINSTANCE__* hInstance, uint nID)
     {
         char* text;
         int length = LoadStringW(hInstance, nID, (char*)&text, 0);
         if (length > 0)
         {
-            csg((ATL.gt*)a, text, length);
+            CStringSetString((ATL.CSimpleStringT*)a, text, length);
         }
         return length > 0;
     }
@@ -325,9 +325,6 @@ internal partial class Module1
         *pp = lp;
         return lp;
     }
-
-    /// <summary>_bstr_t's shared data: the last release frees both strings and the data.</summary>
-    internal static unsafe void eib(uint data) => ReleaseBstrData(data);
 
     /// <summary>A bound _bstr_t's destructor.</summary>
     internal static unsafe void DestroyBoundBstr(boost._bi.go* a) => ReleaseBstr((_bstr_t*)a);
