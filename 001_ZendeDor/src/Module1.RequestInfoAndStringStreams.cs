@@ -42,7 +42,7 @@ internal partial class Module1
 	internal static unsafe int RequestInfo_SetString164(CRequestInfoWrapper* a, char* Value)
 	{
 		// The string field sits at offset 164, and RequestInfo_GetString164 reads it back from there.
-		cys((_bstr_t*)((long)a + 164L), Value);
+		AssignBstrFromWideString((_bstr_t*)((long)a + 164L), Value);
 		return 0;
 	}
 	
@@ -86,7 +86,7 @@ internal partial class Module1
 	
 	internal static unsafe int fcm(CRequestInfoWrapper* a, char* Value)
 	{
-		cys((_bstr_t*)((long)a + 168L), Value);
+		AssignBstrFromWideString((_bstr_t*)((long)a + 168L), Value);
 		return 0;
 	}
 	

@@ -750,7 +750,7 @@ internal partial class Module1
     internal static unsafe uint ReleaseBstrData(uint A_0) => ReleaseBstrData((_bstr_t.Data_t*)A_0);
 
     /// <summary>operator=(const wchar_t*): unless s is already this string's text, a new block holds a copy of s.</summary>
-    internal static unsafe _bstr_t* cys(_bstr_t* self, char* s)
+    internal static unsafe _bstr_t* AssignBstrFromWideString(_bstr_t* self, char* s)
     {
         int data = *(int*)self;
         if (s == null || data == 0 || (char*)*(int*)data != s)

@@ -767,7 +767,7 @@ internal partial class Module1
 
 	internal static unsafe int RequestInfo_SetName44(CRequestInfoWrapper* A_0, char* Name)
 	{
-		Module1.cys((_bstr_t*)((byte*)A_0 + 44), Name);
+		AssignBstrFromWideString((_bstr_t*)((byte*)A_0 + 44), Name);
 		return 0;
 	}
 
@@ -803,7 +803,7 @@ internal partial class Module1
 
 	internal static unsafe int RequestInfo_SetString172(CRequestInfoWrapper* A_0, char* Value)
 	{
-		Module1.cys((_bstr_t*)((byte*)A_0 + 172), Value);
+		AssignBstrFromWideString((_bstr_t*)((byte*)A_0 + 172), Value);
 		return 0;
 	}
 
@@ -839,7 +839,7 @@ internal partial class Module1
 
 	internal static unsafe int RequestInfo_SetName40(CRequestInfoWrapper* A_0, char* Name)
 	{
-		Module1.cys((_bstr_t*)((byte*)A_0 + 40), Name);
+		AssignBstrFromWideString((_bstr_t*)((byte*)A_0 + 40), Name);
 		return 0;
 	}
 
@@ -875,7 +875,7 @@ internal partial class Module1
 
 	internal static unsafe int RequestInfo_SetString168(CRequestInfoWrapper* A_0, char* Value)
 	{
-		Module1.cys((_bstr_t*)((byte*)A_0 + 168), Value);
+		AssignBstrFromWideString((_bstr_t*)((byte*)A_0 + 168), Value);
 		return 0;
 	}
 
@@ -1001,7 +1001,7 @@ internal partial class Module1
 	internal static unsafe int RequestInfo_SetSession(CRequestInfoWrapper* A_0, int SessionType, char* SessionName)
 	{
 		*(int*)((byte*)A_0 + 72) = SessionType;
-		Module1.cys((_bstr_t*)((byte*)A_0 + 76), SessionName);
+		AssignBstrFromWideString((_bstr_t*)((byte*)A_0 + 76), SessionName);
 		return 0;
 	}
 
@@ -1131,7 +1131,7 @@ internal partial class Module1
 
 	internal static unsafe int RequestInfo_SetString104(CRequestInfoWrapper* A_0, char* Value)
 	{
-		Module1.cys((_bstr_t*)((byte*)A_0 + 104), Value);
+		AssignBstrFromWideString((_bstr_t*)((byte*)A_0 + 104), Value);
 		return 0;
 	}
 
@@ -1167,7 +1167,7 @@ internal partial class Module1
 
 	internal static unsafe int RequestInfo_SetString180(CRequestInfoWrapper* A_0, char* Value)
 	{
-		Module1.cys((_bstr_t*)((byte*)A_0 + 180), Value);
+		AssignBstrFromWideString((_bstr_t*)((byte*)A_0 + 180), Value);
 		return 0;
 	}
 
@@ -1244,8 +1244,8 @@ internal partial class Module1
 
 	internal static unsafe int RequestInfo_SetSessions(CRequestInfoWrapper* A_0, char* Sessions, char* SessionsTZI)
 	{
-		Module1.cys((_bstr_t*)((byte*)A_0 + 80), Sessions);
-		Module1.cys((_bstr_t*)((byte*)A_0 + 84), SessionsTZI);
+		AssignBstrFromWideString((_bstr_t*)((byte*)A_0 + 80), Sessions);
+		AssignBstrFromWideString((_bstr_t*)((byte*)A_0 + 84), SessionsTZI);
 		return 0;
 	}
 

@@ -25,9 +25,9 @@ internal partial class Module1 {
     internal static unsafe int dvq(_bstr_t* self, _bstr_t* str) => CompareBstr(self, str);
 
     /// <summary>
-    /// Assigns a copy of a wide string: 001's operator=(const wchar_t*) (cys).
+    /// Assigns a copy of a wide string: 001's operator=(const wchar_t*) (AssignBstrFromWideString).
     /// </summary>
-    internal static unsafe _bstr_t* BstrAssign(_bstr_t* target, char* s) => cys(target, s);
+    internal static unsafe _bstr_t* BstrAssign(_bstr_t* target, char* s) => AssignBstrFromWideString(target, s);
 
     internal static unsafe void BstrSwap(_bstr_t* _Left, _bstr_t* _Right) {
         _bstr_t.Data_t* data = _Left->m_Data;
