@@ -740,9 +740,6 @@ internal partial class Module1
         *Slot(self, 32) += _Off * 2;
     }
 
-    /// <summary>std::exception's destructor: frees the message it owns (the flag at +8) and clears it.</summary>
-    internal static unsafe void hjg(std.exception* self) => fgt(self);
-
     /// <summary>std::ios_base's destructor, exported by the C++ runtime of the module.</summary>
     internal static unsafe void hmc(std.zd* self) => _Ios_base_dtor((std.jo*)self);
 
