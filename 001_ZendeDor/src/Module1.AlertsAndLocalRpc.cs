@@ -761,17 +761,17 @@ internal partial class Module1
 
     internal static unsafe void epe(LocalRPC.ue.uf* self)
     {
-        hjn(*(int*)self);
+        CloseLocalRpcHandle(*(int*)self);
     }
 
     internal static unsafe void epf(LocalRPC.uh.ui* self)
     {
-        hjn(*(int*)self);
+        CloseLocalRpcHandle(*(int*)self);
     }
 
     internal static unsafe void epg(LocalRPC.uk.ul* self)
     {
-        hjn(*(int*)self);
+        CloseLocalRpcHandle(*(int*)self);
     }
 
     /// <summary>

@@ -837,14 +837,14 @@ internal partial class Module1
 		return A_0;
 	}
 
-	internal unsafe static void dya(ITS_MessageCenter.alerts_sender.CAlertGenerator* A_0, ITS_MessageCenter.alerts_sender.CAlertObj* A_1)
+	internal unsafe static void SendAlert(ITS_MessageCenter.alerts_sender.CAlertGenerator* A_0, ITS_MessageCenter.alerts_sender.CAlertObj* A_1)
 	{
-		dww(*(int*)A_0, A_1);
+		AlertGeneratorImplSendAlert(*(int*)A_0, A_1);
 	}
 
-	internal unsafe static void dya(ITS_MessageCenter.alerts_sender.CAlertGenerator* A_0, IDispatchPtr* A_1)
+	internal unsafe static void SendAlert(ITS_MessageCenter.alerts_sender.CAlertGenerator* A_0, IDispatchPtr* A_1)
 	{
-		dww(*(int*)A_0, A_1);
+		AlertGeneratorImplSendAlert(*(int*)A_0, A_1);
 	}
 
 	internal unsafe static void dym(boost._bi.rp* A_0)

@@ -162,7 +162,7 @@ internal partial class Module1
     }
 
     /// <summary>Sends an alert given as fields: each is set, by name, on the alert object, then counted.</summary>
-    internal static unsafe void dww(int impl, ITS_MessageCenter.alerts_sender.CAlertObj* alert)
+    internal static unsafe void AlertGeneratorImplSendAlert(int impl, ITS_MessageCenter.alerts_sender.CAlertObj* alert)
     {
         void* target = (void*)*(int*)(impl + 8);
         if (target != null)
@@ -173,7 +173,7 @@ internal partial class Module1
     }
 
     /// <summary>Sends an alert given as an object: it becomes the alert held at 12, then is counted.</summary>
-    internal static unsafe void dww(int impl, IDispatchPtr* alert)
+    internal static unsafe void AlertGeneratorImplSendAlert(int impl, IDispatchPtr* alert)
     {
         AtlComPtrAssign((IUnknown**)(impl + 12), *(IUnknown**)alert);
         *(int*)(impl + 16) += 1;
@@ -221,7 +221,7 @@ internal partial class Module1
     }
 
     // LocalRPC: the tasks' handles and sync events hold a Win32 handle in their first word.
-    internal static void hjn(int handle)
+    internal static void CloseLocalRpcHandle(int handle)
     {
         if (handle != 0)
         {
@@ -238,7 +238,7 @@ internal partial class Module1
     /// <summary>The active object's destructor: its thread's handle, assumed at +4 after the vtable, is closed.</summary>
     internal static unsafe void hjs(LocalRPC.CActiveObject_base* self)
     {
-        hjn(*(int*)((byte*)self + 4));
+        CloseLocalRpcHandle(*(int*)((byte*)self + 4));
         *(int*)((byte*)self + 4) = 0;
     }
 
