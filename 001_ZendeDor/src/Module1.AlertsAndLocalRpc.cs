@@ -175,12 +175,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Builds the node with ekm, then inserts it at _Where through egf. The iterator is written to
+    /// Builds the node with BuyTreeNode, then inserts it at _Where through InsertTreeNode. The iterator is written to
     /// result.
     /// </summary>
     internal static unsafe std.sk* InsertWithHint(std.sa* self, std.sk* result, std.qr _Where, std.rf* _Val)
     {
-        egf(self, result, _Where, ekm((std.sm*)self, _Val));
+        InsertTreeNode(self, result, _Where, BuyTreeNode((std.sm*)self, _Val));
         return result;
     }
 
@@ -400,7 +400,7 @@ internal partial class Module1
 
     internal static unsafe std.qr* DecrementTreeIterator(std.qr* self)
     {
-        ejh((std.sf*)self);
+        DecrementTreeIterator((std.sf*)self);
         return self;
     }
 
@@ -436,7 +436,7 @@ internal partial class Module1
 
     internal static unsafe std.sk* DecrementTreeIterator(std.sk* self)
     {
-        ejh((std.sf*)self);
+        DecrementTreeIterator((std.sf*)self);
         return self;
     }
 

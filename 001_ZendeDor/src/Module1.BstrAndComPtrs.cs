@@ -167,7 +167,7 @@ internal partial class Module1
 
 	internal unsafe static std.bt* DecrementTreeIterator(std.bt* A_0)
 	{
-		dro((std.jl*)A_0);
+		DecrementTreeIterator((std.jl*)A_0);
 		return A_0;
 	}
 
@@ -211,7 +211,7 @@ internal partial class Module1
 
 	internal unsafe static void dry(std.jy* A_0)
 	{
-		drx((std.jk*)A_0);
+		DestroyTree((std.jk*)A_0);
 	}
 
 	/// <summary>
@@ -1158,7 +1158,7 @@ internal partial class Module1
 
 	internal unsafe static std.qr* IncrementTreeIterator(std.qr* A_0)
 	{
-		ecu((std.sf*)A_0);
+		IncrementTreeIterator((std.sf*)A_0);
 		return A_0;
 	}
 
@@ -1252,7 +1252,7 @@ internal partial class Module1
 
 	internal unsafe static std.sk* FindInTree(std.sa* A_0, std.sk* A_1, _bstr_t* A_2)
 	{
-		*(int*)A_1 = edk(A_0, A_2);
+		*(int*)A_1 = FindTreeNode(A_0, A_2);
 		return A_1;
 	}
 

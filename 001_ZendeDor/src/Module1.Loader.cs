@@ -84,7 +84,7 @@ internal partial class Module1
 
     internal static unsafe void fwv(CSymbolStorageImpl* self) => TidySymbolVector((std.adf*)((byte*)self + Adf));
     internal static unsafe void fww(CSymbolStorageImpl* self) => TreeEraseAll((byte*)self + Acz, node => ReleasePairString((std.adm*)(node + 12)));
-    internal static unsafe void fwx(CSymbolStorageImpl* self) => gex((std.adi*)((byte*)self + Ada));
+    internal static unsafe void fwx(CSymbolStorageImpl* self) => ClearTree((std.adi*)((byte*)self + Ada));
     internal static unsafe void fwy(CSymbolStorageImpl* self) => TreeEraseAll((byte*)self + Adb, null);
 
     /// <summary>The id of the exchange named exchange, or 0 when the storage has none of that name.</summary>

@@ -327,7 +327,7 @@ internal partial class Module1
 	
 	internal static unsafe std.xc* fdq(std.xc* a)
 	{
-		ffo((std.yv*)a);
+		IncrementTreeIterator((std.yv*)a);
 		return a;
 	}
 	
@@ -361,7 +361,7 @@ internal partial class Module1
 	
 	internal static unsafe std.xx* fdw(std.xx* a)
 	{
-		ffo((std.yv*)a);
+		IncrementTreeIterator((std.yv*)a);
 		return a;
 	}
 	
@@ -463,7 +463,7 @@ internal partial class Module1
 	
 	internal static unsafe std.xx* feo(std.xw* a, std.xx* b, int* _Keyval)
 	{
-		*(int*)b = ffy(a, _Keyval);
+		*(int*)b = FindTreeNode(a, _Keyval);
 		return b;
 	}
 	
@@ -887,7 +887,7 @@ internal partial class Module1
 	
 	internal static unsafe std.xx* fhm(std.xw* a, std.xx* b, std.xc _Where, std.yw* _Val)
 	{
-		fia(a, b, _Where, fir((std.zk*)a, _Val));
+		InsertTreeNode(a, b, _Where, BuyTreeNode((std.zk*)a, _Val));
 		return b;
 	}
 
@@ -1029,7 +1029,7 @@ internal partial class Module1
 	
 	internal static unsafe std.xc* fig(std.xc* a)
 	{
-		fii((std.yv*)a);
+		DecrementTreeIterator((std.yv*)a);
 		return a;
 	}
 	
@@ -1040,7 +1040,7 @@ internal partial class Module1
 	
 	internal static unsafe std.xx* fij(std.xx* a)
 	{
-		fii((std.yv*)a);
+		DecrementTreeIterator((std.yv*)a);
 		return a;
 	}
 

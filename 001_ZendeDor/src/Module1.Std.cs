@@ -250,62 +250,62 @@ internal partial class Module1
     }
 
     // std::map<unsigned, unsigned> (gs): value at 12, colour at 20, 24-byte nodes.
-    internal static unsafe std.gw._Node* day(std.gs* self, uint* _Keyval) => (std.gw._Node*)TreeFind(self, _Keyval, 12, UIntKeyLess);
-    internal static unsafe std.gt* dbd(std.gt* self) { TreeNext((int*)self, 21); return self; }
-    internal static unsafe std.gt* ddm(std.gt* self) { TreePrev((int*)self, 21); return self; }
+    internal static unsafe std.gw._Node* FindTreeNode(std.gs* self, uint* _Keyval) => (std.gw._Node*)TreeFind(self, _Keyval, 12, UIntKeyLess);
+    internal static unsafe std.gt* IncrementTreeIterator(std.gt* self) { TreeNext((int*)self, 21); return self; }
+    internal static unsafe std.gt* DecrementTreeIterator(std.gt* self) { TreePrev((int*)self, 21); return self; }
     internal static unsafe std.gw._Node* dcj(uint _Count, void* _Hint) => (std.gw._Node*)@new(_Count * 24u);
 
-    internal static unsafe std.gw._Node* dby(std.gy* self, std.gu* _Val)
+    internal static unsafe std.gw._Node* BuyTreeNode(std.gy* self, std.gu* _Val)
     {
         int node = TreeBuyNode(self, dcj(1u, null), 20);
         ConstructPair(null, (std.gu*)(node + 12), _Val);
         return (std.gw._Node*)node;
     }
 
-    internal static unsafe std.gr* dbn(std.gs* self, std.gr* result, std.br _Where, std.gw._Node* _Newnode)
+    internal static unsafe std.gr* InsertTreeNode(std.gs* self, std.gr* result, std.br _Where, std.gw._Node* _Newnode)
     {
         TreeInsert(self, (int*)result, (int)_Newnode, 12, 20, UIntKeyLess, node => delete((void*)node));
         return result;
     }
 
-    internal static unsafe void ddu(std.gs* self)
+    internal static unsafe void DestroyTree(std.gs* self)
     {
         EraseSubtree(self, *(std.gw._Node**)(*(int*)((byte*)self + 4) + 4));
         FreeHeadNode((std.gy*)self);
     }
 
     // std::map<unsigned, std::set<unsigned>> (hp): the set at 16, colour at 32, 36-byte nodes.
-    internal static unsafe int det(std.hp* self, uint* _Keyval) => TreeFind(self, _Keyval, 12, UIntKeyLess);
-    internal static unsafe std.ht* dez(std.ht* self) { TreeNext((int*)self, 33); return self; }
-    internal static unsafe std.ht* dfe(std.ht* self) { TreePrev((int*)self, 33); return self; }
+    internal static unsafe int FindTreeNode(std.hp* self, uint* _Keyval) => TreeFind(self, _Keyval, 12, UIntKeyLess);
+    internal static unsafe std.ht* IncrementTreeIterator(std.ht* self) { TreeNext((int*)self, 33); return self; }
+    internal static unsafe std.ht* DecrementTreeIterator(std.ht* self) { TreePrev((int*)self, 33); return self; }
     internal static unsafe std.hn._Node* dgf(uint _Count, uint _Hint) => (std.hn._Node*)@new(_Count * 36u);
 
-    internal static unsafe std.hn._Node* dgw(std.ho* self, std.hz* _Val)
+    internal static unsafe std.hn._Node* BuyTreeNode(std.ho* self, std.hz* _Val)
     {
         int node = TreeBuyNode(self, dgf(1u, 0u), 32);
         ConstructPair(null, (std.hu*)(node + 12), _Val);
         return (std.hn._Node*)node;
     }
 
-    internal static unsafe std.hs* dfv(std.hp* self, std.hs* result, std.bj _Where, std.hn._Node* _Newnode)
+    internal static unsafe std.hs* InsertTreeNode(std.hp* self, std.hs* result, std.bj _Where, std.hn._Node* _Newnode)
     {
         TreeInsert(self, (int*)result, (int)_Newnode, 12, 32, UIntKeyLess, node => { DestroyUIntSet((std.hy*)(node + 16)); delete((void*)node); });
         return result;
     }
 
-    internal static unsafe void deq(std.hp* self)
+    internal static unsafe void DestroyTree(std.hp* self)
     {
         TreeEraseAll(self, node => DestroyUIntSet((std.hy*)(node + 16)));
         FreeHeadNode((std.ho*)self);
     }
 
     // std::set<unsigned> (ia, also held as hy): key at 12, colour at 16, 20-byte nodes.
-    internal static unsafe int din(std.ia* self, uint* _Keyval) => TreeFind(self, _Keyval, 12, UIntKeyLess);
-    internal static unsafe std.il* dic(std.il* self) { TreeNext((int*)self, 17); return self; }
-    internal static unsafe std.il* div(std.il* self) { TreePrev((int*)self, 17); return self; }
+    internal static unsafe int FindTreeNode(std.ia* self, uint* _Keyval) => TreeFind(self, _Keyval, 12, UIntKeyLess);
+    internal static unsafe std.il* IncrementTreeIterator(std.il* self) { TreeNext((int*)self, 17); return self; }
+    internal static unsafe std.il* DecrementTreeIterator(std.il* self) { TreePrev((int*)self, 17); return self; }
     internal static unsafe std.ig._Node* djv(uint _Count, uint _Hint) => (std.ig._Node*)@new(_Count * 20u);
 
-    internal static unsafe std.ig._Node* dki(std.ik* self, uint* _Val)
+    internal static unsafe std.ig._Node* BuyTreeNode(std.ik* self, uint* _Val)
     {
         int node = TreeBuyNode(self, djv(1u, 0u), 16);
         dkd(null, (uint*)(node + 12), _Val);
@@ -313,7 +313,7 @@ internal partial class Module1
     }
 
     /// <summary>insert(value): a set keeps one node per key, so _Leftish, which orders equal keys, plays no part.</summary>
-    internal static unsafe std.io* dju(std.ia* self, std.io* result, std.ig._Node* _Newnode, bool _Leftish)
+    internal static unsafe std.io* InsertTreeNode(std.ia* self, std.io* result, std.ig._Node* _Newnode, bool _Leftish)
     {
         *(bool*)((byte*)result + 4) = TreeInsert(self, (int*)result, (int)_Newnode, 12, 16, UIntKeyLess, node => delete((void*)node));
         return result;
@@ -345,7 +345,7 @@ internal partial class Module1
         TreeForEach(_Right, 17, node =>
         {
             long inserted;
-            dju(self, (std.io*)&inserted, dki((std.ik*)self, (uint*)(node + 12)), false);
+            InsertTreeNode(self, (std.io*)&inserted, BuyTreeNode((std.ik*)self, (uint*)(node + 12)), false);
         });
     }
 
@@ -358,50 +358,50 @@ internal partial class Module1
     }
 
     // std::map<unsigned, unsigned> (ir): value at 12, colour at 20, 24-byte nodes.
-    internal static unsafe int dkt(std.ir* self, uint* _Keyval) => TreeFind(self, _Keyval, 12, UIntKeyLess);
-    internal static unsafe std.it* dky(std.it* self) { TreeNext((int*)self, 21); return self; }
-    internal static unsafe std.it* dnh(std.it* self) { TreePrev((int*)self, 21); return self; }
+    internal static unsafe int FindTreeNode(std.ir* self, uint* _Keyval) => TreeFind(self, _Keyval, 12, UIntKeyLess);
+    internal static unsafe std.it* IncrementTreeIterator(std.it* self) { TreeNext((int*)self, 21); return self; }
+    internal static unsafe std.it* DecrementTreeIterator(std.it* self) { TreePrev((int*)self, 21); return self; }
     internal static unsafe std.iv._Node* dme(uint _Count, uint _Hint) => (std.iv._Node*)@new(_Count * 24u);
 
-    internal static unsafe std.iv._Node* dlt(std.ix* self, std.iu* _Val)
+    internal static unsafe std.iv._Node* BuyTreeNode(std.ix* self, std.iu* _Val)
     {
         int node = TreeBuyNode(self, dme(1u, 0u), 20);
         ConstructPair(null, (std.iu*)(node + 12), _Val);
         return (std.iv._Node*)node;
     }
 
-    internal static unsafe std.iq* dli(std.ir* self, std.iq* result, std.bs _Where, std.iv._Node* _Newnode)
+    internal static unsafe std.iq* InsertTreeNode(std.ir* self, std.iq* result, std.bs _Where, std.iv._Node* _Newnode)
     {
         TreeInsert(self, (int*)result, (int)_Newnode, 12, 20, UIntKeyLess, node => delete((void*)node));
         return result;
     }
 
-    internal static unsafe void dnp(std.ir* self)
+    internal static unsafe void DestroyTree(std.ir* self)
     {
         EraseSubtree(self, *(std.iv._Node**)(*(int*)((byte*)self + 4) + 4));
         FreeHeadNode((std.ix*)self);
     }
 
     // std::map<unsigned, unsigned> (jk): value at 12, colour at 20, 24-byte nodes.
-    internal static unsafe int doq(std.jk* self, uint* _Keyval) => TreeFind(self, _Keyval, 12, UIntKeyLess);
-    internal static unsafe std.jl* dov(std.jl* self) { TreeNext((int*)self, 21); return self; }
-    internal static unsafe std.jl* dro(std.jl* self) { TreePrev((int*)self, 21); return self; }
+    internal static unsafe int FindTreeNode(std.jk* self, uint* _Keyval) => TreeFind(self, _Keyval, 12, UIntKeyLess);
+    internal static unsafe std.jl* IncrementTreeIterator(std.jl* self) { TreeNext((int*)self, 21); return self; }
+    internal static unsafe std.jl* DecrementTreeIterator(std.jl* self) { TreePrev((int*)self, 21); return self; }
     internal static unsafe std.jp._Node* dqj(uint _Count, uint _Hint) => (std.jp._Node*)@new(_Count * 24u);
 
-    internal static unsafe std.jp._Node* dpv(std.jr* self, std.jm* _Val)
+    internal static unsafe std.jp._Node* BuyTreeNode(std.jr* self, std.jm* _Val)
     {
         int node = TreeBuyNode(self, dqj(1u, 0u), 20);
         ConstructPair(null, (std.jm*)(node + 12), _Val);
         return (std.jp._Node*)node;
     }
 
-    internal static unsafe std.jj* dph(std.jk* self, std.jj* result, std.bt _Where, std.jp._Node* _Newnode)
+    internal static unsafe std.jj* InsertTreeNode(std.jk* self, std.jj* result, std.bt _Where, std.jp._Node* _Newnode)
     {
         TreeInsert(self, (int*)result, (int)_Newnode, 12, 20, UIntKeyLess, node => delete((void*)node));
         return result;
     }
 
-    internal static unsafe void drx(std.jk* self)
+    internal static unsafe void DestroyTree(std.jk* self)
     {
         EraseSubtree(self, *(std.jp._Node**)(*(int*)((byte*)self + 4) + 4));
         FreeHeadNode((std.jr*)self);
@@ -410,19 +410,19 @@ internal partial class Module1
     // std::map<_bstr_t, _variant_t> (sa, the alert's fields): key at 16, variant at 24, colour at 40, 48-byte nodes.
     static readonly unsafe Action<int> DestroyBstrVariantPair = node => { ReleaseBstr((_bstr_t*)(node + 16)); VariantClear((tagVARIANT*)(node + 24)); };
 
-    internal static unsafe int edk(std.sa* self, _bstr_t* _Keyval) => TreeFind(self, _Keyval, 16, BstrKeyLess);
-    internal static unsafe std.sf* ecu(std.sf* self) { TreeNext((int*)self, 41); return self; }
-    internal static unsafe std.sf* ejh(std.sf* self) { TreePrev((int*)self, 41); return self; }
+    internal static unsafe int FindTreeNode(std.sa* self, _bstr_t* _Keyval) => TreeFind(self, _Keyval, 16, BstrKeyLess);
+    internal static unsafe std.sf* IncrementTreeIterator(std.sf* self) { TreeNext((int*)self, 41); return self; }
+    internal static unsafe std.sf* DecrementTreeIterator(std.sf* self) { TreePrev((int*)self, 41); return self; }
     internal static unsafe std.sl._Node* egb(uint _Count, uint _Hint) => (std.sl._Node*)@new(_Count * 48u);
 
-    internal static unsafe std.sl._Node* ekm(std.sm* self, std.rf* _Val)
+    internal static unsafe std.sl._Node* BuyTreeNode(std.sm* self, std.rf* _Val)
     {
         int node = TreeBuyNode(self, egb(1u, 0u), 40);
         eko(null, (std.rf*)(node + 16), _Val);
         return (std.sl._Node*)node;
     }
 
-    internal static unsafe std.sk* egf(std.sa* self, std.sk* result, std.qr _Where, std.sl._Node* _Newnode)
+    internal static unsafe std.sk* InsertTreeNode(std.sa* self, std.sk* result, std.qr _Where, std.sl._Node* _Newnode)
     {
         TreeInsert(self, (int*)result, (int)_Newnode, 16, 40, BstrKeyLess, node => { DestroyBstrVariantPair(node); delete((void*)node); });
         return result;
@@ -469,32 +469,32 @@ internal partial class Module1
             TreeForEach(_Right, 41, node =>
             {
                 int inserted;
-                egf(self, (std.sk*)&inserted, default, ekm((std.sm*)self, (std.rf*)(node + 16)));
+                InsertTreeNode(self, (std.sk*)&inserted, default, BuyTreeNode((std.sm*)self, (std.rf*)(node + 16)));
             });
         }
         return self;
     }
 
     // std::map<int, _variant_t> (xw): key at 16, variant at 24, colour at 40, 48-byte nodes.
-    internal static unsafe int ffy(std.xw* self, int* _Keyval) => TreeFind(self, _Keyval, 16, IntKeyLess);
-    internal static unsafe std.yv* ffo(std.yv* self) { TreeNext((int*)self, 41); return self; }
-    internal static unsafe std.yv* fii(std.yv* self) { TreePrev((int*)self, 41); return self; }
+    internal static unsafe int FindTreeNode(std.xw* self, int* _Keyval) => TreeFind(self, _Keyval, 16, IntKeyLess);
+    internal static unsafe std.yv* IncrementTreeIterator(std.yv* self) { TreeNext((int*)self, 41); return self; }
+    internal static unsafe std.yv* DecrementTreeIterator(std.yv* self) { TreePrev((int*)self, 41); return self; }
     internal static unsafe std.zj._Node* fhw(uint _Count, void* _Hint) => (std.zj._Node*)@new(_Count * 48u);
 
-    internal static unsafe std.zj._Node* fir(std.zk* self, std.yw* _Val)
+    internal static unsafe std.zj._Node* BuyTreeNode(std.zk* self, std.yw* _Val)
     {
         int node = TreeBuyNode(self, fhw(1u, null), 40);
         ffq((std.yw*)(node + 16), (int*)_Val, (_variant_t*)((byte*)_Val + 8));
         return (std.zj._Node*)node;
     }
 
-    internal static unsafe std.xx* fia(std.xw* self, std.xx* result, std.xc _Where, std.zj._Node* _Newnode)
+    internal static unsafe std.xx* InsertTreeNode(std.xw* self, std.xx* result, std.xc _Where, std.zj._Node* _Newnode)
     {
         TreeInsert(self, (int*)result, (int)_Newnode, 16, 40, IntKeyLess, node => { VariantClear((tagVARIANT*)(node + 24)); delete((void*)node); });
         return result;
     }
 
-    internal static unsafe void fcv(std.xw* self)
+    internal static unsafe void DestroyTree(std.xw* self)
     {
         fep(self, *(std.zj._Node**)(*(int*)((byte*)self + 4) + 4));
         feu((std.zk*)self);
@@ -502,31 +502,31 @@ internal partial class Module1
 
     // The symbol storage's maps keyed by int: adg (int, _bstr_t) and adi (int, int) keep the key
     // at 12 and the colour at 20 in 24-byte nodes; adj keeps its key at 16.
-    internal static unsafe std.ady._Node* gcu(std.adg* self, int* _Keyval) => (std.ady._Node*)TreeFind(self, _Keyval, 12, IntKeyLess);
-    internal static unsafe std.aef._Node* gdh(std.adi* self, int* _Keyval) => (std.aef._Node*)TreeFind(self, _Keyval, 12, IntKeyLess);
-    internal static unsafe std.ael._Node* gdp(std.adj* self, int* _Keyval) => (std.ael._Node*)TreeFind(self, _Keyval, 16, IntKeyLess);
+    internal static unsafe std.ady._Node* FindTreeNode(std.adg* self, int* _Keyval) => (std.ady._Node*)TreeFind(self, _Keyval, 12, IntKeyLess);
+    internal static unsafe std.aef._Node* FindTreeNode(std.adi* self, int* _Keyval) => (std.aef._Node*)TreeFind(self, _Keyval, 12, IntKeyLess);
+    internal static unsafe std.ael._Node* FindTreeNode(std.adj* self, int* _Keyval) => (std.ael._Node*)TreeFind(self, _Keyval, 16, IntKeyLess);
     internal static unsafe std.adl* gbi(std.adl* self) { *(int*)self = 0; return self; }
 
-    internal static unsafe void fym(std.adg* self)
+    internal static unsafe void DestroyTree(std.adg* self)
     {
         TreeEraseAll(self, node => ReleasePairString((std.adm*)(node + 12)));
         FreeTreeHead((std.adz*)self);
     }
 
-    internal static unsafe void fys(std.adi* self)
+    internal static unsafe void DestroyTree(std.adi* self)
     {
         TreeEraseAll(self, null);
         FreeTreeHead((std.aee*)self);
     }
 
-    internal static unsafe void fyw(std.adj* self)
+    internal static unsafe void DestroyTree(std.adj* self)
     {
         TreeEraseAll(self, null);
         FreeTreeHead((std.aek*)self);
     }
 
     /// <summary>clear(): no node is left and the head links to itself.</summary>
-    internal static unsafe void gex(std.adi* self)
+    internal static unsafe void ClearTree(std.adi* self)
     {
         TreeEraseAll(self, null);
     }

@@ -59,17 +59,17 @@ internal partial class Module1
 
 	internal static unsafe void DestroyMap(std.acz* self)
 	{
-		fym((std.adg*)(void*)self);
+		DestroyTree((std.adg*)(void*)self);
 	}
 
 	internal static unsafe void DestroyMap(std.ada* self)
 	{
-		fys((std.adi*)(void*)self);
+		DestroyTree((std.adi*)(void*)self);
 	}
 
 	internal static unsafe void DestroyMap(std.adb* self)
 	{
-		fyw((std.adj*)(void*)self);
+		DestroyTree((std.adj*)(void*)self);
 	}
 
 	/// <summary>
@@ -718,7 +718,7 @@ internal partial class Module1
 
 	internal static unsafe std.adh* FindInTree(std.adg* self, std.adh* result, int* _Keyval)
 	{
-		*(int*)result = (int)gcu(self, _Keyval);
+		*(int*)result = (int)FindTreeNode(self, _Keyval);
 		return result;
 	}
 
@@ -764,7 +764,7 @@ internal partial class Module1
 
 	internal static unsafe std.aed* FindInTree(std.adi* self, std.aed* result, int* _Keyval)
 	{
-		*(int*)result = (int)gdh(self, _Keyval);
+		*(int*)result = (int)FindTreeNode(self, _Keyval);
 		return result;
 	}
 
@@ -805,7 +805,7 @@ internal partial class Module1
 
 	internal static unsafe std.aej* FindInTree(std.adj* self, std.aej* result, int* _Keyval)
 	{
-		*(int*)result = (int)gdp(self, _Keyval);
+		*(int*)result = (int)FindTreeNode(self, _Keyval);
 		return result;
 	}
 
@@ -1072,14 +1072,14 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// gex clears self before the swap, so _Right ends up holding self's emptied head while self
+	/// ClearTree clears self before the swap, so _Right ends up holding self's emptied head while self
 	/// takes _Right's nodes and size.
 	/// </summary>
 	internal static unsafe std.adi* MoveAssignTree(std.adi* self, std.adi* _Right)
 	{
 		if (self != _Right)
 		{
-			gex(self);
+			ClearTree(self);
 			ContainerBaseSwapAll((std._Container_base0*)self, (std._Container_base0*)_Right);
 			std.aef._Node* ptr = *(std.aef._Node**)((long)self + 4);
 			*(int*)((long)self + 4) = *(int*)((long)_Right + 4);

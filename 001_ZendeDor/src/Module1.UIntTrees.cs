@@ -15,7 +15,7 @@ internal partial class Module1
 {
 	internal static unsafe void ddv(std.hf* self)
 	{
-		ddu((std.gs*)self);
+		DestroyTree((std.gs*)self);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -72,15 +72,15 @@ internal partial class Module1
 
 	internal static unsafe void der(std.hq* self)
 	{
-		deq((std.hp*)self);
+		DestroyTree((std.hp*)self);
 	}
 
 	/// <summary>
-	/// Stores the node pointer returned by det into result. The container itself is not changed.
+	/// Stores the node pointer returned by FindTreeNode into result. The container itself is not changed.
 	/// </summary>
 	internal static unsafe std.hs* FindInTree(std.hp* self, std.hs* result, uint* _Keyval)
 	{
-		*(int*)result = det(self, _Keyval);
+		*(int*)result = FindTreeNode(self, _Keyval);
 		return result;
 	}
 
@@ -109,7 +109,7 @@ internal partial class Module1
 
 	internal static unsafe std.bj* IncrementTreeIterator(std.bj* self)
 	{
-		dez((std.ht*)self);
+		IncrementTreeIterator((std.ht*)self);
 		return self;
 	}
 
@@ -127,13 +127,13 @@ internal partial class Module1
 
 	internal static unsafe std.bj* DecrementTreeIterator(std.bj* self)
 	{
-		dfe((std.ht*)self);
+		DecrementTreeIterator((std.ht*)self);
 		return self;
 	}
 
 	internal static unsafe std.hs* DecrementTreeIterator(std.hs* self)
 	{
-		dfe((std.ht*)self);
+		DecrementTreeIterator((std.ht*)self);
 		return self;
 	}
 
@@ -411,12 +411,12 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Builds the node with dgw first and then links it at _Where through dfv. If dgw throws,
+	/// Builds the node with BuyTreeNode first and then links it at _Where through InsertTreeNode. If BuyTreeNode throws,
 	/// nothing is linked.
 	/// </summary>
 	internal static unsafe std.hs* InsertWithHint(std.hp* self, std.hs* result, std.bj _Where, std.hz* _Val)
 	{
-		dfv(self, result, _Where, dgw((std.ho*)self, _Val));
+		InsertTreeNode(self, result, _Where, BuyTreeNode((std.ho*)self, _Val));
 		return result;
 	}
 
@@ -604,7 +604,7 @@ internal partial class Module1
 
 	internal static unsafe std.bm* IncrementTreeIterator(std.bm* self)
 	{
-		dic((std.il*)self);
+		IncrementTreeIterator((std.il*)self);
 		return self;
 	}
 
@@ -639,7 +639,7 @@ internal partial class Module1
 
 	internal static unsafe std.bm* FindInTree(std.ia* self, std.bm* result, uint* _Keyval)
 	{
-		*(int*)result = din(self, _Keyval);
+		*(int*)result = FindTreeNode(self, _Keyval);
 		return result;
 	}
 
@@ -663,7 +663,7 @@ internal partial class Module1
 
 	internal static unsafe std.bm* DecrementTreeIterator(std.bm* self)
 	{
-		div((std.il*)self);
+		DecrementTreeIterator((std.il*)self);
 		return self;
 	}
 
@@ -863,11 +863,11 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// dju is passed false as its last argument on every call from here.
+	/// InsertTreeNode is passed false as its last argument on every call from here.
 	/// </summary>
 	internal static unsafe std.io* dkk(std.ia* self, std.io* result, uint* _Val)
 	{
-		dju(self, result, dki((std.ik*)self, _Val), false);
+		InsertTreeNode(self, result, BuyTreeNode((std.ik*)self, _Val), false);
 		return result;
 	}
 
@@ -889,7 +889,7 @@ internal partial class Module1
 
 	internal static unsafe std.iq* FindInTree(std.ir* self, std.iq* result, uint* _Keyval)
 	{
-		*(int*)result = dkt(self, _Keyval);
+		*(int*)result = FindTreeNode(self, _Keyval);
 		return result;
 	}
 
@@ -912,13 +912,13 @@ internal partial class Module1
 
 	internal static unsafe std.bs* IncrementTreeIterator(std.bs* self)
 	{
-		dky((std.it*)self);
+		IncrementTreeIterator((std.it*)self);
 		return self;
 	}
 
 	internal static unsafe std.iq* IncrementTreeIterator(std.iq* self)
 	{
-		dky((std.it*)self);
+		IncrementTreeIterator((std.it*)self);
 		return self;
 	}
 
@@ -1026,11 +1026,11 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Node creation by dlt happens before dli links it at the hint.
+	/// Node creation by BuyTreeNode happens before InsertTreeNode links it at the hint.
 	/// </summary>
 	internal static unsafe std.iq* InsertWithHint(std.ir* self, std.iq* result, std.bs _Where, std.iu* _Val)
 	{
-		dli(self, result, _Where, dlt((std.ix*)self, _Val));
+		InsertTreeNode(self, result, _Where, BuyTreeNode((std.ix*)self, _Val));
 		return result;
 	}
 
@@ -1181,7 +1181,7 @@ internal partial class Module1
 
 	internal static unsafe std.bs* DecrementTreeIterator(std.bs* self)
 	{
-		dnh((std.it*)self);
+		DecrementTreeIterator((std.it*)self);
 		return self;
 	}
 
@@ -1221,7 +1221,7 @@ internal partial class Module1
 
 	internal static unsafe void dnq(std.je* self)
 	{
-		dnp((std.ir*)self);
+		DestroyTree((std.ir*)self);
 	}
 
 	/// <summary>
@@ -1305,7 +1305,7 @@ internal partial class Module1
 
 	internal static unsafe std.jj* FindInTree(std.jk* self, std.jj* result, uint* _Keyval)
 	{
-		*(int*)result = doq(self, _Keyval);
+		*(int*)result = FindTreeNode(self, _Keyval);
 		return result;
 	}
 
@@ -1328,13 +1328,13 @@ internal partial class Module1
 
 	internal static unsafe std.bt* IncrementTreeIterator(std.bt* self)
 	{
-		dov((std.jl*)self);
+		IncrementTreeIterator((std.jl*)self);
 		return self;
 	}
 
 	internal static unsafe std.jj* IncrementTreeIterator(std.jj* self)
 	{
-		dov((std.jl*)self);
+		IncrementTreeIterator((std.jl*)self);
 		return self;
 	}
 
@@ -1481,11 +1481,11 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Node creation by dpv happens before dph links it at the hint.
+	/// Node creation by BuyTreeNode happens before InsertTreeNode links it at the hint.
 	/// </summary>
 	internal static unsafe std.jj* InsertWithHint(std.jk* self, std.jj* result, std.bt _Where, std.jm* _Val)
 	{
-		dph(self, result, _Where, dpv((std.jr*)self, _Val));
+		InsertTreeNode(self, result, _Where, BuyTreeNode((std.jr*)self, _Val));
 		return result;
 	}
 

@@ -712,7 +712,7 @@ internal partial class Module1
 
 	internal static unsafe void BadParametersError_Destroy(std.xv* A_0)
 	{
-		Module1.fcv((std.xw*)A_0);
+		DestroyTree((std.xw*)A_0);
 	}
 
 	/// <summary>
@@ -725,7 +725,7 @@ internal partial class Module1
 
 	internal static unsafe void CustomParams_Destroy(custom_params.CCustomParams* A_0)
 	{
-		Module1.fcv((std.xw*)A_0);
+		DestroyTree((std.xw*)A_0);
 	}
 
 	/// <summary>

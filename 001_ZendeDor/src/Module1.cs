@@ -857,7 +857,7 @@ internal partial class Module1
 
     internal static unsafe std.gr* FindInTree(std.gs* tree, std.gr* result, uint* _Keyval)
     {
-        *(std.gw._Node**)result = day(tree, _Keyval);
+        *(std.gw._Node**)result = FindTreeNode(tree, _Keyval);
         return result;
     }
 
@@ -880,13 +880,13 @@ internal partial class Module1
 
     internal static unsafe std.br* IncrementTreeIterator(std.br* iterator)
     {
-        dbd((std.gt*)iterator);
+        IncrementTreeIterator((std.gt*)iterator);
         return iterator;
     }
 
     internal static unsafe std.gr* IncrementTreeIterator(std.gr* iterator)
     {
-        dbd((std.gt*)iterator);
+        IncrementTreeIterator((std.gt*)iterator);
         return iterator;
     }
 
@@ -956,7 +956,7 @@ internal partial class Module1
 
     internal static unsafe std.gr* InsertWithHint(std.gs* tree, std.gr* result, std.br _Where, std.gu* _Val)
     {
-        dbn(tree, result, _Where, dby((std.gy*)tree, _Val));
+        InsertTreeNode(tree, result, _Where, BuyTreeNode((std.gy*)tree, _Val));
         return result;
     }
 
@@ -1094,7 +1094,7 @@ internal partial class Module1
 
     internal static unsafe std.br* DecrementTreeIterator(std.br* iterator)
     {
-        ddm((std.gt*)iterator);
+        DecrementTreeIterator((std.gt*)iterator);
         return iterator;
     }
 

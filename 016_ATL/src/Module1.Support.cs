@@ -686,9 +686,9 @@ internal partial class Module1 {
 
     // ---- The order-category and time-in-force name maps ----
     // Both are map<int, _bstr_t> in 24-byte nodes (pair at 12, colour and nil flags at 20 and 21),
-    // as 001's symbol-storage map adg, whose destructor fym frees them.
+    // as 001's symbol-storage map adg, whose destructor DestroyTree frees them.
 
-    internal static unsafe void fpj(std.adf* tree) => fym((std.adg*)tree);
+    internal static unsafe void fpj(std.adf* tree) => DestroyTree((std.adg*)tree);
 
-    internal static unsafe void fpl(std.adg* tree) => fym(tree);
+    internal static unsafe void fpl(std.adg* tree) => DestroyTree(tree);
 }
