@@ -291,10 +291,10 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The section pointer is stored before entering, so dsy leaves exactly the section this guard
+	/// The section pointer is stored before entering, so DestroyLockGuard leaves exactly the section this guard
 	/// entered.
 	/// </summary>
-	internal unsafe static gp.Guard* dsv(gp.Guard* A_0, BugSlayerUtil.CComAutoCriticalSection* A_1)
+	internal unsafe static gp.Guard* ConstructLockGuard(gp.Guard* A_0, BugSlayerUtil.CComAutoCriticalSection* A_1)
 	{
 		*(int*)A_0 = (int)A_1;
 		EnterCriticalSection((_RTL_CRITICAL_SECTION*)A_1);
@@ -308,10 +308,10 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Must pair with dsv on the same guard. A guard that never entered would leave an unowned
+	/// Must pair with ConstructLockGuard on the same guard. A guard that never entered would leave an unowned
 	/// section.
 	/// </summary>
-	internal unsafe static void dsy(gp.Guard* A_0)
+	internal unsafe static void DestroyLockGuard(gp.Guard* A_0)
 	{
 		LeaveCriticalSection((_RTL_CRITICAL_SECTION*)(*(int*)A_0));
 	}
@@ -1185,16 +1185,16 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same pairing as dsv and dsy: ebj leaves the section stored here.
+	/// Same pairing as the BugSlayer guard's: DestroyLockGuard leaves the section stored here.
 	/// </summary>
-	internal unsafe static CritSecHelper.lu* ebi(CritSecHelper.lu* A_0, ATL.CComAutoCriticalSection* A_1)
+	internal unsafe static CritSecHelper.lu* ConstructLockGuard(CritSecHelper.lu* A_0, ATL.CComAutoCriticalSection* A_1)
 	{
 		*(int*)A_0 = (int)A_1;
 		EnterCriticalSection((_RTL_CRITICAL_SECTION*)A_1);
 		return A_0;
 	}
 
-	internal unsafe static void ebj(CritSecHelper.lu* A_0)
+	internal unsafe static void DestroyLockGuard(CritSecHelper.lu* A_0)
 	{
 		LeaveCriticalSection((_RTL_CRITICAL_SECTION*)(*(int*)A_0));
 	}
