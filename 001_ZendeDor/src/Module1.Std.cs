@@ -561,7 +561,7 @@ internal partial class Module1
     /// vector&lt;raw_symbol_info&gt;::_Reserve: when fewer than _Count slots are free, the 72-byte
     /// elements move to a buffer grown as CalculateSymbolVectorGrowth says.
     /// </summary>
-    internal static unsafe void gaa(std.adf* self, uint _Count)
+    internal static unsafe void ReserveSymbolVector(std.adf* self, uint _Count)
     {
         uint size = GetSymbolVectorSize(self);
         if (GetSymbolVectorCapacity(self) - size >= _Count)
@@ -592,7 +592,7 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = buffer + (int)capacity * 72;
     }
 
-    /// <summary>vector&lt;wstring&gt;::_Reserve, over 28-byte strings: the same growth as gaa, by fgm.</summary>
+    /// <summary>vector&lt;wstring&gt;::_Reserve, over 28-byte strings: the same growth as ReserveSymbolVector, by fgm.</summary>
     internal static unsafe void ffc(std.yr* self, uint _Count)
     {
         uint size = fde(self);
@@ -797,11 +797,8 @@ internal partial class Module1
         return A_0;
     }
 
-    /// <summary>ConvertBSTRToString: a new[] ANSI copy in the system code page (016's ConvertBstrToString).</summary>
-    internal static unsafe sbyte* hjb(char* pSrc) => ConvertBstrToString(pSrc);
-
     /// <summary>ConvertStringToBSTR: a BSTR of the ANSI text read in the system code page.</summary>
-    internal static unsafe char* hjc(sbyte* pSrc)
+    internal static unsafe char* ConvertStringToBstr(sbyte* pSrc)
     {
         if (pSrc == null)
         {

@@ -285,7 +285,7 @@ internal partial class Module1
 
 	/// <summary>
 	/// Each raw_symbol_info slot is 72 bytes. If _Val points into this vector's own storage, its
-	/// index is taken before gaa may reallocate, and the source address is rebuilt from the new
+	/// index is taken before ReserveSymbolVector may reallocate, and the source address is rebuilt from the new
 	/// buffer afterwards. For example, with begin 1000 and _Val 1144 the index is 2; if growth
 	/// moves begin to 5000, the copy reads from 5144.
 	/// </summary>
@@ -297,7 +297,7 @@ internal partial class Module1
 			int num2 = ((int)_Val - *(int*)self) / 72;
 			if ((int)num == *(int*)((long)self + 8))
 			{
-				gaa(self, 1u);
+				ReserveSymbolVector(self, 1u);
 			}
 			raw_symbol_info* source = (raw_symbol_info*)((long)num2 * 72L + (long)(*(int*)self));
 			raw_symbol_info* ptr = *(raw_symbol_info**)((long)self + 4);
@@ -328,7 +328,7 @@ internal partial class Module1
 		{
 			if ((int)num == *(int*)((long)self + 8))
 			{
-				gaa(self, 1u);
+				ReserveSymbolVector(self, 1u);
 			}
 			raw_symbol_info* ptr = *(raw_symbol_info**)((long)self + 4);
 			raw_symbol_info* pInst = ptr;

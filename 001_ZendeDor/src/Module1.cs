@@ -590,7 +590,7 @@ internal partial class Module1
         sbyte** ansi = (sbyte**)((byte*)data + 4);
         if (*ansi == null)
         {
-            *ansi = hjb(*(char**)data);
+            *ansi = ConvertBstrToString(*(char**)data);
         }
         return *ansi;
     }
@@ -605,7 +605,7 @@ internal partial class Module1
         sbyte** ansi = (sbyte**)((byte*)data + 4);
         if (*ansi == null)
         {
-            *ansi = hjb(*(char**)data);
+            *ansi = ConvertBstrToString(*(char**)data);
         }
         return *ansi;
     }
@@ -807,7 +807,7 @@ internal partial class Module1
     {
         *(sbyte**)((byte*)data + 4) = null;
         *(int*)((byte*)data + 8) = 1;
-        *(char**)data = hjc(s);
+        *(char**)data = ConvertStringToBstr(s);
         return data;
     }
 
