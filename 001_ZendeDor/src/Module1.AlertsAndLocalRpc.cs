@@ -164,7 +164,7 @@ internal partial class Module1
     internal static unsafe boost.rl* ConstructWeakPtr(boost.rl* self, boost.rk* r)
     {
         *(int*)self = *(int*)r;
-        cxg((boost.detail.weak_count*)((nint)self + 4), (boost.detail.shared_count*)((nint)r + 4));
+        WeakCount_Construct((boost.detail.weak_count*)((nint)self + 4), (boost.detail.shared_count*)((nint)r + 4));
         return self;
     }
 

@@ -1109,7 +1109,7 @@ internal partial class Module1
 		int L_0 = eat(A_0, A_1);
 		if (L_0 < 0)
 		{
-			cyi(L_0);
+			AtlThrow(L_0);
 		}
 		return A_0;
 	}

@@ -741,7 +741,7 @@ internal partial class Module1
     }
 
     /// <summary>std::ios_base's destructor, exported by the C++ runtime of the module.</summary>
-    internal static unsafe void hmc(std.zd* self) => _Ios_base_dtor((std.jo*)self);
+    internal static unsafe void IosBase_Destroy(std.zd* self) => _Ios_base_dtor((std.jo*)self);
 
     // _bstr_t (comsupp): the Data_t block keeps the BSTR at 0, an ANSI copy at 4 and the count at 8.
     internal static unsafe uint ReleaseBstrData(uint A_0) => ReleaseBstrData((_bstr_t.Data_t*)A_0);
@@ -868,7 +868,7 @@ internal partial class Module1
     internal static unsafe void eip(boost._bi.rs* self, boost._bi.rs* other) => SharedPtrAssign(self, other);
 
     /// <summary>weak_count from a shared_count: the same block, its weak count raised.</summary>
-    internal static unsafe boost.detail.weak_count* cxg(boost.detail.weak_count* self, boost.detail.shared_count* r)
+    internal static unsafe boost.detail.weak_count* WeakCount_Construct(boost.detail.weak_count* self, boost.detail.shared_count* r)
     {
         int count = *(int*)r;
         *(int*)self = count;
@@ -880,7 +880,7 @@ internal partial class Module1
     }
 
     /// <summary>add_ref_lock: raises the use count unless it already reached zero.</summary>
-    internal static unsafe bool eun(int count)
+    internal static unsafe bool SharedCount_AddRefLock(int count)
     {
         for (int uses = *(int*)(count + 4); uses != 0; uses = *(int*)(count + 4))
         {
@@ -998,7 +998,4 @@ internal partial class Module1
             ComRelease(held);
         }
     }
-
-    /// <summary>AtlThrow: the failure HRESULT is raised as a COM error.</summary>
-    internal static void cyi(int hr) => AtlThrow(hr);
 }

@@ -43,9 +43,9 @@ internal partial class Module1
 	{
 		int num = *(int*)A_1;
 		*(int*)A_0 = num;
-		// Copies the count pointer out of the weak count. If eun rejects a nonzero count, the
+		// Copies the count pointer out of the weak count. If SharedCount_AddRefLock rejects a nonzero count, the
 		// result is reset to empty instead of throwing, so callers test it with SharedCount_Empty.
-		if (num != 0 && !Module1.eun(num))
+		if (num != 0 && !SharedCount_AddRefLock(num))
 		{
 			*(int*)A_0 = 0;
 		}
@@ -707,7 +707,7 @@ internal partial class Module1
 	{
 		std.xs* ptr = (std.xs*)((byte*)A_0 + 80);
 		Module1.fdi(ptr);
-		Module1.hmc((std.zd*)ptr);
+		IosBase_Destroy((std.zd*)ptr);
 	}
 
 	internal static unsafe void BadParametersError_Destroy(std.xv* A_0)

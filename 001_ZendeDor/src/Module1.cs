@@ -373,7 +373,7 @@ internal partial class Module1
         *(void**)weakPtr = *(void**)r;
         // The pointer and the count are copied from the same shared pointer, so the weak pointer
         // refers to the same ownership block (the count at offset 4).
-        cxg((boost.detail.weak_count*)((byte*)weakPtr + 4), (boost.detail.shared_count*)((byte*)r + 4));
+        WeakCount_Construct((boost.detail.weak_count*)((byte*)weakPtr + 4), (boost.detail.shared_count*)((byte*)r + 4));
         return weakPtr;
     }
 
