@@ -164,7 +164,7 @@ internal partial class Module1
     internal static unsafe boost.rl* ConstructWeakPtr(boost.rl* self, boost.rk* r)
     {
         *(int*)self = *(int*)r;
-        cxg((boost.detail.weak_count*)((nint)self + 4), (boost.detail.shared_count*)((nint)r + 4));
+        WeakCount_Construct((boost.detail.weak_count*)((nint)self + 4), (boost.detail.shared_count*)((nint)r + 4));
         return self;
     }
 
@@ -175,12 +175,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Builds the node with ekm, then inserts it at _Where through egf. The iterator is written to
+    /// Builds the node with BuyTreeNode, then inserts it at _Where through InsertTreeNode. The iterator is written to
     /// result.
     /// </summary>
     internal static unsafe std.sk* InsertWithHint(std.sa* self, std.sk* result, std.qr _Where, std.rf* _Val)
     {
-        egf(self, result, _Where, ekm((std.sm*)self, _Val));
+        InsertTreeNode(self, result, _Where, BuyTreeNode((std.sm*)self, _Val));
         return result;
     }
 
@@ -400,7 +400,7 @@ internal partial class Module1
 
     internal static unsafe std.qr* DecrementTreeIterator(std.qr* self)
     {
-        ejh((std.sf*)self);
+        DecrementTreeIterator((std.sf*)self);
         return self;
     }
 
@@ -436,7 +436,7 @@ internal partial class Module1
 
     internal static unsafe std.sk* DecrementTreeIterator(std.sk* self)
     {
-        ejh((std.sf*)self);
+        DecrementTreeIterator((std.sf*)self);
         return self;
     }
 
@@ -761,17 +761,17 @@ internal partial class Module1
 
     internal static unsafe void epe(LocalRPC.ue.uf* self)
     {
-        hjn(*(int*)self);
+        CloseLocalRpcHandle(*(int*)self);
     }
 
     internal static unsafe void epf(LocalRPC.uh.ui* self)
     {
-        hjn(*(int*)self);
+        CloseLocalRpcHandle(*(int*)self);
     }
 
     internal static unsafe void epg(LocalRPC.uk.ul* self)
     {
-        hjn(*(int*)self);
+        CloseLocalRpcHandle(*(int*)self);
     }
 
     /// <summary>

@@ -167,7 +167,7 @@ internal partial class Module1
 
 	internal unsafe static std.bt* DecrementTreeIterator(std.bt* A_0)
 	{
-		dro((std.jl*)A_0);
+		DecrementTreeIterator((std.jl*)A_0);
 		return A_0;
 	}
 
@@ -211,7 +211,7 @@ internal partial class Module1
 
 	internal unsafe static void dry(std.jy* A_0)
 	{
-		drx((std.jk*)A_0);
+		DestroyTree((std.jk*)A_0);
 	}
 
 	/// <summary>
@@ -291,10 +291,10 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The section pointer is stored before entering, so dsy leaves exactly the section this guard
+	/// The section pointer is stored before entering, so DestroyLockGuard leaves exactly the section this guard
 	/// entered.
 	/// </summary>
-	internal unsafe static gp.Guard* dsv(gp.Guard* A_0, BugSlayerUtil.CComAutoCriticalSection* A_1)
+	internal unsafe static gp.Guard* ConstructLockGuard(gp.Guard* A_0, BugSlayerUtil.CComAutoCriticalSection* A_1)
 	{
 		*(int*)A_0 = (int)A_1;
 		EnterCriticalSection((_RTL_CRITICAL_SECTION*)A_1);
@@ -308,10 +308,10 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Must pair with dsv on the same guard. A guard that never entered would leave an unowned
+	/// Must pair with ConstructLockGuard on the same guard. A guard that never entered would leave an unowned
 	/// section.
 	/// </summary>
-	internal unsafe static void dsy(gp.Guard* A_0)
+	internal unsafe static void DestroyLockGuard(gp.Guard* A_0)
 	{
 		LeaveCriticalSection((_RTL_CRITICAL_SECTION*)(*(int*)A_0));
 	}
@@ -692,12 +692,12 @@ internal partial class Module1
 
 	internal unsafe static void dvy(std.runtime_error* A_0)
 	{
-		hjg((std.exception*)A_0);
+		DestroyStdException((std.exception*)A_0);
 	}
 
 	internal unsafe static void dvz(LocalRPC.local_rpc_exception* A_0)
 	{
-		hjg((std.exception *)A_0);
+		DestroyStdException((std.exception *)A_0);
 	}
 
 	[SpecialName]
@@ -837,14 +837,14 @@ internal partial class Module1
 		return A_0;
 	}
 
-	internal unsafe static void dya(ITS_MessageCenter.alerts_sender.CAlertGenerator* A_0, ITS_MessageCenter.alerts_sender.CAlertObj* A_1)
+	internal unsafe static void SendAlert(ITS_MessageCenter.alerts_sender.CAlertGenerator* A_0, ITS_MessageCenter.alerts_sender.CAlertObj* A_1)
 	{
-		dww(*(int*)A_0, A_1);
+		AlertGeneratorImplSendAlert(*(int*)A_0, A_1);
 	}
 
-	internal unsafe static void dya(ITS_MessageCenter.alerts_sender.CAlertGenerator* A_0, IDispatchPtr* A_1)
+	internal unsafe static void SendAlert(ITS_MessageCenter.alerts_sender.CAlertGenerator* A_0, IDispatchPtr* A_1)
 	{
-		dww(*(int*)A_0, A_1);
+		AlertGeneratorImplSendAlert(*(int*)A_0, A_1);
 	}
 
 	internal unsafe static void dym(boost._bi.rp* A_0)
@@ -1109,7 +1109,7 @@ internal partial class Module1
 		int L_0 = eat(A_0, A_1);
 		if (L_0 < 0)
 		{
-			cyi(L_0);
+			AtlThrow(L_0);
 		}
 		return A_0;
 	}
@@ -1158,7 +1158,7 @@ internal partial class Module1
 
 	internal unsafe static std.qr* IncrementTreeIterator(std.qr* A_0)
 	{
-		ecu((std.sf*)A_0);
+		IncrementTreeIterator((std.sf*)A_0);
 		return A_0;
 	}
 
@@ -1185,16 +1185,16 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same pairing as dsv and dsy: ebj leaves the section stored here.
+	/// Same pairing as the BugSlayer guard's: DestroyLockGuard leaves the section stored here.
 	/// </summary>
-	internal unsafe static CritSecHelper.lu* ebi(CritSecHelper.lu* A_0, ATL.CComAutoCriticalSection* A_1)
+	internal unsafe static CritSecHelper.lu* ConstructLockGuard(CritSecHelper.lu* A_0, ATL.CComAutoCriticalSection* A_1)
 	{
 		*(int*)A_0 = (int)A_1;
 		EnterCriticalSection((_RTL_CRITICAL_SECTION*)A_1);
 		return A_0;
 	}
 
-	internal unsafe static void ebj(CritSecHelper.lu* A_0)
+	internal unsafe static void DestroyLockGuard(CritSecHelper.lu* A_0)
 	{
 		LeaveCriticalSection((_RTL_CRITICAL_SECTION*)(*(int*)A_0));
 	}
@@ -1252,7 +1252,7 @@ internal partial class Module1
 
 	internal unsafe static std.sk* FindInTree(std.sa* A_0, std.sk* A_1, _bstr_t* A_2)
 	{
-		*(int*)A_1 = edk(A_0, A_2);
+		*(int*)A_1 = FindTreeNode(A_0, A_2);
 		return A_1;
 	}
 

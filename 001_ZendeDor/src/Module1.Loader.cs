@@ -84,7 +84,7 @@ internal partial class Module1
 
     internal static unsafe void fwv(CSymbolStorageImpl* self) => TidySymbolVector((std.adf*)((byte*)self + Adf));
     internal static unsafe void fww(CSymbolStorageImpl* self) => TreeEraseAll((byte*)self + Acz, node => ReleasePairString((std.adm*)(node + 12)));
-    internal static unsafe void fwx(CSymbolStorageImpl* self) => gex((std.adi*)((byte*)self + Ada));
+    internal static unsafe void fwx(CSymbolStorageImpl* self) => ClearTree((std.adi*)((byte*)self + Ada));
     internal static unsafe void fwy(CSymbolStorageImpl* self) => TreeEraseAll((byte*)self + Adb, null);
 
     /// <summary>The id of the exchange named exchange, or 0 when the storage has none of that name.</summary>
@@ -162,7 +162,7 @@ internal partial class Module1
     }
 
     /// <summary>Sends an alert given as fields: each is set, by name, on the alert object, then counted.</summary>
-    internal static unsafe void dww(int impl, ITS_MessageCenter.alerts_sender.CAlertObj* alert)
+    internal static unsafe void AlertGeneratorImplSendAlert(int impl, ITS_MessageCenter.alerts_sender.CAlertObj* alert)
     {
         void* target = (void*)*(int*)(impl + 8);
         if (target != null)
@@ -173,7 +173,7 @@ internal partial class Module1
     }
 
     /// <summary>Sends an alert given as an object: it becomes the alert held at 12, then is counted.</summary>
-    internal static unsafe void dww(int impl, IDispatchPtr* alert)
+    internal static unsafe void AlertGeneratorImplSendAlert(int impl, IDispatchPtr* alert)
     {
         AtlComPtrAssign((IUnknown**)(impl + 12), *(IUnknown**)alert);
         *(int*)(impl + 16) += 1;
@@ -201,7 +201,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The destructor of the output string stream at +80 of the custom error (hmc ends its
+    /// The destructor of the output string stream at +80 of the custom error (IosBase_Destroy ends its
     /// ios_base): its wide string buffer, assumed after the virtual-base pointer at +4, is tidied.
     /// </summary>
     internal static unsafe void fdi(std.xs* A_0)
@@ -221,7 +221,7 @@ internal partial class Module1
     }
 
     // LocalRPC: the tasks' handles and sync events hold a Win32 handle in their first word.
-    internal static void hjn(int handle)
+    internal static void CloseLocalRpcHandle(int handle)
     {
         if (handle != 0)
         {
@@ -238,7 +238,7 @@ internal partial class Module1
     /// <summary>The active object's destructor: its thread's handle, assumed at +4 after the vtable, is closed.</summary>
     internal static unsafe void hjs(LocalRPC.CActiveObject_base* self)
     {
-        hjn(*(int*)((byte*)self + 4));
+        CloseLocalRpcHandle(*(int*)((byte*)self + 4));
         *(int*)((byte*)self + 4) = 0;
     }
 

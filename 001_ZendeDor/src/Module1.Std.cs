@@ -250,62 +250,62 @@ internal partial class Module1
     }
 
     // std::map<unsigned, unsigned> (gs): value at 12, colour at 20, 24-byte nodes.
-    internal static unsafe std.gw._Node* day(std.gs* self, uint* _Keyval) => (std.gw._Node*)TreeFind(self, _Keyval, 12, UIntKeyLess);
-    internal static unsafe std.gt* dbd(std.gt* self) { TreeNext((int*)self, 21); return self; }
-    internal static unsafe std.gt* ddm(std.gt* self) { TreePrev((int*)self, 21); return self; }
+    internal static unsafe std.gw._Node* FindTreeNode(std.gs* self, uint* _Keyval) => (std.gw._Node*)TreeFind(self, _Keyval, 12, UIntKeyLess);
+    internal static unsafe std.gt* IncrementTreeIterator(std.gt* self) { TreeNext((int*)self, 21); return self; }
+    internal static unsafe std.gt* DecrementTreeIterator(std.gt* self) { TreePrev((int*)self, 21); return self; }
     internal static unsafe std.gw._Node* dcj(uint _Count, void* _Hint) => (std.gw._Node*)@new(_Count * 24u);
 
-    internal static unsafe std.gw._Node* dby(std.gy* self, std.gu* _Val)
+    internal static unsafe std.gw._Node* BuyTreeNode(std.gy* self, std.gu* _Val)
     {
         int node = TreeBuyNode(self, dcj(1u, null), 20);
         ConstructPair(null, (std.gu*)(node + 12), _Val);
         return (std.gw._Node*)node;
     }
 
-    internal static unsafe std.gr* dbn(std.gs* self, std.gr* result, std.br _Where, std.gw._Node* _Newnode)
+    internal static unsafe std.gr* InsertTreeNode(std.gs* self, std.gr* result, std.br _Where, std.gw._Node* _Newnode)
     {
         TreeInsert(self, (int*)result, (int)_Newnode, 12, 20, UIntKeyLess, node => delete((void*)node));
         return result;
     }
 
-    internal static unsafe void ddu(std.gs* self)
+    internal static unsafe void DestroyTree(std.gs* self)
     {
         EraseSubtree(self, *(std.gw._Node**)(*(int*)((byte*)self + 4) + 4));
         FreeHeadNode((std.gy*)self);
     }
 
     // std::map<unsigned, std::set<unsigned>> (hp): the set at 16, colour at 32, 36-byte nodes.
-    internal static unsafe int det(std.hp* self, uint* _Keyval) => TreeFind(self, _Keyval, 12, UIntKeyLess);
-    internal static unsafe std.ht* dez(std.ht* self) { TreeNext((int*)self, 33); return self; }
-    internal static unsafe std.ht* dfe(std.ht* self) { TreePrev((int*)self, 33); return self; }
+    internal static unsafe int FindTreeNode(std.hp* self, uint* _Keyval) => TreeFind(self, _Keyval, 12, UIntKeyLess);
+    internal static unsafe std.ht* IncrementTreeIterator(std.ht* self) { TreeNext((int*)self, 33); return self; }
+    internal static unsafe std.ht* DecrementTreeIterator(std.ht* self) { TreePrev((int*)self, 33); return self; }
     internal static unsafe std.hn._Node* dgf(uint _Count, uint _Hint) => (std.hn._Node*)@new(_Count * 36u);
 
-    internal static unsafe std.hn._Node* dgw(std.ho* self, std.hz* _Val)
+    internal static unsafe std.hn._Node* BuyTreeNode(std.ho* self, std.hz* _Val)
     {
         int node = TreeBuyNode(self, dgf(1u, 0u), 32);
         ConstructPair(null, (std.hu*)(node + 12), _Val);
         return (std.hn._Node*)node;
     }
 
-    internal static unsafe std.hs* dfv(std.hp* self, std.hs* result, std.bj _Where, std.hn._Node* _Newnode)
+    internal static unsafe std.hs* InsertTreeNode(std.hp* self, std.hs* result, std.bj _Where, std.hn._Node* _Newnode)
     {
         TreeInsert(self, (int*)result, (int)_Newnode, 12, 32, UIntKeyLess, node => { DestroyUIntSet((std.hy*)(node + 16)); delete((void*)node); });
         return result;
     }
 
-    internal static unsafe void deq(std.hp* self)
+    internal static unsafe void DestroyTree(std.hp* self)
     {
         TreeEraseAll(self, node => DestroyUIntSet((std.hy*)(node + 16)));
         FreeHeadNode((std.ho*)self);
     }
 
     // std::set<unsigned> (ia, also held as hy): key at 12, colour at 16, 20-byte nodes.
-    internal static unsafe int din(std.ia* self, uint* _Keyval) => TreeFind(self, _Keyval, 12, UIntKeyLess);
-    internal static unsafe std.il* dic(std.il* self) { TreeNext((int*)self, 17); return self; }
-    internal static unsafe std.il* div(std.il* self) { TreePrev((int*)self, 17); return self; }
+    internal static unsafe int FindTreeNode(std.ia* self, uint* _Keyval) => TreeFind(self, _Keyval, 12, UIntKeyLess);
+    internal static unsafe std.il* IncrementTreeIterator(std.il* self) { TreeNext((int*)self, 17); return self; }
+    internal static unsafe std.il* DecrementTreeIterator(std.il* self) { TreePrev((int*)self, 17); return self; }
     internal static unsafe std.ig._Node* djv(uint _Count, uint _Hint) => (std.ig._Node*)@new(_Count * 20u);
 
-    internal static unsafe std.ig._Node* dki(std.ik* self, uint* _Val)
+    internal static unsafe std.ig._Node* BuyTreeNode(std.ik* self, uint* _Val)
     {
         int node = TreeBuyNode(self, djv(1u, 0u), 16);
         dkd(null, (uint*)(node + 12), _Val);
@@ -313,7 +313,7 @@ internal partial class Module1
     }
 
     /// <summary>insert(value): a set keeps one node per key, so _Leftish, which orders equal keys, plays no part.</summary>
-    internal static unsafe std.io* dju(std.ia* self, std.io* result, std.ig._Node* _Newnode, bool _Leftish)
+    internal static unsafe std.io* InsertTreeNode(std.ia* self, std.io* result, std.ig._Node* _Newnode, bool _Leftish)
     {
         *(bool*)((byte*)result + 4) = TreeInsert(self, (int*)result, (int)_Newnode, 12, 16, UIntKeyLess, node => delete((void*)node));
         return result;
@@ -345,7 +345,7 @@ internal partial class Module1
         TreeForEach(_Right, 17, node =>
         {
             long inserted;
-            dju(self, (std.io*)&inserted, dki((std.ik*)self, (uint*)(node + 12)), false);
+            InsertTreeNode(self, (std.io*)&inserted, BuyTreeNode((std.ik*)self, (uint*)(node + 12)), false);
         });
     }
 
@@ -358,50 +358,50 @@ internal partial class Module1
     }
 
     // std::map<unsigned, unsigned> (ir): value at 12, colour at 20, 24-byte nodes.
-    internal static unsafe int dkt(std.ir* self, uint* _Keyval) => TreeFind(self, _Keyval, 12, UIntKeyLess);
-    internal static unsafe std.it* dky(std.it* self) { TreeNext((int*)self, 21); return self; }
-    internal static unsafe std.it* dnh(std.it* self) { TreePrev((int*)self, 21); return self; }
+    internal static unsafe int FindTreeNode(std.ir* self, uint* _Keyval) => TreeFind(self, _Keyval, 12, UIntKeyLess);
+    internal static unsafe std.it* IncrementTreeIterator(std.it* self) { TreeNext((int*)self, 21); return self; }
+    internal static unsafe std.it* DecrementTreeIterator(std.it* self) { TreePrev((int*)self, 21); return self; }
     internal static unsafe std.iv._Node* dme(uint _Count, uint _Hint) => (std.iv._Node*)@new(_Count * 24u);
 
-    internal static unsafe std.iv._Node* dlt(std.ix* self, std.iu* _Val)
+    internal static unsafe std.iv._Node* BuyTreeNode(std.ix* self, std.iu* _Val)
     {
         int node = TreeBuyNode(self, dme(1u, 0u), 20);
         ConstructPair(null, (std.iu*)(node + 12), _Val);
         return (std.iv._Node*)node;
     }
 
-    internal static unsafe std.iq* dli(std.ir* self, std.iq* result, std.bs _Where, std.iv._Node* _Newnode)
+    internal static unsafe std.iq* InsertTreeNode(std.ir* self, std.iq* result, std.bs _Where, std.iv._Node* _Newnode)
     {
         TreeInsert(self, (int*)result, (int)_Newnode, 12, 20, UIntKeyLess, node => delete((void*)node));
         return result;
     }
 
-    internal static unsafe void dnp(std.ir* self)
+    internal static unsafe void DestroyTree(std.ir* self)
     {
         EraseSubtree(self, *(std.iv._Node**)(*(int*)((byte*)self + 4) + 4));
         FreeHeadNode((std.ix*)self);
     }
 
     // std::map<unsigned, unsigned> (jk): value at 12, colour at 20, 24-byte nodes.
-    internal static unsafe int doq(std.jk* self, uint* _Keyval) => TreeFind(self, _Keyval, 12, UIntKeyLess);
-    internal static unsafe std.jl* dov(std.jl* self) { TreeNext((int*)self, 21); return self; }
-    internal static unsafe std.jl* dro(std.jl* self) { TreePrev((int*)self, 21); return self; }
+    internal static unsafe int FindTreeNode(std.jk* self, uint* _Keyval) => TreeFind(self, _Keyval, 12, UIntKeyLess);
+    internal static unsafe std.jl* IncrementTreeIterator(std.jl* self) { TreeNext((int*)self, 21); return self; }
+    internal static unsafe std.jl* DecrementTreeIterator(std.jl* self) { TreePrev((int*)self, 21); return self; }
     internal static unsafe std.jp._Node* dqj(uint _Count, uint _Hint) => (std.jp._Node*)@new(_Count * 24u);
 
-    internal static unsafe std.jp._Node* dpv(std.jr* self, std.jm* _Val)
+    internal static unsafe std.jp._Node* BuyTreeNode(std.jr* self, std.jm* _Val)
     {
         int node = TreeBuyNode(self, dqj(1u, 0u), 20);
         ConstructPair(null, (std.jm*)(node + 12), _Val);
         return (std.jp._Node*)node;
     }
 
-    internal static unsafe std.jj* dph(std.jk* self, std.jj* result, std.bt _Where, std.jp._Node* _Newnode)
+    internal static unsafe std.jj* InsertTreeNode(std.jk* self, std.jj* result, std.bt _Where, std.jp._Node* _Newnode)
     {
         TreeInsert(self, (int*)result, (int)_Newnode, 12, 20, UIntKeyLess, node => delete((void*)node));
         return result;
     }
 
-    internal static unsafe void drx(std.jk* self)
+    internal static unsafe void DestroyTree(std.jk* self)
     {
         EraseSubtree(self, *(std.jp._Node**)(*(int*)((byte*)self + 4) + 4));
         FreeHeadNode((std.jr*)self);
@@ -410,19 +410,19 @@ internal partial class Module1
     // std::map<_bstr_t, _variant_t> (sa, the alert's fields): key at 16, variant at 24, colour at 40, 48-byte nodes.
     static readonly unsafe Action<int> DestroyBstrVariantPair = node => { ReleaseBstr((_bstr_t*)(node + 16)); VariantClear((tagVARIANT*)(node + 24)); };
 
-    internal static unsafe int edk(std.sa* self, _bstr_t* _Keyval) => TreeFind(self, _Keyval, 16, BstrKeyLess);
-    internal static unsafe std.sf* ecu(std.sf* self) { TreeNext((int*)self, 41); return self; }
-    internal static unsafe std.sf* ejh(std.sf* self) { TreePrev((int*)self, 41); return self; }
+    internal static unsafe int FindTreeNode(std.sa* self, _bstr_t* _Keyval) => TreeFind(self, _Keyval, 16, BstrKeyLess);
+    internal static unsafe std.sf* IncrementTreeIterator(std.sf* self) { TreeNext((int*)self, 41); return self; }
+    internal static unsafe std.sf* DecrementTreeIterator(std.sf* self) { TreePrev((int*)self, 41); return self; }
     internal static unsafe std.sl._Node* egb(uint _Count, uint _Hint) => (std.sl._Node*)@new(_Count * 48u);
 
-    internal static unsafe std.sl._Node* ekm(std.sm* self, std.rf* _Val)
+    internal static unsafe std.sl._Node* BuyTreeNode(std.sm* self, std.rf* _Val)
     {
         int node = TreeBuyNode(self, egb(1u, 0u), 40);
         eko(null, (std.rf*)(node + 16), _Val);
         return (std.sl._Node*)node;
     }
 
-    internal static unsafe std.sk* egf(std.sa* self, std.sk* result, std.qr _Where, std.sl._Node* _Newnode)
+    internal static unsafe std.sk* InsertTreeNode(std.sa* self, std.sk* result, std.qr _Where, std.sl._Node* _Newnode)
     {
         TreeInsert(self, (int*)result, (int)_Newnode, 16, 40, BstrKeyLess, node => { DestroyBstrVariantPair(node); delete((void*)node); });
         return result;
@@ -469,32 +469,32 @@ internal partial class Module1
             TreeForEach(_Right, 41, node =>
             {
                 int inserted;
-                egf(self, (std.sk*)&inserted, default, ekm((std.sm*)self, (std.rf*)(node + 16)));
+                InsertTreeNode(self, (std.sk*)&inserted, default, BuyTreeNode((std.sm*)self, (std.rf*)(node + 16)));
             });
         }
         return self;
     }
 
     // std::map<int, _variant_t> (xw): key at 16, variant at 24, colour at 40, 48-byte nodes.
-    internal static unsafe int ffy(std.xw* self, int* _Keyval) => TreeFind(self, _Keyval, 16, IntKeyLess);
-    internal static unsafe std.yv* ffo(std.yv* self) { TreeNext((int*)self, 41); return self; }
-    internal static unsafe std.yv* fii(std.yv* self) { TreePrev((int*)self, 41); return self; }
+    internal static unsafe int FindTreeNode(std.xw* self, int* _Keyval) => TreeFind(self, _Keyval, 16, IntKeyLess);
+    internal static unsafe std.yv* IncrementTreeIterator(std.yv* self) { TreeNext((int*)self, 41); return self; }
+    internal static unsafe std.yv* DecrementTreeIterator(std.yv* self) { TreePrev((int*)self, 41); return self; }
     internal static unsafe std.zj._Node* fhw(uint _Count, void* _Hint) => (std.zj._Node*)@new(_Count * 48u);
 
-    internal static unsafe std.zj._Node* fir(std.zk* self, std.yw* _Val)
+    internal static unsafe std.zj._Node* BuyTreeNode(std.zk* self, std.yw* _Val)
     {
         int node = TreeBuyNode(self, fhw(1u, null), 40);
         ffq((std.yw*)(node + 16), (int*)_Val, (_variant_t*)((byte*)_Val + 8));
         return (std.zj._Node*)node;
     }
 
-    internal static unsafe std.xx* fia(std.xw* self, std.xx* result, std.xc _Where, std.zj._Node* _Newnode)
+    internal static unsafe std.xx* InsertTreeNode(std.xw* self, std.xx* result, std.xc _Where, std.zj._Node* _Newnode)
     {
         TreeInsert(self, (int*)result, (int)_Newnode, 16, 40, IntKeyLess, node => { VariantClear((tagVARIANT*)(node + 24)); delete((void*)node); });
         return result;
     }
 
-    internal static unsafe void fcv(std.xw* self)
+    internal static unsafe void DestroyTree(std.xw* self)
     {
         fep(self, *(std.zj._Node**)(*(int*)((byte*)self + 4) + 4));
         feu((std.zk*)self);
@@ -502,31 +502,31 @@ internal partial class Module1
 
     // The symbol storage's maps keyed by int: adg (int, _bstr_t) and adi (int, int) keep the key
     // at 12 and the colour at 20 in 24-byte nodes; adj keeps its key at 16.
-    internal static unsafe std.ady._Node* gcu(std.adg* self, int* _Keyval) => (std.ady._Node*)TreeFind(self, _Keyval, 12, IntKeyLess);
-    internal static unsafe std.aef._Node* gdh(std.adi* self, int* _Keyval) => (std.aef._Node*)TreeFind(self, _Keyval, 12, IntKeyLess);
-    internal static unsafe std.ael._Node* gdp(std.adj* self, int* _Keyval) => (std.ael._Node*)TreeFind(self, _Keyval, 16, IntKeyLess);
+    internal static unsafe std.ady._Node* FindTreeNode(std.adg* self, int* _Keyval) => (std.ady._Node*)TreeFind(self, _Keyval, 12, IntKeyLess);
+    internal static unsafe std.aef._Node* FindTreeNode(std.adi* self, int* _Keyval) => (std.aef._Node*)TreeFind(self, _Keyval, 12, IntKeyLess);
+    internal static unsafe std.ael._Node* FindTreeNode(std.adj* self, int* _Keyval) => (std.ael._Node*)TreeFind(self, _Keyval, 16, IntKeyLess);
     internal static unsafe std.adl* gbi(std.adl* self) { *(int*)self = 0; return self; }
 
-    internal static unsafe void fym(std.adg* self)
+    internal static unsafe void DestroyTree(std.adg* self)
     {
         TreeEraseAll(self, node => ReleasePairString((std.adm*)(node + 12)));
         FreeTreeHead((std.adz*)self);
     }
 
-    internal static unsafe void fys(std.adi* self)
+    internal static unsafe void DestroyTree(std.adi* self)
     {
         TreeEraseAll(self, null);
         FreeTreeHead((std.aee*)self);
     }
 
-    internal static unsafe void fyw(std.adj* self)
+    internal static unsafe void DestroyTree(std.adj* self)
     {
         TreeEraseAll(self, null);
         FreeTreeHead((std.aek*)self);
     }
 
     /// <summary>clear(): no node is left and the head links to itself.</summary>
-    internal static unsafe void gex(std.adi* self)
+    internal static unsafe void ClearTree(std.adi* self)
     {
         TreeEraseAll(self, null);
     }
@@ -561,7 +561,7 @@ internal partial class Module1
     /// vector&lt;raw_symbol_info&gt;::_Reserve: when fewer than _Count slots are free, the 72-byte
     /// elements move to a buffer grown as CalculateSymbolVectorGrowth says.
     /// </summary>
-    internal static unsafe void gaa(std.adf* self, uint _Count)
+    internal static unsafe void ReserveSymbolVector(std.adf* self, uint _Count)
     {
         uint size = GetSymbolVectorSize(self);
         if (GetSymbolVectorCapacity(self) - size >= _Count)
@@ -592,7 +592,7 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = buffer + (int)capacity * 72;
     }
 
-    /// <summary>vector&lt;wstring&gt;::_Reserve, over 28-byte strings: the same growth as gaa, by fgm.</summary>
+    /// <summary>vector&lt;wstring&gt;::_Reserve, over 28-byte strings: the same growth as ReserveSymbolVector, by fgm.</summary>
     internal static unsafe void ffc(std.yr* self, uint _Count)
     {
         uint size = fde(self);
@@ -740,17 +740,14 @@ internal partial class Module1
         *Slot(self, 32) += _Off * 2;
     }
 
-    /// <summary>std::exception's destructor: frees the message it owns (the flag at +8) and clears it.</summary>
-    internal static unsafe void hjg(std.exception* self) => DestroyException(self);
-
     /// <summary>std::ios_base's destructor, exported by the C++ runtime of the module.</summary>
-    internal static unsafe void hmc(std.zd* self) => _Ios_base_dtor((std.jo*)self);
+    internal static unsafe void IosBase_Destroy(std.zd* self) => _Ios_base_dtor((std.jo*)self);
 
     // _bstr_t (comsupp): the Data_t block keeps the BSTR at 0, an ANSI copy at 4 and the count at 8.
     internal static unsafe uint ReleaseBstrData(uint A_0) => ReleaseBstrData((_bstr_t.Data_t*)A_0);
 
     /// <summary>operator=(const wchar_t*): unless s is already this string's text, a new block holds a copy of s.</summary>
-    internal static unsafe _bstr_t* cys(_bstr_t* self, char* s)
+    internal static unsafe _bstr_t* AssignBstrFromWideString(_bstr_t* self, char* s)
     {
         int data = *(int*)self;
         if (s == null || data == 0 || (char*)*(int*)data != s)
@@ -800,11 +797,8 @@ internal partial class Module1
         return A_0;
     }
 
-    /// <summary>ConvertBSTRToString: a new[] ANSI copy in the system code page (016's ConvertBstrToString).</summary>
-    internal static unsafe sbyte* hjb(char* pSrc) => ConvertBstrToString(pSrc);
-
     /// <summary>ConvertStringToBSTR: a BSTR of the ANSI text read in the system code page.</summary>
-    internal static unsafe char* hjc(sbyte* pSrc)
+    internal static unsafe char* ConvertStringToBstr(sbyte* pSrc)
     {
         if (pSrc == null)
         {
@@ -874,7 +868,7 @@ internal partial class Module1
     internal static unsafe void eip(boost._bi.rs* self, boost._bi.rs* other) => SharedPtrAssign(self, other);
 
     /// <summary>weak_count from a shared_count: the same block, its weak count raised.</summary>
-    internal static unsafe boost.detail.weak_count* cxg(boost.detail.weak_count* self, boost.detail.shared_count* r)
+    internal static unsafe boost.detail.weak_count* WeakCount_Construct(boost.detail.weak_count* self, boost.detail.shared_count* r)
     {
         int count = *(int*)r;
         *(int*)self = count;
@@ -886,7 +880,7 @@ internal partial class Module1
     }
 
     /// <summary>add_ref_lock: raises the use count unless it already reached zero.</summary>
-    internal static unsafe bool eun(int count)
+    internal static unsafe bool SharedCount_AddRefLock(int count)
     {
         for (int uses = *(int*)(count + 4); uses != 0; uses = *(int*)(count + 4))
         {
@@ -1004,7 +998,4 @@ internal partial class Module1
             ComRelease(held);
         }
     }
-
-    /// <summary>AtlThrow: the failure HRESULT is raised as a COM error.</summary>
-    internal static void cyi(int hr) => AtlThrow(hr);
 }

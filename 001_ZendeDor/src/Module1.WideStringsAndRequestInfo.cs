@@ -43,9 +43,9 @@ internal partial class Module1
 	{
 		int num = *(int*)A_1;
 		*(int*)A_0 = num;
-		// Copies the count pointer out of the weak count. If eun rejects a nonzero count, the
+		// Copies the count pointer out of the weak count. If SharedCount_AddRefLock rejects a nonzero count, the
 		// result is reset to empty instead of throwing, so callers test it with SharedCount_Empty.
-		if (num != 0 && !Module1.eun(num))
+		if (num != 0 && !SharedCount_AddRefLock(num))
 		{
 			*(int*)A_0 = 0;
 		}
@@ -69,7 +69,7 @@ internal partial class Module1
 
 	internal static unsafe void BadWeakPtr_Destroy(boost.bad_weak_ptr* A_0)
 	{
-		Module1.hjg((std.exception*)A_0);
+		DestroyStdException((std.exception*)A_0);
 	}
 
 	internal static unsafe BugSlayerUtil.Formatter* Formatter_Construct(BugSlayerUtil.Formatter* A_0, sbyte* A_1)
@@ -644,7 +644,7 @@ internal partial class Module1
 
 	internal static unsafe void EscapedListError_Destroy(boost.escaped_list_error* A_0)
 	{
-		Module1.hjg((std.exception*)A_0);
+		DestroyStdException((std.exception*)A_0);
 	}
 
 	internal static unsafe uint WideStringLength(char* s)
@@ -707,12 +707,12 @@ internal partial class Module1
 	{
 		std.xs* ptr = (std.xs*)((byte*)A_0 + 80);
 		Module1.fdi(ptr);
-		Module1.hmc((std.zd*)ptr);
+		IosBase_Destroy((std.zd*)ptr);
 	}
 
 	internal static unsafe void BadParametersError_Destroy(std.xv* A_0)
 	{
-		Module1.fcv((std.xw*)A_0);
+		DestroyTree((std.xw*)A_0);
 	}
 
 	/// <summary>
@@ -725,7 +725,7 @@ internal partial class Module1
 
 	internal static unsafe void CustomParams_Destroy(custom_params.CCustomParams* A_0)
 	{
-		Module1.fcv((std.xw*)A_0);
+		DestroyTree((std.xw*)A_0);
 	}
 
 	/// <summary>
@@ -767,7 +767,7 @@ internal partial class Module1
 
 	internal static unsafe int RequestInfo_SetName44(CRequestInfoWrapper* A_0, char* Name)
 	{
-		Module1.cys((_bstr_t*)((byte*)A_0 + 44), Name);
+		AssignBstrFromWideString((_bstr_t*)((byte*)A_0 + 44), Name);
 		return 0;
 	}
 
@@ -803,7 +803,7 @@ internal partial class Module1
 
 	internal static unsafe int RequestInfo_SetString172(CRequestInfoWrapper* A_0, char* Value)
 	{
-		Module1.cys((_bstr_t*)((byte*)A_0 + 172), Value);
+		AssignBstrFromWideString((_bstr_t*)((byte*)A_0 + 172), Value);
 		return 0;
 	}
 
@@ -839,7 +839,7 @@ internal partial class Module1
 
 	internal static unsafe int RequestInfo_SetName40(CRequestInfoWrapper* A_0, char* Name)
 	{
-		Module1.cys((_bstr_t*)((byte*)A_0 + 40), Name);
+		AssignBstrFromWideString((_bstr_t*)((byte*)A_0 + 40), Name);
 		return 0;
 	}
 
@@ -875,7 +875,7 @@ internal partial class Module1
 
 	internal static unsafe int RequestInfo_SetString168(CRequestInfoWrapper* A_0, char* Value)
 	{
-		Module1.cys((_bstr_t*)((byte*)A_0 + 168), Value);
+		AssignBstrFromWideString((_bstr_t*)((byte*)A_0 + 168), Value);
 		return 0;
 	}
 
@@ -1001,7 +1001,7 @@ internal partial class Module1
 	internal static unsafe int RequestInfo_SetSession(CRequestInfoWrapper* A_0, int SessionType, char* SessionName)
 	{
 		*(int*)((byte*)A_0 + 72) = SessionType;
-		Module1.cys((_bstr_t*)((byte*)A_0 + 76), SessionName);
+		AssignBstrFromWideString((_bstr_t*)((byte*)A_0 + 76), SessionName);
 		return 0;
 	}
 
@@ -1131,7 +1131,7 @@ internal partial class Module1
 
 	internal static unsafe int RequestInfo_SetString104(CRequestInfoWrapper* A_0, char* Value)
 	{
-		Module1.cys((_bstr_t*)((byte*)A_0 + 104), Value);
+		AssignBstrFromWideString((_bstr_t*)((byte*)A_0 + 104), Value);
 		return 0;
 	}
 
@@ -1167,7 +1167,7 @@ internal partial class Module1
 
 	internal static unsafe int RequestInfo_SetString180(CRequestInfoWrapper* A_0, char* Value)
 	{
-		Module1.cys((_bstr_t*)((byte*)A_0 + 180), Value);
+		AssignBstrFromWideString((_bstr_t*)((byte*)A_0 + 180), Value);
 		return 0;
 	}
 
@@ -1244,8 +1244,8 @@ internal partial class Module1
 
 	internal static unsafe int RequestInfo_SetSessions(CRequestInfoWrapper* A_0, char* Sessions, char* SessionsTZI)
 	{
-		Module1.cys((_bstr_t*)((byte*)A_0 + 80), Sessions);
-		Module1.cys((_bstr_t*)((byte*)A_0 + 84), SessionsTZI);
+		AssignBstrFromWideString((_bstr_t*)((byte*)A_0 + 80), Sessions);
+		AssignBstrFromWideString((_bstr_t*)((byte*)A_0 + 84), SessionsTZI);
 		return 0;
 	}
 

@@ -373,7 +373,7 @@ internal partial class Module1
         *(void**)weakPtr = *(void**)r;
         // The pointer and the count are copied from the same shared pointer, so the weak pointer
         // refers to the same ownership block (the count at offset 4).
-        cxg((boost.detail.weak_count*)((byte*)weakPtr + 4), (boost.detail.shared_count*)((byte*)r + 4));
+        WeakCount_Construct((boost.detail.weak_count*)((byte*)weakPtr + 4), (boost.detail.shared_count*)((byte*)r + 4));
         return weakPtr;
     }
 
@@ -590,7 +590,7 @@ internal partial class Module1
         sbyte** ansi = (sbyte**)((byte*)data + 4);
         if (*ansi == null)
         {
-            *ansi = hjb(*(char**)data);
+            *ansi = ConvertBstrToString(*(char**)data);
         }
         return *ansi;
     }
@@ -605,7 +605,7 @@ internal partial class Module1
         sbyte** ansi = (sbyte**)((byte*)data + 4);
         if (*ansi == null)
         {
-            *ansi = hjb(*(char**)data);
+            *ansi = ConvertBstrToString(*(char**)data);
         }
         return *ansi;
     }
@@ -807,7 +807,7 @@ internal partial class Module1
     {
         *(sbyte**)((byte*)data + 4) = null;
         *(int*)((byte*)data + 8) = 1;
-        *(char**)data = hjc(s);
+        *(char**)data = ConvertStringToBstr(s);
         return data;
     }
 
@@ -857,7 +857,7 @@ internal partial class Module1
 
     internal static unsafe std.gr* FindInTree(std.gs* tree, std.gr* result, uint* _Keyval)
     {
-        *(std.gw._Node**)result = day(tree, _Keyval);
+        *(std.gw._Node**)result = FindTreeNode(tree, _Keyval);
         return result;
     }
 
@@ -880,13 +880,13 @@ internal partial class Module1
 
     internal static unsafe std.br* IncrementTreeIterator(std.br* iterator)
     {
-        dbd((std.gt*)iterator);
+        IncrementTreeIterator((std.gt*)iterator);
         return iterator;
     }
 
     internal static unsafe std.gr* IncrementTreeIterator(std.gr* iterator)
     {
-        dbd((std.gt*)iterator);
+        IncrementTreeIterator((std.gt*)iterator);
         return iterator;
     }
 
@@ -956,7 +956,7 @@ internal partial class Module1
 
     internal static unsafe std.gr* InsertWithHint(std.gs* tree, std.gr* result, std.br _Where, std.gu* _Val)
     {
-        dbn(tree, result, _Where, dby((std.gy*)tree, _Val));
+        InsertTreeNode(tree, result, _Where, BuyTreeNode((std.gy*)tree, _Val));
         return result;
     }
 
@@ -1094,7 +1094,7 @@ internal partial class Module1
 
     internal static unsafe std.br* DecrementTreeIterator(std.br* iterator)
     {
-        ddm((std.gt*)iterator);
+        DecrementTreeIterator((std.gt*)iterator);
         return iterator;
     }
 

@@ -25,9 +25,9 @@ internal partial class Module1 {
     internal static unsafe int dvq(_bstr_t* self, _bstr_t* str) => CompareBstr(self, str);
 
     /// <summary>
-    /// Assigns a copy of a wide string: 001's operator=(const wchar_t*) (cys).
+    /// Assigns a copy of a wide string: 001's operator=(const wchar_t*) (AssignBstrFromWideString).
     /// </summary>
-    internal static unsafe _bstr_t* BstrAssign(_bstr_t* target, char* s) => cys(target, s);
+    internal static unsafe _bstr_t* BstrAssign(_bstr_t* target, char* s) => AssignBstrFromWideString(target, s);
 
     internal static unsafe void BstrSwap(_bstr_t* _Left, _bstr_t* _Right) {
         _bstr_t.Data_t* data = _Left->m_Data;
@@ -686,9 +686,9 @@ internal partial class Module1 {
 
     // ---- The order-category and time-in-force name maps ----
     // Both are map<int, _bstr_t> in 24-byte nodes (pair at 12, colour and nil flags at 20 and 21),
-    // as 001's symbol-storage map adg, whose destructor fym frees them.
+    // as 001's symbol-storage map adg, whose destructor DestroyTree frees them.
 
-    internal static unsafe void fpj(std.adf* tree) => fym((std.adg*)tree);
+    internal static unsafe void fpj(std.adf* tree) => DestroyTree((std.adg*)tree);
 
-    internal static unsafe void fpl(std.adg* tree) => fym(tree);
+    internal static unsafe void fpl(std.adg* tree) => DestroyTree(tree);
 }
