@@ -664,25 +664,25 @@ internal partial class Module1 {
 
     // ---- std::basic_streambuf<char> (the stringbuf's get and put areas): 005's (fcw ... fdb) ----
 
-    internal static unsafe sbyte* gdt(std.qa* buffer) => fcw((std.jl*)buffer);
-    internal static unsafe sbyte* gei(std.qa* buffer) => fff((std.jl*)buffer);
-    internal static unsafe sbyte* gdv(std.qa* buffer) => fcy((std.jl*)buffer);
-    internal static unsafe sbyte* gek(std.qa* buffer) => ffh((std.jl*)buffer);
-    internal static unsafe sbyte* gdx(std.qa* buffer) => fda((std.jl*)buffer);
-    internal static unsafe void geh(std.qa* buffer, int _Off) => ffe((std.jl*)buffer, _Off);
-    internal static unsafe void gdw(std.qa* buffer, sbyte* _First, sbyte* _Next, int _Last) => fcz((std.jl*)buffer, _First, _Next, (sbyte*)_Last);
-    internal static unsafe void gdy(std.qa* buffer, sbyte* _First, sbyte* _Last) => fdb((std.jl*)buffer, _First, _Last);
+    internal static unsafe sbyte* StreambufEback(std.NarrowStreambuf* buffer) => fcw((std.jl*)buffer);
+    internal static unsafe sbyte* StreambufGptr(std.NarrowStreambuf* buffer) => fff((std.jl*)buffer);
+    internal static unsafe sbyte* StreambufEgptr(std.NarrowStreambuf* buffer) => fcy((std.jl*)buffer);
+    internal static unsafe sbyte* StreambufPptr(std.NarrowStreambuf* buffer) => ffh((std.jl*)buffer);
+    internal static unsafe sbyte* StreambufEpptr(std.NarrowStreambuf* buffer) => fda((std.jl*)buffer);
+    internal static unsafe void StreambufGbump(std.NarrowStreambuf* buffer, int _Off) => ffe((std.jl*)buffer, _Off);
+    internal static unsafe void StreambufSetg(std.NarrowStreambuf* buffer, sbyte* _First, sbyte* _Next, int _Last) => fcz((std.jl*)buffer, _First, _Next, (sbyte*)_Last);
+    internal static unsafe void StreambufSetp(std.NarrowStreambuf* buffer, sbyte* _First, sbyte* _Last) => fdb((std.jl*)buffer, _First, _Last);
 
     /// <summary>
-    /// basic_ios's destructor: it owns nothing; ios_base's (gey) follows.
+    /// basic_ios's destructor: it owns nothing; ios_base's (IosBaseDestruct) follows.
     /// </summary>
-    internal static unsafe void fow(std.ux* ios) {
+    internal static unsafe void BasicIosDestruct(std.ux* ios) {
     }
 
     /// <summary>
     /// ios_base's destructor, the C++ runtime's.
     /// </summary>
-    internal static unsafe void gey(std.qb* ios) => _Ios_base_dtor((std.jo*)ios);
+    internal static unsafe void IosBaseDestruct(std.qb* ios) => _Ios_base_dtor((std.jo*)ios);
 
     // ---- The order-category and time-in-force name maps ----
     // Both are map<int, _bstr_t> in 24-byte nodes (pair at 12, colour and nil flags at 20 and 21),

@@ -562,8 +562,8 @@ namespace FXTBackEnd
         internal static unsafe void flx(std.ux* _This)
         {
             std.ux* ptr = (std.ux*)((int)_This + 96);
-            fow(ptr);
-            gey((std.qb*)ptr);
+            BasicIosDestruct(ptr);
+            IosBaseDestruct((std.qb*)ptr);
         }
 
         /// <summary>
@@ -745,21 +745,21 @@ namespace FXTBackEnd
         /// </summary>
         internal static unsafe int StringBufPbackfail(std.StringBuf* _This, int _Meta)
         {
-            if (gei((std.qa*)_This) != null && gei((std.qa*)_This) > gdt((std.qa*)_This))
+            if (StreambufGptr((std.NarrowStreambuf*)_This) != null && StreambufGptr((std.NarrowStreambuf*)_This) > StreambufEback((std.NarrowStreambuf*)_This))
             {
                 if (_Meta != -1)
                 {
-                    sbyte* previous = gei((std.qa*)_This) - 1;
+                    sbyte* previous = StreambufGptr((std.NarrowStreambuf*)_This) - 1;
                     if ((sbyte)_Meta != *previous && (((int*)_This)[16] & 2) != 0)
                     {
                         return -1;
                     }
                 }
 
-                geh((std.qa*)_This, -1);
+                StreambufGbump((std.NarrowStreambuf*)_This, -1);
                 if (_Meta != -1)
                 {
-                    *gei((std.qa*)_This) = (sbyte)_Meta;
+                    *StreambufGptr((std.NarrowStreambuf*)_This) = (sbyte)_Meta;
                 }
 
                 int num;
@@ -786,27 +786,27 @@ namespace FXTBackEnd
         /// </summary>
         internal static unsafe int StringBufUnderflow(std.StringBuf* _This)
         {
-            if (gei((std.qa*)_This) == null)
+            if (StreambufGptr((std.NarrowStreambuf*)_This) == null)
             {
                 return -1;
             }
 
-            if (gei((std.qa*)_This) < gdv((std.qa*)_This))
+            if (StreambufGptr((std.NarrowStreambuf*)_This) < StreambufEgptr((std.NarrowStreambuf*)_This))
             {
-                return (byte)*gei((std.qa*)_This);
+                return (byte)*StreambufGptr((std.NarrowStreambuf*)_This);
             }
 
-            if ((((int*)_This)[16] & 4) == 0 && gek((std.qa*)_This) != null)
+            if ((((int*)_This)[16] & 4) == 0 && StreambufPptr((std.NarrowStreambuf*)_This) != null)
             {
-                if (gek((std.qa*)_This) > gei((std.qa*)_This) || !((uint)((int*)_This)[15] <= (uint)gei((std.qa*)_This)))
+                if (StreambufPptr((std.NarrowStreambuf*)_This) > StreambufGptr((std.NarrowStreambuf*)_This) || !((uint)((int*)_This)[15] <= (uint)StreambufGptr((std.NarrowStreambuf*)_This)))
                 {
-                    if (!((uint)((int*)_This)[15] >= (uint)gek((std.qa*)_This)))
+                    if (!((uint)((int*)_This)[15] >= (uint)StreambufPptr((std.NarrowStreambuf*)_This)))
                     {
-                        ((int*)_This)[15] = (int)gek((std.qa*)_This);
+                        ((int*)_This)[15] = (int)StreambufPptr((std.NarrowStreambuf*)_This);
                     }
 
-                    gdw((std.qa*)_This, gdt((std.qa*)_This), gei((std.qa*)_This), ((int*)_This)[15]);
-                    return (byte)*gei((std.qa*)_This);
+                    StreambufSetg((std.NarrowStreambuf*)_This, StreambufEback((std.NarrowStreambuf*)_This), StreambufGptr((std.NarrowStreambuf*)_This), ((int*)_This)[15]);
+                    return (byte)*StreambufGptr((std.NarrowStreambuf*)_This);
                 }
             }
 
@@ -1075,21 +1075,21 @@ namespace FXTBackEnd
         {
             if ((((int*)_This)[16] & 1) != 0)
             {
-                if (gek((std.qa*)_This) != null)
+                if (StreambufPptr((std.NarrowStreambuf*)_This) != null)
                 {
-                    gdx((std.qa*)_This);
+                    StreambufEpptr((std.NarrowStreambuf*)_This);
                 }
                 else
                 {
-                    gdv((std.qa*)_This);
+                    StreambufEgptr((std.NarrowStreambuf*)_This);
                 }
 
-                gdt((std.qa*)_This);
-                delete((void*)gdt((std.qa*)_This));
+                StreambufEback((std.NarrowStreambuf*)_This);
+                delete((void*)StreambufEback((std.NarrowStreambuf*)_This));
             }
 
-            gdw((std.qa*)_This, null, null, 0);
-            gdy((std.qa*)_This, null, null);
+            StreambufSetg((std.NarrowStreambuf*)_This, null, null, 0);
+            StreambufSetp((std.NarrowStreambuf*)_This, null, null);
             ((int*)_This)[15] = 0;
             ((int*)_This)[16] = ((int*)_This)[16] & -2;
         }

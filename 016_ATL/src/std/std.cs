@@ -59,7 +59,7 @@ namespace std {
         internal struct _Node {}
     }
     internal struct oy {}
-    internal struct qa {}
+    internal struct NarrowStreambuf {}
     internal struct qb {}
     internal struct qf {}
     internal struct qg {}
