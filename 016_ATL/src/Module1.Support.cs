@@ -243,7 +243,7 @@ internal partial class Module1 {
     /// CSimpleStringT's Reallocate: the string manager (first field of the data header) grows the
     /// data in place (vtable slot 2); a failure or a length that needs no growth is out of memory.
     /// </summary>
-    internal static unsafe void dep(ATL.ii* str, int nLength) {
+    internal static unsafe void StringReallocate(ATL.CSimpleStringT* str, int nLength) {
         ATL.CStringData* data = (ATL.CStringData*)(*(int*)str - 16);
         if (*(int*)((nint)data + 8) >= nLength || nLength <= 0) {
             ThrowOutOfMemory();
@@ -262,7 +262,7 @@ internal partial class Module1 {
     /// (Clone slot 4, Allocate slot 0), with the text copied and one reference to the old data
     /// dropped (Free slot 1 for the last).
     /// </summary>
-    internal static unsafe void den(ATL.ii* str, int nLength) {
+    internal static unsafe void StringFork(ATL.CSimpleStringT* str, int nLength) {
         ATL.CStringData* oldData = (ATL.CStringData*)(*(int*)str - 16);
         int oldLength = *(int*)((nint)oldData + 4);
         void* manager = (void*)*(int*)oldData;
@@ -645,7 +645,7 @@ internal partial class Module1 {
     /// <summary>
     /// Cuts the string to nNewLength characters.
     /// </summary>
-    internal static unsafe void StringTruncate(ATL.ii* str, int nNewLength) {
+    internal static unsafe void StringTruncate(ATL.CSimpleStringT* str, int nNewLength) {
         char* buffer = PrepareStringBuffer(str, nNewLength);
         *(int*)(*(int*)str - 12) = nNewLength;
         buffer[nNewLength] = '\0';
@@ -660,7 +660,7 @@ internal partial class Module1 {
         return 0;
     }
 
-    internal static unsafe int fvc(int psz1, char* psz2) => wcscmp((char*)psz1, psz2);
+    internal static unsafe int StringCompare(int psz1, char* psz2) => wcscmp((char*)psz1, psz2);
 
     // ---- std::basic_streambuf<char> (the stringbuf's get and put areas): 005's (fcw ... fdb) ----
 

@@ -678,7 +678,7 @@ internal partial class Module1 {
         AtlThrow(HResults.E_OUTOFMEMORY);
     }
 
-    internal static unsafe void GrowStringBuffer(ATL.ii* str, int nLength) {
+    internal static unsafe void GrowStringBuffer(ATL.CSimpleStringT* str, int nLength) {
         int newLength;
         ATL.CStringData* data;
         int current;
@@ -688,10 +688,10 @@ internal partial class Module1 {
         if ((current = *(int*)(4 + (byte*)data)) > nLength) {
             nLength = current;
         }
-        // While the count at offset 12 is above 1, the den path is taken instead of growing in
+        // While the count at offset 12 is above 1, the StringFork path is taken instead of growing in
         // place.
         if ((byte)(*(int*)(12 + (byte*)data) > 1 ? 1 : 0) != 0) {
-            den(str, nLength);
+            StringFork(str, nLength);
         }
         else if ((current = *(int*)(8 + (byte*)data)) < nLength) {
             newLength = current;
@@ -700,11 +700,11 @@ internal partial class Module1 {
             // because it already covers 120.
             newLength = newLength > 1073741824 == true ? 1048576 + newLength : newLength / 2 + newLength;
             newLength = newLength < nLength == true ? nLength : newLength;
-            dep(str, newLength);
+            StringReallocate(str, newLength);
         }
     }
 
-    internal static unsafe char* PrepareStringBuffer(ATL.ii* str, int nMinBufferLength) {
+    internal static unsafe char* PrepareStringBuffer(ATL.CSimpleStringT* str, int nMinBufferLength) {
         ATL.CStringData* data;
         if (nMinBufferLength < 0) {
             AtlThrow(-2147024809);
@@ -720,7 +720,7 @@ internal partial class Module1 {
         return (char*)*(int*)str;
     }
 
-    internal static unsafe char* GetStringBuffer(ATL.ii* str) {
+    internal static unsafe char* GetStringBuffer(ATL.CSimpleStringT* str) {
         return (char*)*(int*)str;
     }
 

@@ -437,7 +437,7 @@ namespace FXTBackEnd
             return retstr;
         }
 
-        internal static unsafe void fja(WTL.ox* _This)
+        internal static unsafe void FreeBlock(WTL.ox* _This)
         {
             uint num = (uint)((int*)_This)[0];
             if (num != 0)
@@ -631,7 +631,7 @@ namespace FXTBackEnd
         /// Trims the trailing run of characters found in pszTargets, by truncating at the start of
         /// that run. A null or empty target set leaves the string unchanged.
         /// </summary>
-        internal static unsafe ATL.ij* StringTrimRight(ATL.ij* _This, char* pszTargets)
+        internal static unsafe ATL.CStringT* StringTrimRight(ATL.CStringT* _This, char* pszTargets)
         {
             if ((pszTargets != null) && (*((ushort*)pszTargets) != 0))
             {
@@ -663,7 +663,7 @@ namespace FXTBackEnd
                     } while (num != 0);
                     if (ptr2 != null)
                     {
-                        StringTruncate((ATL.ii*)_This, (int)(ptr2 - *(char**)_This));
+                        StringTruncate((ATL.CSimpleStringT*)_This, (int)(ptr2 - *(char**)_This));
                     }
                 }
             }
@@ -672,7 +672,7 @@ namespace FXTBackEnd
         }
 
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-        internal static unsafe bool StringEquals(ATL.ij* str1, ATL.ij* str2)
+        internal static unsafe bool StringEquals(ATL.CStringT* str1, ATL.CStringT* str2)
         {
             char* ptr = *(char**)str2;
             if (ptr == null)
@@ -681,18 +681,18 @@ namespace FXTBackEnd
                 AtlThrow(HResults.E_FAIL);
             }
 
-            return fvc(*(int*)str1, ptr) == 0;
+            return StringCompare(*(int*)str1, ptr) == 0;
         }
 
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-        internal static unsafe bool StringEquals(ATL.ij* str1, char* psz2)
+        internal static unsafe bool StringEquals(ATL.CStringT* str1, char* psz2)
         {
             if (psz2 == null)
             {
                 AtlThrow(HResults.E_FAIL);
             }
 
-            return fvc(*(int*)str1, psz2) == 0;
+            return StringCompare(*(int*)str1, psz2) == 0;
         }
 
         /// <summary>

@@ -26,8 +26,8 @@ namespace ATL {
     internal struct dg {}
     internal struct hx {}
     internal struct CharTempBuffer {}
-    internal struct ii {}
-    internal struct ij {}
+    internal struct CSimpleStringT {}
+    internal struct CStringT {}
     internal struct ik {}
     internal struct ByteTempBuffer {}
     internal struct og {}
