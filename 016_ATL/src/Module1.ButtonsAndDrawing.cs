@@ -573,7 +573,7 @@ internal partial class Module1
 		GdipDeleteGraphics(*(int*)graphics);
 	}
 
-	internal static unsafe void PenHandleDestroy(WTL.ph* pen)
+	internal static unsafe void PenHandleDestroy(WTL.PenView* pen)
 	{
 	}
 
@@ -583,7 +583,7 @@ internal partial class Module1
 		return FrameRect(*(int*)dc, lpRect, hBrush);
 	}
 
-	internal static unsafe WTL.ph* PenHandleAttach(WTL.ph* pen, HPEN__* hPen)
+	internal static unsafe WTL.PenView* PenHandleAttach(WTL.PenView* pen, HPEN__* hPen)
 	{
 		*(int*)pen = (int)hPen;
 		return pen;
@@ -612,7 +612,7 @@ internal partial class Module1
 		return rect;
 	}
 
-	internal static unsafe WTL.pk* BitmapHandleAssign(WTL.pk* bitmapHandle, HBITMAP__* hBitmap)
+	internal static unsafe WTL.BitmapHandle* BitmapHandleAssign(WTL.BitmapHandle* bitmapHandle, HBITMAP__* hBitmap)
 	{
 		uint current = (uint)(*(int*)bitmapHandle);
 		// The old bitmap is deleted unless it is the handle being assigned, so reassigning the
@@ -625,14 +625,14 @@ internal partial class Module1
 		return bitmapHandle;
 	}
 
-	internal static unsafe HBITMAP__* BitmapCreateCompatible(WTL.pk* bitmapHandle, HDC__* hDC, int nWidth, int nHeight)
+	internal static unsafe HBITMAP__* BitmapCreateCompatible(WTL.BitmapHandle* bitmapHandle, HDC__* hDC, int nWidth, int nHeight)
 	{
 		HBITMAP__* bitmap = CreateCompatibleBitmap(hDC, nWidth, nHeight);
 		*(int*)bitmapHandle = (int)bitmap;
 		return bitmap;
 	}
 
-	internal static unsafe HBITMAP__* BitmapCreate(WTL.pk* bitmapHandle, int nWidth, int nHeight, uint nPlanes, uint nBitsPerPixel, void* lpBits)
+	internal static unsafe HBITMAP__* BitmapCreate(WTL.BitmapHandle* bitmapHandle, int nWidth, int nHeight, uint nPlanes, uint nBitsPerPixel, void* lpBits)
 	{
 		HBITMAP__* bitmap = CreateBitmap(nWidth, nHeight, nPlanes, nBitsPerPixel, lpBits);
 		*(int*)bitmapHandle = (int)bitmap;

@@ -35,12 +35,12 @@ internal partial class Module1 {
         _Right->m_Data = data;
     }
 
-    internal static unsafe _bstr_t* BstrUninitializedCopy(std.BstrVectorIterator _First, std.BstrVectorIterator _Last, _bstr_t* _Dest, std.BstrAllocator* _Al, std._Nonscalar_ptr_iterator_tag category) => BstrUninitializedCopy(_First._Ptr, _Last._Ptr, _Dest, (std.ly*)_Al, 0, category);
+    internal static unsafe _bstr_t* BstrUninitializedCopy(std.BstrVectorIterator _First, std.BstrVectorIterator _Last, _bstr_t* _Dest, std.BstrAllocator* _Al, std._Nonscalar_ptr_iterator_tag category) => BstrUninitializedCopy(_First._Ptr, _Last._Ptr, _Dest, _Al, 0, category);
 
     /// <summary>
     /// Copies [_First, _Last) into raw storage at _Dest, each copy sharing its source's data.
     /// </summary>
-    internal static unsafe _bstr_t* BstrUninitializedCopy(_bstr_t* _First, _bstr_t* _Last, _bstr_t* _Dest, std.ly* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005) {
+    internal static unsafe _bstr_t* BstrUninitializedCopy(_bstr_t* _First, _bstr_t* _Last, _bstr_t* _Dest, std.BstrAllocator* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005) {
         for (; _First != _Last; _First = (_bstr_t*)((byte*)_First + 4), _Dest = (_bstr_t*)((byte*)_Dest + 4)) {
             BstrAllocatorConstruct(_Al, _Dest, _First);
         }
@@ -51,7 +51,7 @@ internal partial class Module1 {
     /// vector&lt;_bstr_t&gt; reserve: a _bstr_t is one 4-byte pointer to its shared data, so the
     /// elements move bit for bit as vector&lt;int&gt;'s do (005's cpo).
     /// </summary>
-    internal static unsafe void BstrVectorReserve(std.nt* self, uint _Count) => cpo((std.ha*)self, _Count);
+    internal static unsafe void BstrVectorReserve(std.BstrVector* self, uint _Count) => cpo((std.ha*)self, _Count);
 
     // ---- std::wstring (std.ib): 001's assign (WideString_Assign) ----
 
@@ -343,7 +343,7 @@ internal partial class Module1 {
         var request = new ZendeDor.InstrumentDataRequest {
             Symbol = Text(20), DataFeed = Text(24), Exchange = Text(28), From = DateTime.Today, To = DateTime.Now,
         };
-        ForexBoard.CFXTSymbol.CManagedListener listener = GetListener((cl*)(16 + (byte*)symbol));
+        ForexBoard.CFXTSymbol.CManagedListener listener = GetListener((ListenerRoot*)(16 + (byte*)symbol));
         DatabaseGetDataLoader((ForexBoard.CDatabaseWrapper*)dataBase).BeginLoadData(request, listener.OnDataLoaderResult, null);
         return 0;
     }
@@ -385,13 +385,13 @@ internal partial class Module1 {
         if (dir == null || dir->m_wstr == null || !Directory.Exists(new string(dir->m_wstr))) {
             return HResults.E_FAIL;
         }
-        BstrVectorTidy((std.nt*)profiles);
+        BstrVectorTidy((std.BstrVector*)profiles);
         foreach (string file in Directory.GetFiles(new string(dir->m_wstr))) {
             _bstr_t name = default(_bstr_t);
             fixed (char* text = Path.GetFileNameWithoutExtension(file)) {
                 BstrAssign(&name, text);
             }
-            BstrVectorPushBack((std.nt*)profiles, &name);
+            BstrVectorPushBack((std.BstrVector*)profiles, &name);
             BstrDataRelease(name.m_Data);
         }
         return ProfilesGetList(profiles, List);

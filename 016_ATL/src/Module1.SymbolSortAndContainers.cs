@@ -213,7 +213,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dte(std.ly* _Alval, _bstr_t* _Pdest, _bstr_t* _Src)
+	internal static unsafe void dte(std.BstrAllocator* _Alval, _bstr_t* _Pdest, _bstr_t* _Src)
 	{
 		bool exception = false;
 		var _pdest = _Pdest;
@@ -557,13 +557,13 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void BstrVectorTidy(std.nt* self)
+	internal static unsafe void BstrVectorTidy(std.BstrVector* self)
 	{
 		if (*(int*)self != 0)
 		{
 			OrphanAllIterators((std._Container_base0*)self);
 			std._Nonscalar_ptr_iterator_tag _Result = default;
-			BstrRangeDestroy(*(_bstr_t**)self, *(_bstr_t**)((nint)self + 4), (std.ly*)((nint)self + 12), _Result);
+			BstrRangeDestroy(*(_bstr_t**)self, *(_bstr_t**)((nint)self + 4), (std.BstrAllocator*)((nint)self + 12), _Result);
 			delete(*(_bstr_t**)self);
 		}
 		*(int*)self = 0;
@@ -575,7 +575,7 @@ internal partial class Module1
 	/// Appends a copy of _Val. When _Val points inside this vector, its index is saved first
 	/// because growing may move the storage and leave _Val dangling.
 	/// </summary>
-	internal static unsafe void BstrVectorPushBack(std.nt* self, _bstr_t* _Val)
+	internal static unsafe void BstrVectorPushBack(std.BstrVector* self, _bstr_t* _Val)
 	{
 		bool conditional_triggered;
 		int _Val_2;
@@ -662,13 +662,13 @@ internal partial class Module1
 		delete(_Ptr);
 	}
 
-	internal static unsafe void dwo(std.nt* self)
+	internal static unsafe void dwo(std.BstrVector* self)
 	{
 		if (*(int*)self != 0)
 		{
 			OrphanAllIterators((std._Container_base0*)self);
 			std._Nonscalar_ptr_iterator_tag _Result = default;
-			BstrRangeDestroy(*(_bstr_t**)self, *(_bstr_t**)((nint)self + 4), (std.ly*)((nint)self + 12), _Result);
+			BstrRangeDestroy(*(_bstr_t**)self, *(_bstr_t**)((nint)self + 4), (std.BstrAllocator*)((nint)self + 12), _Result);
 			delete(*(_bstr_t**)self);
 		}
 		*(int*)self = 0;
@@ -679,7 +679,7 @@ internal partial class Module1
 	/// <summary>
 	/// Same append as BstrVectorPushBack, with the same guard for a value taken from the vector itself.
 	/// </summary>
-	internal static unsafe void ghn(std.nt* self, _bstr_t* _Val)
+	internal static unsafe void ghn(std.BstrVector* self, _bstr_t* _Val)
 	{
 		bool conditional_triggered;
 		int _Val_2;
@@ -754,7 +754,7 @@ internal partial class Module1
 		*(int*)((nint)self + 4) = *(int*)((nint)self + 4) + 4;
 	}
 
-	internal static unsafe void dwt(std.ly* self, _bstr_t* _Ptr, uint __unnamed001)
+	internal static unsafe void dwt(std.BstrAllocator* self, _bstr_t* _Ptr, uint __unnamed001)
 	{
 		delete(_Ptr);
 	}
@@ -764,7 +764,7 @@ internal partial class Module1
 		return *(int*)self != *(int*)_Right;
 	}
 
-	internal static unsafe void BstrAllocatorConstruct(std.ly* _Alval, _bstr_t* _Pdest, _bstr_t* _Src)
+	internal static unsafe void BstrAllocatorConstruct(std.BstrAllocator* _Alval, _bstr_t* _Pdest, _bstr_t* _Src)
 	{
 		bool exception = false;
 		var curr_pdest = _Pdest;
@@ -840,7 +840,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dwz(std.ly* _Alval, _bstr_t* _Pdest, _bstr_t* _Src)
+	internal static unsafe void dwz(std.BstrAllocator* _Alval, _bstr_t* _Pdest, _bstr_t* _Src)
 	{
 		bool exception = false;
 		var _existing_pdest = _Pdest;
@@ -871,17 +871,17 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe _bstr_t* BstrVectorUninitCopy(std.nt* self, _bstr_t* _First, _bstr_t* _Last, _bstr_t* _Ptr)
+	internal static unsafe _bstr_t* BstrVectorUninitCopy(std.BstrVector* self, _bstr_t* _First, _bstr_t* _Last, _bstr_t* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag _Result = default;
-		return BstrUninitializedCopy(_First, _Last, _Ptr, (std.ly*)((nint)self + 12), 0, _Result);
+		return BstrUninitializedCopy(_First, _Last, _Ptr, (std.BstrAllocator*)((nint)self + 12), 0, _Result);
 	}
 
 	/// <summary>
 	/// Releases each element: when a reference count reaches zero the wide BSTR, the narrow copy
 	/// and the block are freed. Each slot is nulled afterwards.
 	/// </summary>
-	internal static unsafe void BstrRangeDestroy(_bstr_t* _First, _bstr_t* _Last, std.ly* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
+	internal static unsafe void BstrRangeDestroy(_bstr_t* _First, _bstr_t* _Last, std.BstrAllocator* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
 	{
 		if (_First != _Last)
 		{

@@ -224,14 +224,14 @@ internal partial class Module1 {
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal static unsafe cl* SetListener(cl* root, ForexBoard.CFXTSymbol.CManagedListener t) {
+    internal static unsafe ListenerRoot* SetListener(ListenerRoot* root, ForexBoard.CFXTSymbol.CManagedListener t) {
         var gCHandle = (global::System.Runtime.InteropServices.GCHandle)new global::System.IntPtr(*(int*)root);
         gCHandle.Target = t;
         return root;
     }
 
     [System.Security.SecuritySafeCritical]
-    internal static unsafe ForexBoard.CFXTSymbol.CManagedListener GetListener(cl* root) {
+    internal static unsafe ForexBoard.CFXTSymbol.CManagedListener GetListener(ListenerRoot* root) {
         var gCHandle = (global::System.Runtime.InteropServices.GCHandle)new global::System.IntPtr(*(int*)root);
         return (ForexBoard.CFXTSymbol.CManagedListener)gCHandle.Target;
     }

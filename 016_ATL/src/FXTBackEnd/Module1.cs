@@ -727,7 +727,7 @@ namespace FXTBackEnd
         /// Returns the wrapped interface pointer. A null pointer is reported through
         /// _com_issue_error with E_POINTER.
         /// </summary>
-        internal static unsafe ITS_TorleLio.IQtyCalculatorWnd* QtyCalculatorPtrDeref(vv* _This)
+        internal static unsafe ITS_TorleLio.IQtyCalculatorWnd* QtyCalculatorPtrDeref(IQtyCalculatorWndPtr* _This)
         {
             uint num = (uint)((int*)_This)[0];
             if (num == 0)

@@ -4,10 +4,9 @@ namespace WTL {
     internal struct CRect {}
     internal struct CStaticDataInitCriticalSectionLock {}
     internal struct ox {}
-    internal struct ph {}
+    internal struct PenView {}
     internal struct pi {}
     internal struct MemoryDc {}
-    internal struct pk {}
     internal struct pn {}
     internal struct vs {}
     internal struct vt {}

@@ -6,7 +6,7 @@ internal struct CButtonST {}
 internal struct CButtonSTRenderer {}
 internal struct cj {}
 internal struct ck {}
-internal struct cl {}
+internal struct ListenerRoot {}
 internal struct CMCPropertyDialogWrap {}
 internal struct dj {}
 internal struct HBITMAP__ {}
@@ -26,7 +26,7 @@ internal struct tagRECT {}
 internal struct tagSAFEARRAY {}
 internal struct tagSIZE {}
 internal struct type_info {}
-internal struct vv {}
+internal struct IQtyCalculatorWndPtr {}
 
 /// <summary>
 /// A GUID, compared as four 32-bit words.

@@ -40,7 +40,6 @@ namespace std {
     internal struct lt {
         internal struct _Node {}
     }
-    internal struct ly {}
     internal struct mx {}
     internal struct my {
         internal struct _Node {}
@@ -50,7 +49,6 @@ namespace std {
     internal struct ne {}
     internal struct nf {}
     internal struct ns {}
-    internal struct nt {}
     internal struct nw {}
     internal struct nx {}
     internal struct nz {}
