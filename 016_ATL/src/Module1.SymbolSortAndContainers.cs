@@ -3,12 +3,12 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
-	internal static unsafe sbyte* dre(std.lt._Node* _Pnode)
+	internal static unsafe sbyte* GetNodeColor(std.lt._Node* _Pnode)
 	{
 		return (sbyte*)((nint)_Pnode + 20);
 	}
 
-	internal static unsafe void drf(std.mz* self, std.lt._Node* _Ptr, uint __unnamed001)
+	internal static unsafe void DeallocateNode(std.mz* self, std.lt._Node* _Ptr, uint __unnamed001)
 	{
 		delete(_Ptr);
 	}
@@ -48,7 +48,7 @@ internal partial class Module1
 		delete(*(int**)self);
 	}
 
-	internal static unsafe void dsp(std.ne* self, std.my._Node* _Ptr, uint __unnamed001)
+	internal static unsafe void DeallocateNode(std.ne* self, std.my._Node* _Ptr, uint __unnamed001)
 	{
 		delete(_Ptr);
 	}
@@ -657,7 +657,7 @@ internal partial class Module1
 		delete(*(int**)self);
 	}
 
-	internal static unsafe void dwm(std.oa* self, std.ob._Node* _Ptr, uint __unnamed001)
+	internal static unsafe void DeallocateNode(std.oa* self, std.ob._Node* _Ptr, uint __unnamed001)
 	{
 		delete(_Ptr);
 	}
@@ -754,7 +754,7 @@ internal partial class Module1
 		*(int*)((nint)self + 4) = *(int*)((nint)self + 4) + 4;
 	}
 
-	internal static unsafe void dwt(std.BstrAllocator* self, _bstr_t* _Ptr, uint __unnamed001)
+	internal static unsafe void BstrAllocatorDeallocate(std.BstrAllocator* self, _bstr_t* _Ptr, uint __unnamed001)
 	{
 		delete(_Ptr);
 	}
@@ -1020,7 +1020,7 @@ internal partial class Module1
 	/// Leaves the critical section only when the flag at offset 4 records that it was entered, so a
 	/// second call does nothing.
 	/// </summary>
-	internal static unsafe void dyi(ATL.om* self)
+	internal static unsafe void CriticalSectionLockRelease(ATL.om* self)
 	{
 		if (*(byte*)((nint)self + 4) != 0)
 		{

@@ -699,7 +699,7 @@ namespace FXTBackEnd
         /// Forwards the current message to the window procedure saved in the ninth field, and
         /// returns 0 when there is no current message.
         /// </summary>
-        internal static unsafe int fok(ATL.uw* _This)
+        internal static unsafe int DefaultWindowProc(ATL.uw* _This)
         {
             ATL._ATL_MSG* ptr = ((ATL._ATL_MSG**)_This)[6];
             int num = 0;
@@ -839,7 +839,7 @@ namespace FXTBackEnd
             *((ushort*)ptr) = 0;
         }
 
-        internal static unsafe void fpp(std.adh* _This)
+        internal static unsafe void ReleasePairString(std.adh* _This)
         {
             uint num;
             _bstr_t* ptr = (_bstr_t*)((int)_This + 4);
@@ -851,7 +851,7 @@ namespace FXTBackEnd
             }
         }
 
-        internal static unsafe void fpq(std.adi* _This)
+        internal static unsafe void ReleasePairString(std.adi* _This)
         {
             uint num;
             _bstr_t* ptr = (_bstr_t*)((int)_This + 4);
@@ -952,7 +952,7 @@ namespace FXTBackEnd
             return (uint*)((int)_Pnode + 0x10);
         }
 
-        internal static unsafe uint* fpv(std.wo._Node* _Pnode)
+        internal static unsafe uint* GetNodeKey(std.wo._Node* _Pnode)
         {
             return (uint*)((int)_Pnode + 12);
         }
@@ -1094,13 +1094,13 @@ namespace FXTBackEnd
             ((int*)_This)[16] = ((int*)_This)[16] & -2;
         }
 
-        internal static unsafe std.adk* fqn(std.adf* _This, std.adk* retstr)
+        internal static unsafe std.adk* GetTreeEnd(std.adf* _This, std.adk* retstr)
         {
             *((int*)retstr) = ((int*)_This)[1];
             return retstr;
         }
 
-        internal static unsafe void fqo(std.adl* _This)
+        internal static unsafe void FreeHeadNode(std.adl* _This)
         {
             delete(((int*)_This)[1]);
         }
@@ -1117,23 +1117,23 @@ namespace FXTBackEnd
         }
 
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-        internal static unsafe bool fqr(std.acx* _This, std.acx* _Right)
+        internal static unsafe bool IteratorsEqual(std.acx* _This, std.acx* _Right)
         {
             return *(int*)_This == *(int*)_Right;
         }
 
-        internal static unsafe std.adm._Node* fqs(std.ado* _This)
+        internal static unsafe std.adm._Node* GetIteratorNode(std.ado* _This)
         {
             return *(std.adm._Node**)_This;
         }
 
-        internal static unsafe std.adq* fqt(std.adg* _This, std.adq* retstr)
+        internal static unsafe std.adq* GetTreeEnd(std.adg* _This, std.adq* retstr)
         {
             *((int*)retstr) = ((int*)_This)[1];
             return retstr;
         }
 
-        internal static unsafe void fqu(std.adr* _This)
+        internal static unsafe void FreeHeadNode(std.adr* _This)
         {
             delete(((int*)_This)[1]);
         }
@@ -1150,12 +1150,12 @@ namespace FXTBackEnd
         }
 
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-        internal static unsafe bool fqx(std.acy* _This, std.acy* _Right)
+        internal static unsafe bool IteratorsEqual(std.acy* _This, std.acy* _Right)
         {
             return *(int*)_This == *(int*)_Right;
         }
 
-        internal static unsafe std.ads._Node* fqy(std.adu* _This)
+        internal static unsafe std.ads._Node* GetIteratorNode(std.adu* _This)
         {
             return *(std.ads._Node**)_This;
         }
@@ -1178,27 +1178,27 @@ namespace FXTBackEnd
             return num;
         }
 
-        internal static unsafe std.adn* frk(std.adm._Node* _Pnode)
+        internal static unsafe std.adn* GetNodeValue(std.adm._Node* _Pnode)
         {
             return (std.adn*)((int)_Pnode + 12);
         }
 
-        internal static unsafe void frl(std.adv* _This, std.adm._Node* _Ptr, uint __unnamed001)
+        internal static unsafe void DeallocateNode(std.adv* _This, std.adm._Node* _Ptr, uint __unnamed001)
         {
             delete((void*)_Ptr);
         }
 
-        internal static unsafe std.adt* frp(std.ads._Node* _Pnode)
+        internal static unsafe std.adt* GetNodeValue(std.ads._Node* _Pnode)
         {
             return (std.adt*)((int)_Pnode + 12);
         }
 
-        internal static unsafe void frq(std.adw* _This, std.ads._Node* _Ptr, uint __unnamed001)
+        internal static unsafe void DeallocateNode(std.adw* _This, std.ads._Node* _Ptr, uint __unnamed001)
         {
             delete((void*)_Ptr);
         }
 
-        internal static unsafe std.adm._Node** frs(std.adf* _This)
+        internal static unsafe std.adm._Node** GetRootNode(std.adf* _This)
         {
             // Address of the head node's parent link. In these tree nodes the left, parent and
             // right links sit at the first three words, and the colour and nil flags at bytes 20
@@ -1206,57 +1206,57 @@ namespace FXTBackEnd
             return (std.adm._Node**)(((int*)_This)[1] + 4);
         }
 
-        internal static unsafe sbyte* frt(std.adm._Node* _Pnode)
+        internal static unsafe sbyte* GetNodeColor(std.adm._Node* _Pnode)
         {
             return (sbyte*)((int)_Pnode + 20);
         }
 
-        internal static unsafe sbyte* fru(std.adm._Node* _Pnode)
+        internal static unsafe sbyte* GetNodeIsNil(std.adm._Node* _Pnode)
         {
             return (sbyte*)((int)_Pnode + 21);
         }
 
-        internal static unsafe std.adm._Node** frv(std.adm._Node* _Pnode)
+        internal static unsafe std.adm._Node** GetNodeLeft(std.adm._Node* _Pnode)
         {
             return (std.adm._Node**)_Pnode;
         }
 
-        internal static unsafe std.adm._Node** frw(std.adm._Node* _Pnode)
+        internal static unsafe std.adm._Node** GetNodeParent(std.adm._Node* _Pnode)
         {
             return (std.adm._Node**)((int*)_Pnode + 1);
         }
 
-        internal static unsafe std.adm._Node** frx(std.adm._Node* _Pnode)
+        internal static unsafe std.adm._Node** GetNodeRight(std.adm._Node* _Pnode)
         {
             return (std.adm._Node**)((int*)_Pnode + 2);
         }
 
-        internal static unsafe std.ads._Node** fry(std.adg* _This)
+        internal static unsafe std.ads._Node** GetRootNode(std.adg* _This)
         {
             return (std.ads._Node**)(((int*)_This)[1] + 4);
         }
 
-        internal static unsafe sbyte* frz(std.ads._Node* _Pnode)
+        internal static unsafe sbyte* GetNodeColor(std.ads._Node* _Pnode)
         {
             return (sbyte*)((int)_Pnode + 20);
         }
 
-        internal static unsafe sbyte* fsa(std.ads._Node* _Pnode)
+        internal static unsafe sbyte* GetNodeIsNil(std.ads._Node* _Pnode)
         {
             return (sbyte*)((int)_Pnode + 21);
         }
 
-        internal static unsafe std.ads._Node** fsb(std.ads._Node* _Pnode)
+        internal static unsafe std.ads._Node** GetNodeLeft(std.ads._Node* _Pnode)
         {
             return (std.ads._Node**)_Pnode;
         }
 
-        internal static unsafe std.ads._Node** fsc(std.ads._Node* _Pnode)
+        internal static unsafe std.ads._Node** GetNodeParent(std.ads._Node* _Pnode)
         {
             return (std.ads._Node**)((int*)_Pnode + 1);
         }
 
-        internal static unsafe std.ads._Node** fsd(std.ads._Node* _Pnode)
+        internal static unsafe std.ads._Node** GetNodeRight(std.ads._Node* _Pnode)
         {
             return (std.ads._Node**)((int*)_Pnode + 2);
         }
