@@ -105,11 +105,11 @@ internal partial class Module1 {
     }
 
     // The list of std.lt nodes holds the same (key, _bstr_t) pairs as the appearance map.
-    internal static unsafe void dmj(std.lm* pair) {
+    internal static unsafe void AppearancePairDestruct(std.lm* pair) {
         AppearancePairDestruct((std.AppearancePair*)pair);
     }
 
-    internal static unsafe void dtl(std.lm* _Dest, std.lm* _Src) {
+    internal static unsafe void AppearancePairCopyConstruct(std.lm* _Dest, std.lm* _Src) {
         AppearancePairCopyConstruct(null, (std.AppearancePair*)_Dest, (std.AppearancePair*)_Src);
     }
 
@@ -119,7 +119,7 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe void SymbolInfoCopyConstruct(ForexBoard.SymbolInfo* _Dest, ForexBoard.SymbolInfo* _Src) => ConstructBstr((_bstr_t*)_Dest, (_bstr_t*)_Src);
 
-    internal static unsafe void dar(std.dh* vector) {
+    internal static unsafe void VectorTidy(std.dh* vector) {
         if (*(int*)vector != 0) {
             DeallocateNode((std.dn*)((nint)vector + 12), *(dj**)vector, 0);
         }
@@ -131,7 +131,7 @@ internal partial class Module1 {
     /// <summary>
     /// Moves [_First, _Last) to raw storage at _Ptr bit for bit and returns the end of the copy.
     /// </summary>
-    internal static unsafe dj* dba(dj* _First, dj* _Last, dj* _Ptr, std.dn* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005) {
+    internal static unsafe dj* UninitializedMove(dj* _First, dj* _Last, dj* _Ptr, std.dn* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005) {
         uint size = (uint)((byte*)_Last - (byte*)_First);
         memmove(_Ptr, _First, size);
         return (dj*)((byte*)_Ptr + size);
@@ -651,7 +651,7 @@ internal partial class Module1 {
         buffer[nNewLength] = '\0';
     }
 
-    internal static unsafe int fvb(char* _First1, char* _First2, uint _Count) {
+    internal static unsafe int CharTraitsCompare(char* _First1, char* _First2, uint _Count) {
         for (; _Count > 0; _Count--, _First1++, _First2++) {
             if (*_First1 != *_First2) {
                 return *_First1 < *_First2 ? -1 : 1;
@@ -688,7 +688,7 @@ internal partial class Module1 {
     // Both are map<int, _bstr_t> in 24-byte nodes (pair at 12, colour and nil flags at 20 and 21),
     // as 001's symbol-storage map adg, whose destructor fym frees them.
 
-    internal static unsafe void fpj(std.adf* tree) => fym((std.adg*)tree);
+    internal static unsafe void OrderCategoryTreeDestruct(std.adf* tree) => fym((std.adg*)tree);
 
-    internal static unsafe void fpl(std.adg* tree) => fym(tree);
+    internal static unsafe void TimeInForceTreeDestruct(std.adg* tree) => fym(tree);
 }

@@ -18,9 +18,9 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal static unsafe void drv(std.na* _Alval, std.lm* _Pdest)
+	internal static unsafe void DestroyPairAt(std.na* _Alval, std.lm* _Pdest)
 	{
-		dmj(_Pdest);
+		AppearancePairDestruct(_Pdest);
 	}
 
 	internal static unsafe void dsb(ForexBoard.SymbolFinder* self)
@@ -167,7 +167,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void dsw(std.na* _Alval, std.lm* _Pdest, std.lm* _Src)
+	internal static unsafe void ConstructPairAt(std.na* _Alval, std.lm* _Pdest, std.lm* _Src)
 	{
 		bool exception = false;
 		var _pdest = _Pdest;
@@ -178,7 +178,7 @@ internal partial class Module1
 				exception = true;
 				return;
 			}
-			dtl(_Pdest, _Src);
+			AppearancePairCopyConstruct(_Pdest, _Src);
 			exception = true;
 		}
 		finally

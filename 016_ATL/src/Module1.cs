@@ -373,7 +373,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void DestroyVector(std.dh* vector) {
-        dar(vector);
+        VectorTidy(vector);
     }
 
     internal static unsafe void LeaveLock(CritSecHelper.dk* helper) {
@@ -387,7 +387,7 @@ internal partial class Module1 {
     internal static unsafe dj* MoveElements(std.dh* vector, dj* _First, dj* _Last, dj* _Ptr) {
         global::std._Nonscalar_ptr_iterator_tag tag;
         tag = default(global::std._Nonscalar_ptr_iterator_tag);
-        return dba(_First, _Last, _Ptr, (std.dn*)(12 + (byte*)vector), 0, tag);
+        return UninitializedMove(_First, _Last, _Ptr, (std.dn*)(12 + (byte*)vector), 0, tag);
     }
 
     internal static unsafe void DestroyUnknownArray(ATL.CComDynamicUnkArray* array) {

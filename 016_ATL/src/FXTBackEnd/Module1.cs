@@ -299,7 +299,7 @@ namespace FXTBackEnd
             ((int*)_This)[0] = 0;
         }
 
-        internal static unsafe void fhy(void* element, HMENU__** value)
+        internal static unsafe void PlacementDelete(void* element, HMENU__** value)
         {
         }
 
@@ -326,7 +326,7 @@ namespace FXTBackEnd
             {
                 if (!flag)
                 {
-                    fhy((void*)ptr, (HMENU__**)(*(int*)_This + nIndex * 4));
+                    PlacementDelete((void*)ptr, (HMENU__**)(*(int*)_This + nIndex * 4));
                 }
             }
         }
@@ -610,14 +610,14 @@ namespace FXTBackEnd
             return 0;
         }
 
-        internal static unsafe void fnu(std.adc* _This)
+        internal static unsafe void OrderCategoryMapDestruct(std.adc* _This)
         {
-            fpj((std.adf*)_This);
+            OrderCategoryTreeDestruct((std.adf*)_This);
         }
 
-        internal static unsafe void fny(std.ade* _This)
+        internal static unsafe void TimeInForceMapDestruct(std.ade* _This)
         {
-            fpl((std.adg*)_This);
+            TimeInForceTreeDestruct((std.adg*)_This);
         }
 
         internal static unsafe void fob(ForexBoard.COrderConfirmationDlg* _This, int _id, double* _NewData)
@@ -921,7 +921,7 @@ namespace FXTBackEnd
                             return uint.MaxValue;
                         }
 
-                        if (fvb(match, _Ptr, _Count) == 0)
+                        if (CharTraitsCompare(match, _Ptr, _Count) == 0)
                         {
                             char* origin;
                             if (8u <= capacity)
