@@ -283,12 +283,12 @@ internal partial class Module1
 		return ((byte)((*(int*)_Left < *(int*)_Right) ? 1u : 0u)) != 0;
 	}
 
-	internal static unsafe WTLControls.eColorType* ColorTypeKeyOfPair(std.qh* _Val)
+	internal static unsafe WTLControls.eColorType* ColorTypeKeyOfPair(std.ColorTypePair* _Val)
 	{
 		return (WTLControls.eColorType*)_Val;
 	}
 
-	internal static unsafe WTLControls.eColorType* ColorTypeKeyOfNode(std.qq._Node* _Pnode)
+	internal static unsafe WTLControls.eColorType* ColorTypeKeyOfNode(std.ColorTypeMap._Node* _Pnode)
 	{
 		// The key sits at offset 12 of a node, after the left, parent and right links.
 		return (WTLControls.eColorType*)((nuint)_Pnode + (nuint)12);
@@ -881,12 +881,12 @@ internal partial class Module1
 
 	internal static unsafe void TreeNodeHolderDestroy(std.qr* holder)
 	{
-		delete(*(std.qq._Node**)((nuint)holder + (nuint)4));
+		delete(*(std.ColorTypeMap._Node**)((nuint)holder + (nuint)4));
 	}
 
-	internal static unsafe void TreeEraseSubtree(std.qf* tree, std.qq._Node* _Rootnode)
+	internal static unsafe void TreeEraseSubtree(std.ColorTypeTree* tree, std.ColorTypeMap._Node* _Rootnode)
 	{
-		std.qq._Node* node = _Rootnode;
+		std.ColorTypeMap._Node* node = _Rootnode;
 		// The byte at offset 21 marks the sentinel (nil) node. Right subtrees are erased
 		// recursively while the left spine is walked in a loop, so recursion depth follows right
 		// links only.
@@ -894,8 +894,8 @@ internal partial class Module1
 		{
 			do
 			{
-				TreeEraseSubtree(tree, *(std.qq._Node**)((nuint)node + (nuint)8));
-				node = *(std.qq._Node**)node;
+				TreeEraseSubtree(tree, *(std.ColorTypeMap._Node**)((nuint)node + (nuint)8));
+				node = *(std.ColorTypeMap._Node**)node;
 				delete(_Rootnode);
 				_Rootnode = node;
 			}
@@ -909,30 +909,30 @@ internal partial class Module1
 		return *(int*)iterator == *(int*)_Right;
 	}
 
-	internal static unsafe std.qq._Node* IteratorNode(std.qg* iterator)
+	internal static unsafe std.ColorTypeMap._Node* IteratorNode(std.ColorTypeIterator* iterator)
 	{
-		return *(std.qq._Node**)iterator;
+		return *(std.ColorTypeMap._Node**)iterator;
 	}
 
-	internal static unsafe std.qq._Node** TreeRightmostRef(std.qf* tree)
+	internal static unsafe std.ColorTypeMap._Node** TreeRightmostRef(std.ColorTypeTree* tree)
 	{
 		// The head node pointer is at offset 4 of the tree, and its right link (offset 8) holds
 		// the rightmost node.
-		return (std.qq._Node**)(*(int*)((nuint)tree + (nuint)4) + 8);
+		return (std.ColorTypeMap._Node**)(*(int*)((nuint)tree + (nuint)4) + 8);
 	}
 
-	internal static unsafe std.qq._Node** TreeRootRef(std.qf* tree)
+	internal static unsafe std.ColorTypeMap._Node** TreeRootRef(std.ColorTypeTree* tree)
 	{
 		// The head's parent link (offset 4) holds the root.
-		return (std.qq._Node**)(*(int*)((nuint)tree + (nuint)4) + 4);
+		return (std.ColorTypeMap._Node**)(*(int*)((nuint)tree + (nuint)4) + 4);
 	}
 
-	internal static unsafe sbyte* NodeColorRef(std.qq._Node* _Pnode)
+	internal static unsafe sbyte* NodeColorRef(std.ColorTypeMap._Node* _Pnode)
 	{
 		return (sbyte*)((nuint)_Pnode + (nuint)20);
 	}
 
-	internal static unsafe void NodeDeallocate(std.qs* allocator, std.qq._Node* _Ptr, uint __unnamed001)
+	internal static unsafe void NodeDeallocate(std.ColorTypeNodeAllocator* allocator, std.ColorTypeMap._Node* _Ptr, uint __unnamed001)
 	{
 		delete(_Ptr);
 	}

@@ -59,14 +59,14 @@ namespace std {
     internal struct oy {}
     internal struct NarrowStreambuf {}
     internal struct qb {}
-    internal struct qf {}
-    internal struct qg {}
-    internal struct qh {}
-    internal struct qq {
+    internal struct ColorTypeTree {}
+    internal struct ColorTypeIterator {}
+    internal struct ColorTypePair {}
+    internal struct ColorTypeMap {
         internal struct _Node {}
     }
     internal struct qr {}
-    internal struct qs {}
+    internal struct ColorTypeNodeAllocator {}
     internal struct range_error {}
     internal struct runtime_error {}
     internal struct ux {}
