@@ -174,12 +174,12 @@ internal partial class Module1 {
     /// items and frees the array (begin at 8, end at 12, flags at 20, BitOwn = 2); the owner at 4
     /// is released.
     /// </summary>
-    internal static unsafe void DestroyUnknownEnumerator(ATL.cq* enumerator) => ComEnumDestruct(enumerator, 4);
+    internal static unsafe void DestroyUnknownEnumerator(ATL.UnknownEnumerator* enumerator) => ComEnumDestruct(enumerator, 4);
 
     /// <summary>
     /// The same for 8-byte items (CONNECTDATA: the sink's interface, then its cookie).
     /// </summary>
-    internal static unsafe void DestroyConnectionEnumerator(ATL.dg* enumerator) => ComEnumDestruct(enumerator, 8);
+    internal static unsafe void DestroyConnectionEnumerator(ATL.ConnectionEnumerator* enumerator) => ComEnumDestruct(enumerator, 8);
 
     static unsafe void ComEnumDestruct(void* enumerator, int itemSize) {
         if ((*(int*)((nint)enumerator + 20) & 2) != 0) {

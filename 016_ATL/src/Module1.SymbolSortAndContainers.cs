@@ -23,7 +23,7 @@ internal partial class Module1
 		AppearancePairDestruct(_Pdest);
 	}
 
-	internal static unsafe void dsb(ForexBoard.SymbolFinder* self)
+	internal static unsafe void SymbolFinderDestruct(ForexBoard.SymbolFinder* self)
 	{
 		uint idMapFile = (uint)(*(int*)self);
 		if (idMapFile != 0)
@@ -190,7 +190,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dtb(std.lq* _Alval, int* _Pdest, int* _Src)
+	internal static unsafe void IntAllocatorConstruct(std.lq* _Alval, int* _Pdest, int* _Src)
 	{
 		bool exception = false;
 		var _pdest = _Pdest;
@@ -429,7 +429,7 @@ internal partial class Module1
 		return returnVal;
 	}
 
-	internal static unsafe bool dvr(_bstr_t* self, _bstr_t* str)
+	internal static unsafe bool BstrEqual(_bstr_t* self, _bstr_t* str)
 	{
 		return dvq(self, str) == 0;
 	}
@@ -759,7 +759,7 @@ internal partial class Module1
 		delete(_Ptr);
 	}
 
-	internal static unsafe bool dwu(std.ns* self, std.ns* _Right)
+	internal static unsafe bool IteratorsNotEqual(std.ns* self, std.ns* _Right)
 	{
 		return *(int*)self != *(int*)_Right;
 	}
@@ -794,7 +794,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dwx(std.nx* _Alval, ForexBoard.IDatabaseCallback** _Pdest, ForexBoard.IDatabaseCallback** _Src)
+	internal static unsafe void CallbackAllocatorConstruct(std.nx* _Alval, ForexBoard.IDatabaseCallback** _Pdest, ForexBoard.IDatabaseCallback** _Src)
 	{
 		bool exception = false;
 		var _existing_pdest = _Pdest;
@@ -817,7 +817,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dwy(std.lp* _Alval, ForexBoard.SymbolInfo* _Pdest, ForexBoard.SymbolInfo* _Src)
+	internal static unsafe void SymbolInfoAllocatorConstruct(std.lp* _Alval, ForexBoard.SymbolInfo* _Pdest, ForexBoard.SymbolInfo* _Src)
 	{
 		bool exception = false;
 		var _existing_pdest = _Pdest;
@@ -1029,7 +1029,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dyp(boost.detail.op* self)
+	internal static unsafe void DisposeCountedScaleHelper(boost.detail.op* self)
 	{
 		var scaleHelper = *(DPIAware.ScaleHelper**)((nint)self + 12);
 		if (scaleHelper != null)
@@ -1043,7 +1043,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void* dyq(boost.detail.op* self, type_info* b)
+	internal static unsafe void* GetCountedDeleter(boost.detail.op* self, type_info* b)
 	{
 		return null;
 	}

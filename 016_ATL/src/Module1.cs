@@ -284,7 +284,7 @@ internal partial class Module1 {
         return (uint)*(int*)(24 + (byte*)obj);
     }
 
-    internal static unsafe int ResetEnumerator(ATL.cq* enumerator) {
+    internal static unsafe int ResetEnumerator(ATL.UnknownEnumerator* enumerator) {
         *(int*)(16 + (byte*)enumerator) = *(int*)(8 + (byte*)enumerator);
         return 0;
     }
@@ -294,7 +294,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void DestroyEnumerator(ATL.ct* enumerator) {
-        DestroyUnknownEnumerator((ATL.cq*)enumerator);
+        DestroyUnknownEnumerator((ATL.UnknownEnumerator*)enumerator);
     }
 
     internal static unsafe void DestroyEvents(ForexBoard.CFXTSymbol.CEventsImpl* events) {
@@ -332,7 +332,7 @@ internal partial class Module1 {
         *(int*)root = 0;
     }
 
-    internal static unsafe int SkipEnumerator(ATL.cq* enumerator, uint celt) {
+    internal static unsafe int SkipEnumerator(ATL.UnknownEnumerator* enumerator, uint celt) {
         int current;
         uint skipped;
         uint available;
@@ -351,16 +351,16 @@ internal partial class Module1 {
         return (uint)*(int*)(24 + (byte*)obj);
     }
 
-    internal static unsafe int ResetEnumerator(ATL.dg* enumerator) {
+    internal static unsafe int ResetEnumerator(ATL.ConnectionEnumerator* enumerator) {
         *(int*)(16 + (byte*)enumerator) = *(int*)(8 + (byte*)enumerator);
         return 0;
     }
 
     internal static unsafe void DestroyEnumerator(ATL.df* enumerator) {
-        DestroyConnectionEnumerator((ATL.dg*)enumerator);
+        DestroyConnectionEnumerator((ATL.ConnectionEnumerator*)enumerator);
     }
 
-    internal static unsafe int SkipEnumerator(ATL.dg* enumerator, uint celt) {
+    internal static unsafe int SkipEnumerator(ATL.ConnectionEnumerator* enumerator, uint celt) {
         int current;
         uint skipped;
         uint available;

@@ -719,7 +719,7 @@ namespace FXTBackEnd
             return num;
         }
 
-        internal static unsafe void fol(ATL.uw* _This, HWND__* hWnd)
+        internal static unsafe void WindowImplOnFinalMessage(ATL.uw* _This, HWND__* hWnd)
         {
         }
 
@@ -826,7 +826,7 @@ namespace FXTBackEnd
         /// Frees heap storage once capacity reaches 8, then resets to an empty inline string:
         /// capacity 7, size 0 and a leading terminator.
         /// </summary>
-        internal static unsafe void fpm(std.wd* _This)
+        internal static unsafe void ReleasePairWideString(std.wd* _This)
         {
             std.ib* ptr = (std.ib*)((int)_This + 4);
             if (8u <= (uint)((int*)ptr)[5])

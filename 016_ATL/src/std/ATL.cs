@@ -11,7 +11,7 @@ namespace ATL {
     internal struct CComVariant {}
     internal struct cm {}
     internal struct co {}
-    internal struct cq {}
+    internal struct UnknownEnumerator {}
     internal struct cr {}
     internal struct CRegistryVirtualMachine {}
     internal struct CRegKey {}
@@ -23,7 +23,7 @@ namespace ATL {
     internal struct CWindow {}
     internal struct de {}
     internal struct df {}
-    internal struct dg {}
+    internal struct ConnectionEnumerator {}
     internal struct hx {}
     internal struct CharTempBuffer {}
     internal struct CSimpleStringT {}
