@@ -35,12 +35,12 @@ internal partial class Module1 {
         _Right->m_Data = data;
     }
 
-    internal static unsafe _bstr_t* BstrUninitializedCopy(std.BstrVectorIterator _First, std.BstrVectorIterator _Last, _bstr_t* _Dest, std.BstrAllocator* _Al, std._Nonscalar_ptr_iterator_tag category) => BstrUninitializedCopy(_First._Ptr, _Last._Ptr, _Dest, (std.ly*)_Al, 0, category);
+    internal static unsafe _bstr_t* BstrUninitializedCopy(std.BstrVectorIterator _First, std.BstrVectorIterator _Last, _bstr_t* _Dest, std.BstrAllocator* _Al, std._Nonscalar_ptr_iterator_tag category) => BstrUninitializedCopy(_First._Ptr, _Last._Ptr, _Dest, _Al, 0, category);
 
     /// <summary>
     /// Copies [_First, _Last) into raw storage at _Dest, each copy sharing its source's data.
     /// </summary>
-    internal static unsafe _bstr_t* BstrUninitializedCopy(_bstr_t* _First, _bstr_t* _Last, _bstr_t* _Dest, std.ly* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005) {
+    internal static unsafe _bstr_t* BstrUninitializedCopy(_bstr_t* _First, _bstr_t* _Last, _bstr_t* _Dest, std.BstrAllocator* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005) {
         for (; _First != _Last; _First = (_bstr_t*)((byte*)_First + 4), _Dest = (_bstr_t*)((byte*)_Dest + 4)) {
             BstrAllocatorConstruct(_Al, _Dest, _First);
         }
@@ -51,7 +51,7 @@ internal partial class Module1 {
     /// vector&lt;_bstr_t&gt; reserve: a _bstr_t is one 4-byte pointer to its shared data, so the
     /// elements move bit for bit as vector&lt;int&gt;'s do (005's ReserveIntVector).
     /// </summary>
-    internal static unsafe void BstrVectorReserve(std.nt* self, uint _Count) => ReserveIntVector((std.ha*)self, _Count);
+    internal static unsafe void BstrVectorReserve(std.BstrVector* self, uint _Count) => ReserveIntVector((std.ha*)self, _Count);
 
     // ---- std::wstring (std.ib): 001's assign (WideString_Assign) ----
 
@@ -105,11 +105,11 @@ internal partial class Module1 {
     }
 
     // The list of std.lt nodes holds the same (key, _bstr_t) pairs as the appearance map.
-    internal static unsafe void dmj(std.lm* pair) {
+    internal static unsafe void AppearancePairDestruct(std.lm* pair) {
         AppearancePairDestruct((std.AppearancePair*)pair);
     }
 
-    internal static unsafe void dtl(std.lm* _Dest, std.lm* _Src) {
+    internal static unsafe void AppearancePairCopyConstruct(std.lm* _Dest, std.lm* _Src) {
         AppearancePairCopyConstruct(null, (std.AppearancePair*)_Dest, (std.AppearancePair*)_Src);
     }
 
@@ -119,7 +119,7 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe void SymbolInfoCopyConstruct(ForexBoard.SymbolInfo* _Dest, ForexBoard.SymbolInfo* _Src) => ConstructBstr((_bstr_t*)_Dest, (_bstr_t*)_Src);
 
-    internal static unsafe void dar(std.dh* vector) {
+    internal static unsafe void VectorTidy(std.dh* vector) {
         if (*(int*)vector != 0) {
             DeallocateNode((std.dn*)((nint)vector + 12), *(dj**)vector, 0);
         }
@@ -131,7 +131,7 @@ internal partial class Module1 {
     /// <summary>
     /// Moves [_First, _Last) to raw storage at _Ptr bit for bit and returns the end of the copy.
     /// </summary>
-    internal static unsafe dj* dba(dj* _First, dj* _Last, dj* _Ptr, std.dn* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005) {
+    internal static unsafe dj* UninitializedMove(dj* _First, dj* _Last, dj* _Ptr, std.dn* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005) {
         uint size = (uint)((byte*)_Last - (byte*)_First);
         memmove(_Ptr, _First, size);
         return (dj*)((byte*)_Ptr + size);
@@ -174,12 +174,12 @@ internal partial class Module1 {
     /// items and frees the array (begin at 8, end at 12, flags at 20, BitOwn = 2); the owner at 4
     /// is released.
     /// </summary>
-    internal static unsafe void DestroyUnknownEnumerator(ATL.cq* enumerator) => ComEnumDestruct(enumerator, 4);
+    internal static unsafe void DestroyUnknownEnumerator(ATL.UnknownEnumerator* enumerator) => ComEnumDestruct(enumerator, 4);
 
     /// <summary>
     /// The same for 8-byte items (CONNECTDATA: the sink's interface, then its cookie).
     /// </summary>
-    internal static unsafe void DestroyConnectionEnumerator(ATL.dg* enumerator) => ComEnumDestruct(enumerator, 8);
+    internal static unsafe void DestroyConnectionEnumerator(ATL.ConnectionEnumerator* enumerator) => ComEnumDestruct(enumerator, 8);
 
     static unsafe void ComEnumDestruct(void* enumerator, int itemSize) {
         if ((*(int*)((nint)enumerator + 20) & 2) != 0) {
@@ -243,7 +243,7 @@ internal partial class Module1 {
     /// CSimpleStringT's Reallocate: the string manager (first field of the data header) grows the
     /// data in place (vtable slot 2); a failure or a length that needs no growth is out of memory.
     /// </summary>
-    internal static unsafe void dep(ATL.ii* str, int nLength) {
+    internal static unsafe void StringReallocate(ATL.CSimpleStringT* str, int nLength) {
         ATL.CStringData* data = (ATL.CStringData*)(*(int*)str - 16);
         if (*(int*)((nint)data + 8) >= nLength || nLength <= 0) {
             ThrowOutOfMemory();
@@ -262,7 +262,7 @@ internal partial class Module1 {
     /// (Clone slot 4, Allocate slot 0), with the text copied and one reference to the old data
     /// dropped (Free slot 1 for the last).
     /// </summary>
-    internal static unsafe void den(ATL.ii* str, int nLength) {
+    internal static unsafe void StringFork(ATL.CSimpleStringT* str, int nLength) {
         ATL.CStringData* oldData = (ATL.CStringData*)(*(int*)str - 16);
         int oldLength = *(int*)((nint)oldData + 4);
         void* manager = (void*)*(int*)oldData;
@@ -343,7 +343,7 @@ internal partial class Module1 {
         var request = new ZendeDor.InstrumentDataRequest {
             Symbol = Text(20), DataFeed = Text(24), Exchange = Text(28), From = DateTime.Today, To = DateTime.Now,
         };
-        ForexBoard.CFXTSymbol.CManagedListener listener = GetListener((cl*)(16 + (byte*)symbol));
+        ForexBoard.CFXTSymbol.CManagedListener listener = GetListener((ListenerRoot*)(16 + (byte*)symbol));
         DatabaseGetDataLoader((ForexBoard.CDatabaseWrapper*)dataBase).BeginLoadData(request, listener.OnDataLoaderResult, null);
         return 0;
     }
@@ -385,13 +385,13 @@ internal partial class Module1 {
         if (dir == null || dir->m_wstr == null || !Directory.Exists(new string(dir->m_wstr))) {
             return HResults.E_FAIL;
         }
-        BstrVectorTidy((std.nt*)profiles);
+        BstrVectorTidy((std.BstrVector*)profiles);
         foreach (string file in Directory.GetFiles(new string(dir->m_wstr))) {
             _bstr_t name = default(_bstr_t);
             fixed (char* text = Path.GetFileNameWithoutExtension(file)) {
                 BstrAssign(&name, text);
             }
-            BstrVectorPushBack((std.nt*)profiles, &name);
+            BstrVectorPushBack((std.BstrVector*)profiles, &name);
             BstrDataRelease(name.m_Data);
         }
         return ProfilesGetList(profiles, List);
@@ -645,13 +645,13 @@ internal partial class Module1 {
     /// <summary>
     /// Cuts the string to nNewLength characters.
     /// </summary>
-    internal static unsafe void StringTruncate(ATL.ii* str, int nNewLength) {
+    internal static unsafe void StringTruncate(ATL.CSimpleStringT* str, int nNewLength) {
         char* buffer = PrepareStringBuffer(str, nNewLength);
         *(int*)(*(int*)str - 12) = nNewLength;
         buffer[nNewLength] = '\0';
     }
 
-    internal static unsafe int fvb(char* _First1, char* _First2, uint _Count) {
+    internal static unsafe int CharTraitsCompare(char* _First1, char* _First2, uint _Count) {
         for (; _Count > 0; _Count--, _First1++, _First2++) {
             if (*_First1 != *_First2) {
                 return *_First1 < *_First2 ? -1 : 1;
@@ -660,35 +660,35 @@ internal partial class Module1 {
         return 0;
     }
 
-    internal static unsafe int fvc(int psz1, char* psz2) => wcscmp((char*)psz1, psz2);
+    internal static unsafe int StringCompare(int psz1, char* psz2) => wcscmp((char*)psz1, psz2);
 
     // ---- std::basic_streambuf<char> (the stringbuf's get and put areas): 005's (NarrowStreambufEback ... NarrowStreambufSetp) ----
 
-    internal static unsafe sbyte* gdt(std.qa* buffer) => NarrowStreambufEback((std.jl*)buffer);
-    internal static unsafe sbyte* gei(std.qa* buffer) => NarrowStreambufGptr((std.jl*)buffer);
-    internal static unsafe sbyte* gdv(std.qa* buffer) => NarrowStreambufEgptr((std.jl*)buffer);
-    internal static unsafe sbyte* gek(std.qa* buffer) => NarrowStreambufPptr((std.jl*)buffer);
-    internal static unsafe sbyte* gdx(std.qa* buffer) => NarrowStreambufEpptr((std.jl*)buffer);
-    internal static unsafe void geh(std.qa* buffer, int _Off) => NarrowStreambufGbump((std.jl*)buffer, _Off);
-    internal static unsafe void gdw(std.qa* buffer, sbyte* _First, sbyte* _Next, int _Last) => NarrowStreambufSetg((std.jl*)buffer, _First, _Next, (sbyte*)_Last);
-    internal static unsafe void gdy(std.qa* buffer, sbyte* _First, sbyte* _Last) => NarrowStreambufSetp((std.jl*)buffer, _First, _Last);
+    internal static unsafe sbyte* StreambufEback(std.NarrowStreambuf* buffer) => NarrowStreambufEback((std.jl*)buffer);
+    internal static unsafe sbyte* StreambufGptr(std.NarrowStreambuf* buffer) => NarrowStreambufGptr((std.jl*)buffer);
+    internal static unsafe sbyte* StreambufEgptr(std.NarrowStreambuf* buffer) => NarrowStreambufEgptr((std.jl*)buffer);
+    internal static unsafe sbyte* StreambufPptr(std.NarrowStreambuf* buffer) => NarrowStreambufPptr((std.jl*)buffer);
+    internal static unsafe sbyte* StreambufEpptr(std.NarrowStreambuf* buffer) => NarrowStreambufEpptr((std.jl*)buffer);
+    internal static unsafe void StreambufGbump(std.NarrowStreambuf* buffer, int _Off) => NarrowStreambufGbump((std.jl*)buffer, _Off);
+    internal static unsafe void StreambufSetg(std.NarrowStreambuf* buffer, sbyte* _First, sbyte* _Next, int _Last) => NarrowStreambufSetg((std.jl*)buffer, _First, _Next, (sbyte*)_Last);
+    internal static unsafe void StreambufSetp(std.NarrowStreambuf* buffer, sbyte* _First, sbyte* _Last) => NarrowStreambufSetp((std.jl*)buffer, _First, _Last);
 
     /// <summary>
-    /// basic_ios's destructor: it owns nothing; ios_base's (gey) follows.
+    /// basic_ios's destructor: it owns nothing; ios_base's (IosBaseDestruct) follows.
     /// </summary>
-    internal static unsafe void fow(std.ux* ios) {
+    internal static unsafe void BasicIosDestruct(std.ux* ios) {
     }
 
     /// <summary>
     /// ios_base's destructor, the C++ runtime's.
     /// </summary>
-    internal static unsafe void gey(std.qb* ios) => _Ios_base_dtor((std.jo*)ios);
+    internal static unsafe void IosBaseDestruct(std.qb* ios) => _Ios_base_dtor((std.jo*)ios);
 
     // ---- The order-category and time-in-force name maps ----
     // Both are map<int, _bstr_t> in 24-byte nodes (pair at 12, colour and nil flags at 20 and 21),
     // as 001's symbol-storage map adg, whose destructor DestroyTree frees them.
 
-    internal static unsafe void fpj(std.adf* tree) => DestroyTree((std.adg*)tree);
+    internal static unsafe void OrderCategoryTreeDestruct(std.adf* tree) => DestroyTree((std.adg*)tree);
 
-    internal static unsafe void fpl(std.adg* tree) => DestroyTree(tree);
+    internal static unsafe void TimeInForceTreeDestruct(std.adg* tree) => DestroyTree(tree);
 }

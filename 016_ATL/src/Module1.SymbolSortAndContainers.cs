@@ -3,12 +3,12 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
-	internal static unsafe sbyte* dre(std.lt._Node* _Pnode)
+	internal static unsafe sbyte* GetNodeColor(std.lt._Node* _Pnode)
 	{
 		return (sbyte*)((nint)_Pnode + 20);
 	}
 
-	internal static unsafe void drf(std.mz* self, std.lt._Node* _Ptr, uint __unnamed001)
+	internal static unsafe void DeallocateNode(std.mz* self, std.lt._Node* _Ptr, uint __unnamed001)
 	{
 		delete(_Ptr);
 	}
@@ -18,12 +18,12 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal static unsafe void drv(std.na* _Alval, std.lm* _Pdest)
+	internal static unsafe void DestroyPairAt(std.na* _Alval, std.lm* _Pdest)
 	{
-		dmj(_Pdest);
+		AppearancePairDestruct(_Pdest);
 	}
 
-	internal static unsafe void dsb(ForexBoard.SymbolFinder* self)
+	internal static unsafe void SymbolFinderDestruct(ForexBoard.SymbolFinder* self)
 	{
 		uint idMapFile = (uint)(*(int*)self);
 		if (idMapFile != 0)
@@ -48,7 +48,7 @@ internal partial class Module1
 		delete(*(int**)self);
 	}
 
-	internal static unsafe void dsp(std.ne* self, std.my._Node* _Ptr, uint __unnamed001)
+	internal static unsafe void DeallocateNode(std.ne* self, std.my._Node* _Ptr, uint __unnamed001)
 	{
 		delete(_Ptr);
 	}
@@ -167,7 +167,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void dsw(std.na* _Alval, std.lm* _Pdest, std.lm* _Src)
+	internal static unsafe void ConstructPairAt(std.na* _Alval, std.lm* _Pdest, std.lm* _Src)
 	{
 		bool exception = false;
 		var _pdest = _Pdest;
@@ -178,7 +178,7 @@ internal partial class Module1
 				exception = true;
 				return;
 			}
-			dtl(_Pdest, _Src);
+			AppearancePairCopyConstruct(_Pdest, _Src);
 			exception = true;
 		}
 		finally
@@ -190,7 +190,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dtb(std.lq* _Alval, int* _Pdest, int* _Src)
+	internal static unsafe void IntAllocatorConstruct(std.lq* _Alval, int* _Pdest, int* _Src)
 	{
 		bool exception = false;
 		var _pdest = _Pdest;
@@ -213,7 +213,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dte(std.ly* _Alval, _bstr_t* _Pdest, _bstr_t* _Src)
+	internal static unsafe void dte(std.BstrAllocator* _Alval, _bstr_t* _Pdest, _bstr_t* _Src)
 	{
 		bool exception = false;
 		var _pdest = _Pdest;
@@ -429,7 +429,7 @@ internal partial class Module1
 		return returnVal;
 	}
 
-	internal static unsafe bool dvr(_bstr_t* self, _bstr_t* str)
+	internal static unsafe bool BstrEqual(_bstr_t* self, _bstr_t* str)
 	{
 		return dvq(self, str) == 0;
 	}
@@ -557,13 +557,13 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void BstrVectorTidy(std.nt* self)
+	internal static unsafe void BstrVectorTidy(std.BstrVector* self)
 	{
 		if (*(int*)self != 0)
 		{
 			OrphanAllIterators((std._Container_base0*)self);
 			std._Nonscalar_ptr_iterator_tag _Result = default;
-			BstrRangeDestroy(*(_bstr_t**)self, *(_bstr_t**)((nint)self + 4), (std.ly*)((nint)self + 12), _Result);
+			BstrRangeDestroy(*(_bstr_t**)self, *(_bstr_t**)((nint)self + 4), (std.BstrAllocator*)((nint)self + 12), _Result);
 			delete(*(_bstr_t**)self);
 		}
 		*(int*)self = 0;
@@ -575,7 +575,7 @@ internal partial class Module1
 	/// Appends a copy of _Val. When _Val points inside this vector, its index is saved first
 	/// because growing may move the storage and leave _Val dangling.
 	/// </summary>
-	internal static unsafe void BstrVectorPushBack(std.nt* self, _bstr_t* _Val)
+	internal static unsafe void BstrVectorPushBack(std.BstrVector* self, _bstr_t* _Val)
 	{
 		bool conditional_triggered;
 		int _Val_2;
@@ -657,18 +657,18 @@ internal partial class Module1
 		delete(*(int**)self);
 	}
 
-	internal static unsafe void dwm(std.oa* self, std.ob._Node* _Ptr, uint __unnamed001)
+	internal static unsafe void DeallocateNode(std.oa* self, std.ob._Node* _Ptr, uint __unnamed001)
 	{
 		delete(_Ptr);
 	}
 
-	internal static unsafe void dwo(std.nt* self)
+	internal static unsafe void dwo(std.BstrVector* self)
 	{
 		if (*(int*)self != 0)
 		{
 			OrphanAllIterators((std._Container_base0*)self);
 			std._Nonscalar_ptr_iterator_tag _Result = default;
-			BstrRangeDestroy(*(_bstr_t**)self, *(_bstr_t**)((nint)self + 4), (std.ly*)((nint)self + 12), _Result);
+			BstrRangeDestroy(*(_bstr_t**)self, *(_bstr_t**)((nint)self + 4), (std.BstrAllocator*)((nint)self + 12), _Result);
 			delete(*(_bstr_t**)self);
 		}
 		*(int*)self = 0;
@@ -679,7 +679,7 @@ internal partial class Module1
 	/// <summary>
 	/// Same append as BstrVectorPushBack, with the same guard for a value taken from the vector itself.
 	/// </summary>
-	internal static unsafe void ghn(std.nt* self, _bstr_t* _Val)
+	internal static unsafe void ghn(std.BstrVector* self, _bstr_t* _Val)
 	{
 		bool conditional_triggered;
 		int _Val_2;
@@ -754,17 +754,17 @@ internal partial class Module1
 		*(int*)((nint)self + 4) = *(int*)((nint)self + 4) + 4;
 	}
 
-	internal static unsafe void dwt(std.ly* self, _bstr_t* _Ptr, uint __unnamed001)
+	internal static unsafe void BstrAllocatorDeallocate(std.BstrAllocator* self, _bstr_t* _Ptr, uint __unnamed001)
 	{
 		delete(_Ptr);
 	}
 
-	internal static unsafe bool dwu(std.ns* self, std.ns* _Right)
+	internal static unsafe bool IteratorsNotEqual(std.ns* self, std.ns* _Right)
 	{
 		return *(int*)self != *(int*)_Right;
 	}
 
-	internal static unsafe void BstrAllocatorConstruct(std.ly* _Alval, _bstr_t* _Pdest, _bstr_t* _Src)
+	internal static unsafe void BstrAllocatorConstruct(std.BstrAllocator* _Alval, _bstr_t* _Pdest, _bstr_t* _Src)
 	{
 		bool exception = false;
 		var curr_pdest = _Pdest;
@@ -794,7 +794,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dwx(std.nx* _Alval, ForexBoard.IDatabaseCallback** _Pdest, ForexBoard.IDatabaseCallback** _Src)
+	internal static unsafe void CallbackAllocatorConstruct(std.nx* _Alval, ForexBoard.IDatabaseCallback** _Pdest, ForexBoard.IDatabaseCallback** _Src)
 	{
 		bool exception = false;
 		var _existing_pdest = _Pdest;
@@ -817,7 +817,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dwy(std.lp* _Alval, ForexBoard.SymbolInfo* _Pdest, ForexBoard.SymbolInfo* _Src)
+	internal static unsafe void SymbolInfoAllocatorConstruct(std.lp* _Alval, ForexBoard.SymbolInfo* _Pdest, ForexBoard.SymbolInfo* _Src)
 	{
 		bool exception = false;
 		var _existing_pdest = _Pdest;
@@ -840,7 +840,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dwz(std.ly* _Alval, _bstr_t* _Pdest, _bstr_t* _Src)
+	internal static unsafe void dwz(std.BstrAllocator* _Alval, _bstr_t* _Pdest, _bstr_t* _Src)
 	{
 		bool exception = false;
 		var _existing_pdest = _Pdest;
@@ -871,17 +871,17 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe _bstr_t* BstrVectorUninitCopy(std.nt* self, _bstr_t* _First, _bstr_t* _Last, _bstr_t* _Ptr)
+	internal static unsafe _bstr_t* BstrVectorUninitCopy(std.BstrVector* self, _bstr_t* _First, _bstr_t* _Last, _bstr_t* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag _Result = default;
-		return BstrUninitializedCopy(_First, _Last, _Ptr, (std.ly*)((nint)self + 12), 0, _Result);
+		return BstrUninitializedCopy(_First, _Last, _Ptr, (std.BstrAllocator*)((nint)self + 12), 0, _Result);
 	}
 
 	/// <summary>
 	/// Releases each element: when a reference count reaches zero the wide BSTR, the narrow copy
 	/// and the block are freed. Each slot is nulled afterwards.
 	/// </summary>
-	internal static unsafe void BstrRangeDestroy(_bstr_t* _First, _bstr_t* _Last, std.ly* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
+	internal static unsafe void BstrRangeDestroy(_bstr_t* _First, _bstr_t* _Last, std.BstrAllocator* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
 	{
 		if (_First != _Last)
 		{
@@ -1020,7 +1020,7 @@ internal partial class Module1
 	/// Leaves the critical section only when the flag at offset 4 records that it was entered, so a
 	/// second call does nothing.
 	/// </summary>
-	internal static unsafe void dyi(ATL.om* self)
+	internal static unsafe void CriticalSectionLockRelease(ATL.om* self)
 	{
 		if (*(byte*)((nint)self + 4) != 0)
 		{
@@ -1029,7 +1029,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dyp(boost.detail.op* self)
+	internal static unsafe void DisposeCountedScaleHelper(boost.detail.op* self)
 	{
 		var scaleHelper = *(DPIAware.ScaleHelper**)((nint)self + 12);
 		if (scaleHelper != null)
@@ -1043,7 +1043,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void* dyq(boost.detail.op* self, type_info* b)
+	internal static unsafe void* GetCountedDeleter(boost.detail.op* self, type_info* b)
 	{
 		return null;
 	}

@@ -224,14 +224,14 @@ internal partial class Module1 {
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal static unsafe cl* SetListener(cl* root, ForexBoard.CFXTSymbol.CManagedListener t) {
+    internal static unsafe ListenerRoot* SetListener(ListenerRoot* root, ForexBoard.CFXTSymbol.CManagedListener t) {
         var gCHandle = (global::System.Runtime.InteropServices.GCHandle)new global::System.IntPtr(*(int*)root);
         gCHandle.Target = t;
         return root;
     }
 
     [System.Security.SecuritySafeCritical]
-    internal static unsafe ForexBoard.CFXTSymbol.CManagedListener GetListener(cl* root) {
+    internal static unsafe ForexBoard.CFXTSymbol.CManagedListener GetListener(ListenerRoot* root) {
         var gCHandle = (global::System.Runtime.InteropServices.GCHandle)new global::System.IntPtr(*(int*)root);
         return (ForexBoard.CFXTSymbol.CManagedListener)gCHandle.Target;
     }
@@ -284,7 +284,7 @@ internal partial class Module1 {
         return (uint)*(int*)(24 + (byte*)obj);
     }
 
-    internal static unsafe int ResetEnumerator(ATL.cq* enumerator) {
+    internal static unsafe int ResetEnumerator(ATL.UnknownEnumerator* enumerator) {
         *(int*)(16 + (byte*)enumerator) = *(int*)(8 + (byte*)enumerator);
         return 0;
     }
@@ -294,7 +294,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void DestroyEnumerator(ATL.ct* enumerator) {
-        DestroyUnknownEnumerator((ATL.cq*)enumerator);
+        DestroyUnknownEnumerator((ATL.UnknownEnumerator*)enumerator);
     }
 
     internal static unsafe void DestroyEvents(ForexBoard.CFXTSymbol.CEventsImpl* events) {
@@ -332,7 +332,7 @@ internal partial class Module1 {
         *(int*)root = 0;
     }
 
-    internal static unsafe int SkipEnumerator(ATL.cq* enumerator, uint celt) {
+    internal static unsafe int SkipEnumerator(ATL.UnknownEnumerator* enumerator, uint celt) {
         int current;
         uint skipped;
         uint available;
@@ -351,16 +351,16 @@ internal partial class Module1 {
         return (uint)*(int*)(24 + (byte*)obj);
     }
 
-    internal static unsafe int ResetEnumerator(ATL.dg* enumerator) {
+    internal static unsafe int ResetEnumerator(ATL.ConnectionEnumerator* enumerator) {
         *(int*)(16 + (byte*)enumerator) = *(int*)(8 + (byte*)enumerator);
         return 0;
     }
 
     internal static unsafe void DestroyEnumerator(ATL.df* enumerator) {
-        DestroyConnectionEnumerator((ATL.dg*)enumerator);
+        DestroyConnectionEnumerator((ATL.ConnectionEnumerator*)enumerator);
     }
 
-    internal static unsafe int SkipEnumerator(ATL.dg* enumerator, uint celt) {
+    internal static unsafe int SkipEnumerator(ATL.ConnectionEnumerator* enumerator, uint celt) {
         int current;
         uint skipped;
         uint available;
@@ -373,7 +373,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void DestroyVector(std.dh* vector) {
-        dar(vector);
+        VectorTidy(vector);
     }
 
     internal static unsafe void LeaveLock(CritSecHelper.dk* helper) {
@@ -387,7 +387,7 @@ internal partial class Module1 {
     internal static unsafe dj* MoveElements(std.dh* vector, dj* _First, dj* _Last, dj* _Ptr) {
         global::std._Nonscalar_ptr_iterator_tag tag;
         tag = default(global::std._Nonscalar_ptr_iterator_tag);
-        return dba(_First, _Last, _Ptr, (std.dn*)(12 + (byte*)vector), 0, tag);
+        return UninitializedMove(_First, _Last, _Ptr, (std.dn*)(12 + (byte*)vector), 0, tag);
     }
 
     internal static unsafe void DestroyUnknownArray(ATL.CComDynamicUnkArray* array) {
@@ -678,7 +678,7 @@ internal partial class Module1 {
         AtlThrow(HResults.E_OUTOFMEMORY);
     }
 
-    internal static unsafe void GrowStringBuffer(ATL.ii* str, int nLength) {
+    internal static unsafe void GrowStringBuffer(ATL.CSimpleStringT* str, int nLength) {
         int newLength;
         ATL.CStringData* data;
         int current;
@@ -688,10 +688,10 @@ internal partial class Module1 {
         if ((current = *(int*)(4 + (byte*)data)) > nLength) {
             nLength = current;
         }
-        // While the count at offset 12 is above 1, the den path is taken instead of growing in
+        // While the count at offset 12 is above 1, the StringFork path is taken instead of growing in
         // place.
         if ((byte)(*(int*)(12 + (byte*)data) > 1 ? 1 : 0) != 0) {
-            den(str, nLength);
+            StringFork(str, nLength);
         }
         else if ((current = *(int*)(8 + (byte*)data)) < nLength) {
             newLength = current;
@@ -700,11 +700,11 @@ internal partial class Module1 {
             // because it already covers 120.
             newLength = newLength > 1073741824 == true ? 1048576 + newLength : newLength / 2 + newLength;
             newLength = newLength < nLength == true ? nLength : newLength;
-            dep(str, newLength);
+            StringReallocate(str, newLength);
         }
     }
 
-    internal static unsafe char* PrepareStringBuffer(ATL.ii* str, int nMinBufferLength) {
+    internal static unsafe char* PrepareStringBuffer(ATL.CSimpleStringT* str, int nMinBufferLength) {
         ATL.CStringData* data;
         if (nMinBufferLength < 0) {
             AtlThrow(-2147024809);
@@ -720,7 +720,7 @@ internal partial class Module1 {
         return (char*)*(int*)str;
     }
 
-    internal static unsafe char* GetStringBuffer(ATL.ii* str) {
+    internal static unsafe char* GetStringBuffer(ATL.CSimpleStringT* str) {
         return (char*)*(int*)str;
     }
 

@@ -299,7 +299,7 @@ namespace FXTBackEnd
             ((int*)_This)[0] = 0;
         }
 
-        internal static unsafe void fhy(void* element, HMENU__** value)
+        internal static unsafe void PlacementDelete(void* element, HMENU__** value)
         {
         }
 
@@ -326,7 +326,7 @@ namespace FXTBackEnd
             {
                 if (!flag)
                 {
-                    fhy((void*)ptr, (HMENU__**)(*(int*)_This + nIndex * 4));
+                    PlacementDelete((void*)ptr, (HMENU__**)(*(int*)_This + nIndex * 4));
                 }
             }
         }
@@ -437,7 +437,7 @@ namespace FXTBackEnd
             return retstr;
         }
 
-        internal static unsafe void fja(WTL.ox* _This)
+        internal static unsafe void FreeBlock(WTL.ox* _This)
         {
             uint num = (uint)((int*)_This)[0];
             if (num != 0)
@@ -562,8 +562,8 @@ namespace FXTBackEnd
         internal static unsafe void flx(std.ux* _This)
         {
             std.ux* ptr = (std.ux*)((int)_This + 96);
-            fow(ptr);
-            gey((std.qb*)ptr);
+            BasicIosDestruct(ptr);
+            IosBaseDestruct((std.qb*)ptr);
         }
 
         /// <summary>
@@ -610,14 +610,14 @@ namespace FXTBackEnd
             return 0;
         }
 
-        internal static unsafe void fnu(std.adc* _This)
+        internal static unsafe void OrderCategoryMapDestruct(std.adc* _This)
         {
-            fpj((std.adf*)_This);
+            OrderCategoryTreeDestruct((std.adf*)_This);
         }
 
-        internal static unsafe void fny(std.ade* _This)
+        internal static unsafe void TimeInForceMapDestruct(std.ade* _This)
         {
-            fpl((std.adg*)_This);
+            TimeInForceTreeDestruct((std.adg*)_This);
         }
 
         internal static unsafe void fob(ForexBoard.COrderConfirmationDlg* _This, int _id, double* _NewData)
@@ -631,7 +631,7 @@ namespace FXTBackEnd
         /// Trims the trailing run of characters found in pszTargets, by truncating at the start of
         /// that run. A null or empty target set leaves the string unchanged.
         /// </summary>
-        internal static unsafe ATL.ij* StringTrimRight(ATL.ij* _This, char* pszTargets)
+        internal static unsafe ATL.CStringT* StringTrimRight(ATL.CStringT* _This, char* pszTargets)
         {
             if ((pszTargets != null) && (*((ushort*)pszTargets) != 0))
             {
@@ -663,7 +663,7 @@ namespace FXTBackEnd
                     } while (num != 0);
                     if (ptr2 != null)
                     {
-                        StringTruncate((ATL.ii*)_This, (int)(ptr2 - *(char**)_This));
+                        StringTruncate((ATL.CSimpleStringT*)_This, (int)(ptr2 - *(char**)_This));
                     }
                 }
             }
@@ -672,7 +672,7 @@ namespace FXTBackEnd
         }
 
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-        internal static unsafe bool StringEquals(ATL.ij* str1, ATL.ij* str2)
+        internal static unsafe bool StringEquals(ATL.CStringT* str1, ATL.CStringT* str2)
         {
             char* ptr = *(char**)str2;
             if (ptr == null)
@@ -681,25 +681,25 @@ namespace FXTBackEnd
                 AtlThrow(HResults.E_FAIL);
             }
 
-            return fvc(*(int*)str1, ptr) == 0;
+            return StringCompare(*(int*)str1, ptr) == 0;
         }
 
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-        internal static unsafe bool StringEquals(ATL.ij* str1, char* psz2)
+        internal static unsafe bool StringEquals(ATL.CStringT* str1, char* psz2)
         {
             if (psz2 == null)
             {
                 AtlThrow(HResults.E_FAIL);
             }
 
-            return fvc(*(int*)str1, psz2) == 0;
+            return StringCompare(*(int*)str1, psz2) == 0;
         }
 
         /// <summary>
         /// Forwards the current message to the window procedure saved in the ninth field, and
         /// returns 0 when there is no current message.
         /// </summary>
-        internal static unsafe int fok(ATL.uw* _This)
+        internal static unsafe int DefaultWindowProc(ATL.uw* _This)
         {
             ATL._ATL_MSG* ptr = ((ATL._ATL_MSG**)_This)[6];
             int num = 0;
@@ -719,7 +719,7 @@ namespace FXTBackEnd
             return num;
         }
 
-        internal static unsafe void fol(ATL.uw* _This, HWND__* hWnd)
+        internal static unsafe void WindowImplOnFinalMessage(ATL.uw* _This, HWND__* hWnd)
         {
         }
 
@@ -727,7 +727,7 @@ namespace FXTBackEnd
         /// Returns the wrapped interface pointer. A null pointer is reported through
         /// _com_issue_error with E_POINTER.
         /// </summary>
-        internal static unsafe ITS_TorleLio.IQtyCalculatorWnd* QtyCalculatorPtrDeref(vv* _This)
+        internal static unsafe ITS_TorleLio.IQtyCalculatorWnd* QtyCalculatorPtrDeref(IQtyCalculatorWndPtr* _This)
         {
             uint num = (uint)((int*)_This)[0];
             if (num == 0)
@@ -745,21 +745,21 @@ namespace FXTBackEnd
         /// </summary>
         internal static unsafe int StringBufPbackfail(std.StringBuf* _This, int _Meta)
         {
-            if (gei((std.qa*)_This) != null && gei((std.qa*)_This) > gdt((std.qa*)_This))
+            if (StreambufGptr((std.NarrowStreambuf*)_This) != null && StreambufGptr((std.NarrowStreambuf*)_This) > StreambufEback((std.NarrowStreambuf*)_This))
             {
                 if (_Meta != -1)
                 {
-                    sbyte* previous = gei((std.qa*)_This) - 1;
+                    sbyte* previous = StreambufGptr((std.NarrowStreambuf*)_This) - 1;
                     if ((sbyte)_Meta != *previous && (((int*)_This)[16] & 2) != 0)
                     {
                         return -1;
                     }
                 }
 
-                geh((std.qa*)_This, -1);
+                StreambufGbump((std.NarrowStreambuf*)_This, -1);
                 if (_Meta != -1)
                 {
-                    *gei((std.qa*)_This) = (sbyte)_Meta;
+                    *StreambufGptr((std.NarrowStreambuf*)_This) = (sbyte)_Meta;
                 }
 
                 int num;
@@ -786,27 +786,27 @@ namespace FXTBackEnd
         /// </summary>
         internal static unsafe int StringBufUnderflow(std.StringBuf* _This)
         {
-            if (gei((std.qa*)_This) == null)
+            if (StreambufGptr((std.NarrowStreambuf*)_This) == null)
             {
                 return -1;
             }
 
-            if (gei((std.qa*)_This) < gdv((std.qa*)_This))
+            if (StreambufGptr((std.NarrowStreambuf*)_This) < StreambufEgptr((std.NarrowStreambuf*)_This))
             {
-                return (byte)*gei((std.qa*)_This);
+                return (byte)*StreambufGptr((std.NarrowStreambuf*)_This);
             }
 
-            if ((((int*)_This)[16] & 4) == 0 && gek((std.qa*)_This) != null)
+            if ((((int*)_This)[16] & 4) == 0 && StreambufPptr((std.NarrowStreambuf*)_This) != null)
             {
-                if (gek((std.qa*)_This) > gei((std.qa*)_This) || !((uint)((int*)_This)[15] <= (uint)gei((std.qa*)_This)))
+                if (StreambufPptr((std.NarrowStreambuf*)_This) > StreambufGptr((std.NarrowStreambuf*)_This) || !((uint)((int*)_This)[15] <= (uint)StreambufGptr((std.NarrowStreambuf*)_This)))
                 {
-                    if (!((uint)((int*)_This)[15] >= (uint)gek((std.qa*)_This)))
+                    if (!((uint)((int*)_This)[15] >= (uint)StreambufPptr((std.NarrowStreambuf*)_This)))
                     {
-                        ((int*)_This)[15] = (int)gek((std.qa*)_This);
+                        ((int*)_This)[15] = (int)StreambufPptr((std.NarrowStreambuf*)_This);
                     }
 
-                    gdw((std.qa*)_This, gdt((std.qa*)_This), gei((std.qa*)_This), ((int*)_This)[15]);
-                    return (byte)*gei((std.qa*)_This);
+                    StreambufSetg((std.NarrowStreambuf*)_This, StreambufEback((std.NarrowStreambuf*)_This), StreambufGptr((std.NarrowStreambuf*)_This), ((int*)_This)[15]);
+                    return (byte)*StreambufGptr((std.NarrowStreambuf*)_This);
                 }
             }
 
@@ -826,7 +826,7 @@ namespace FXTBackEnd
         /// Frees heap storage once capacity reaches 8, then resets to an empty inline string:
         /// capacity 7, size 0 and a leading terminator.
         /// </summary>
-        internal static unsafe void fpm(std.wd* _This)
+        internal static unsafe void ReleasePairWideString(std.wd* _This)
         {
             std.ib* ptr = (std.ib*)((int)_This + 4);
             if (8u <= (uint)((int*)ptr)[5])
@@ -839,7 +839,7 @@ namespace FXTBackEnd
             *((ushort*)ptr) = 0;
         }
 
-        internal static unsafe void fpp(std.adh* _This)
+        internal static unsafe void ReleasePairString(std.adh* _This)
         {
             uint num;
             _bstr_t* ptr = (_bstr_t*)((int)_This + 4);
@@ -851,7 +851,7 @@ namespace FXTBackEnd
             }
         }
 
-        internal static unsafe void fpq(std.adi* _This)
+        internal static unsafe void ReleasePairString(std.adi* _This)
         {
             uint num;
             _bstr_t* ptr = (_bstr_t*)((int)_This + 4);
@@ -921,7 +921,7 @@ namespace FXTBackEnd
                             return uint.MaxValue;
                         }
 
-                        if (fvb(match, _Ptr, _Count) == 0)
+                        if (CharTraitsCompare(match, _Ptr, _Count) == 0)
                         {
                             char* origin;
                             if (8u <= capacity)
@@ -952,7 +952,7 @@ namespace FXTBackEnd
             return (uint*)((int)_Pnode + 0x10);
         }
 
-        internal static unsafe uint* fpv(std.wo._Node* _Pnode)
+        internal static unsafe uint* GetNodeKey(std.wo._Node* _Pnode)
         {
             return (uint*)((int)_Pnode + 12);
         }
@@ -1075,32 +1075,32 @@ namespace FXTBackEnd
         {
             if ((((int*)_This)[16] & 1) != 0)
             {
-                if (gek((std.qa*)_This) != null)
+                if (StreambufPptr((std.NarrowStreambuf*)_This) != null)
                 {
-                    gdx((std.qa*)_This);
+                    StreambufEpptr((std.NarrowStreambuf*)_This);
                 }
                 else
                 {
-                    gdv((std.qa*)_This);
+                    StreambufEgptr((std.NarrowStreambuf*)_This);
                 }
 
-                gdt((std.qa*)_This);
-                delete((void*)gdt((std.qa*)_This));
+                StreambufEback((std.NarrowStreambuf*)_This);
+                delete((void*)StreambufEback((std.NarrowStreambuf*)_This));
             }
 
-            gdw((std.qa*)_This, null, null, 0);
-            gdy((std.qa*)_This, null, null);
+            StreambufSetg((std.NarrowStreambuf*)_This, null, null, 0);
+            StreambufSetp((std.NarrowStreambuf*)_This, null, null);
             ((int*)_This)[15] = 0;
             ((int*)_This)[16] = ((int*)_This)[16] & -2;
         }
 
-        internal static unsafe std.adk* fqn(std.adf* _This, std.adk* retstr)
+        internal static unsafe std.adk* GetTreeEnd(std.adf* _This, std.adk* retstr)
         {
             *((int*)retstr) = ((int*)_This)[1];
             return retstr;
         }
 
-        internal static unsafe void fqo(std.adl* _This)
+        internal static unsafe void FreeHeadNode(std.adl* _This)
         {
             delete(((int*)_This)[1]);
         }
@@ -1117,23 +1117,23 @@ namespace FXTBackEnd
         }
 
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-        internal static unsafe bool fqr(std.acx* _This, std.acx* _Right)
+        internal static unsafe bool IteratorsEqual(std.acx* _This, std.acx* _Right)
         {
             return *(int*)_This == *(int*)_Right;
         }
 
-        internal static unsafe std.adm._Node* fqs(std.ado* _This)
+        internal static unsafe std.adm._Node* GetIteratorNode(std.ado* _This)
         {
             return *(std.adm._Node**)_This;
         }
 
-        internal static unsafe std.adq* fqt(std.adg* _This, std.adq* retstr)
+        internal static unsafe std.adq* GetTreeEnd(std.adg* _This, std.adq* retstr)
         {
             *((int*)retstr) = ((int*)_This)[1];
             return retstr;
         }
 
-        internal static unsafe void fqu(std.adr* _This)
+        internal static unsafe void FreeHeadNode(std.adr* _This)
         {
             delete(((int*)_This)[1]);
         }
@@ -1150,12 +1150,12 @@ namespace FXTBackEnd
         }
 
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-        internal static unsafe bool fqx(std.acy* _This, std.acy* _Right)
+        internal static unsafe bool IteratorsEqual(std.acy* _This, std.acy* _Right)
         {
             return *(int*)_This == *(int*)_Right;
         }
 
-        internal static unsafe std.ads._Node* fqy(std.adu* _This)
+        internal static unsafe std.ads._Node* GetIteratorNode(std.adu* _This)
         {
             return *(std.ads._Node**)_This;
         }
@@ -1178,27 +1178,27 @@ namespace FXTBackEnd
             return num;
         }
 
-        internal static unsafe std.adn* frk(std.adm._Node* _Pnode)
+        internal static unsafe std.adn* GetNodeValue(std.adm._Node* _Pnode)
         {
             return (std.adn*)((int)_Pnode + 12);
         }
 
-        internal static unsafe void frl(std.adv* _This, std.adm._Node* _Ptr, uint __unnamed001)
+        internal static unsafe void DeallocateNode(std.adv* _This, std.adm._Node* _Ptr, uint __unnamed001)
         {
             delete((void*)_Ptr);
         }
 
-        internal static unsafe std.adt* frp(std.ads._Node* _Pnode)
+        internal static unsafe std.adt* GetNodeValue(std.ads._Node* _Pnode)
         {
             return (std.adt*)((int)_Pnode + 12);
         }
 
-        internal static unsafe void frq(std.adw* _This, std.ads._Node* _Ptr, uint __unnamed001)
+        internal static unsafe void DeallocateNode(std.adw* _This, std.ads._Node* _Ptr, uint __unnamed001)
         {
             delete((void*)_Ptr);
         }
 
-        internal static unsafe std.adm._Node** frs(std.adf* _This)
+        internal static unsafe std.adm._Node** GetRootNode(std.adf* _This)
         {
             // Address of the head node's parent link. In these tree nodes the left, parent and
             // right links sit at the first three words, and the colour and nil flags at bytes 20
@@ -1206,57 +1206,57 @@ namespace FXTBackEnd
             return (std.adm._Node**)(((int*)_This)[1] + 4);
         }
 
-        internal static unsafe sbyte* frt(std.adm._Node* _Pnode)
+        internal static unsafe sbyte* GetNodeColor(std.adm._Node* _Pnode)
         {
             return (sbyte*)((int)_Pnode + 20);
         }
 
-        internal static unsafe sbyte* fru(std.adm._Node* _Pnode)
+        internal static unsafe sbyte* GetNodeIsNil(std.adm._Node* _Pnode)
         {
             return (sbyte*)((int)_Pnode + 21);
         }
 
-        internal static unsafe std.adm._Node** frv(std.adm._Node* _Pnode)
+        internal static unsafe std.adm._Node** GetNodeLeft(std.adm._Node* _Pnode)
         {
             return (std.adm._Node**)_Pnode;
         }
 
-        internal static unsafe std.adm._Node** frw(std.adm._Node* _Pnode)
+        internal static unsafe std.adm._Node** GetNodeParent(std.adm._Node* _Pnode)
         {
             return (std.adm._Node**)((int*)_Pnode + 1);
         }
 
-        internal static unsafe std.adm._Node** frx(std.adm._Node* _Pnode)
+        internal static unsafe std.adm._Node** GetNodeRight(std.adm._Node* _Pnode)
         {
             return (std.adm._Node**)((int*)_Pnode + 2);
         }
 
-        internal static unsafe std.ads._Node** fry(std.adg* _This)
+        internal static unsafe std.ads._Node** GetRootNode(std.adg* _This)
         {
             return (std.ads._Node**)(((int*)_This)[1] + 4);
         }
 
-        internal static unsafe sbyte* frz(std.ads._Node* _Pnode)
+        internal static unsafe sbyte* GetNodeColor(std.ads._Node* _Pnode)
         {
             return (sbyte*)((int)_Pnode + 20);
         }
 
-        internal static unsafe sbyte* fsa(std.ads._Node* _Pnode)
+        internal static unsafe sbyte* GetNodeIsNil(std.ads._Node* _Pnode)
         {
             return (sbyte*)((int)_Pnode + 21);
         }
 
-        internal static unsafe std.ads._Node** fsb(std.ads._Node* _Pnode)
+        internal static unsafe std.ads._Node** GetNodeLeft(std.ads._Node* _Pnode)
         {
             return (std.ads._Node**)_Pnode;
         }
 
-        internal static unsafe std.ads._Node** fsc(std.ads._Node* _Pnode)
+        internal static unsafe std.ads._Node** GetNodeParent(std.ads._Node* _Pnode)
         {
             return (std.ads._Node**)((int*)_Pnode + 1);
         }
 
-        internal static unsafe std.ads._Node** fsd(std.ads._Node* _Pnode)
+        internal static unsafe std.ads._Node** GetNodeRight(std.ads._Node* _Pnode)
         {
             return (std.ads._Node**)((int*)_Pnode + 2);
         }

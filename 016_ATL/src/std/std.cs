@@ -40,7 +40,6 @@ namespace std {
     internal struct lt {
         internal struct _Node {}
     }
-    internal struct ly {}
     internal struct mx {}
     internal struct my {
         internal struct _Node {}
@@ -50,7 +49,6 @@ namespace std {
     internal struct ne {}
     internal struct nf {}
     internal struct ns {}
-    internal struct nt {}
     internal struct nw {}
     internal struct nx {}
     internal struct nz {}
@@ -59,16 +57,16 @@ namespace std {
         internal struct _Node {}
     }
     internal struct oy {}
-    internal struct qa {}
+    internal struct NarrowStreambuf {}
     internal struct qb {}
-    internal struct qf {}
-    internal struct qg {}
-    internal struct qh {}
-    internal struct qq {
+    internal struct ColorTypeTree {}
+    internal struct ColorTypeIterator {}
+    internal struct ColorTypePair {}
+    internal struct ColorTypeMap {
         internal struct _Node {}
     }
     internal struct qr {}
-    internal struct qs {}
+    internal struct ColorTypeNodeAllocator {}
     internal struct range_error {}
     internal struct runtime_error {}
     internal struct ux {}
