@@ -3,7 +3,7 @@ namespace ZendeDor.PLDataLoader {
     public enum eLoadDataState { }
 
     /// <summary>
-    /// Kept alive by the native request handler through a GCHandle (eaa); the handler's senders
+    /// Kept alive by the native request handler through a GCHandle (ConstructSendDataRoot); the handler's senders
     /// call it when data is loaded, Final telling whether the request is complete.
     /// </summary>
     public delegate void SendDataDelegate(bool Final);
