@@ -15,25 +15,25 @@ internal partial class Module1
         TidySymbolInfoVector(a);
     }
 
-    internal static unsafe std.hn* cmg(std.SymbolInfoVector* a, std.hn* f)
+    internal static unsafe std.hn* GetSymbolInfoVectorBegin(std.SymbolInfoVector* a, std.hn* f)
     {
         *(int*)f = *(int*)a;
         return f;
     }
 
-    internal static unsafe std.ex* cmg(std.SymbolInfoVector* a, std.ex* f)
+    internal static unsafe std.ex* GetSymbolInfoVectorBegin(std.SymbolInfoVector* a, std.ex* f)
     {
         *(int*)f = *(int*)a;
         return f;
     }
 
-    internal static unsafe std.hn* cmh(std.SymbolInfoVector* a, std.hn* f)
+    internal static unsafe std.hn* GetSymbolInfoVectorEnd(std.SymbolInfoVector* a, std.hn* f)
     {
         *(int*)f = *(int*)((nint)a + 4);
         return f;
     }
 
-    internal static unsafe std.ex* cmh(std.SymbolInfoVector* a, std.ex* f)
+    internal static unsafe std.ex* GetSymbolInfoVectorEnd(std.SymbolInfoVector* a, std.ex* f)
     {
         *(int*)f = *(int*)((nint)a + 4);
         return f;
@@ -1078,18 +1078,18 @@ internal partial class Module1
         return (*(int*)a == (nint)pT ? 1 : 0) != 0;
     }
 
-    internal static unsafe uint cte(std.SymbolInfoVector* a)
+    internal static unsafe uint GetSymbolInfoVectorCapacity(std.SymbolInfoVector* a)
     {
         // Capacity is measured from first to the end of storage, in 40-byte elements.
         return (uint)((*(int*)((nint)a + 8) - *(int*)a) / 40);
     }
 
-    internal static unsafe uint ctg(std.SymbolInfoVector* a)
+    internal static unsafe uint GetSymbolInfoVectorMaxSize(std.SymbolInfoVector* a)
     {
         return 107374182u;
     }
 
-    internal static unsafe void cth(std.SymbolInfoVector* a, ascii_export_helper.SymbolInfo* _First, ascii_export_helper.SymbolInfo* _Last)
+    internal static unsafe void DestroySymbolInfoRange(std.SymbolInfoVector* a, ascii_export_helper.SymbolInfo* _First, ascii_export_helper.SymbolInfo* _Last)
     {
         for (ascii_export_helper.SymbolInfo* right = _First; right != _Last; right = (ascii_export_helper.SymbolInfo*)((nint)right + 40))
         {
@@ -1097,7 +1097,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe uint cti(std.SymbolInfoVector* a, uint _Count)
+    internal static unsafe uint CalculateSymbolInfoVectorGrowth(std.SymbolInfoVector* a, uint _Count)
     {
         uint num = (uint)((*(int*)((nint)a + 8) - *(int*)a) / 40);
         uint num2 = num >> 1;

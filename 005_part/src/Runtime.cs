@@ -214,13 +214,13 @@ internal partial class Module1
     internal static unsafe void ReserveSymbolInfoVector(std.SymbolInfoVector* a, uint _Count)
     {
         uint size = GetSymbolInfoVectorSize(a);
-        if (cte(a) - size < _Count)
+        if (GetSymbolInfoVectorCapacity(a) - size < _Count)
         {
-            if (ctg(a) - size < _Count)
+            if (GetSymbolInfoVectorMaxSize(a) - size < _Count)
             {
                 Xlen("vector<T>");
             }
-            uint capacity = cti(a, size + _Count);
+            uint capacity = CalculateSymbolInfoVectorGrowth(a, size + _Count);
             int* vector = (int*)a;
             ascii_export_helper.SymbolInfo* storage = (ascii_export_helper.SymbolInfo*)AllocateArray(capacity, 40);
             for (uint i = 0; i < size; i++)
@@ -229,7 +229,7 @@ internal partial class Module1
             }
             if (vector[0] != 0)
             {
-                cth(a, (ascii_export_helper.SymbolInfo*)vector[0], (ascii_export_helper.SymbolInfo*)vector[1]);
+                DestroySymbolInfoRange(a, (ascii_export_helper.SymbolInfo*)vector[0], (ascii_export_helper.SymbolInfo*)vector[1]);
                 delete(vector[0]);
             }
             vector[0] = (int)storage;
