@@ -562,13 +562,13 @@ internal partial class Module1
         CStringSetString(self, pszSrc, num);
     }
 
-    internal static unsafe uint eol(std.ExportFieldVector* self)
+    internal static unsafe uint GetExportFieldVectorCapacity(std.ExportFieldVector* self)
     {
         // Capacity counts slots up to the capacity pointer at offset 8, not up to the end pointer.
         return (uint)(*(int*)((IntPtr)self + 8) - *(int*)self) / 4u;
     }
 
-    internal static unsafe uint eon(std.ExportFieldVector* self)
+    internal static unsafe uint GetExportFieldVectorMaxSize(std.ExportFieldVector* self)
     {
         return 1073741823u;
     }
@@ -577,7 +577,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe uint eop(std.ExportFieldVector* self, uint _Count)
+    internal static unsafe uint CalculateExportFieldVectorGrowth(std.ExportFieldVector* self, uint _Count)
     {
         uint num = (uint)(*(int*)((IntPtr)self + 8) - *(int*)self) / 4u;
         uint num2 = num / 2u;

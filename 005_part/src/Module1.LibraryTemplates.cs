@@ -486,12 +486,12 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe uint cpk(std.ha* a)
+    internal static unsafe uint GetIntVectorCapacity(std.ha* a)
     {
         return (uint)(*(int*)((nint)a + 8) - *(int*)a >> 2);
     }
 
-    internal static unsafe uint cpl(std.ha* a)
+    internal static unsafe uint GetIntVectorMaxSize(std.ha* a)
     {
         return 1073741823u;
     }
@@ -972,7 +972,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe uint csk(std.ha* a, uint _Count)
+    internal static unsafe uint CalculateIntVectorGrowth(std.ha* a, uint _Count)
     {
         uint num = (uint)(*(int*)((nint)a + 8) - *(int*)a >> 2);
         uint num2 = num >> 1;

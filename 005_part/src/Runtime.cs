@@ -197,13 +197,13 @@ internal partial class Module1
     internal static unsafe void ReserveIntVector(std.ha* a, uint _Count)
     {
         uint size = GetIntVectorSize(a);
-        if (cpk(a) - size < _Count)
+        if (GetIntVectorCapacity(a) - size < _Count)
         {
-            if (cpl(a) - size < _Count)
+            if (GetIntVectorMaxSize(a) - size < _Count)
             {
                 Xlen("vector<T>");
             }
-            Reallocate((int*)a, csk(a, size + _Count), 4);
+            Reallocate((int*)a, CalculateIntVectorGrowth(a, size + _Count), 4);
         }
     }
 
