@@ -746,7 +746,7 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe ascii_export_helper.CustomDataFields* crc(std.jd* a, uint _Count)
+    internal static unsafe ascii_export_helper.CustomDataFields* AllocateDequeBlock(std.jd* a, uint _Count)
     {
         return cxx(_Count, null);
     }
@@ -1057,17 +1057,17 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void csz(std.jd* a, ascii_export_helper.CustomDataFields* _Ptr, uint __unnamed001)
+    internal static unsafe void DeallocateDequeBlock(std.jd* a, ascii_export_helper.CustomDataFields* _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe void cta(std.kk* a, ascii_export_helper.CustomDataFields** _Ptr, uint __unnamed001)
+    internal static unsafe void DeallocateDequeMap(std.kk* a, ascii_export_helper.CustomDataFields** _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe ascii_export_helper.CustomDataFields** ctb(std.kk* a, uint _Count)
+    internal static unsafe ascii_export_helper.CustomDataFields** AllocateDequeMap(std.kk* a, uint _Count)
     {
         return cyb(_Count, null);
     }
@@ -1211,7 +1211,7 @@ internal partial class Module1
         return ((*(int*)a == *(int*)_Right ? 1 : 0) == 0 ? 1 : 0) != 0;
     }
 
-    internal static unsafe void cud(std.ko* a, std._Container_proxy* _Ptr, uint __unnamed001)
+    internal static unsafe void DeallocateContainerProxy(std.ko* a, std._Container_proxy* _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }

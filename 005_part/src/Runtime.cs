@@ -360,7 +360,7 @@ internal partial class Module1
         int* map = (int*)*(int*)((nint)a + 4);
         if (map[block] == 0)
         {
-            map[block] = (int)crc(null, 4);
+            map[block] = (int)AllocateDequeBlock(null, 4);
         }
         *(int*)(map[block] + (int)(offset % 4) * 4) = value;
         *(uint*)((nint)a + 16) = size + 1;
@@ -382,7 +382,7 @@ internal partial class Module1
         }
         uint first = *(uint*)((nint)a + 12) / 4;
         int* map = (int*)*(int*)((nint)a + 4);
-        int* grown = (int*)ctb(null, mapSize + _Count);
+        int* grown = (int*)AllocateDequeMap(null, mapSize + _Count);
         int* next = grown + first;
         for (uint i = first; i < mapSize; i++)
         {
@@ -421,7 +421,7 @@ internal partial class Module1
         }
         if (map != null)
         {
-            cta(null, (ascii_export_helper.CustomDataFields**)map, mapSize);
+            DeallocateDequeMap(null, (ascii_export_helper.CustomDataFields**)map, mapSize);
         }
         *(int*)((nint)a + 4) = (int)grown;
         *(uint*)((nint)a + 8) = mapSize + _Count;
@@ -439,18 +439,18 @@ internal partial class Module1
         {
             if (map[--block] != 0)
             {
-                csz(null, (ascii_export_helper.CustomDataFields*)map[block], 4);
+                DeallocateDequeBlock(null, (ascii_export_helper.CustomDataFields*)map[block], 4);
             }
         }
         if (map != null)
         {
-            cta(null, (ascii_export_helper.CustomDataFields**)map, *(uint*)((nint)a + 8));
+            DeallocateDequeMap(null, (ascii_export_helper.CustomDataFields**)map, *(uint*)((nint)a + 8));
         }
         *(int*)((nint)a + 4) = 0;
         *(int*)((nint)a + 8) = 0;
         if (*(int*)a != 0)
         {
-            cud(null, (std._Container_proxy*)*(int*)a, 1);
+            DeallocateContainerProxy(null, (std._Container_proxy*)*(int*)a, 1);
             *(int*)a = 0;
         }
     }
