@@ -1136,14 +1136,14 @@ internal partial class Module1
         return f;
     }
 
-    internal static unsafe void ctp(std.ho* a, std.km._Node* _Rootnode)
+    internal static unsafe void EraseLoadRequestSubtree(std.ho* a, std.km._Node* _Rootnode)
     {
         // The right subtree is freed by recursion and the loop walks left, so the recursion depth
         // follows the right-hand spine only; a node whose byte at offset 25 is nonzero ends the
         // walk and is not freed.
         for (std.km._Node* ptr = _Rootnode; *(sbyte*)((nint)ptr + 25) == 0; ptr = _Rootnode)
         {
-            ctp(a, (std.km._Node*)(*(int*)((nint)ptr + 8)));
+            EraseLoadRequestSubtree(a, (std.km._Node*)(*(int*)((nint)ptr + 8)));
             // The left child is read before the node is deleted, since the node's memory is gone
             // after the delete.
             _Rootnode = (std.km._Node*)(*(int*)ptr);
@@ -1164,7 +1164,7 @@ internal partial class Module1
         return (std.km._Node**)(*(int*)((nint)a + 4) + 8);
     }
 
-    internal static unsafe std.km._Node** cts(std.ho* a)
+    internal static unsafe std.km._Node** GetLoadRequestTreeRoot(std.ho* a)
     {
         return (std.km._Node**)(*(int*)((nint)a + 4) + 4);
     }

@@ -632,7 +632,7 @@ internal partial class Module1
         int head = *(int*)((nint)a + 4);
         if (head != 0)
         {
-            ctp(a, *cts(a));
+            EraseLoadRequestSubtree(a, *GetLoadRequestTreeRoot(a));
             delete(head);
         }
         *(int*)((nint)a + 4) = 0;
