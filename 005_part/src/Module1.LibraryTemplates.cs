@@ -1221,7 +1221,7 @@ internal partial class Module1
         return cyg(_Count, null);
     }
 
-    internal static unsafe void cug(char* pchDest, uint nDestLen, char* pchSrc, int nChars)
+    internal static unsafe void CopyCharsOverlapped(char* pchDest, uint nDestLen, char* pchSrc, int nChars)
     {
         // Both sizes are given in bytes, hence the shift by one for 2-byte characters; memmove_s
         // permits overlapping source and destination.

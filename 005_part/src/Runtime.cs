@@ -275,7 +275,7 @@ internal partial class Module1
         {
             throw new OutOfMemoryException();
         }
-        cug((char*)(copy + 16), (uint)nLength, pszSrc, nLength);
+        CopyCharsOverlapped((char*)(copy + 16), (uint)nLength, pszSrc, nLength);
         ((char*)(copy + 16))[nLength] = '\0';
         At(copy + 4) = nLength;
         *(int*)a = copy + 16;
