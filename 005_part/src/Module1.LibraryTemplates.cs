@@ -421,7 +421,7 @@ internal partial class Module1
         *(int*)((nint)a + 20) = 15;
         *(int*)((nint)a + 16) = 0;
         *(sbyte*)a = (sbyte)0;
-        dhs(a, _Right, 0u, uint.MaxValue);
+        AssignNarrowString(a, _Right, 0u, uint.MaxValue);
         return a;
     }
 
@@ -430,7 +430,7 @@ internal partial class Module1
         *(int*)((nint)a + 20) = 15;
         *(int*)((nint)a + 16) = 0;
         *(sbyte*)a = (sbyte)0;
-        dhs(a, _Ptr, _Count);
+        AssignNarrowString(a, _Ptr, _Count);
         return a;
     }
 

@@ -253,9 +253,9 @@ internal partial class Module1
     }
 
     // std::string::assign: 001's (String_Assign)
-    internal static unsafe std.ga* dhs(std.ga* a, sbyte* _Ptr, uint _Count) => (std.ga*)String_Assign((std.ny*)a, _Ptr, _Count);
+    internal static unsafe std.ga* AssignNarrowString(std.ga* a, sbyte* _Ptr, uint _Count) => (std.ga*)String_Assign((std.ny*)a, _Ptr, _Count);
 
-    internal static unsafe std.ga* dhs(std.ga* a, std.ga* _Right, uint _Roff, uint _Count) => (std.ga*)String_Assign((std.ny*)a, (std.ny*)_Right, _Roff, _Count);
+    internal static unsafe std.ga* AssignNarrowString(std.ga* a, std.ga* _Right, uint _Roff, uint _Count) => (std.ga*)String_Assign((std.ny*)a, (std.ny*)_Right, _Roff, _Count);
 
     /// <summary>
     /// CString's SetString: new data from the string manager (first virtual: Allocate) holds the
