@@ -688,7 +688,7 @@ internal partial class Module1
 
     internal static unsafe std.fc* cqn(std.hg* a, std.fc* f, int* _Keyval)
     {
-        *(int*)f = (int)csq(a, _Keyval);
+        *(int*)f = (int)SymbolInfoMapLowerBound(a, _Keyval);
         return f;
     }
 

@@ -605,7 +605,7 @@ internal partial class Module1
     }
 
     /// <summary>map&lt;int, SymbolInfo&gt;'s _Lbound (node: pair at +12).</summary>
-    internal static unsafe std.jz._Node* csq(std.hg* a, int* _Keyval)
+    internal static unsafe std.jz._Node* SymbolInfoMapLowerBound(std.hg* a, int* _Keyval)
     {
         return (std.jz._Node*)TreeLowerBound(a, _Keyval, 12, IntKeyLess);
     }
