@@ -1097,9 +1097,9 @@ internal partial class Module1
         *(int*)self = 0;
         *(int*)((IntPtr)self + 4) = 0;
         *(int*)((IntPtr)self + 8) = 0;
-        // The copy constructor clears all three pointers first, so erm always starts from an empty
+        // The copy constructor clears all three pointers first, so CopyResolutionFieldVector always starts from an empty
         // vector.
-        erm(self, _Right);
+        CopyResolutionFieldVector(self, _Right);
         return self;
     }
 
@@ -1115,7 +1115,7 @@ internal partial class Module1
         *(int*)((IntPtr)self + 8) = 0;
     }
 
-    internal static unsafe uint eri(std.gk* self)
+    internal static unsafe uint GetResolutionFieldVectorSize(std.gk* self)
     {
         // The elements of this vector are 8 bytes wide, so the count divides by 8.
         return (uint)(*(int*)((IntPtr)self + 4) - *(int*)self) / 8u;

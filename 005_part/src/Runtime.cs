@@ -239,9 +239,9 @@ internal partial class Module1
     }
 
     /// <summary>Copy of a vector of 8-byte resolution fields into an empty one.</summary>
-    internal static unsafe void erm(std.gk* a, std.gk* _Right)
+    internal static unsafe void CopyResolutionFieldVector(std.gk* a, std.gk* _Right)
     {
-        uint count = eri(_Right);
+        uint count = GetResolutionFieldVectorSize(_Right);
         if (count != 0)
         {
             int* vector = (int*)a;
