@@ -15,25 +15,25 @@ internal partial class Module1
         TidySymbolInfoVector(a);
     }
 
-    internal static unsafe std.hn* cmg(std.SymbolInfoVector* a, std.hn* f)
+    internal static unsafe std.hn* GetSymbolInfoVectorBegin(std.SymbolInfoVector* a, std.hn* f)
     {
         *(int*)f = *(int*)a;
         return f;
     }
 
-    internal static unsafe std.ex* cmg(std.SymbolInfoVector* a, std.ex* f)
+    internal static unsafe std.ex* GetSymbolInfoVectorBegin(std.SymbolInfoVector* a, std.ex* f)
     {
         *(int*)f = *(int*)a;
         return f;
     }
 
-    internal static unsafe std.hn* cmh(std.SymbolInfoVector* a, std.hn* f)
+    internal static unsafe std.hn* GetSymbolInfoVectorEnd(std.SymbolInfoVector* a, std.hn* f)
     {
         *(int*)f = *(int*)((nint)a + 4);
         return f;
     }
 
-    internal static unsafe std.ex* cmh(std.SymbolInfoVector* a, std.ex* f)
+    internal static unsafe std.ex* GetSymbolInfoVectorEnd(std.SymbolInfoVector* a, std.ex* f)
     {
         *(int*)f = *(int*)((nint)a + 4);
         return f;
@@ -421,7 +421,7 @@ internal partial class Module1
         *(int*)((nint)a + 20) = 15;
         *(int*)((nint)a + 16) = 0;
         *(sbyte*)a = (sbyte)0;
-        dhs(a, _Right, 0u, uint.MaxValue);
+        AssignNarrowString(a, _Right, 0u, uint.MaxValue);
         return a;
     }
 
@@ -430,7 +430,7 @@ internal partial class Module1
         *(int*)((nint)a + 20) = 15;
         *(int*)((nint)a + 16) = 0;
         *(sbyte*)a = (sbyte)0;
-        dhs(a, _Ptr, _Count);
+        AssignNarrowString(a, _Ptr, _Count);
         return a;
     }
 
@@ -486,12 +486,12 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe uint cpk(std.ha* a)
+    internal static unsafe uint GetIntVectorCapacity(std.ha* a)
     {
         return (uint)(*(int*)((nint)a + 8) - *(int*)a >> 2);
     }
 
-    internal static unsafe uint cpl(std.ha* a)
+    internal static unsafe uint GetIntVectorMaxSize(std.ha* a)
     {
         return 1073741823u;
     }
@@ -688,7 +688,7 @@ internal partial class Module1
 
     internal static unsafe std.fc* cqn(std.hg* a, std.fc* f, int* _Keyval)
     {
-        *(int*)f = (int)csq(a, _Keyval);
+        *(int*)f = (int)SymbolInfoMapLowerBound(a, _Keyval);
         return f;
     }
 
@@ -746,7 +746,7 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe ascii_export_helper.CustomDataFields* crc(std.jd* a, uint _Count)
+    internal static unsafe ascii_export_helper.CustomDataFields* AllocateDequeBlock(std.jd* a, uint _Count)
     {
         return cxx(_Count, null);
     }
@@ -972,7 +972,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe uint csk(std.ha* a, uint _Count)
+    internal static unsafe uint CalculateIntVectorGrowth(std.ha* a, uint _Count)
     {
         uint num = (uint)(*(int*)((nint)a + 8) - *(int*)a >> 2);
         uint num2 = num >> 1;
@@ -1057,17 +1057,17 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void csz(std.jd* a, ascii_export_helper.CustomDataFields* _Ptr, uint __unnamed001)
+    internal static unsafe void DeallocateDequeBlock(std.jd* a, ascii_export_helper.CustomDataFields* _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe void cta(std.kk* a, ascii_export_helper.CustomDataFields** _Ptr, uint __unnamed001)
+    internal static unsafe void DeallocateDequeMap(std.kk* a, ascii_export_helper.CustomDataFields** _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe ascii_export_helper.CustomDataFields** ctb(std.kk* a, uint _Count)
+    internal static unsafe ascii_export_helper.CustomDataFields** AllocateDequeMap(std.kk* a, uint _Count)
     {
         return cyb(_Count, null);
     }
@@ -1078,18 +1078,18 @@ internal partial class Module1
         return (*(int*)a == (nint)pT ? 1 : 0) != 0;
     }
 
-    internal static unsafe uint cte(std.SymbolInfoVector* a)
+    internal static unsafe uint GetSymbolInfoVectorCapacity(std.SymbolInfoVector* a)
     {
         // Capacity is measured from first to the end of storage, in 40-byte elements.
         return (uint)((*(int*)((nint)a + 8) - *(int*)a) / 40);
     }
 
-    internal static unsafe uint ctg(std.SymbolInfoVector* a)
+    internal static unsafe uint GetSymbolInfoVectorMaxSize(std.SymbolInfoVector* a)
     {
         return 107374182u;
     }
 
-    internal static unsafe void cth(std.SymbolInfoVector* a, ascii_export_helper.SymbolInfo* _First, ascii_export_helper.SymbolInfo* _Last)
+    internal static unsafe void DestroySymbolInfoRange(std.SymbolInfoVector* a, ascii_export_helper.SymbolInfo* _First, ascii_export_helper.SymbolInfo* _Last)
     {
         for (ascii_export_helper.SymbolInfo* right = _First; right != _Last; right = (ascii_export_helper.SymbolInfo*)((nint)right + 40))
         {
@@ -1097,7 +1097,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe uint cti(std.SymbolInfoVector* a, uint _Count)
+    internal static unsafe uint CalculateSymbolInfoVectorGrowth(std.SymbolInfoVector* a, uint _Count)
     {
         uint num = (uint)((*(int*)((nint)a + 8) - *(int*)a) / 40);
         uint num2 = num >> 1;
@@ -1136,14 +1136,14 @@ internal partial class Module1
         return f;
     }
 
-    internal static unsafe void ctp(std.ho* a, std.km._Node* _Rootnode)
+    internal static unsafe void EraseLoadRequestSubtree(std.ho* a, std.km._Node* _Rootnode)
     {
         // The right subtree is freed by recursion and the loop walks left, so the recursion depth
         // follows the right-hand spine only; a node whose byte at offset 25 is nonzero ends the
         // walk and is not freed.
         for (std.km._Node* ptr = _Rootnode; *(sbyte*)((nint)ptr + 25) == 0; ptr = _Rootnode)
         {
-            ctp(a, (std.km._Node*)(*(int*)((nint)ptr + 8)));
+            EraseLoadRequestSubtree(a, (std.km._Node*)(*(int*)((nint)ptr + 8)));
             // The left child is read before the node is deleted, since the node's memory is gone
             // after the delete.
             _Rootnode = (std.km._Node*)(*(int*)ptr);
@@ -1164,7 +1164,7 @@ internal partial class Module1
         return (std.km._Node**)(*(int*)((nint)a + 4) + 8);
     }
 
-    internal static unsafe std.km._Node** cts(std.ho* a)
+    internal static unsafe std.km._Node** GetLoadRequestTreeRoot(std.ho* a)
     {
         return (std.km._Node**)(*(int*)((nint)a + 4) + 4);
     }
@@ -1211,7 +1211,7 @@ internal partial class Module1
         return ((*(int*)a == *(int*)_Right ? 1 : 0) == 0 ? 1 : 0) != 0;
     }
 
-    internal static unsafe void cud(std.ko* a, std._Container_proxy* _Ptr, uint __unnamed001)
+    internal static unsafe void DeallocateContainerProxy(std.ko* a, std._Container_proxy* _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
@@ -1221,7 +1221,7 @@ internal partial class Module1
         return cyg(_Count, null);
     }
 
-    internal static unsafe void cug(char* pchDest, uint nDestLen, char* pchSrc, int nChars)
+    internal static unsafe void CopyCharsOverlapped(char* pchDest, uint nDestLen, char* pchSrc, int nChars)
     {
         // Both sizes are given in bytes, hence the shift by one for 2-byte characters; memmove_s
         // permits overlapping source and destination.

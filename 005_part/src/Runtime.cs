@@ -197,13 +197,13 @@ internal partial class Module1
     internal static unsafe void ReserveIntVector(std.ha* a, uint _Count)
     {
         uint size = GetIntVectorSize(a);
-        if (cpk(a) - size < _Count)
+        if (GetIntVectorCapacity(a) - size < _Count)
         {
-            if (cpl(a) - size < _Count)
+            if (GetIntVectorMaxSize(a) - size < _Count)
             {
                 Xlen("vector<T>");
             }
-            Reallocate((int*)a, csk(a, size + _Count), 4);
+            Reallocate((int*)a, CalculateIntVectorGrowth(a, size + _Count), 4);
         }
     }
 
@@ -214,13 +214,13 @@ internal partial class Module1
     internal static unsafe void ReserveSymbolInfoVector(std.SymbolInfoVector* a, uint _Count)
     {
         uint size = GetSymbolInfoVectorSize(a);
-        if (cte(a) - size < _Count)
+        if (GetSymbolInfoVectorCapacity(a) - size < _Count)
         {
-            if (ctg(a) - size < _Count)
+            if (GetSymbolInfoVectorMaxSize(a) - size < _Count)
             {
                 Xlen("vector<T>");
             }
-            uint capacity = cti(a, size + _Count);
+            uint capacity = CalculateSymbolInfoVectorGrowth(a, size + _Count);
             int* vector = (int*)a;
             ascii_export_helper.SymbolInfo* storage = (ascii_export_helper.SymbolInfo*)AllocateArray(capacity, 40);
             for (uint i = 0; i < size; i++)
@@ -229,7 +229,7 @@ internal partial class Module1
             }
             if (vector[0] != 0)
             {
-                cth(a, (ascii_export_helper.SymbolInfo*)vector[0], (ascii_export_helper.SymbolInfo*)vector[1]);
+                DestroySymbolInfoRange(a, (ascii_export_helper.SymbolInfo*)vector[0], (ascii_export_helper.SymbolInfo*)vector[1]);
                 delete(vector[0]);
             }
             vector[0] = (int)storage;
@@ -239,9 +239,9 @@ internal partial class Module1
     }
 
     /// <summary>Copy of a vector of 8-byte resolution fields into an empty one.</summary>
-    internal static unsafe void erm(std.gk* a, std.gk* _Right)
+    internal static unsafe void CopyResolutionFieldVector(std.gk* a, std.gk* _Right)
     {
-        uint count = eri(_Right);
+        uint count = GetResolutionFieldVectorSize(_Right);
         if (count != 0)
         {
             int* vector = (int*)a;
@@ -253,9 +253,9 @@ internal partial class Module1
     }
 
     // std::string::assign: 001's (String_Assign)
-    internal static unsafe std.ga* dhs(std.ga* a, sbyte* _Ptr, uint _Count) => (std.ga*)String_Assign((std.ny*)a, _Ptr, _Count);
+    internal static unsafe std.ga* AssignNarrowString(std.ga* a, sbyte* _Ptr, uint _Count) => (std.ga*)String_Assign((std.ny*)a, _Ptr, _Count);
 
-    internal static unsafe std.ga* dhs(std.ga* a, std.ga* _Right, uint _Roff, uint _Count) => (std.ga*)String_Assign((std.ny*)a, (std.ny*)_Right, _Roff, _Count);
+    internal static unsafe std.ga* AssignNarrowString(std.ga* a, std.ga* _Right, uint _Roff, uint _Count) => (std.ga*)String_Assign((std.ny*)a, (std.ny*)_Right, _Roff, _Count);
 
     /// <summary>
     /// CString's SetString: new data from the string manager (first virtual: Allocate) holds the
@@ -275,7 +275,7 @@ internal partial class Module1
         {
             throw new OutOfMemoryException();
         }
-        cug((char*)(copy + 16), (uint)nLength, pszSrc, nLength);
+        CopyCharsOverlapped((char*)(copy + 16), (uint)nLength, pszSrc, nLength);
         ((char*)(copy + 16))[nLength] = '\0';
         At(copy + 4) = nLength;
         *(int*)a = copy + 16;
@@ -360,7 +360,7 @@ internal partial class Module1
         int* map = (int*)*(int*)((nint)a + 4);
         if (map[block] == 0)
         {
-            map[block] = (int)crc(null, 4);
+            map[block] = (int)AllocateDequeBlock(null, 4);
         }
         *(int*)(map[block] + (int)(offset % 4) * 4) = value;
         *(uint*)((nint)a + 16) = size + 1;
@@ -382,7 +382,7 @@ internal partial class Module1
         }
         uint first = *(uint*)((nint)a + 12) / 4;
         int* map = (int*)*(int*)((nint)a + 4);
-        int* grown = (int*)ctb(null, mapSize + _Count);
+        int* grown = (int*)AllocateDequeMap(null, mapSize + _Count);
         int* next = grown + first;
         for (uint i = first; i < mapSize; i++)
         {
@@ -421,7 +421,7 @@ internal partial class Module1
         }
         if (map != null)
         {
-            cta(null, (ascii_export_helper.CustomDataFields**)map, mapSize);
+            DeallocateDequeMap(null, (ascii_export_helper.CustomDataFields**)map, mapSize);
         }
         *(int*)((nint)a + 4) = (int)grown;
         *(uint*)((nint)a + 8) = mapSize + _Count;
@@ -439,18 +439,18 @@ internal partial class Module1
         {
             if (map[--block] != 0)
             {
-                csz(null, (ascii_export_helper.CustomDataFields*)map[block], 4);
+                DeallocateDequeBlock(null, (ascii_export_helper.CustomDataFields*)map[block], 4);
             }
         }
         if (map != null)
         {
-            cta(null, (ascii_export_helper.CustomDataFields**)map, *(uint*)((nint)a + 8));
+            DeallocateDequeMap(null, (ascii_export_helper.CustomDataFields**)map, *(uint*)((nint)a + 8));
         }
         *(int*)((nint)a + 4) = 0;
         *(int*)((nint)a + 8) = 0;
         if (*(int*)a != 0)
         {
-            cud(null, (std._Container_proxy*)*(int*)a, 1);
+            DeallocateContainerProxy(null, (std._Container_proxy*)*(int*)a, 1);
             *(int*)a = 0;
         }
     }
@@ -605,7 +605,7 @@ internal partial class Module1
     }
 
     /// <summary>map&lt;int, SymbolInfo&gt;'s _Lbound (node: pair at +12).</summary>
-    internal static unsafe std.jz._Node* csq(std.hg* a, int* _Keyval)
+    internal static unsafe std.jz._Node* SymbolInfoMapLowerBound(std.hg* a, int* _Keyval)
     {
         return (std.jz._Node*)TreeLowerBound(a, _Keyval, 12, IntKeyLess);
     }
@@ -632,7 +632,7 @@ internal partial class Module1
         int head = *(int*)((nint)a + 4);
         if (head != 0)
         {
-            ctp(a, *cts(a));
+            EraseLoadRequestSubtree(a, *GetLoadRequestTreeRoot(a));
             delete(head);
         }
         *(int*)((nint)a + 4) = 0;
