@@ -20,11 +20,6 @@ internal partial class Module1 {
     internal static unsafe uint BstrDataRelease(uint data) => ReleaseBstrData(data);
 
     /// <summary>
-    /// Orders two _bstr_t: the same data is equal, a null one sorts first, else their text is compared.
-    /// </summary>
-    internal static unsafe int dvq(_bstr_t* self, _bstr_t* str) => CompareBstr(self, str);
-
-    /// <summary>
     /// Assigns a copy of a wide string: 001's operator=(const wchar_t*) (AssignBstrFromWideString).
     /// </summary>
     internal static unsafe _bstr_t* BstrAssign(_bstr_t* target, char* s) => AssignBstrFromWideString(target, s);

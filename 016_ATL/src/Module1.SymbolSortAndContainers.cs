@@ -431,7 +431,7 @@ internal partial class Module1
 
 	internal static unsafe bool BstrEqual(_bstr_t* self, _bstr_t* str)
 	{
-		return dvq(self, str) == 0;
+		return CompareBstr(self, str) == 0;
 	}
 
 	/// <summary>

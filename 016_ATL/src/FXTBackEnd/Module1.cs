@@ -10,7 +10,7 @@ namespace FXTBackEnd
     {
         /// <summary>
         /// Sifts the hole at _Hole down toward the larger child until it reaches _Bottom, then BstrSortPushHeap
-        /// bubbles _Val back up from there; the pair keeps a max-heap ordered by dvq. Slots hold
+        /// bubbles _Val back up from there; the pair keeps a max-heap ordered by CompareBstr. Slots hold
         /// reference-counted _bstr_t data pointers, so every move releases the old occupant and
         /// adds a reference to the new one.
         /// </summary>
@@ -25,7 +25,7 @@ namespace FXTBackEnd
                 {
                     // Takes the left child when the right one orders below it, so the larger child
                     // moves up and the heap stays ordered.
-                    if (dvq(_First + child, _First + child - 1) < 0)
+                    if (CompareBstr(_First + child, _First + child - 1) < 0)
                     {
                         child--;
                     }
@@ -118,7 +118,7 @@ namespace FXTBackEnd
             int parent = (_Hole - 1) / 2;
             if (_Top < _Hole)
             {
-                while (dvq(_First + parent, _Val) < 0)
+                while (CompareBstr(_First + parent, _Val) < 0)
                 {
                     if (_First + _Hole != _First + parent)
                     {
@@ -428,7 +428,7 @@ namespace FXTBackEnd
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
         internal static unsafe bool BstrNotEqual(_bstr_t* _This, _bstr_t* str)
         {
-            return dvq(_This, str) != 0;
+            return CompareBstr(_This, str) != 0;
         }
 
         internal static unsafe ATL.CWindow* WindowGetDlgItem(ATL.CWindow* _This, ATL.CWindow* retstr, int nID)
