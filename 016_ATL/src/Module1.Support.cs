@@ -413,14 +413,8 @@ internal partial class Module1 {
         ThunkDestroy((ATL.CWndProcThunk*)((byte*)button + 8));
     }
 
-    internal static unsafe void eno(CButtonST* button) => ButtonSTDestruct(button);
-
     internal static unsafe void NumberEditDestruct(WTLControls.NumberEditors.CNumberEditCtrl* editor) {
         NumberEditWindowImplDestruct((ATL.NumberEditWindowImpl*)editor);
-    }
-
-    internal static unsafe void fmp(WTLControls.CGTDCalendar* calendar) {
-        ActualCalendarDestruct((WTLControls.CActualCalendar*)calendar);
     }
 
     /// <summary>

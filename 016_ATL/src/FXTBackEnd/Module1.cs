@@ -452,7 +452,7 @@ namespace FXTBackEnd
 
         internal static unsafe void MenuButtonDestruct(MenuButton* _This)
         {
-            eno((CButtonST*)_This);
+            ButtonSTDestruct((CButtonST*)_This);
         }
 
         internal static unsafe void fjm(WTL.pn* _This)
@@ -582,9 +582,9 @@ namespace FXTBackEnd
         {
         }
 
-        internal static unsafe void fmo(WTLControls.CGTDCalendar* _This)
+        internal static unsafe void GTDCalendarDestruct(WTLControls.CGTDCalendar* _This)
         {
-            fmp(_This);
+            global::Module1.GTDCalendarDestruct(_This);
         }
 
         internal static unsafe void fmu(ForexBoard.COrderConfirmationDlg* _This, int _id, WTLControls.NumberEditors.INumberEditorHost.eFormats format)
