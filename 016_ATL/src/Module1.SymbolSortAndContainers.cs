@@ -958,7 +958,7 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal static unsafe void dxt(ATL.og* self)
+	internal static unsafe void AtlModuleDestruct(ATL.og* self)
 	{
 		AtlModuleTerm((ATL.CAtlModule*)self);
 	}

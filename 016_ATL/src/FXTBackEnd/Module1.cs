@@ -610,17 +610,17 @@ namespace FXTBackEnd
             return 0;
         }
 
-        internal static unsafe void OrderCategoryMapDestruct(std.adc* _This)
+        internal static unsafe void OrderCategoryMapDestruct(std.OrderCategoryMap* _This)
         {
             OrderCategoryTreeDestruct((std.adf*)_This);
         }
 
-        internal static unsafe void TimeInForceMapDestruct(std.ade* _This)
+        internal static unsafe void TimeInForceMapDestruct(std.TimeInForceMap* _This)
         {
             TimeInForceTreeDestruct((std.adg*)_This);
         }
 
-        internal static unsafe void fob(ForexBoard.COrderConfirmationDlg* _This, int _id, double* _NewData)
+        internal static unsafe void OrderDialogOnNewData(ForexBoard.COrderConfirmationDlg* _This, int _id, double* _NewData)
         {
             // _This points 32 bytes into the dialog object, so the object's start is recovered
             // before calling OrderDialogRecalculate.
@@ -813,7 +813,7 @@ namespace FXTBackEnd
             return -1;
         }
 
-        internal static unsafe void fpg(ATL.uz* _This, HWND__* hWnd)
+        internal static unsafe void WindowImplOnFinalMessage(ATL.uz* _This, HWND__* hWnd)
         {
         }
 

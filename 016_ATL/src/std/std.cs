@@ -5,8 +5,8 @@ namespace std {
     internal struct acy {}
     internal struct acz {}
     internal struct ada {}
-    internal struct adc {}
-    internal struct ade {}
+    internal struct OrderCategoryMap {}
+    internal struct TimeInForceMap {}
     internal struct adf {}
     internal struct adg {}
     internal struct adh {}
