@@ -277,7 +277,7 @@ internal partial class Module1
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool ColorTypeLess(std.aw* comparer, WTLControls.eColorType* _Left, WTLControls.eColorType* _Right)
+	internal static unsafe bool ColorTypeLess(std.ColorTypeLess* comparer, WTLControls.eColorType* _Left, WTLControls.eColorType* _Right)
 	{
 		// Strict ordering by the enumeration's integer value, which keeps keys unique in the map.
 		return ((byte)((*(int*)_Left < *(int*)_Right) ? 1u : 0u)) != 0;

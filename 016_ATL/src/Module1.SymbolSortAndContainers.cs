@@ -190,7 +190,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void IntAllocatorConstruct(std.lq* _Alval, int* _Pdest, int* _Src)
+	internal static unsafe void IntAllocatorConstruct(std.IntAllocator* _Alval, int* _Pdest, int* _Src)
 	{
 		bool exception = false;
 		var _pdest = _Pdest;
@@ -528,7 +528,7 @@ internal partial class Module1
 	/// Walks the circular list from its sentinel and unlinks every node holding the given callback,
 	/// so duplicates are all removed and the count drops for each.
 	/// </summary>
-	internal static unsafe void CallbackListRemove(std.nw* self, ForexBoard.IDatabaseCallback** _Val_arg)
+	internal static unsafe void CallbackListRemove(std.CallbackList* self, ForexBoard.IDatabaseCallback** _Val_arg)
 	{
 		ForexBoard.IDatabaseCallback* curr__Val_arg = *_Val_arg;
 		std.ob._Node* curr__Mynode = *(std.ob._Node**)self;
@@ -794,7 +794,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void CallbackAllocatorConstruct(std.nx* _Alval, ForexBoard.IDatabaseCallback** _Pdest, ForexBoard.IDatabaseCallback** _Src)
+	internal static unsafe void CallbackAllocatorConstruct(std.CallbackAllocator* _Alval, ForexBoard.IDatabaseCallback** _Pdest, ForexBoard.IDatabaseCallback** _Src)
 	{
 		bool exception = false;
 		var _existing_pdest = _Pdest;
@@ -817,7 +817,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void SymbolInfoAllocatorConstruct(std.lp* _Alval, ForexBoard.SymbolInfo* _Pdest, ForexBoard.SymbolInfo* _Src)
+	internal static unsafe void SymbolInfoAllocatorConstruct(std.SymbolInfoAllocator* _Alval, ForexBoard.SymbolInfo* _Pdest, ForexBoard.SymbolInfo* _Src)
 	{
 		bool exception = false;
 		var _existing_pdest = _Pdest;

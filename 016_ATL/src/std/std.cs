@@ -28,15 +28,15 @@ namespace std {
     internal struct adv {}
     internal struct adw {}
     internal struct ar {}
-    internal struct aw {}
+    internal struct ColorTypeLess {}
     internal struct dh {}
     internal struct dn {}
     internal struct exception {}
     internal struct ib {}
     internal struct lc {}
     internal struct lm {}
-    internal struct lp {}
-    internal struct lq {}
+    internal struct SymbolInfoAllocator {}
+    internal struct IntAllocator {}
     internal struct lt {
         internal struct _Node {}
     }
@@ -49,8 +49,8 @@ namespace std {
     internal struct ne {}
     internal struct nf {}
     internal struct ns {}
-    internal struct nw {}
-    internal struct nx {}
+    internal struct CallbackList {}
+    internal struct CallbackAllocator {}
     internal struct nz {}
     internal struct oa {}
     internal struct ob {
