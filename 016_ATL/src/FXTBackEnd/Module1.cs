@@ -559,7 +559,7 @@ namespace FXTBackEnd
             return num;
         }
 
-        internal static unsafe void flx(std.ux* _This)
+        internal static unsafe void DestroyStreamMember(std.ux* _This)
         {
             std.ux* ptr = (std.ux*)((int)_This + 96);
             BasicIosDestruct(ptr);
