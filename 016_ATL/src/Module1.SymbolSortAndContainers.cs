@@ -1029,7 +1029,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void DisposeCountedScaleHelper(boost.detail.op* self)
+	internal static unsafe void DisposeCountedScaleHelper(boost.detail.CountedScaleHelper* self)
 	{
 		var scaleHelper = *(DPIAware.ScaleHelper**)((nint)self + 12);
 		if (scaleHelper != null)
@@ -1043,7 +1043,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void* GetCountedDeleter(boost.detail.op* self, type_info* b)
+	internal static unsafe void* GetCountedDeleter(boost.detail.CountedScaleHelper* self, type_info* b)
 	{
 		return null;
 	}

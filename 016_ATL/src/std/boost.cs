@@ -1,5 +1,5 @@
 namespace boost.detail {
-    internal struct op {}
+    internal struct CountedScaleHelper {}
 }
 
 namespace boost.foreach_detail_ {
