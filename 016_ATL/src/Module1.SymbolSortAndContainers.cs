@@ -190,7 +190,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void IntAllocatorConstruct(std.lq* _Alval, int* _Pdest, int* _Src)
+	internal static unsafe void IntAllocatorConstruct(std.IntAllocator* _Alval, int* _Pdest, int* _Src)
 	{
 		bool exception = false;
 		var _pdest = _Pdest;
@@ -431,7 +431,7 @@ internal partial class Module1
 
 	internal static unsafe bool BstrEqual(_bstr_t* self, _bstr_t* str)
 	{
-		return dvq(self, str) == 0;
+		return CompareBstr(self, str) == 0;
 	}
 
 	/// <summary>
@@ -528,7 +528,7 @@ internal partial class Module1
 	/// Walks the circular list from its sentinel and unlinks every node holding the given callback,
 	/// so duplicates are all removed and the count drops for each.
 	/// </summary>
-	internal static unsafe void CallbackListRemove(std.nw* self, ForexBoard.IDatabaseCallback** _Val_arg)
+	internal static unsafe void CallbackListRemove(std.CallbackList* self, ForexBoard.IDatabaseCallback** _Val_arg)
 	{
 		ForexBoard.IDatabaseCallback* curr__Val_arg = *_Val_arg;
 		std.ob._Node* curr__Mynode = *(std.ob._Node**)self;
@@ -794,7 +794,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void CallbackAllocatorConstruct(std.nx* _Alval, ForexBoard.IDatabaseCallback** _Pdest, ForexBoard.IDatabaseCallback** _Src)
+	internal static unsafe void CallbackAllocatorConstruct(std.CallbackAllocator* _Alval, ForexBoard.IDatabaseCallback** _Pdest, ForexBoard.IDatabaseCallback** _Src)
 	{
 		bool exception = false;
 		var _existing_pdest = _Pdest;
@@ -817,7 +817,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void SymbolInfoAllocatorConstruct(std.lp* _Alval, ForexBoard.SymbolInfo* _Pdest, ForexBoard.SymbolInfo* _Src)
+	internal static unsafe void SymbolInfoAllocatorConstruct(std.SymbolInfoAllocator* _Alval, ForexBoard.SymbolInfo* _Pdest, ForexBoard.SymbolInfo* _Src)
 	{
 		bool exception = false;
 		var _existing_pdest = _Pdest;
@@ -958,7 +958,7 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal static unsafe void dxt(ATL.og* self)
+	internal static unsafe void AtlModuleDestruct(ATL.og* self)
 	{
 		AtlModuleTerm((ATL.CAtlModule*)self);
 	}
@@ -1029,7 +1029,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void DisposeCountedScaleHelper(boost.detail.op* self)
+	internal static unsafe void DisposeCountedScaleHelper(boost.detail.CountedScaleHelper* self)
 	{
 		var scaleHelper = *(DPIAware.ScaleHelper**)((nint)self + 12);
 		if (scaleHelper != null)
@@ -1043,7 +1043,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void* GetCountedDeleter(boost.detail.op* self, type_info* b)
+	internal static unsafe void* GetCountedDeleter(boost.detail.CountedScaleHelper* self, type_info* b)
 	{
 		return null;
 	}

@@ -10,7 +10,7 @@ namespace FXTBackEnd
     {
         /// <summary>
         /// Sifts the hole at _Hole down toward the larger child until it reaches _Bottom, then BstrSortPushHeap
-        /// bubbles _Val back up from there; the pair keeps a max-heap ordered by dvq. Slots hold
+        /// bubbles _Val back up from there; the pair keeps a max-heap ordered by CompareBstr. Slots hold
         /// reference-counted _bstr_t data pointers, so every move releases the old occupant and
         /// adds a reference to the new one.
         /// </summary>
@@ -25,7 +25,7 @@ namespace FXTBackEnd
                 {
                     // Takes the left child when the right one orders below it, so the larger child
                     // moves up and the heap stays ordered.
-                    if (dvq(_First + child, _First + child - 1) < 0)
+                    if (CompareBstr(_First + child, _First + child - 1) < 0)
                     {
                         child--;
                     }
@@ -118,7 +118,7 @@ namespace FXTBackEnd
             int parent = (_Hole - 1) / 2;
             if (_Top < _Hole)
             {
-                while (dvq(_First + parent, _Val) < 0)
+                while (CompareBstr(_First + parent, _Val) < 0)
                 {
                     if (_First + _Hole != _First + parent)
                     {
@@ -428,7 +428,7 @@ namespace FXTBackEnd
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
         internal static unsafe bool BstrNotEqual(_bstr_t* _This, _bstr_t* str)
         {
-            return dvq(_This, str) != 0;
+            return CompareBstr(_This, str) != 0;
         }
 
         internal static unsafe ATL.CWindow* WindowGetDlgItem(ATL.CWindow* _This, ATL.CWindow* retstr, int nID)
@@ -452,7 +452,7 @@ namespace FXTBackEnd
 
         internal static unsafe void MenuButtonDestruct(MenuButton* _This)
         {
-            eno((CButtonST*)_This);
+            ButtonSTDestruct((CButtonST*)_This);
         }
 
         internal static unsafe void fjm(WTL.pn* _This)
@@ -559,7 +559,7 @@ namespace FXTBackEnd
             return num;
         }
 
-        internal static unsafe void flx(std.ux* _This)
+        internal static unsafe void DestroyStreamMember(std.ux* _This)
         {
             std.ux* ptr = (std.ux*)((int)_This + 96);
             BasicIosDestruct(ptr);
@@ -582,9 +582,9 @@ namespace FXTBackEnd
         {
         }
 
-        internal static unsafe void fmo(WTLControls.CGTDCalendar* _This)
+        internal static unsafe void GTDCalendarDestruct(WTLControls.CGTDCalendar* _This)
         {
-            fmp(_This);
+            global::Module1.GTDCalendarDestruct(_This);
         }
 
         internal static unsafe void fmu(ForexBoard.COrderConfirmationDlg* _This, int _id, WTLControls.NumberEditors.INumberEditorHost.eFormats format)
@@ -610,17 +610,17 @@ namespace FXTBackEnd
             return 0;
         }
 
-        internal static unsafe void OrderCategoryMapDestruct(std.adc* _This)
+        internal static unsafe void OrderCategoryMapDestruct(std.OrderCategoryMap* _This)
         {
             OrderCategoryTreeDestruct((std.adf*)_This);
         }
 
-        internal static unsafe void TimeInForceMapDestruct(std.ade* _This)
+        internal static unsafe void TimeInForceMapDestruct(std.TimeInForceMap* _This)
         {
             TimeInForceTreeDestruct((std.adg*)_This);
         }
 
-        internal static unsafe void fob(ForexBoard.COrderConfirmationDlg* _This, int _id, double* _NewData)
+        internal static unsafe void OrderDialogOnNewData(ForexBoard.COrderConfirmationDlg* _This, int _id, double* _NewData)
         {
             // _This points 32 bytes into the dialog object, so the object's start is recovered
             // before calling OrderDialogRecalculate.
@@ -813,7 +813,7 @@ namespace FXTBackEnd
             return -1;
         }
 
-        internal static unsafe void fpg(ATL.uz* _This, HWND__* hWnd)
+        internal static unsafe void WindowImplOnFinalMessage(ATL.uz* _This, HWND__* hWnd)
         {
         }
 
