@@ -949,7 +949,7 @@ internal partial class Module1
 	internal unsafe static IManagePriceSeriesPtr* ConstructManagePriceSeriesPtr(IManagePriceSeriesPtr* A_0, _GUID* A_1, IUnknown* A_2, uint A_3)
 	{
 		*(int*)A_0 = 0;
-		int L_0 = ebx(A_0, A_1, A_2, A_3);
+		int L_0 = CreateComPtrInstance(A_0, A_1, A_2, A_3);
 		if (L_0 < 0 && L_0 != -2147467262)
 		{
 			_com_issue_error(L_0);

@@ -954,12 +954,12 @@ internal partial class Module1
         return hr;
     }
 
-    internal static unsafe int ebx(IManagePriceSeriesPtr* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx, IID_IUnknown);
-    internal static unsafe int fzt(ItsTablePtr* self, _GUID* clsid, IUnknown* pOuter, uint ctx) =>
+    internal static unsafe int CreateComPtrInstance(IManagePriceSeriesPtr* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx, IID_IUnknown);
+    internal static unsafe int CreateComPtrInstance(ItsTablePtr* self, _GUID* clsid, IUnknown* pOuter, uint ctx) =>
         ComPtrCreate(self, clsid, pOuter, ctx, new Guid(IxteTo.GuidsDefinitions.GUIDS.UUID_DEFINE_ItsTable));
-    internal static unsafe int fzw(IqmStoragePtr* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx, IID_IUnknown);
-    internal static unsafe int gbm(ItsRequestPtr* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx, IID_IUnknown);
-    internal static unsafe int gbp(IqmExpirationDateCalculatorPtr* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx, IID_IUnknown);
+    internal static unsafe int CreateComPtrInstance(IqmStoragePtr* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx, IID_IUnknown);
+    internal static unsafe int CreateComPtrInstance(ItsRequestPtr* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx, IID_IUnknown);
+    internal static unsafe int CreateComPtrInstance(IqmExpirationDateCalculatorPtr* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx, IID_IUnknown);
 
     /// <summary>_com_ptr_t&lt;IUnknown&gt; from an ATL object: its IUnknown, through QueryInterface.</summary>
     internal static unsafe int ery(IUnknownPtr* self, ATL.up* p)

@@ -205,7 +205,7 @@ internal partial class Module1
 	internal static unsafe ItsTablePtr* ConstructTablePtr(ItsTablePtr* self, _GUID* clsid, IUnknown* pOuter, uint dwClsContext)
 	{
 		*(int*)self = 0;
-		int num = fzt(self, clsid, pOuter, dwClsContext);
+		int num = CreateComPtrInstance(self, clsid, pOuter, dwClsContext);
 		if (num < 0 && num != -2147467262)
 		{
 			_com_issue_error(num);
@@ -232,7 +232,7 @@ internal partial class Module1
 	internal static unsafe IqmStoragePtr* ConstructStoragePtr(IqmStoragePtr* self, _GUID* clsid, IUnknown* pOuter, uint dwClsContext)
 	{
 		*(int*)self = 0;
-		int num = fzw(self, clsid, pOuter, dwClsContext);
+		int num = CreateComPtrInstance(self, clsid, pOuter, dwClsContext);
 		if (num < 0 && num != -2147467262)
 		{
 			_com_issue_error(num);
@@ -503,7 +503,7 @@ internal partial class Module1
 	internal static unsafe ItsRequestPtr* ConstructRequestPtr(ItsRequestPtr* self, _GUID* clsid, IUnknown* pOuter, uint dwClsContext)
 	{
 		*(int*)self = 0;
-		int num = gbm(self, clsid, pOuter, dwClsContext);
+		int num = CreateComPtrInstance(self, clsid, pOuter, dwClsContext);
 		if (num < 0 && num != -2147467262)
 		{
 			_com_issue_error(num);
@@ -539,7 +539,7 @@ internal partial class Module1
 	internal static unsafe IqmExpirationDateCalculatorPtr* ConstructExpirationCalculatorPtr(IqmExpirationDateCalculatorPtr* self, _GUID* clsid, IUnknown* pOuter, uint dwClsContext)
 	{
 		*(int*)self = 0;
-		int num = gbp(self, clsid, pOuter, dwClsContext);
+		int num = CreateComPtrInstance(self, clsid, pOuter, dwClsContext);
 		if (num < 0 && num != -2147467262)
 		{
 			_com_issue_error(num);
