@@ -866,7 +866,7 @@ internal partial class Module1
 
 	internal static unsafe std.oe* fgz(std.yz* a, uint _Count)
 	{
-		return fhx(_Count, null);
+		return AllocateWideStrings(_Count, null);
 	}
 
 	internal static unsafe uint fha(std.yz* a)

@@ -605,7 +605,7 @@ internal partial class Module1
             _com_issue_error(HResults.E_OUTOFMEMORY);
         }
         uint capacity = fgm(self, size + _Count);
-        std.oe* buffer = fhx(capacity, null), first = (std.oe*)*(int*)self, last = (std.oe*)*(int*)((byte*)self + 4);
+        std.oe* buffer = AllocateWideStrings(capacity, null), first = (std.oe*)*(int*)self, last = (std.oe*)*(int*)((byte*)self + 4);
         if (buffer == null)
         {
             _com_issue_error(HResults.E_OUTOFMEMORY);
@@ -631,8 +631,8 @@ internal partial class Module1
         return _Dest;
     }
 
-    internal static unsafe char* ewh(uint _Count, uint _Hint) => (char*)@new(_Count * 2u);
-    internal static unsafe std.oe* fhx(uint _Count, void* _Hint) => (std.oe*)@new(_Count * 28u);
+    internal static unsafe char* AllocateWideChars(uint _Count, uint _Hint) => (char*)@new(_Count * 2u);
+    internal static unsafe std.oe* AllocateWideStrings(uint _Count, void* _Hint) => (std.oe*)@new(_Count * 28u);
 
     /// <summary>
     /// basic_string::assign of count units of unit bytes: the text sits inline in the first 16
@@ -896,7 +896,7 @@ internal partial class Module1
     /// enable_shared_from_this::_internal_accept_owner: a weak self-pointer (pe: object, count)
     /// that has expired takes py with ppx's count.
     /// </summary>
-    internal static unsafe void cwr(boost.cq* pe, boost.bz* ppx, ZendeDor.PLDataLoader.Native.CRequestHandlerImpl* py)
+    internal static unsafe void EnableSharedFromThisAcceptOwner(boost.cq* pe, boost.bz* ppx, ZendeDor.PLDataLoader.Native.CRequestHandlerImpl* py)
     {
         int old = *(int*)((byte*)pe + 4);
         if (old != 0 && *(int*)(old + 4) != 0)
@@ -920,7 +920,7 @@ internal partial class Module1
     /// boost::exception's copy of the throw location (function at +8, file at +12, line at +16);
     /// the error-info container at +4 is cloned by its own virtual member, which is not here.
     /// </summary>
-    internal static unsafe void eus(boost.exception* self, boost.exception* other)
+    internal static unsafe void BoostException_CopyThrowLocation(boost.exception* self, boost.exception* other)
     {
         *(int*)((byte*)self + 8) = *(int*)((byte*)other + 8);
         *(int*)((byte*)self + 12) = *(int*)((byte*)other + 12);

@@ -58,7 +58,7 @@ internal partial class Module1
 
 	internal static unsafe void BoostException_Copy(boost.exception* A_0, boost.exception* A_1)
 	{
-		Module1.eus(A_0, A_1);
+		Module1.BoostException_CopyThrowLocation(A_0, A_1);
 	}
 
 	internal static unsafe boost.exception_detail.wk* ErrorInfoWk_Construct(boost.exception_detail.wk* A_0)
@@ -174,7 +174,7 @@ internal partial class Module1
 
 	internal static unsafe char* WideAllocator_Allocate(std.of* A_0, uint _Count)
 	{
-		return Module1.ewh(_Count, 0U);
+		return Module1.AllocateWideChars(_Count, 0U);
 	}
 
 	/// <summary>

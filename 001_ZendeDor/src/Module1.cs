@@ -264,7 +264,7 @@ internal partial class Module1
     {
         if (pe != null)
         {
-            cwr(pe, ppx, py);
+            EnableSharedFromThisAcceptOwner(pe, ppx, py);
         }
     }
 
