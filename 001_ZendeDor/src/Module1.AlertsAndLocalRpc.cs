@@ -470,7 +470,7 @@ internal partial class Module1
     /// offset 8. A null destination counts as done. If esv throws, constructed stays false and the
     /// finally block releases the target.
     /// </summary>
-    internal static unsafe void eko(std.sh* _Alval, std.rf* _Pdest, std.rf* _Src)
+    internal static unsafe void ConstructPairAt(std.sh* _Alval, std.rf* _Pdest, std.rf* _Src)
     {
         std.rf* target = _Pdest;
         bool constructed = false;
@@ -827,7 +827,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same as eko, but the element is built with hpn.
+    /// Same as ConstructPairAt, but the element is built with hpn.
     /// </summary>
     internal static unsafe void eqd(std.sh* _Alval, std.rf* _Pdest, std.rf* _Src)
     {
@@ -854,7 +854,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same as eko, built with esv.
+    /// Same as ConstructPairAt, built with esv.
     /// </summary>
     internal static unsafe void eqe(std.sh* allocator, std.rf* _Ptr, std.rf* _Val)
     {

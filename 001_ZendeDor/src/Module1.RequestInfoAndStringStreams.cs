@@ -472,14 +472,14 @@ internal partial class Module1
 	/// nonzero byte at +41 marks a node with no data, which stops the walk. Each value is cleared
 	/// with VariantClear before its node is deleted. The recursion depth follows the tree height.
 	/// </summary>
-	internal static unsafe void fep(std.xw* a, std.zj._Node* _Rootnode)
+	internal static unsafe void EraseSubtree(std.xw* a, std.zj._Node* _Rootnode)
 	{
 		std.zj._Node* node = _Rootnode;
 		if (*(sbyte*)((long)_Rootnode + 41L) == 0)
 		{
 			do
 			{
-				fep(a, (std.zj._Node*)*(int*)((long)node + 8L));
+				EraseSubtree(a, (std.zj._Node*)*(int*)((long)node + 8L));
 				node = (std.zj._Node*)*(int*)node;
 				std.yw* value = (std.yw*)((long)_Rootnode + 16L);
 				VariantClear((tagVARIANT*)((long)value + 8L));
@@ -505,7 +505,7 @@ internal partial class Module1
 		return (std.zj._Node**)(*(int*)((long)a + 4L) + 4);
 	}
 
-	internal static unsafe void feu(std.zk* a)
+	internal static unsafe void FreeHeadNode(std.zk* a)
 	{
 		delete((void*)*(int*)((long)a + 4L));
 	}
@@ -651,7 +651,7 @@ internal partial class Module1
 	/// The key is copied first. The variant is initialised before VariantCopy, so a failed copy
 	/// leaves it empty when the COM error is raised.
 	/// </summary>
-	internal static unsafe std.yw* ffq(std.yw* a, int* _Val1, _variant_t* _Val2)
+	internal static unsafe std.yw* ConstructPair(std.yw* a, int* _Val1, _variant_t* _Val2)
 	{
 		*(int*)a = *(int*)_Val1;
 		int ptr;
@@ -820,7 +820,7 @@ internal partial class Module1
 		return a;
 	}
 	
-	internal static unsafe std.zb* fgs(std.zb* a, int* _Val1, _variant_t* _Val2)
+	internal static unsafe std.zb* ConstructPair(std.zb* a, int* _Val1, _variant_t* _Val2)
 	{
 		*(int*)a = *(int*)_Val1;
 		int hr;

@@ -308,7 +308,7 @@ internal partial class Module1
     internal static unsafe std.ig._Node* BuyTreeNode(std.ik* self, uint* _Val)
     {
         int node = TreeBuyNode(self, djv(1u, 0u), 16);
-        dkd(null, (uint*)(node + 12), _Val);
+        ConstructUInt(null, (uint*)(node + 12), _Val);
         return (std.ig._Node*)node;
     }
 
@@ -418,7 +418,7 @@ internal partial class Module1
     internal static unsafe std.sl._Node* BuyTreeNode(std.sm* self, std.rf* _Val)
     {
         int node = TreeBuyNode(self, egb(1u, 0u), 40);
-        eko(null, (std.rf*)(node + 16), _Val);
+        ConstructPairAt(null, (std.rf*)(node + 16), _Val);
         return (std.sl._Node*)node;
     }
 
@@ -484,7 +484,7 @@ internal partial class Module1
     internal static unsafe std.zj._Node* BuyTreeNode(std.zk* self, std.yw* _Val)
     {
         int node = TreeBuyNode(self, fhw(1u, null), 40);
-        ffq((std.yw*)(node + 16), (int*)_Val, (_variant_t*)((byte*)_Val + 8));
+        ConstructPair((std.yw*)(node + 16), (int*)_Val, (_variant_t*)((byte*)_Val + 8));
         return (std.zj._Node*)node;
     }
 
@@ -496,8 +496,8 @@ internal partial class Module1
 
     internal static unsafe void DestroyTree(std.xw* self)
     {
-        fep(self, *(std.zj._Node**)(*(int*)((byte*)self + 4) + 4));
-        feu((std.zk*)self);
+        EraseSubtree(self, *(std.zj._Node**)(*(int*)((byte*)self + 4) + 4));
+        FreeHeadNode((std.zk*)self);
     }
 
     // The symbol storage's maps keyed by int: adg (int, _bstr_t) and adi (int, int) keep the key
@@ -505,7 +505,7 @@ internal partial class Module1
     internal static unsafe std.ady._Node* FindTreeNode(std.adg* self, int* _Keyval) => (std.ady._Node*)TreeFind(self, _Keyval, 12, IntKeyLess);
     internal static unsafe std.aef._Node* FindTreeNode(std.adi* self, int* _Keyval) => (std.aef._Node*)TreeFind(self, _Keyval, 12, IntKeyLess);
     internal static unsafe std.ael._Node* FindTreeNode(std.adj* self, int* _Keyval) => (std.ael._Node*)TreeFind(self, _Keyval, 16, IntKeyLess);
-    internal static unsafe std.adl* gbi(std.adl* self) { *(int*)self = 0; return self; }
+    internal static unsafe std.adl* ConstructIterator(std.adl* self) { *(int*)self = 0; return self; }
 
     internal static unsafe void DestroyTree(std.adg* self)
     {

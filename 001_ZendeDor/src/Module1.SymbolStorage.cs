@@ -472,7 +472,7 @@ internal partial class Module1
 
 	internal static unsafe std.acu* ConstructIterator(std.acu* self)
 	{
-		gbi((std.adl*)(void*)self);
+		ConstructIterator((std.adl*)self);
 		return self;
 	}
 

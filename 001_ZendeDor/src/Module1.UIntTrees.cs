@@ -792,7 +792,7 @@ internal partial class Module1
 	/// A null destination is skipped. Only a single 4-byte value is copied, so the failure branch
 	/// in finally cannot run in practice.
 	/// </summary>
-	internal static unsafe void dkd(std.ib* self, uint* _Ptr, uint* _Val)
+	internal static unsafe void ConstructUInt(std.ib* self, uint* _Ptr, uint* _Val)
 	{
 		uint* ptr = _Ptr;
 		bool flag = false;
@@ -817,7 +817,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dke(std.ib* _Alval, uint* _Pdest, uint* _Src)
+	internal static unsafe void ConstructUIntAt(std.ib* _Alval, uint* _Pdest, uint* _Src)
 	{
 		uint* ptr = _Pdest;
 		bool flag = false;
