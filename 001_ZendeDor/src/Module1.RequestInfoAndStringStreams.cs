@@ -548,7 +548,7 @@ internal partial class Module1
 		// An unallocated list only has its three pointers zeroed.
 		if (*(int*)a != 0)
 		{
-			hkp((std._Container_base0*)a);
+			ContainerBaseOrphanAll((std._Container_base0*)a);
 			std.oe* last = (std.oe*)*(int*)((long)a + 4L);
 			std.oe* current = (std.oe*)*(int*)a;
 			while (current != last)

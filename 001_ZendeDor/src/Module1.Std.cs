@@ -555,8 +555,6 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void hkp(std._Container_base0* self) => ContainerBaseOrphanAll(self);
-
     /// <summary>
     /// vector&lt;raw_symbol_info&gt;::_Reserve: when fewer than _Count slots are free, the 72-byte
     /// elements move to a buffer grown as CalculateSymbolVectorGrowth says.

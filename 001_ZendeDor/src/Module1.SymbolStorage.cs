@@ -670,7 +670,7 @@ internal partial class Module1
 	{
 		if (*(int*)self != 0)
 		{
-			hkp((std._Container_base0*)self);
+			ContainerBaseOrphanAll((std._Container_base0*)self);
 			int num = *(int*)((long)self + 4);
 			int num2 = *(int*)self;
 			if (num2 != num)
