@@ -154,7 +154,7 @@ internal partial class Module1
 		return b;
 	}
 	
-	internal static unsafe uint fcs(std.oe* a, std.oe* _Right, uint _Off)
+	internal static unsafe uint WideString_FindFirstOf(std.oe* a, std.oe* _Right, uint _Off)
 	{
 		char* ptr;
 		uint count = *(uint*)((long)_Right + 16L);
@@ -166,7 +166,7 @@ internal partial class Module1
 		{
 			ptr = (char*)_Right;
 		}
-		return fcs(a, ptr, _Off, count);
+		return WideString_FindFirstOf(a, ptr, _Off, count);
 	}
 	
 	internal static unsafe std.xx* fcx(std.xw* a, std.xx* b)
@@ -437,7 +437,7 @@ internal partial class Module1
 	/// For example, "a,b;c" searched for ",;" from 0 gives 1. It returns uint.MaxValue when _Count
 	/// is 0, when _Off is at or past the length, or when nothing matches.
 	/// </summary>
-	internal static unsafe uint fcs(std.oe* a, char* _Ptr, uint _Off, uint _Count)
+	internal static unsafe uint WideString_FindFirstOf(std.oe* a, char* _Ptr, uint _Off, uint _Count)
 	{
 		if (0U < _Count)
 		{

@@ -683,9 +683,9 @@ internal partial class Module1
 		{
 			ptr = (char*)symbols;
 		}
-		// A result of uint.MaxValue from fcs is taken as no match. Any other position means
+		// A result of uint.MaxValue from WideString_FindFirstOf is taken as no match. Any other position means
 		// src_str contains at least one character of symbols.
-		uint num2 = (uint)Module1.fcs(src_str, ptr, 0U, num);
+		uint num2 = Module1.WideString_FindFirstOf(src_str, ptr, 0U, num);
 		int result;
 		if (num2 == uint.MaxValue)
 		{
