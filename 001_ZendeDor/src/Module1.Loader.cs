@@ -204,9 +204,9 @@ internal partial class Module1
     /// The destructor of the output string stream at +80 of the custom error (IosBase_Destroy ends its
     /// ios_base): its wide string buffer, assumed after the virtual-base pointer at +4, is tidied.
     /// </summary>
-    internal static unsafe void fdi(std.xs* A_0)
+    internal static unsafe void DestroyWideOutputStringStream(std.xs* A_0)
     {
-        ffk((std.ys*)((byte*)A_0 + 4));
+        WideStringBufTidy((std.ys*)((byte*)A_0 + 4));
     }
 
     /// <summary>The user-sink helper's destructor: its sink (held at 0) loses its owner and a reference.</summary>

@@ -262,7 +262,7 @@ internal partial class Module1
 	/// returns 0. Otherwise it writes _Meta there and returns it. It returns 65535 when there is
 	/// nothing to step back over.
 	/// </summary>
-	internal static unsafe ushort fdm(std.ys* a, ushort _Meta)
+	internal static unsafe ushort WideStringBufPbackfail(std.ys* a, ushort _Meta)
 	{
 		std.zc* buffer = (std.zc*)a;
 		if (StreambufGptr(buffer) != null && (uint)StreambufGptr(buffer) > (uint)StreambufEback(buffer))
@@ -299,7 +299,7 @@ internal partial class Module1
 	/// <summary>
 	/// Returns the current character without advancing. It returns 65535 when nothing can be read.
 	/// </summary>
-	internal static unsafe ushort fdn(std.ys* a)
+	internal static unsafe ushort WideStringBufUnderflow(std.ys* a)
 	{
 		std.zc* buffer = (std.zc*)a;
 		if (StreambufGptr(buffer) == null)
@@ -596,7 +596,7 @@ internal partial class Module1
 		return a;
 	}
 	
-	internal static unsafe void ffk(std.ys* a)
+	internal static unsafe void WideStringBufTidy(std.ys* a)
 	{
 		std.zc* buffer = (std.zc*)a;
 		// The buffer is deleted only when flag bit 1 is set. The pointers, +60 and bit 1 are then
@@ -789,7 +789,7 @@ internal partial class Module1
 	/// Maps mode bits to flags. Bit 1 clear sets 4, bit 2 clear sets 2, bit 8 sets 8, and bit 4
 	/// sets 16. For example, a _Mode of 1 gives 2, 0 gives 6, and 3 gives 0.
 	/// </summary>
-	internal static unsafe int fgq(std.ys* a, int _Mode)
+	internal static unsafe int WideStringBufGetState(std.ys* a, int _Mode)
 	{
 		int num;
 		num = (((_Mode & 1) != 0) ? 0 : 4);

@@ -706,7 +706,7 @@ internal partial class Module1
 	internal static unsafe void CustomEoeError_Destroy(std.xs* A_0)
 	{
 		std.xs* ptr = (std.xs*)((byte*)A_0 + 80);
-		Module1.fdi(ptr);
+		Module1.DestroyWideOutputStringStream(ptr);
 		IosBase_Destroy((std.zd*)ptr);
 	}
 
