@@ -199,7 +199,7 @@ internal partial class Module1
 		ffd(a);
 	}
 	
-	internal static unsafe uint fde(std.yr* a)
+	internal static unsafe uint GetWideStringVectorSize(std.yr* a)
 	{
 		// Elements are 28 bytes. Offset +0 is the first element, +4 is one past the last, and +8
 		// is the end of the reserved space.
@@ -211,19 +211,19 @@ internal partial class Module1
 		return (std.oe*)((int)(_Pos * 28U) + *(int*)a);
 	}
 	
-	internal static unsafe void fdg(std.yr* a, std.oe* _Val)
+	internal static unsafe void PushBackWideString(std.yr* a, std.oe* _Val)
 	{
-		// When _Val points into this list, its index is saved first. After ffc the source is taken
+		// When _Val points into this list, its index is saved first. After ReserveWideStringVector the source is taken
 		// again from that index, so it follows the storage if the buffer moves.
 		uint last = *(uint*)((long)a + 4L);
 		std.oe* source = _Val;
 		if ((uint)_Val < last && *(uint*)a <= (uint)_Val)
 		{
 			int index = ((int)_Val - *(int*)a) / 28;
-			// ffc runs only when the list is full, before the new slot is used.
+			// ReserveWideStringVector runs only when the list is full, before the new slot is used.
 			if (last == *(uint*)((long)a + 8L))
 			{
-				ffc(a, 1U);
+				ReserveWideStringVector(a, 1U);
 			}
 			source = (std.oe*)(index * 28 + *(int*)a);
 		}
@@ -231,7 +231,7 @@ internal partial class Module1
 		{
 			if (last == *(uint*)((long)a + 8L))
 			{
-				ffc(a, 1U);
+				ReserveWideStringVector(a, 1U);
 			}
 		}
 		std.oe* target = (std.oe*)*(int*)((long)a + 4L);
@@ -738,17 +738,17 @@ internal partial class Module1
 		return a;
 	}
 	
-	internal static unsafe uint fgj(std.yr* a)
+	internal static unsafe uint GetWideStringVectorCapacity(std.yr* a)
 	{
 		return (uint)((*(int*)((long)a + 8L) - *(int*)a) / 28);
 	}
 	
-	internal static unsafe uint fgk(std.yr* a)
+	internal static unsafe uint GetWideStringVectorMaxSize(std.yr* a)
 	{
 		return 153391689U;
 	}
 	
-	internal static unsafe void fgl(std.yr* a, std.oe* _First, std.oe* _Last)
+	internal static unsafe void DestroyWideStringRange(std.yr* a, std.oe* _First, std.oe* _Last)
 	{
 		if (_Last != _First)
 		{
@@ -772,7 +772,7 @@ internal partial class Module1
 	/// gives 20. When adding the half would pass the element limit, grown becomes 0 and _Count is
 	/// returned.
 	/// </summary>
-	internal static unsafe uint fgm(std.yr* a, uint _Count)
+	internal static unsafe uint CalculateWideStringVectorGrowth(std.yr* a, uint _Count)
 	{
 		uint capacity = (uint)((*(int*)((long)a + 8L) - *(int*)a) / 28);
 		uint half = capacity >> 1;
@@ -962,10 +962,10 @@ internal partial class Module1
 		return (int*)_Val;
 	}
 
-	internal static unsafe std.oe* fht(std.yr* a, std.oe* _First, std.oe* _Last, std.oe* _Ptr)
+	internal static unsafe std.oe* UninitializedMoveWideStrings(std.yr* a, std.oe* _First, std.oe* _Last, std.oe* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return fjq(_First, _Last, _Ptr, (std.yz*)((long)a + 12L), null, tag);
+		return UninitializedCopyWideStrings(_First, _Last, _Ptr, (std.yz*)((long)a + 12L), null, tag);
 	}
 	
 	internal static unsafe void fhu(std.oe* _First, std.oe* _Last, std.yz* _Al)
@@ -1117,7 +1117,7 @@ internal partial class Module1
 	internal static unsafe std.oe* fiw(std.oe* _First, std.oe* _Last, std.oe* _Dest, std.yz* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return fjq(_First, _Last, _Dest, _Al, null, tag);
+		return UninitializedCopyWideStrings(_First, _Last, _Dest, _Al, null, tag);
 	}
 	
 	internal static unsafe void fhu(std.oe* _First, std.oe* _Last, std.yz* _Al, std._Nonscalar_ptr_iterator_tag tag)

@@ -590,28 +590,28 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = buffer + (int)capacity * 72;
     }
 
-    /// <summary>vector&lt;wstring&gt;::_Reserve, over 28-byte strings: the same growth as ReserveSymbolVector, by fgm.</summary>
-    internal static unsafe void ffc(std.yr* self, uint _Count)
+    /// <summary>vector&lt;wstring&gt;::_Reserve, over 28-byte strings: the same growth as ReserveSymbolVector, by CalculateWideStringVectorGrowth.</summary>
+    internal static unsafe void ReserveWideStringVector(std.yr* self, uint _Count)
     {
-        uint size = fde(self);
-        if (fgj(self) - size >= _Count)
+        uint size = GetWideStringVectorSize(self);
+        if (GetWideStringVectorCapacity(self) - size >= _Count)
         {
             return;
         }
-        if (fgk(self) - size < _Count)
+        if (GetWideStringVectorMaxSize(self) - size < _Count)
         {
             _com_issue_error(HResults.E_OUTOFMEMORY);
         }
-        uint capacity = fgm(self, size + _Count);
+        uint capacity = CalculateWideStringVectorGrowth(self, size + _Count);
         std.oe* buffer = AllocateWideStrings(capacity, null), first = (std.oe*)*(int*)self, last = (std.oe*)*(int*)((byte*)self + 4);
         if (buffer == null)
         {
             _com_issue_error(HResults.E_OUTOFMEMORY);
         }
-        fht(self, first, last, buffer);
+        UninitializedMoveWideStrings(self, first, last, buffer);
         if (first != null)
         {
-            fgl(self, first, last);
+            DestroyWideStringRange(self, first, last);
             delete((void*)first);
         }
         *(int*)self = (int)buffer;
@@ -620,7 +620,7 @@ internal partial class Module1
     }
 
     /// <summary>uninitialized_copy of wstrings: each is built at _Dest by fid; returns the end of the copies.</summary>
-    internal static unsafe std.oe* fjq(std.oe* _First, std.oe* _Last, std.oe* _Dest, std.yz* _Al, void* _Unused, std._Nonscalar_ptr_iterator_tag _Cat)
+    internal static unsafe std.oe* UninitializedCopyWideStrings(std.oe* _First, std.oe* _Last, std.oe* _Dest, std.yz* _Al, void* _Unused, std._Nonscalar_ptr_iterator_tag _Cat)
     {
         for (; _First != _Last; _First = (std.oe*)((byte*)_First + 28), _Dest = (std.oe*)((byte*)_Dest + 28))
         {
