@@ -206,7 +206,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void DestroyWideOutputStringStream(std.xs* A_0)
     {
-        WideStringBufTidy((std.ys*)((byte*)A_0 + 4));
+        WideStringBufTidy((std.WideStringBuf*)((byte*)A_0 + 4));
     }
 
     /// <summary>The user-sink helper's destructor: its sink (held at 0) loses its owner and a reference.</summary>

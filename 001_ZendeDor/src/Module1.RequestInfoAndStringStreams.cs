@@ -186,7 +186,7 @@ internal partial class Module1
 		return *(uint*)((long)a + 8L) == 0U;
 	}
 	
-	internal static unsafe std.yr* fdc(std.yr* a)
+	internal static unsafe std.WideStringVector* ConstructWideStringVector(std.WideStringVector* a)
 	{
 		*(int*)a = 0;
 		*(int*)((long)a + 4L) = 0;
@@ -194,24 +194,24 @@ internal partial class Module1
 		return a;
 	}
 	
-	internal static unsafe void fdd(std.yr* a)
+	internal static unsafe void DestroyWideStringVector(std.WideStringVector* a)
 	{
-		ffd(a);
+		TidyWideStringVector(a);
 	}
 	
-	internal static unsafe uint GetWideStringVectorSize(std.yr* a)
+	internal static unsafe uint GetWideStringVectorSize(std.WideStringVector* a)
 	{
 		// Elements are 28 bytes. Offset +0 is the first element, +4 is one past the last, and +8
 		// is the end of the reserved space.
 		return (uint)((*(int*)((long)a + 4L) - *(int*)a) / 28);
 	}
 	
-	internal static unsafe std.oe* fdf(std.yr* a, uint _Pos)
+	internal static unsafe std.oe* GetWideStringAt(std.WideStringVector* a, uint _Pos)
 	{
 		return (std.oe*)((int)(_Pos * 28U) + *(int*)a);
 	}
 	
-	internal static unsafe void PushBackWideString(std.yr* a, std.oe* _Val)
+	internal static unsafe void PushBackWideString(std.WideStringVector* a, std.oe* _Val)
 	{
 		// When _Val points into this list, its index is saved first. After ReserveWideStringVector the source is taken
 		// again from that index, so it follows the storage if the buffer moves.
@@ -262,7 +262,7 @@ internal partial class Module1
 	/// returns 0. Otherwise it writes _Meta there and returns it. It returns 65535 when there is
 	/// nothing to step back over.
 	/// </summary>
-	internal static unsafe ushort WideStringBufPbackfail(std.ys* a, ushort _Meta)
+	internal static unsafe ushort WideStringBufPbackfail(std.WideStringBuf* a, ushort _Meta)
 	{
 		std.zc* buffer = (std.zc*)a;
 		if (StreambufGptr(buffer) != null && (uint)StreambufGptr(buffer) > (uint)StreambufEback(buffer))
@@ -299,7 +299,7 @@ internal partial class Module1
 	/// <summary>
 	/// Returns the current character without advancing. It returns 65535 when nothing can be read.
 	/// </summary>
-	internal static unsafe ushort WideStringBufUnderflow(std.ys* a)
+	internal static unsafe ushort WideStringBufUnderflow(std.WideStringBuf* a)
 	{
 		std.zc* buffer = (std.zc*)a;
 		if (StreambufGptr(buffer) == null)
@@ -538,12 +538,12 @@ internal partial class Module1
 	}
 	
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool ffb(std.yr* a, std.oe* _Ptr)
+	internal static unsafe bool IsInsideWideStringVector(std.WideStringVector* a, std.oe* _Ptr)
 	{
 		return (uint)_Ptr < *(uint*)((long)a + 4L) && *(uint*)a <= (uint)_Ptr;
 	}
 
-	internal static unsafe void ffd(std.yr* a)
+	internal static unsafe void TidyWideStringVector(std.WideStringVector* a)
 	{
 		// An unallocated list only has its three pointers zeroed.
 		if (*(int*)a != 0)
@@ -570,7 +570,7 @@ internal partial class Module1
 		*(uint*)((long)a + 8L) = 0U;
 	}
 	
-	internal static unsafe void ffe(std.yr* a, std.oe* b, std.oe* c)
+	internal static unsafe void OrphanWideStringRange(std.WideStringVector* a, std.oe* b, std.oe* c)
 	{
 	}
 	
@@ -596,7 +596,7 @@ internal partial class Module1
 		return a;
 	}
 	
-	internal static unsafe void WideStringBufTidy(std.ys* a)
+	internal static unsafe void WideStringBufTidy(std.WideStringBuf* a)
 	{
 		std.zc* buffer = (std.zc*)a;
 		// The buffer is deleted only when flag bit 1 is set. The pointers, +60 and bit 1 are then
@@ -738,17 +738,17 @@ internal partial class Module1
 		return a;
 	}
 	
-	internal static unsafe uint GetWideStringVectorCapacity(std.yr* a)
+	internal static unsafe uint GetWideStringVectorCapacity(std.WideStringVector* a)
 	{
 		return (uint)((*(int*)((long)a + 8L) - *(int*)a) / 28);
 	}
 	
-	internal static unsafe uint GetWideStringVectorMaxSize(std.yr* a)
+	internal static unsafe uint GetWideStringVectorMaxSize(std.WideStringVector* a)
 	{
 		return 153391689U;
 	}
 	
-	internal static unsafe void DestroyWideStringRange(std.yr* a, std.oe* _First, std.oe* _Last)
+	internal static unsafe void DestroyWideStringRange(std.WideStringVector* a, std.oe* _First, std.oe* _Last)
 	{
 		if (_Last != _First)
 		{
@@ -772,7 +772,7 @@ internal partial class Module1
 	/// gives 20. When adding the half would pass the element limit, grown becomes 0 and _Count is
 	/// returned.
 	/// </summary>
-	internal static unsafe uint CalculateWideStringVectorGrowth(std.yr* a, uint _Count)
+	internal static unsafe uint CalculateWideStringVectorGrowth(std.WideStringVector* a, uint _Count)
 	{
 		uint capacity = (uint)((*(int*)((long)a + 8L) - *(int*)a) / 28);
 		uint half = capacity >> 1;
@@ -789,7 +789,7 @@ internal partial class Module1
 	/// Maps mode bits to flags. Bit 1 clear sets 4, bit 2 clear sets 2, bit 8 sets 8, and bit 4
 	/// sets 16. For example, a _Mode of 1 gives 2, 0 gives 6, and 3 gives 0.
 	/// </summary>
-	internal static unsafe int WideStringBufGetState(std.ys* a, int _Mode)
+	internal static unsafe int WideStringBufGetState(std.WideStringBuf* a, int _Mode)
 	{
 		int num;
 		num = (((_Mode & 1) != 0) ? 0 : 4);
@@ -962,7 +962,7 @@ internal partial class Module1
 		return (int*)_Val;
 	}
 
-	internal static unsafe std.oe* UninitializedMoveWideStrings(std.yr* a, std.oe* _First, std.oe* _Last, std.oe* _Ptr)
+	internal static unsafe std.oe* UninitializedMoveWideStrings(std.WideStringVector* a, std.oe* _First, std.oe* _Last, std.oe* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
 		return UninitializedCopyWideStrings(_First, _Last, _Ptr, (std.yz*)((long)a + 12L), null, tag);

@@ -591,7 +591,7 @@ internal partial class Module1
     }
 
     /// <summary>vector&lt;wstring&gt;::_Reserve, over 28-byte strings: the same growth as ReserveSymbolVector, by CalculateWideStringVectorGrowth.</summary>
-    internal static unsafe void ReserveWideStringVector(std.yr* self, uint _Count)
+    internal static unsafe void ReserveWideStringVector(std.WideStringVector* self, uint _Count)
     {
         uint size = GetWideStringVectorSize(self);
         if (GetWideStringVectorCapacity(self) - size >= _Count)

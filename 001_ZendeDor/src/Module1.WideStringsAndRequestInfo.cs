@@ -700,7 +700,7 @@ internal partial class Module1
 
 	internal static unsafe void Tokens_Parse(token_parser.CTokens* A_0, std.oe* str)
 	{
-		Module1.PushBackWideString((std.yr*)A_0, str);
+		Module1.PushBackWideString((std.WideStringVector*)A_0, str);
 	}
 
 	internal static unsafe void CustomEoeError_Destroy(std.xs* A_0)

@@ -111,8 +111,8 @@ namespace std {
     internal struct xv {}
     internal struct xw {}
     internal struct xx {}
-    internal struct yr {}
-    internal struct ys {}
+    internal struct WideStringVector {}
+    internal struct WideStringBuf {}
     internal struct yv {}
     internal struct yw {}
     internal struct yz {}
