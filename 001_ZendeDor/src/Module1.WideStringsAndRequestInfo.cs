@@ -685,17 +685,7 @@ internal partial class Module1
 		}
 		// A result of uint.MaxValue from WideString_FindFirstOf is taken as no match. Any other position means
 		// src_str contains at least one character of symbols.
-		uint num2 = Module1.WideString_FindFirstOf(src_str, ptr, 0U, num);
-		int result;
-		if (num2 == uint.MaxValue)
-		{
-			result = 0;
-		}
-		else
-		{
-			result = 1;
-		}
-		return result != 0;
+		return Module1.WideString_FindFirstOf(src_str, ptr, 0U, num) != uint.MaxValue;
 	}
 
 	internal static unsafe void Tokens_Parse(token_parser.CTokens* A_0, std.oe* str)
