@@ -586,12 +586,12 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe std.yz* ffh(std.yz* a)
+	internal static unsafe std.yz* WideStringAllocator_Construct(std.yz* a)
 	{
 		return a;
 	}
 	
-	internal static unsafe std.yz* ffh(std.yz* a, std.yz* b)
+	internal static unsafe std.yz* WideStringAllocator_Construct(std.yz* a, std.yz* b)
 	{
 		return a;
 	}
@@ -780,7 +780,7 @@ internal partial class Module1
 		return (grown < _Count) ? _Count : grown;
 	}
 	
-	internal static unsafe void fgo(std.yz* a, std.oe* _Ptr, uint count)
+	internal static unsafe void WideStringAllocator_Deallocate(std.yz* a, std.oe* _Ptr, uint count)
 	{
 		delete((void*)_Ptr);
 	}
@@ -864,12 +864,12 @@ internal partial class Module1
 		return fhw(_Count, null);
 	}
 
-	internal static unsafe std.oe* fgz(std.yz* a, uint _Count)
+	internal static unsafe std.oe* WideStringAllocator_Allocate(std.yz* a, uint _Count)
 	{
 		return AllocateWideStrings(_Count, null);
 	}
 
-	internal static unsafe uint fha(std.yz* a)
+	internal static unsafe uint WideStringAllocator_MaxSize(std.yz* a)
 	{
 		return 153391689U;
 	}
@@ -1114,7 +1114,7 @@ internal partial class Module1
 		return default(std._Nonscalar_ptr_iterator_tag);
 	}
 
-	internal static unsafe std.oe* fiw(std.oe* _First, std.oe* _Last, std.oe* _Dest, std.yz* _Al)
+	internal static unsafe std.oe* UninitializedCopyWideStrings(std.oe* _First, std.oe* _Last, std.oe* _Dest, std.yz* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
 		return UninitializedCopyWideStrings(_First, _Last, _Dest, _Al, null, tag);
