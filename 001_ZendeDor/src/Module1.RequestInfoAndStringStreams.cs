@@ -154,7 +154,7 @@ internal partial class Module1
 		return b;
 	}
 	
-	internal static unsafe uint fcs(std.oe* a, std.oe* _Right, uint _Off)
+	internal static unsafe uint WideString_FindFirstOf(std.oe* a, std.oe* _Right, uint _Off)
 	{
 		char* ptr;
 		uint count = *(uint*)((long)_Right + 16L);
@@ -166,7 +166,7 @@ internal partial class Module1
 		{
 			ptr = (char*)_Right;
 		}
-		return fcs(a, ptr, _Off, count);
+		return WideString_FindFirstOf(a, ptr, _Off, count);
 	}
 	
 	internal static unsafe std.xx* fcx(std.xw* a, std.xx* b)
@@ -186,7 +186,7 @@ internal partial class Module1
 		return *(uint*)((long)a + 8L) == 0U;
 	}
 	
-	internal static unsafe std.yr* fdc(std.yr* a)
+	internal static unsafe std.WideStringVector* ConstructWideStringVector(std.WideStringVector* a)
 	{
 		*(int*)a = 0;
 		*(int*)((long)a + 4L) = 0;
@@ -194,36 +194,36 @@ internal partial class Module1
 		return a;
 	}
 	
-	internal static unsafe void fdd(std.yr* a)
+	internal static unsafe void DestroyWideStringVector(std.WideStringVector* a)
 	{
-		ffd(a);
+		TidyWideStringVector(a);
 	}
 	
-	internal static unsafe uint fde(std.yr* a)
+	internal static unsafe uint GetWideStringVectorSize(std.WideStringVector* a)
 	{
 		// Elements are 28 bytes. Offset +0 is the first element, +4 is one past the last, and +8
 		// is the end of the reserved space.
 		return (uint)((*(int*)((long)a + 4L) - *(int*)a) / 28);
 	}
 	
-	internal static unsafe std.oe* fdf(std.yr* a, uint _Pos)
+	internal static unsafe std.oe* GetWideStringAt(std.WideStringVector* a, uint _Pos)
 	{
 		return (std.oe*)((int)(_Pos * 28U) + *(int*)a);
 	}
 	
-	internal static unsafe void fdg(std.yr* a, std.oe* _Val)
+	internal static unsafe void PushBackWideString(std.WideStringVector* a, std.oe* _Val)
 	{
-		// When _Val points into this list, its index is saved first. After ffc the source is taken
+		// When _Val points into this list, its index is saved first. After ReserveWideStringVector the source is taken
 		// again from that index, so it follows the storage if the buffer moves.
 		uint last = *(uint*)((long)a + 4L);
 		std.oe* source = _Val;
 		if ((uint)_Val < last && *(uint*)a <= (uint)_Val)
 		{
 			int index = ((int)_Val - *(int*)a) / 28;
-			// ffc runs only when the list is full, before the new slot is used.
+			// ReserveWideStringVector runs only when the list is full, before the new slot is used.
 			if (last == *(uint*)((long)a + 8L))
 			{
-				ffc(a, 1U);
+				ReserveWideStringVector(a, 1U);
 			}
 			source = (std.oe*)(index * 28 + *(int*)a);
 		}
@@ -231,7 +231,7 @@ internal partial class Module1
 		{
 			if (last == *(uint*)((long)a + 8L))
 			{
-				ffc(a, 1U);
+				ReserveWideStringVector(a, 1U);
 			}
 		}
 		std.oe* target = (std.oe*)*(int*)((long)a + 4L);
@@ -262,7 +262,7 @@ internal partial class Module1
 	/// returns 0. Otherwise it writes _Meta there and returns it. It returns 65535 when there is
 	/// nothing to step back over.
 	/// </summary>
-	internal static unsafe ushort fdm(std.ys* a, ushort _Meta)
+	internal static unsafe ushort WideStringBufPbackfail(std.WideStringBuf* a, ushort _Meta)
 	{
 		std.zc* buffer = (std.zc*)a;
 		if (StreambufGptr(buffer) != null && (uint)StreambufGptr(buffer) > (uint)StreambufEback(buffer))
@@ -299,7 +299,7 @@ internal partial class Module1
 	/// <summary>
 	/// Returns the current character without advancing. It returns 65535 when nothing can be read.
 	/// </summary>
-	internal static unsafe ushort fdn(std.ys* a)
+	internal static unsafe ushort WideStringBufUnderflow(std.WideStringBuf* a)
 	{
 		std.zc* buffer = (std.zc*)a;
 		if (StreambufGptr(buffer) == null)
@@ -437,7 +437,7 @@ internal partial class Module1
 	/// For example, "a,b;c" searched for ",;" from 0 gives 1. It returns uint.MaxValue when _Count
 	/// is 0, when _Off is at or past the length, or when nothing matches.
 	/// </summary>
-	internal static unsafe uint fcs(std.oe* a, char* _Ptr, uint _Off, uint _Count)
+	internal static unsafe uint WideString_FindFirstOf(std.oe* a, char* _Ptr, uint _Off, uint _Count)
 	{
 		if (0U < _Count)
 		{
@@ -472,14 +472,14 @@ internal partial class Module1
 	/// nonzero byte at +41 marks a node with no data, which stops the walk. Each value is cleared
 	/// with VariantClear before its node is deleted. The recursion depth follows the tree height.
 	/// </summary>
-	internal static unsafe void fep(std.xw* a, std.zj._Node* _Rootnode)
+	internal static unsafe void EraseSubtree(std.xw* a, std.zj._Node* _Rootnode)
 	{
 		std.zj._Node* node = _Rootnode;
 		if (*(sbyte*)((long)_Rootnode + 41L) == 0)
 		{
 			do
 			{
-				fep(a, (std.zj._Node*)*(int*)((long)node + 8L));
+				EraseSubtree(a, (std.zj._Node*)*(int*)((long)node + 8L));
 				node = (std.zj._Node*)*(int*)node;
 				std.yw* value = (std.yw*)((long)_Rootnode + 16L);
 				VariantClear((tagVARIANT*)((long)value + 8L));
@@ -505,7 +505,7 @@ internal partial class Module1
 		return (std.zj._Node**)(*(int*)((long)a + 4L) + 4);
 	}
 
-	internal static unsafe void feu(std.zk* a)
+	internal static unsafe void FreeHeadNode(std.zk* a)
 	{
 		delete((void*)*(int*)((long)a + 4L));
 	}
@@ -538,17 +538,17 @@ internal partial class Module1
 	}
 	
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool ffb(std.yr* a, std.oe* _Ptr)
+	internal static unsafe bool IsInsideWideStringVector(std.WideStringVector* a, std.oe* _Ptr)
 	{
 		return (uint)_Ptr < *(uint*)((long)a + 4L) && *(uint*)a <= (uint)_Ptr;
 	}
 
-	internal static unsafe void ffd(std.yr* a)
+	internal static unsafe void TidyWideStringVector(std.WideStringVector* a)
 	{
 		// An unallocated list only has its three pointers zeroed.
 		if (*(int*)a != 0)
 		{
-			hkp((std._Container_base0*)a);
+			ContainerBaseOrphanAll((std._Container_base0*)a);
 			std.oe* last = (std.oe*)*(int*)((long)a + 4L);
 			std.oe* current = (std.oe*)*(int*)a;
 			while (current != last)
@@ -570,7 +570,7 @@ internal partial class Module1
 		*(uint*)((long)a + 8L) = 0U;
 	}
 	
-	internal static unsafe void ffe(std.yr* a, std.oe* b, std.oe* c)
+	internal static unsafe void OrphanWideStringRange(std.WideStringVector* a, std.oe* b, std.oe* c)
 	{
 	}
 	
@@ -586,17 +586,17 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe std.yz* ffh(std.yz* a)
+	internal static unsafe std.yz* WideStringAllocator_Construct(std.yz* a)
 	{
 		return a;
 	}
 	
-	internal static unsafe std.yz* ffh(std.yz* a, std.yz* b)
+	internal static unsafe std.yz* WideStringAllocator_Construct(std.yz* a, std.yz* b)
 	{
 		return a;
 	}
 	
-	internal static unsafe void ffk(std.ys* a)
+	internal static unsafe void WideStringBufTidy(std.WideStringBuf* a)
 	{
 		std.zc* buffer = (std.zc*)a;
 		// The buffer is deleted only when flag bit 1 is set. The pointers, +60 and bit 1 are then
@@ -651,7 +651,7 @@ internal partial class Module1
 	/// The key is copied first. The variant is initialised before VariantCopy, so a failed copy
 	/// leaves it empty when the COM error is raised.
 	/// </summary>
-	internal static unsafe std.yw* ffq(std.yw* a, int* _Val1, _variant_t* _Val2)
+	internal static unsafe std.yw* ConstructPair(std.yw* a, int* _Val1, _variant_t* _Val2)
 	{
 		*(int*)a = *(int*)_Val1;
 		int ptr;
@@ -738,17 +738,17 @@ internal partial class Module1
 		return a;
 	}
 	
-	internal static unsafe uint fgj(std.yr* a)
+	internal static unsafe uint GetWideStringVectorCapacity(std.WideStringVector* a)
 	{
 		return (uint)((*(int*)((long)a + 8L) - *(int*)a) / 28);
 	}
 	
-	internal static unsafe uint fgk(std.yr* a)
+	internal static unsafe uint GetWideStringVectorMaxSize(std.WideStringVector* a)
 	{
 		return 153391689U;
 	}
 	
-	internal static unsafe void fgl(std.yr* a, std.oe* _First, std.oe* _Last)
+	internal static unsafe void DestroyWideStringRange(std.WideStringVector* a, std.oe* _First, std.oe* _Last)
 	{
 		if (_Last != _First)
 		{
@@ -772,7 +772,7 @@ internal partial class Module1
 	/// gives 20. When adding the half would pass the element limit, grown becomes 0 and _Count is
 	/// returned.
 	/// </summary>
-	internal static unsafe uint fgm(std.yr* a, uint _Count)
+	internal static unsafe uint CalculateWideStringVectorGrowth(std.WideStringVector* a, uint _Count)
 	{
 		uint capacity = (uint)((*(int*)((long)a + 8L) - *(int*)a) / 28);
 		uint half = capacity >> 1;
@@ -780,7 +780,7 @@ internal partial class Module1
 		return (grown < _Count) ? _Count : grown;
 	}
 	
-	internal static unsafe void fgo(std.yz* a, std.oe* _Ptr, uint count)
+	internal static unsafe void WideStringAllocator_Deallocate(std.yz* a, std.oe* _Ptr, uint count)
 	{
 		delete((void*)_Ptr);
 	}
@@ -789,7 +789,7 @@ internal partial class Module1
 	/// Maps mode bits to flags. Bit 1 clear sets 4, bit 2 clear sets 2, bit 8 sets 8, and bit 4
 	/// sets 16. For example, a _Mode of 1 gives 2, 0 gives 6, and 3 gives 0.
 	/// </summary>
-	internal static unsafe int fgq(std.ys* a, int _Mode)
+	internal static unsafe int WideStringBufGetState(std.WideStringBuf* a, int _Mode)
 	{
 		int num;
 		num = (((_Mode & 1) != 0) ? 0 : 4);
@@ -820,7 +820,7 @@ internal partial class Module1
 		return a;
 	}
 	
-	internal static unsafe std.zb* fgs(std.zb* a, int* _Val1, _variant_t* _Val2)
+	internal static unsafe std.zb* ConstructPair(std.zb* a, int* _Val1, _variant_t* _Val2)
 	{
 		*(int*)a = *(int*)_Val1;
 		int hr;
@@ -864,12 +864,12 @@ internal partial class Module1
 		return fhw(_Count, null);
 	}
 
-	internal static unsafe std.oe* fgz(std.yz* a, uint _Count)
+	internal static unsafe std.oe* WideStringAllocator_Allocate(std.yz* a, uint _Count)
 	{
-		return fhx(_Count, null);
+		return AllocateWideStrings(_Count, null);
 	}
 
-	internal static unsafe uint fha(std.yz* a)
+	internal static unsafe uint WideStringAllocator_MaxSize(std.yz* a)
 	{
 		return 153391689U;
 	}
@@ -962,10 +962,10 @@ internal partial class Module1
 		return (int*)_Val;
 	}
 
-	internal static unsafe std.oe* fht(std.yr* a, std.oe* _First, std.oe* _Last, std.oe* _Ptr)
+	internal static unsafe std.oe* UninitializedMoveWideStrings(std.WideStringVector* a, std.oe* _First, std.oe* _Last, std.oe* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return fjq(_First, _Last, _Ptr, (std.yz*)((long)a + 12L), null, tag);
+		return UninitializedCopyWideStrings(_First, _Last, _Ptr, (std.yz*)((long)a + 12L), null, tag);
 	}
 	
 	internal static unsafe void fhu(std.oe* _First, std.oe* _Last, std.yz* _Al)
@@ -1114,10 +1114,10 @@ internal partial class Module1
 		return default(std._Nonscalar_ptr_iterator_tag);
 	}
 
-	internal static unsafe std.oe* fiw(std.oe* _First, std.oe* _Last, std.oe* _Dest, std.yz* _Al)
+	internal static unsafe std.oe* UninitializedCopyWideStrings(std.oe* _First, std.oe* _Last, std.oe* _Dest, std.yz* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return fjq(_First, _Last, _Dest, _Al, null, tag);
+		return UninitializedCopyWideStrings(_First, _Last, _Dest, _Al, null, tag);
 	}
 	
 	internal static unsafe void fhu(std.oe* _First, std.oe* _Last, std.yz* _Al, std._Nonscalar_ptr_iterator_tag tag)

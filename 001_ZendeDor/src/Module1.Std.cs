@@ -308,7 +308,7 @@ internal partial class Module1
     internal static unsafe std.ig._Node* BuyTreeNode(std.ik* self, uint* _Val)
     {
         int node = TreeBuyNode(self, djv(1u, 0u), 16);
-        dkd(null, (uint*)(node + 12), _Val);
+        ConstructUInt(null, (uint*)(node + 12), _Val);
         return (std.ig._Node*)node;
     }
 
@@ -418,7 +418,7 @@ internal partial class Module1
     internal static unsafe std.sl._Node* BuyTreeNode(std.sm* self, std.rf* _Val)
     {
         int node = TreeBuyNode(self, egb(1u, 0u), 40);
-        eko(null, (std.rf*)(node + 16), _Val);
+        ConstructPairAt(null, (std.rf*)(node + 16), _Val);
         return (std.sl._Node*)node;
     }
 
@@ -484,7 +484,7 @@ internal partial class Module1
     internal static unsafe std.zj._Node* BuyTreeNode(std.zk* self, std.yw* _Val)
     {
         int node = TreeBuyNode(self, fhw(1u, null), 40);
-        ffq((std.yw*)(node + 16), (int*)_Val, (_variant_t*)((byte*)_Val + 8));
+        ConstructPair((std.yw*)(node + 16), (int*)_Val, (_variant_t*)((byte*)_Val + 8));
         return (std.zj._Node*)node;
     }
 
@@ -496,8 +496,8 @@ internal partial class Module1
 
     internal static unsafe void DestroyTree(std.xw* self)
     {
-        fep(self, *(std.zj._Node**)(*(int*)((byte*)self + 4) + 4));
-        feu((std.zk*)self);
+        EraseSubtree(self, *(std.zj._Node**)(*(int*)((byte*)self + 4) + 4));
+        FreeHeadNode((std.zk*)self);
     }
 
     // The symbol storage's maps keyed by int: adg (int, _bstr_t) and adi (int, int) keep the key
@@ -505,7 +505,7 @@ internal partial class Module1
     internal static unsafe std.ady._Node* FindTreeNode(std.adg* self, int* _Keyval) => (std.ady._Node*)TreeFind(self, _Keyval, 12, IntKeyLess);
     internal static unsafe std.aef._Node* FindTreeNode(std.adi* self, int* _Keyval) => (std.aef._Node*)TreeFind(self, _Keyval, 12, IntKeyLess);
     internal static unsafe std.ael._Node* FindTreeNode(std.adj* self, int* _Keyval) => (std.ael._Node*)TreeFind(self, _Keyval, 16, IntKeyLess);
-    internal static unsafe std.adl* gbi(std.adl* self) { *(int*)self = 0; return self; }
+    internal static unsafe std.adl* ConstructIterator(std.adl* self) { *(int*)self = 0; return self; }
 
     internal static unsafe void DestroyTree(std.adg* self)
     {
@@ -555,8 +555,6 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void hkp(std._Container_base0* self) => ContainerBaseOrphanAll(self);
-
     /// <summary>
     /// vector&lt;raw_symbol_info&gt;::_Reserve: when fewer than _Count slots are free, the 72-byte
     /// elements move to a buffer grown as CalculateSymbolVectorGrowth says.
@@ -592,28 +590,28 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = buffer + (int)capacity * 72;
     }
 
-    /// <summary>vector&lt;wstring&gt;::_Reserve, over 28-byte strings: the same growth as ReserveSymbolVector, by fgm.</summary>
-    internal static unsafe void ffc(std.yr* self, uint _Count)
+    /// <summary>vector&lt;wstring&gt;::_Reserve, over 28-byte strings: the same growth as ReserveSymbolVector, by CalculateWideStringVectorGrowth.</summary>
+    internal static unsafe void ReserveWideStringVector(std.WideStringVector* self, uint _Count)
     {
-        uint size = fde(self);
-        if (fgj(self) - size >= _Count)
+        uint size = GetWideStringVectorSize(self);
+        if (GetWideStringVectorCapacity(self) - size >= _Count)
         {
             return;
         }
-        if (fgk(self) - size < _Count)
+        if (GetWideStringVectorMaxSize(self) - size < _Count)
         {
             _com_issue_error(HResults.E_OUTOFMEMORY);
         }
-        uint capacity = fgm(self, size + _Count);
-        std.oe* buffer = fhx(capacity, null), first = (std.oe*)*(int*)self, last = (std.oe*)*(int*)((byte*)self + 4);
+        uint capacity = CalculateWideStringVectorGrowth(self, size + _Count);
+        std.oe* buffer = AllocateWideStrings(capacity, null), first = (std.oe*)*(int*)self, last = (std.oe*)*(int*)((byte*)self + 4);
         if (buffer == null)
         {
             _com_issue_error(HResults.E_OUTOFMEMORY);
         }
-        fht(self, first, last, buffer);
+        UninitializedMoveWideStrings(self, first, last, buffer);
         if (first != null)
         {
-            fgl(self, first, last);
+            DestroyWideStringRange(self, first, last);
             delete((void*)first);
         }
         *(int*)self = (int)buffer;
@@ -622,7 +620,7 @@ internal partial class Module1
     }
 
     /// <summary>uninitialized_copy of wstrings: each is built at _Dest by fid; returns the end of the copies.</summary>
-    internal static unsafe std.oe* fjq(std.oe* _First, std.oe* _Last, std.oe* _Dest, std.yz* _Al, void* _Unused, std._Nonscalar_ptr_iterator_tag _Cat)
+    internal static unsafe std.oe* UninitializedCopyWideStrings(std.oe* _First, std.oe* _Last, std.oe* _Dest, std.yz* _Al, void* _Unused, std._Nonscalar_ptr_iterator_tag _Cat)
     {
         for (; _First != _Last; _First = (std.oe*)((byte*)_First + 28), _Dest = (std.oe*)((byte*)_Dest + 28))
         {
@@ -631,8 +629,8 @@ internal partial class Module1
         return _Dest;
     }
 
-    internal static unsafe char* ewh(uint _Count, uint _Hint) => (char*)@new(_Count * 2u);
-    internal static unsafe std.oe* fhx(uint _Count, void* _Hint) => (std.oe*)@new(_Count * 28u);
+    internal static unsafe char* AllocateWideChars(uint _Count, uint _Hint) => (char*)@new(_Count * 2u);
+    internal static unsafe std.oe* AllocateWideStrings(uint _Count, void* _Hint) => (std.oe*)@new(_Count * 28u);
 
     /// <summary>
     /// basic_string::assign of count units of unit bytes: the text sits inline in the first 16
@@ -896,7 +894,7 @@ internal partial class Module1
     /// enable_shared_from_this::_internal_accept_owner: a weak self-pointer (pe: object, count)
     /// that has expired takes py with ppx's count.
     /// </summary>
-    internal static unsafe void cwr(boost.cq* pe, boost.bz* ppx, ZendeDor.PLDataLoader.Native.CRequestHandlerImpl* py)
+    internal static unsafe void EnableSharedFromThisAcceptOwner(boost.cq* pe, boost.bz* ppx, ZendeDor.PLDataLoader.Native.CRequestHandlerImpl* py)
     {
         int old = *(int*)((byte*)pe + 4);
         if (old != 0 && *(int*)(old + 4) != 0)
@@ -920,7 +918,7 @@ internal partial class Module1
     /// boost::exception's copy of the throw location (function at +8, file at +12, line at +16);
     /// the error-info container at +4 is cloned by its own virtual member, which is not here.
     /// </summary>
-    internal static unsafe void eus(boost.exception* self, boost.exception* other)
+    internal static unsafe void BoostException_CopyThrowLocation(boost.exception* self, boost.exception* other)
     {
         *(int*)((byte*)self + 8) = *(int*)((byte*)other + 8);
         *(int*)((byte*)self + 12) = *(int*)((byte*)other + 12);
@@ -954,12 +952,12 @@ internal partial class Module1
         return hr;
     }
 
-    internal static unsafe int ebx(IManagePriceSeriesPtr* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx, IID_IUnknown);
-    internal static unsafe int fzt(ItsTablePtr* self, _GUID* clsid, IUnknown* pOuter, uint ctx) =>
+    internal static unsafe int CreateComPtrInstance(IManagePriceSeriesPtr* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx, IID_IUnknown);
+    internal static unsafe int CreateComPtrInstance(ItsTablePtr* self, _GUID* clsid, IUnknown* pOuter, uint ctx) =>
         ComPtrCreate(self, clsid, pOuter, ctx, new Guid(IxteTo.GuidsDefinitions.GUIDS.UUID_DEFINE_ItsTable));
-    internal static unsafe int fzw(IqmStoragePtr* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx, IID_IUnknown);
-    internal static unsafe int gbm(ItsRequestPtr* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx, IID_IUnknown);
-    internal static unsafe int gbp(IqmExpirationDateCalculatorPtr* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx, IID_IUnknown);
+    internal static unsafe int CreateComPtrInstance(IqmStoragePtr* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx, IID_IUnknown);
+    internal static unsafe int CreateComPtrInstance(ItsRequestPtr* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx, IID_IUnknown);
+    internal static unsafe int CreateComPtrInstance(IqmExpirationDateCalculatorPtr* self, _GUID* clsid, IUnknown* pOuter, uint ctx) => ComPtrCreate(self, clsid, pOuter, ctx, IID_IUnknown);
 
     /// <summary>_com_ptr_t&lt;IUnknown&gt; from an ATL object: its IUnknown, through QueryInterface.</summary>
     internal static unsafe int ery(IUnknownPtr* self, ATL.up* p)

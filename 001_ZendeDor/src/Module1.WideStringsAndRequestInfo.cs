@@ -58,7 +58,7 @@ internal partial class Module1
 
 	internal static unsafe void BoostException_Copy(boost.exception* A_0, boost.exception* A_1)
 	{
-		Module1.eus(A_0, A_1);
+		Module1.BoostException_CopyThrowLocation(A_0, A_1);
 	}
 
 	internal static unsafe boost.exception_detail.wk* ErrorInfoWk_Construct(boost.exception_detail.wk* A_0)
@@ -174,7 +174,7 @@ internal partial class Module1
 
 	internal static unsafe char* WideAllocator_Allocate(std.of* A_0, uint _Count)
 	{
-		return Module1.ewh(_Count, 0U);
+		return Module1.AllocateWideChars(_Count, 0U);
 	}
 
 	/// <summary>
@@ -683,30 +683,20 @@ internal partial class Module1
 		{
 			ptr = (char*)symbols;
 		}
-		// A result of uint.MaxValue from fcs is taken as no match. Any other position means
+		// A result of uint.MaxValue from WideString_FindFirstOf is taken as no match. Any other position means
 		// src_str contains at least one character of symbols.
-		uint num2 = (uint)Module1.fcs(src_str, ptr, 0U, num);
-		int result;
-		if (num2 == uint.MaxValue)
-		{
-			result = 0;
-		}
-		else
-		{
-			result = 1;
-		}
-		return result != 0;
+		return Module1.WideString_FindFirstOf(src_str, ptr, 0U, num) != uint.MaxValue;
 	}
 
 	internal static unsafe void Tokens_Parse(token_parser.CTokens* A_0, std.oe* str)
 	{
-		Module1.fdg((std.yr*)A_0, str);
+		Module1.PushBackWideString((std.WideStringVector*)A_0, str);
 	}
 
 	internal static unsafe void CustomEoeError_Destroy(std.xs* A_0)
 	{
 		std.xs* ptr = (std.xs*)((byte*)A_0 + 80);
-		Module1.fdi(ptr);
+		Module1.DestroyWideOutputStringStream(ptr);
 		IosBase_Destroy((std.zd*)ptr);
 	}
 
