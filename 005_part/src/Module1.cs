@@ -536,9 +536,9 @@ internal partial class Module1
 	}
 	internal static unsafe void DestroyExportFieldHelper(global::ascii_export_helper.CExportFieldHelper* helper)
 	{
-		global::Module1.DestroyIntDeque((global::std.hj*)((byte*)helper + 4));
-		global::Module1.DestroyIntDeque((global::std.hj*)((byte*)helper + 28));
-		global::Module1.DestroyIntDeque((global::std.hj*)((byte*)helper + 52));
+		global::Module1.DestroyCustomFieldDeque((global::std.hj*)((byte*)helper + 4));
+		global::Module1.DestroyCustomFieldDeque((global::std.hj*)((byte*)helper + 28));
+		global::Module1.DestroyCustomFieldDeque((global::std.hj*)((byte*)helper + 52));
 	}
 	/// <summary>
 	/// The field helper is applied only when its first byte is nonzero. When it is zero, all three
@@ -908,7 +908,7 @@ internal partial class Module1
 	}
 	internal static unsafe void DestroyDeque(global::std.hj* deque)
 	{
-		global::Module1.DestroyIntDeque(deque);
+		global::Module1.DestroyCustomFieldDeque(deque);
 	}
 	internal static unsafe global::ATL.gg* InitializeStoragePtr(global::ATL.gg* storage)
 	{

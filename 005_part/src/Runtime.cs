@@ -428,7 +428,7 @@ internal partial class Module1
     }
 
     /// <summary>deque's destructor: empties it, frees the blocks, the map and the container proxy.</summary>
-    internal static unsafe void DestroyIntDeque(std.hj* a)
+    internal static unsafe void DestroyCustomFieldDeque(std.hj* a)
     {
         while (!IsDequeEmpty(a))
         {
