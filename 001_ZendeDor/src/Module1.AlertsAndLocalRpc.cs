@@ -1313,7 +1313,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same once-only delete as TermCriticalSection. The flag is read at offset 24, but the critical section itself
+    /// Same once-only delete as CComSafeDeleteCriticalSection's TermCriticalSection. The flag is read at offset 24, but the critical section itself
     /// starts at offset 0.
     /// </summary>
     internal static unsafe void TermCriticalSection(ATL.CComAutoDeleteCriticalSection* self)
