@@ -921,7 +921,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same initialisation as CriticalSection_Init, but the critical section sits at offset 4 inside this object, so
+    /// Same initialisation as CComSafeDeleteCriticalSection's CriticalSection_Init, but the critical section sits at offset 4 inside this object, so
     /// its flag byte is at offset 28 of the object.
     /// </summary>
     internal static unsafe int equ(ATL.lg* self)
