@@ -196,7 +196,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The length is measured here and passed to WideString_Assign, so _Ptr must be null-terminated.
+	/// The length is measured here and passed to the counted WideString_Assign, so _Ptr must be null-terminated.
 	/// </summary>
 	internal static unsafe std.oe* WideString_Assign(std.oe* A_0, char* _Ptr)
 	{
