@@ -663,9 +663,10 @@ internal partial class Module1 {
     internal static unsafe void StreambufSetp(std.NarrowStreambuf* buffer, sbyte* _First, sbyte* _Last) => NarrowStreambufSetp((std.jl*)buffer, _First, _Last);
 
     /// <summary>
-    /// basic_ios's destructor: it owns nothing; ios_base's (IosBaseDestruct) follows.
+    /// The stream's own destructor, given its basic_ios base (96 bytes in), as 005's
+    /// DestroyWideInputFileStream is: it frees nothing; ios_base's (IosBaseDestruct) follows.
     /// </summary>
-    internal static unsafe void BasicIosDestruct(std.ux* ios) {
+    internal static unsafe void StreamDestruct(std.ux* ios) {
     }
 
     /// <summary>

@@ -562,7 +562,7 @@ namespace FXTBackEnd
         internal static unsafe void DestroyStreamMember(std.ux* _This)
         {
             std.ux* ptr = (std.ux*)((int)_This + 96);
-            BasicIosDestruct(ptr);
+            StreamDestruct(ptr);
             IosBaseDestruct((std.qb*)ptr);
         }
 
