@@ -692,12 +692,12 @@ internal partial class Module1
 
 	internal unsafe static void dvy(std.runtime_error* A_0)
 	{
-		DestroyStdException((std.exception*)A_0);
+		DestroyException((std.exception*)A_0);
 	}
 
 	internal unsafe static void dvz(LocalRPC.local_rpc_exception* A_0)
 	{
-		DestroyStdException((std.exception *)A_0);
+		DestroyException((std.exception *)A_0);
 	}
 
 	[SpecialName]

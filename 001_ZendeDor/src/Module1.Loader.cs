@@ -201,7 +201,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The destructor of the output string stream at +80 of the custom error (IosBase_Destroy ends its
+    /// The destructor of the output string stream at +80 of the custom error (DestroyIosBase ends its
     /// ios_base): its wide string buffer, assumed after the virtual-base pointer at +4, is tidied.
     /// </summary>
     internal static unsafe void DestroyWideOutputStringStream(std.xs* A_0)

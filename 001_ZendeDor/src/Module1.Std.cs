@@ -738,9 +738,6 @@ internal partial class Module1
         *Slot(self, 32) += _Off * 2;
     }
 
-    /// <summary>std::ios_base's destructor, exported by the C++ runtime of the module.</summary>
-    internal static unsafe void IosBase_Destroy(std.zd* self) => _Ios_base_dtor((std.jo*)self);
-
     // _bstr_t (comsupp): the Data_t block keeps the BSTR at 0, an ANSI copy at 4 and the count at 8.
     internal static unsafe uint ReleaseBstrData(uint A_0) => ReleaseBstrData((_bstr_t.Data_t*)A_0);
 

@@ -69,7 +69,7 @@ internal partial class Module1
 
 	internal static unsafe void BadWeakPtr_Destroy(boost.bad_weak_ptr* A_0)
 	{
-		DestroyStdException((std.exception*)A_0);
+		DestroyException((std.exception*)A_0);
 	}
 
 	internal static unsafe BugSlayerUtil.Formatter* Formatter_Construct(BugSlayerUtil.Formatter* A_0, sbyte* A_1)
@@ -644,7 +644,7 @@ internal partial class Module1
 
 	internal static unsafe void EscapedListError_Destroy(boost.escaped_list_error* A_0)
 	{
-		DestroyStdException((std.exception*)A_0);
+		DestroyException((std.exception*)A_0);
 	}
 
 	internal static unsafe uint WideStringLength(char* s)
@@ -697,7 +697,7 @@ internal partial class Module1
 	{
 		std.xs* ptr = (std.xs*)((byte*)A_0 + 80);
 		Module1.DestroyWideOutputStringStream(ptr);
-		IosBase_Destroy((std.zd*)ptr);
+		DestroyIosBase((std.jo*)ptr);
 	}
 
 	internal static unsafe void BadParametersError_Destroy(std.xv* A_0)

@@ -84,7 +84,7 @@ internal partial class Module1
 
 	internal static unsafe void RangeErrorDestroy(std.range_error* error)
 	{
-		DestroyStdException((std.exception*)error);
+		DestroyException((std.exception*)error);
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]

@@ -62,11 +62,6 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe void OrphanAllIterators(std._Container_base0* container) => ContainerBaseOrphanAll(container);
 
-    /// <summary>
-    /// std::exception's destructor: frees the message when the exception owns it (flag at 8).
-    /// </summary>
-    internal static unsafe void DestroyStdException(std.exception* exception) => DestroyException(exception);
-
     // The symbol list's 8-byte entries, ordered by the position in their first int.
     internal static unsafe void SymbolSortCopyEntry(ForexBoard.CFXTSymbolList.TSymbolInfo* _Dest, ForexBoard.CFXTSymbolList.TSymbolInfo* _Src) {
         *(long*)_Dest = *(long*)_Src;
@@ -664,15 +659,11 @@ internal partial class Module1 {
 
     /// <summary>
     /// The stream's own destructor, given its basic_ios base (96 bytes in), as 005's
-    /// DestroyWideInputFileStream is: it frees nothing; ios_base's (IosBaseDestruct) follows.
+    /// DestroyWideInputFileStream is: it frees nothing; ios_base's (DestroyIosBase) follows.
     /// </summary>
     internal static unsafe void StreamDestruct(std.ux* ios) {
     }
 
-    /// <summary>
-    /// ios_base's destructor, the C++ runtime's.
-    /// </summary>
-    internal static unsafe void IosBaseDestruct(std.qb* ios) => _Ios_base_dtor((std.jo*)ios);
 
     // ---- The order-category and time-in-force name maps ----
     // Both are map<int, _bstr_t> in 24-byte nodes (pair at 12, colour and nil flags at 20 and 21),

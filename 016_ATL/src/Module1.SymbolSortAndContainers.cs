@@ -1125,6 +1125,6 @@ internal partial class Module1
 
 	internal static unsafe void RuntimeErrorDestruct(std.runtime_error* self)
 	{
-		DestroyStdException((std.exception*)self);
+		DestroyException((std.exception*)self);
 	}
 }

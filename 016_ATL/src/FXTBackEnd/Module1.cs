@@ -563,7 +563,7 @@ namespace FXTBackEnd
         {
             std.ux* ptr = (std.ux*)((int)_This + 96);
             StreamDestruct(ptr);
-            IosBaseDestruct((std.qb*)ptr);
+            DestroyIosBase((std.jo*)ptr);
         }
 
         /// <summary>
