@@ -737,7 +737,7 @@ internal partial class Module1
 
 	internal unsafe static void dxi(LocalRPC.CActiveObject_thread* A_0)
 	{
-		hjs((LocalRPC.CActiveObject_base*)A_0);
+		DestroyActiveObjectBase((LocalRPC.CActiveObject_base*)A_0);
 	}
 
 	[SpecialName]

@@ -236,7 +236,7 @@ internal partial class Module1
     }
 
     /// <summary>The active object's destructor: its thread's handle, assumed at +4 after the vtable, is closed.</summary>
-    internal static unsafe void hjs(LocalRPC.CActiveObject_base* self)
+    internal static unsafe void DestroyActiveObjectBase(LocalRPC.CActiveObject_base* self)
     {
         CloseLocalRpcHandle(*(int*)((byte*)self + 4));
         *(int*)((byte*)self + 4) = 0;

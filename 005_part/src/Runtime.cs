@@ -150,9 +150,6 @@ internal partial class Module1
     {
     }
 
-    /// <summary>The active object base's destructor.</summary>
-    internal static unsafe void DestroyActiveObjectBase(LocalRPC.CActiveObject_base* a) => hjs(a);
-
     // allocator<T>::allocate
     private static unsafe void* AllocateArray(uint count, uint size)
     {

@@ -56,12 +56,6 @@ internal partial class Module1 {
 
     // ---- std containers ----
 
-    /// <summary>
-    /// The debug-iterator bookkeeping of _Container_base0, which keeps no iterators: nothing to
-    /// orphan.
-    /// </summary>
-    internal static unsafe void OrphanAllIterators(std._Container_base0* container) => ContainerBaseOrphanAll(container);
-
     // The symbol list's 8-byte entries, ordered by the position in their first int.
     internal static unsafe void SymbolSortCopyEntry(ForexBoard.CFXTSymbolList.TSymbolInfo* _Dest, ForexBoard.CFXTSymbolList.TSymbolInfo* _Src) {
         *(long*)_Dest = *(long*)_Src;

@@ -561,7 +561,7 @@ internal partial class Module1
 	{
 		if (*(int*)self != 0)
 		{
-			OrphanAllIterators((std._Container_base0*)self);
+			ContainerBaseOrphanAll((std._Container_base0*)self);
 			std._Nonscalar_ptr_iterator_tag _Result = default;
 			BstrRangeDestroy(*(_bstr_t**)self, *(_bstr_t**)((nint)self + 4), (std.BstrAllocator*)((nint)self + 12), _Result);
 			delete(*(_bstr_t**)self);
@@ -666,7 +666,7 @@ internal partial class Module1
 	{
 		if (*(int*)self != 0)
 		{
-			OrphanAllIterators((std._Container_base0*)self);
+			ContainerBaseOrphanAll((std._Container_base0*)self);
 			std._Nonscalar_ptr_iterator_tag _Result = default;
 			BstrRangeDestroy(*(_bstr_t**)self, *(_bstr_t**)((nint)self + 4), (std.BstrAllocator*)((nint)self + 12), _Result);
 			delete(*(_bstr_t**)self);
